@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Input;
+
+namespace OBMERA.Core.WPF.Base
+{
+    internal class AB_SetMouseCursorRoutedEventArgs : RoutedEventArgs
+    {
+        public Cursor ap_CursorToShow { get;  set; }
+
+        public AB_SetMouseCursorRoutedEventArgs(Cursor CursorToShow, object Source)
+            : base(AB_NotificationHelper.ae_ChangeBrowserCursorEvent, Source)
+        {
+            ap_CursorToShow = CursorToShow;
+        }
+    }
+}

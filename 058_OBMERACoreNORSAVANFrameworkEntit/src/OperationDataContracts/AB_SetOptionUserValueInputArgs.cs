@@ -1,0 +1,19 @@
+using System.Runtime.Serialization;
+
+namespace OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts
+{
+    [DataContract]
+    public class AB_SetOptionUserValueInputArgs : AB_FrameworkDalInputArgsBase
+    {
+        [DataMember]
+        public string ap_OptionTag { get; set; }
+        [DataMember]
+        public int ap_ModuleNumber { get; set; }
+        [DataMember]
+        public string ap_UserValue { get; set; }
+
+        public AB_SetOptionUserValueInputArgs() { }
+
+       
+    }
+}

@@ -1,0 +1,6 @@
+namespace OBMERA.CF.BuildToolScheduler
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.IO;
+
+namespace OBMERA.CF.BuildToolScheduler
+{
+    class IOManager
+    {
+        public string LoadConfig()
+        {
+            var fileStream = new FileStream("config.txt", FileMode.Open, FileAccess.Read);
+            var config = new StreamReader(fileStream).ReadToEnd();
+            fileStream.Close();
+            return config;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Net;
+using System.Net.Mail;
+using System.Text;
+using System.Collections.Generic;
+
+namespace OBMERA.CF.BuildToolScheduler
+{
+    class ReportManager
+    {
+        public void SendReport(Dictionary<string, bool> results)
+        {
+            var smtp = new SmtpClient("smtp.gmail.com")
+            {
+                Port = 587,
+                EnableSsl = true,
+                Credentials = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD")
+            };
+            var mm = new MailMessage("builds@sender.example", "reports@recipient.example");
+
+            var sb = new StringBuilder();
+            sb.AppendLine("Good morning Alex, here is the daily build report:");
+            sb.AppendLine();
+            foreach (var result in results.Keys)
+            {
+                if(results[result])
+                {
+                    sb.AppendLine($"Building {result} - ");
+                    sb.AppendLine("Succeeded");
+                }
+                else
+                {
+                    sb.AppendLine($"Building {result} - ");
+                    sb.AppendLine("Failed");
+                }
+            }
+
+            mm.Body = sb.ToString();
+            smtp.Send(mm);
+        }
+    }
+}

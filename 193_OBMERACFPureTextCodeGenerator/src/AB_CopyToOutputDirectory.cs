@@ -1,0 +1,9 @@
+namespace OBMERA.CF.PureTextCodeGenerator
+{
+    public enum AB_CopyToOutputDirectory
+    {
+        DoNotCopy,
+        CopyIfNewer,
+        CopyAlways
+    }
+}

@@ -1,0 +1,8 @@
+namespace OBMERA.CF.PureTextCodeGenerator
+{
+    public class AB_SolutionFolder
+    {
+        public string FolderName { get; set; }
+        public string FolderGUID { get; set; }
+    }
+}

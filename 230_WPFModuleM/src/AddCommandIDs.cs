@@ -1,0 +1,9 @@
+namespace WPF.ModuleM
+{
+    public enum AddCommandIDs
+    {
+        NewModule = 0,
+        MoveModule,
+        ExistingModule,
+    }
+}

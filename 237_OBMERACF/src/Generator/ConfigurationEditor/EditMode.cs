@@ -1,0 +1,13 @@
+/*
+ * Selects which settings level the configuration editor loads and saves.
+ */
+namespace OBMERA.CF.Generator.ConfigurationEditor
+{
+    /// <summary>
+    /// List of possible edit modes.
+    /// </summary>
+    public enum EditMode
+    {
+        Standards, System
+    }
+}

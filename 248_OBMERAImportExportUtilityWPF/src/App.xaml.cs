@@ -1,0 +1,9 @@
+using NORSAVAN.PropCodeTableDataEntity;
+using System.Windows;
+
+namespace OBMERA.ImportExportUtility.WPF
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

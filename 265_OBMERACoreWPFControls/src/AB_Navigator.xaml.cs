@@ -1,0 +1,10 @@
+/*
+ * The ways the navigator view can display its entries.
+ */
+namespace OBMERA.Core.WPF.Controls
+{
+    public enum AB_NavigatorDisplayMode
+    {
+        LargeIcons, SmallIcons, TreeView, Expander
+    }
+}

@@ -1,0 +1,83 @@
+using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.ViewModel;
+using OBMERA.JA.NORSAVAN.JA_EEOLogDataEntity;
+using System.Collections;
+
+using WPF = OBMERA.JA.WPF;
+
+namespace OBMERA.JA.NORSAVAN.JA_EEOLogViewModel
+{
+    public class JA_EEOLogVM : AB_ViewModel<JA_EEOLogEntity>
+    {
+        #region ParentInitProperties
+
+        private void RG_SetParentProperties()
+        {
+            ap_RemoteBPTypeFullName = "OBMERA.JA.NORSAVAN.JA_EEOLogViewModel.ServiceProxy.JA_EEOLogBPServiceContractClient";
+
+            ap_DirectBPType = typeof(JA_EEOLogBusinessProcess.JA_EEOLogBP);
+
+            ap_RemoteBPServiceName = "JA_EEOLogBP.svc";
+        }
+
+        protected override void am_SetParentProperties()
+        {
+            RG_SetParentProperties();
+            ap_BPServiceOverrideKey = "A4DNBP";
+        }
+
+        #endregion
+
+        protected override void am_OnBPObjectInitialized()
+        {
+            // this will only be called if the BP is being run directly through
+            // the VM.
+        }
+
+        #region UIControlInitialization
+
+        public override void am_SetUpVisualModelForContent(AB_VisualModelInitArgs inputArgs, IList currentSelectedItems, JA_EEOLogEntity focusedItem)
+        {
+            switch (inputArgs.ap_SelectionState)
+            {
+                case AB_SelectionState.NoSelection:
+                    break;
+
+                case AB_SelectionState.SingleSelection:
+                    break;
+
+                case AB_SelectionState.MultiSelection:
+                    break;
+            }
+        }
+
+        public override void am_SetUpVisualModelForDetail(AB_VisualModelInitArgs inputArgs, JA_EEOLogEntity currentDataContext)
+        {
+            switch (inputArgs.ap_Mode)
+            {
+                case AB_RecordMode.QueryMode:
+                    break;
+
+                case AB_RecordMode.InsertMode:
+                    break;
+
+                case AB_RecordMode.InsertNewMode:
+                    break;
+
+                case AB_RecordMode.EditMode:
+                    break;
+            }
+        }
+
+        #endregion
+
+        #region UIControlEventHandling
+
+        protected override void am_OnCurrentEntityPropertyChanged(AB_VisualModelInitArgs inputArgs, string propertyName, JA_EEOLogEntity currentEntity)
+        {
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,8 @@
+namespace OBMERA.CF.SchemaReaderBusinessProcess
+{
+    public enum AB_MSSQLNamingScheme
+    {
+        UseDescriptions,
+        UseNames
+    }
+}

@@ -1,0 +1,11 @@
+namespace OBMERA.Core.MVC.Shared {
+    public enum AB_ERRORLEVEL {
+
+        SUCCESS = 0,
+        INFO = 1,
+        WARNING = 2,
+        ERROR = 3,
+        FATAL = 4
+    }
+
+}

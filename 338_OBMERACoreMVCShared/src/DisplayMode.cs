@@ -1,0 +1,7 @@
+namespace OBMERA.Core.MVC.Shared {
+    public enum DisplayMode {
+        Desktop,
+        Tablet,
+        Mobile
+    }
+}

@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    [TypeConverter(typeof(AB_EnumToDescriptionTypeConverter))]
+    public enum AB_AdvancedQueryConjunctions
+    {
+        And,
+        Or,
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using OBMERA.Core.NORSAVAN.Base.ErrorHandling;
+
+namespace OBMERA.Core.NORSAVAN.Base
+{
+	[AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+	public class AB_CharacterCasing : AB_ValidationAttribute
+	{
+		public AB_CharacterCases CharacterCase { get; set; }
+
+		public AB_CharacterCasing(AB_CharacterCases CharacterCase)
+			: this(CharacterCase, null)
+		{
+		}
+
+		public AB_CharacterCasing(AB_CharacterCases CharacterCase, string MessageIdToShowWhenValueNotSupplied)
+			: base(MessageIdToShowWhenValueNotSupplied)
+		{
+			this.CharacterCase = CharacterCase;
+		}
+	}
+}

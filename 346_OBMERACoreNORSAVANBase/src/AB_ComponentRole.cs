@@ -1,0 +1,8 @@
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    public enum AB_ComponentRole
+    {        
+        Browser,
+        SubBrowser
+    }
+}

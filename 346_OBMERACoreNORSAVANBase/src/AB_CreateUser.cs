@@ -1,0 +1,16 @@
+#region Imports
+
+using System;
+
+#endregion
+
+namespace OBMERA.Core.NORSAVAN.Base
+{
+	[AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+	public class AB_CreateUser : AB_AuditStampAttribute
+	{
+		public AB_CreateUser()
+		{
+		}
+	}
+}

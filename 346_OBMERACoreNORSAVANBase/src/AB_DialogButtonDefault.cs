@@ -1,0 +1,10 @@
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    public enum AB_DialogButtonDefault
+    {
+        OK,
+        Yes,
+        No,
+        Cancel
+    }
+}

@@ -1,0 +1,7 @@
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    internal interface AB_IBusinessObjectFieldBase
+    {
+        void am_AcceptChange();
+    }
+}

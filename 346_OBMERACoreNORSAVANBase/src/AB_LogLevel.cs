@@ -1,0 +1,19 @@
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    /// <summary>
+    /// These are the levels of logging available - this is more of a definition of the severity of what is being logged than of the output level!
+    /// Debug  = Something Happened
+    /// Info   = Averything is as expected
+    /// Warn   = Something missing but execution can continue
+    /// Error  = Something wrong but not fatal
+    /// Fatal  = Something went REALLY wrong - execution may have halted
+    /// </summary>
+    public enum AB_LogLevel
+    {
+        Debug,
+        Info,
+        Warn,
+        Error,
+        Fatal
+    }
+}

@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    [TypeConverter(typeof(AB_EnumToDescriptionTypeConverter))]
+    public enum AB_ReturnCodes
+    {
+        OK, ER,
+    }
+}

@@ -1,0 +1,9 @@
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    public enum AB_SortDirection
+    {
+        None,
+        Ascending,
+        Descending,
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace OBMERA.Core.NORSAVAN.Base.ModuleExtensions
+{
+    [DataContract]
+    public class AB_WebsitePagesExplorerAttributes : AB_ModuleExplorerBaseAttribues
+    {
+    }
+}

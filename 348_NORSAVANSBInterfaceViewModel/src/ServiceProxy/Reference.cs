@@ -1,0 +1,311 @@
+namespace NORSAVAN.SBInterfaceViewModel.ServiceProxy {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="AB_Message", Namespace="http://schemas.datacontract.org/2004/07/OBMERA.Core.NORSAVAN.DataController")]
+    [global::System.SerializableAttribute()]
+    public partial class AB_Message : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [global::System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CompleteUniqueKeyField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MessageIDField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private NORSAVAN.SBInterfaceViewModel.ServiceProxy.AB_MessageType MessageTypeField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ReturnCodeField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TextField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string UniqueKeyField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string CompleteUniqueKey {
+            get {
+                return this.CompleteUniqueKeyField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CompleteUniqueKeyField, value) != true)) {
+                    this.CompleteUniqueKeyField = value;
+                    this.RaisePropertyChanged("CompleteUniqueKey");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string MessageID {
+            get {
+                return this.MessageIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MessageIDField, value) != true)) {
+                    this.MessageIDField = value;
+                    this.RaisePropertyChanged("MessageID");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public NORSAVAN.SBInterfaceViewModel.ServiceProxy.AB_MessageType MessageType {
+            get {
+                return this.MessageTypeField;
+            }
+            set {
+                if ((this.MessageTypeField.Equals(value) != true)) {
+                    this.MessageTypeField = value;
+                    this.RaisePropertyChanged("MessageType");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ReturnCode {
+            get {
+                return this.ReturnCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReturnCodeField, value) != true)) {
+                    this.ReturnCodeField = value;
+                    this.RaisePropertyChanged("ReturnCode");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Text {
+            get {
+                return this.TextField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TextField, value) != true)) {
+                    this.TextField = value;
+                    this.RaisePropertyChanged("Text");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string UniqueKey {
+            get {
+                return this.UniqueKeyField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UniqueKeyField, value) != true)) {
+                    this.UniqueKeyField = value;
+                    this.RaisePropertyChanged("UniqueKey");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AB_MessageType", Namespace="http://schemas.datacontract.org/2004/07/OBMERA.Core.NORSAVAN.DataController")]
+    public enum AB_MessageType : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Validation = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Informational = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Error = 2,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ServiceProxy.ISBInterfaceBPServiceContract")]
+    public interface ISBInterfaceBPServiceContract {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/Insert", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/InsertResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_InsertReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Insert(OBMERA.Core.NORSAVAN.Base.AB_InsertInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/BatchInsert", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/BatchInsertResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_BatchInsertReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> BatchInsert(OBMERA.Core.NORSAVAN.Base.AB_BatchInsertInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/Fetch", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/FetchResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_FetchReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Fetch(OBMERA.Core.NORSAVAN.Base.AB_FetchInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/Delete", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/DeleteResponse")]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(OBMERA.Core.NORSAVAN.Base.AB_BatchPermDeleteReturnArgs))]
+        OBMERA.Core.NORSAVAN.Base.AB_PermDeleteReturnArgs Delete(OBMERA.Core.NORSAVAN.Base.AB_PermDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/BatchDelete", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/BatchDeleteResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_BatchPermDeleteReturnArgs BatchDelete(OBMERA.Core.NORSAVAN.Base.AB_BatchPermDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/SoftDelete", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/SoftDeleteResponse")]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(OBMERA.Core.NORSAVAN.Base.AB_BatchSoftDeleteReturnArgs))]
+        OBMERA.Core.NORSAVAN.Base.AB_SoftDeleteReturnArgs SoftDelete(OBMERA.Core.NORSAVAN.Base.AB_SoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/BatchSoftDelete", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/BatchSoftDeleteResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_BatchSoftDeleteReturnArgs BatchSoftDelete(OBMERA.Core.NORSAVAN.Base.AB_BatchSoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/RestoreSoftDelete", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/RestoreSoftDeleteResponse")]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(OBMERA.Core.NORSAVAN.Base.AB_BatchRestoreSoftDeleteReturnArgs))]
+        OBMERA.Core.NORSAVAN.Base.AB_RestoreSoftDeleteReturnArgs RestoreSoftDelete(OBMERA.Core.NORSAVAN.Base.AB_RestoreSoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/BatchRestoreSoftDelete", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/BatchRestoreSoftDeleteResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_BatchRestoreSoftDeleteReturnArgs BatchRestoreSoftDelete(OBMERA.Core.NORSAVAN.Base.AB_BatchRestoreSoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/Select", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/SelectResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_SelectReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Select(OBMERA.Core.NORSAVAN.Base.AB_SelectInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/Update", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/UpdateResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_UpdateReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Update(OBMERA.Core.NORSAVAN.Base.AB_UpdateInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/BatchUpdate", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/BatchUpdateResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_BatchUpdateReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> BatchUpdate(OBMERA.Core.NORSAVAN.Base.AB_BatchUpdateInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/ProcessRequest", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/ProcessRequestResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_ProcessRequestReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> ProcessRequest(OBMERA.Core.NORSAVAN.Base.AB_ProcessRequestInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/am_GetTitleService", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/am_GetTitleServiceResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_GetTitleReturnArgs am_GetTitleService(OBMERA.Core.NORSAVAN.Base.AB_GetTitleInputArgs InputArgs);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInter" +
+            "faceEntity/am_GetMessageTextForRecordService", ReplyAction="http://tempuri.org/AB_IBusinessObjectProcessBaseServiceContractOf_AB_StandardBaseInt" +
+            "erfaceEntity/am_GetMessageTextForRecordServiceResponse")]
+        OBMERA.Core.NORSAVAN.Base.AB_GetMessageForRecordReturnArgs am_GetMessageTextForRecordService(OBMERA.Core.NORSAVAN.Base.AB_GetMessageTextForRecordInputArgs InputArgs);
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class SBInterfaceBPServiceContractClient : System.ServiceModel.ClientBase<NORSAVAN.SBInterfaceViewModel.ServiceProxy.ISBInterfaceBPServiceContract>, NORSAVAN.SBInterfaceViewModel.ServiceProxy.ISBInterfaceBPServiceContract {
+        
+        public SBInterfaceBPServiceContractClient() {
+        }
+        
+        public SBInterfaceBPServiceContractClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public SBInterfaceBPServiceContractClient(string endpointConfigurationName, string remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public SBInterfaceBPServiceContractClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public SBInterfaceBPServiceContractClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
+        public OBMERA.Core.NORSAVAN.Base.AB_InsertReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Insert(OBMERA.Core.NORSAVAN.Base.AB_InsertInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.Insert(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_BatchInsertReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> BatchInsert(OBMERA.Core.NORSAVAN.Base.AB_BatchInsertInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.BatchInsert(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_FetchReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Fetch(OBMERA.Core.NORSAVAN.Base.AB_FetchInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.Fetch(InputArgs);
+        }
+        
+        public OBMERA.Core.NORSAVAN.Base.AB_PermDeleteReturnArgs Delete(OBMERA.Core.NORSAVAN.Base.AB_PermDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.Delete(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_BatchPermDeleteReturnArgs BatchDelete(OBMERA.Core.NORSAVAN.Base.AB_BatchPermDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.BatchDelete(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_SoftDeleteReturnArgs SoftDelete(OBMERA.Core.NORSAVAN.Base.AB_SoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.SoftDelete(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_BatchSoftDeleteReturnArgs BatchSoftDelete(OBMERA.Core.NORSAVAN.Base.AB_BatchSoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.BatchSoftDelete(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_RestoreSoftDeleteReturnArgs RestoreSoftDelete(OBMERA.Core.NORSAVAN.Base.AB_RestoreSoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.RestoreSoftDelete(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_BatchRestoreSoftDeleteReturnArgs BatchRestoreSoftDelete(OBMERA.Core.NORSAVAN.Base.AB_BatchRestoreSoftDeleteInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.BatchRestoreSoftDelete(InputArgs);
+        }
+        
+        public OBMERA.Core.NORSAVAN.Base.AB_SelectReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Select(OBMERA.Core.NORSAVAN.Base.AB_SelectInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.Select(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_UpdateReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> Update(OBMERA.Core.NORSAVAN.Base.AB_UpdateInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.Update(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_BatchUpdateReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> BatchUpdate(OBMERA.Core.NORSAVAN.Base.AB_BatchUpdateInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.BatchUpdate(InputArgs);
+        }
+
+        public OBMERA.Core.NORSAVAN.Base.AB_ProcessRequestReturnArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> ProcessRequest(OBMERA.Core.NORSAVAN.Base.AB_ProcessRequestInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity> InputArgs) {
+            return base.Channel.ProcessRequest(InputArgs);
+        }
+        
+        public OBMERA.Core.NORSAVAN.Base.AB_GetTitleReturnArgs am_GetTitleService(OBMERA.Core.NORSAVAN.Base.AB_GetTitleInputArgs InputArgs) {
+            return base.Channel.am_GetTitleService(InputArgs);
+        }
+        
+        public OBMERA.Core.NORSAVAN.Base.AB_GetMessageForRecordReturnArgs am_GetMessageTextForRecordService(OBMERA.Core.NORSAVAN.Base.AB_GetMessageTextForRecordInputArgs InputArgs) {
+            return base.Channel.am_GetMessageTextForRecordService(InputArgs);
+        }
+    }
+}

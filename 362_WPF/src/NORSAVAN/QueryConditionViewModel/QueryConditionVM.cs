@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using OBMERA.Core.NORSAVAN.ViewModel;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using NORSAVAN.QueryConditionBusinessProcess;
+using NORSAVAN.QueryConditionBusinessProcess.Interfaces;
+using System.Collections;
+
+namespace NORSAVAN.QueryConditionViewModel
+{
+	/// <summary> This class represents the view model for the NORSAVAN.QueryConditionViewModel.QueryConditionVM object.
+	/// </summary>
+	/// <seealso cref="OBMERA.Core.NORSAVAN.ViewModel.AB_ViewModel"/>
+	/// <seealso cref="OBMERA.Core.NORSAVAN.FrameworkEntity.AB_QueryConditionEntity"/>
+	/// <seealso cref="NORSAVAN.QueryConditionBusinessProcess.QueryConditionBP"/>
+	public class QueryConditionVM : AB_ViewModel<AB_QueryConditionEntity>
+	{
+		/// <summary>
+		/// This method sets the following properties of the AB_BusinessViewModel parent class:
+		/// <para></para>
+		/// <para></para>ap_RemoteBPTypeFullName is set to "NORSAVAN.QueryConditionViewModel.ServiceProxy.QueryConditionBPServiceContractClient"
+		/// <para></para>ap_DirectBPType is set to typeof(NORSAVAN.QueryConditionBusinessProcess.QueryConditionBP)
+		/// <para></para>ap_RemoteBPServiceName is set to "QueryConditionBP.svc"
+		/// </summary>
+		private void RG_SetParentProperties()
+		{
+			this.ap_RemoteBPTypeFullName = "NORSAVAN.QueryConditionViewModel.ServiceProxy.QueryConditionBPServiceContractClient";
+			this.ap_DirectBPType = typeof(NORSAVAN.QueryConditionBusinessProcess.QueryConditionBP);
+			this.ap_RemoteBPServiceName = "QueryConditionBP.svc";
+		}
+
+		protected override void am_SetParentProperties()
+		{
+			RG_SetParentProperties();
+			this.ap_BPServiceOverrideKey = "A4DNBP";
+		}
+
+
+		protected override void am_OnBPObjectInitialized()
+		{
+
+		}
+
+		public override void am_SetUpVisualModelForContent(AB_VisualModelInitArgs inputArgs, IList currentSelectedItems, AB_QueryConditionEntity focusedItem)
+		{
+			switch (inputArgs.ap_SelectionState)
+			{
+				case AB_SelectionState.InitialActivation:
+					break;
+				case AB_SelectionState.FocusChanged:
+					break;
+				case AB_SelectionState.SelectionChanged:
+					break;
+			}
+		}
+
+		public override void am_SetUpVisualModelForDetail(AB_VisualModelInitArgs inputArgs, AB_QueryConditionEntity currentDataContext)
+		{
+			switch (inputArgs.ap_Mode)
+			{
+				case AB_RecordMode.Browse:
+					break;
+				case AB_RecordMode.Add:
+					break;
+				case AB_RecordMode.Update:
+					break;
+				case AB_RecordMode.Delete:
+					break;
+			}
+		}
+
+		protected override void am_OnCurrentEntityPropertyChanged(AB_VisualModelInitArgs inputArgs, string propertyName, AB_QueryConditionEntity currentEntity)
+		{
+
+		}
+
+	}
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace OBMERA.Core.MVC.CMS.Infrastructure
+{
+    public interface AB_IHasViewSelector : AB_IRefreshableModel
+    {
+        string ap_View { get; set; }
+
+        IEnumerable<OBMERA.Core.MVC.Base.AB_ViewOption> am_GetViews();
+    }
+}

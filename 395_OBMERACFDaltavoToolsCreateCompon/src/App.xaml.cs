@@ -1,0 +1,8 @@
+namespace OBMERA.CF.DaltavoTools.CreateComponentsFromTextFiles
+{
+    using System.Windows;
+
+    public partial class App : Application
+    {
+    }
+}

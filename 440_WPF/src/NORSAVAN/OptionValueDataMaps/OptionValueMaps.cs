@@ -1,0 +1,126 @@
+using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.ViewModel;
+using OBMERA.Core.NORSAVAN.DataController;
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using NORSAVAN.OptionValueBusinessProcess;
+
+namespace NORSAVAN.OptionValueDataMaps {
+	public class OptionValueMaps : AB_DataMaps {
+		public const string OptionTableName = "FWOP";
+		public const string OptionValueTableName = "FWOV";
+
+		public OptionValueMaps() { }
+
+		public OptionValueMaps(string Qualifier) : base(Qualifier) { }
+
+		public override Dictionary<string, AB_RelationshipMap> am_LoadRelationshipMaps() {
+			Dictionary<string, AB_RelationshipMap> returnValue = new Dictionary<string, AB_RelationshipMap>();
+
+			AB_RelationshipMap rel = new AB_RelationshipMap(OptionValueTableName, OptionTableName, JoinType.InnerJoin, isOneToOneRelationship: true);
+			rel.ap_JoinConditions.Add(new AB_JoinCondition(new AB_QueryField(OptionTableName, "FWOPID"), "=", new AB_QueryField(OptionValueTableName, "FWOVOPID")));
+			returnValue.Add(OptionTableName, rel);
+
+			return returnValue;
+		}
+
+		public override Dictionary<string, AB_DataSourcePropertyReference> am_LoadFieldMaps(string Qualifier) {
+			Dictionary<string, AB_DataSourcePropertyReference> returnValue = new Dictionary<string, AB_DataSourcePropertyReference>();
+
+			ap_PrimaryTable = OptionValueTableName;
+
+			AB_DataSourcePropertyReference propertyRef = new AB_DataSourcePropertyReference("FWOVID", AB_OptionValueEntity.OptionValueIDProperty, AB_EntityFieldType.Number, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVOPID", AB_OptionValueEntity.OptionIDProperty, AB_EntityFieldType.Number, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVVLVL", AB_OptionValueEntity.ValueProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVVLVLU", AB_OptionValueEntity.ValueUCProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDS", AB_OptionValueEntity.DescriptionProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDSQ", AB_OptionValueEntity.DisplaySequenceProperty, AB_EntityFieldType.Number, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDFFL", AB_OptionValueEntity.DefaultProperty, AB_EntityFieldType.Bool, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			propertyRef.ap_DbTrueEquivalent = "Y";
+			propertyRef.ap_DbFalseEquivalent = "N";
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVSTPV", AB_OptionValueEntity.StatusProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVCRDT", AB_OptionValueEntity.CreateDateProperty, AB_EntityFieldType.DateTime, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVCRJB", AB_OptionValueEntity.CreateJobProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVCRJN", AB_OptionValueEntity.CreateJobNumberProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVCRSU", AB_OptionValueEntity.CreateSystemUserProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVCRTM", AB_OptionValueEntity.CreateTimeProperty, AB_EntityFieldType.TimeSpan, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVCRUS", AB_OptionValueEntity.CreateUserProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVLCDT", AB_OptionValueEntity.LastChangedDateProperty, AB_EntityFieldType.DateTime, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVLCJB", AB_OptionValueEntity.LastChangedJobProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVLCJN", AB_OptionValueEntity.LastChnagedJobNumberProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVLCSU", AB_OptionValueEntity.LastChangedSystemUserProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVLCTM", AB_OptionValueEntity.LastChangedTimeProperty, AB_EntityFieldType.TimeSpan, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVLCUS", AB_OptionValueEntity.LastChangedUserProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDLDT", AB_OptionValueEntity.DeleteDateProperty, AB_EntityFieldType.DateTime, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDLFL", AB_OptionValueEntity.DeletedFlagProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDLJB", AB_OptionValueEntity.DeletedJobProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDLJN", AB_OptionValueEntity.DeletedJobNumberProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDLSU", AB_OptionValueEntity.DeletedSystemUserProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDLTM", AB_OptionValueEntity.DeletedTimeProperty, AB_EntityFieldType.TimeSpan, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOVDLUS", AB_OptionValueEntity.DeletedUserProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOPTG", AB_OptionValueEntity.OptionNameTagProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, OptionTableName, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			propertyRef = new AB_DataSourcePropertyReference("FWOPDS", AB_OptionValueEntity.OptionDescriptionProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, OptionTableName, Qualifier);
+			returnValue.Add(propertyRef.ap_DbName, propertyRef);
+
+			return returnValue;
+		}
+	}
+}

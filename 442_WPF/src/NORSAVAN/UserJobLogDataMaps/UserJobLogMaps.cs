@@ -1,0 +1,191 @@
+using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace NORSAVAN.UserJobLogDataMaps{
+	public class UserJobLogMaps : AB_DataMaps{
+		public UserJobLogMaps() : base(){	
+		}
+		
+		
+		public UserJobLogMaps(string Qualifier) : base(Qualifier){	
+		}
+		
+		public override Dictionary<string, AB_RelationshipMap> am_LoadRelationshipMaps(){
+			Dictionary<string, AB_RelationshipMap> vl_ReturnObject = new Dictionary<string, AB_RelationshipMap>();
+			
+			AB_RelationshipMap vl_RelationshipMap;
+		
+			vl_RelationshipMap = new AB_RelationshipMap(ap_PrimaryTable, "FWUS", JoinType.LeftJoin, true);
+			vl_RelationshipMap.ap_JoinConditions.Add(new AB_JoinCondition(new AB_QueryField(ap_PrimaryTable, "FWJLUSID"), "=", new AB_QueryField("FWUS", "FWUSID")));
+			vl_ReturnObject.Add("FWUS", vl_RelationshipMap);
+
+			vl_RelationshipMap = new AB_RelationshipMap(ap_PrimaryTable, "FWSY", JoinType.LeftJoin, true);
+			vl_RelationshipMap.ap_JoinConditions.Add(new AB_JoinCondition(new AB_QueryField(ap_PrimaryTable, "FWJLSYNO"), "=", new AB_QueryField("FWSY", "FWSYNO")));
+			vl_ReturnObject.Add("FWSY", vl_RelationshipMap);
+
+			return vl_ReturnObject;	
+		}
+		
+		public override Dictionary<string, AB_DataSourcePropertyReference> am_LoadFieldMaps(string Qualifier){
+			Dictionary<string, AB_DataSourcePropertyReference> vl_ReturnObject = new Dictionary<string, AB_DataSourcePropertyReference>();
+			
+			ap_PrimaryTable = "FWJL";
+			
+			AB_DataSourcePropertyReference vl_DataSourceField;
+			
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLUSID", AB_UserJobLogEntity.UserIDProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL","LASTLOGIN"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLJBNO", AB_UserJobLogEntity.JobNumberProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLJBNM", AB_UserJobLogEntity.JobNameProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLONDT", AB_UserJobLogEntity.SignOnDateProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLONTM", AB_UserJobLogEntity.SignOnTimeProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLSYNO", AB_UserJobLogEntity.SystemNumberProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL","LASTLOGIN"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLOFDT", AB_UserJobLogEntity.SignOffDateProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLOFTM", AB_UserJobLogEntity.SignOffTimeProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLMDNO", AB_UserJobLogEntity.MachineModelNumberProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLSRNO", AB_UserJobLogEntity.MachineSerialNumberProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLCPUN", AB_UserJobLogEntity.CPUSerialNumberAllNumericProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLCPUT", AB_UserJobLogEntity.CPUTypeAS400orS38Property, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLSSN", AB_UserJobLogEntity.SuperServerSymbolicServerNameProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLSSTY", AB_UserJobLogEntity.SuperServerConnectionTypeProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLCPFR", AB_UserJobLogEntity.CurrentOS400orCPFreleaselevelProperty, 
+				AB_EntityFieldType.Decimal, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLDBUT", AB_UserJobLogEntity.DatabaseTypeProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLDBID", AB_UserJobLogEntity.DatabaseIDProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLPART", AB_UserJobLogEntity.PartitionProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLPDSC", AB_UserJobLogEntity.PartitionDescriptionProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLACDT", AB_UserJobLogEntity.ActivityDateProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLACTM", AB_UserJobLogEntity.ActivityTimeProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLACIN", AB_UserJobLogEntity.ActivityIntervalSecondsProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLUMID", AB_UserJobLogEntity.LogonUserMachineIDProperty, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLUMNM", AB_UserJobLogEntity.LogonUserMachineNameProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLUMDS", AB_UserJobLogEntity.LogonUserMachineDescProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLPCNM", AB_UserJobLogEntity.PhysicalMachineNameProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLIP", AB_UserJobLogEntity.IPAddressProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLHTREF", AB_UserJobLogEntity.HTTPRefererProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLURL", AB_UserJobLogEntity.URLWebPageProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLENTPT", AB_UserJobLogEntity.EntryPointProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"},ap_PrimaryTable, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLONDTV", AB_UserJobLogEntity.SignOnDate2Property, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"}, null, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLOFDTV", AB_UserJobLogEntity.SignOffDate2Property, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"}, null, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWJLACDTV", AB_UserJobLogEntity.ActivityDate2Property, 
+				AB_EntityFieldType.Int, new List<string>{"*ALL"}, null, Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWUSUS", AB_UserJobLogEntity.UserNameProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"}, "FWUS", Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWSYNM", AB_UserJobLogEntity.SystemnameProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL","LASTLOGIN"}, "FWSY", Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("FWSYDS", AB_UserJobLogEntity.SystemdescriptionProperty, 
+				AB_EntityFieldType.String, new List<string>{"*ALL"}, "FWSY", Qualifier);
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			vl_DataSourceField =  new AB_DataSourcePropertyReference("ConcatDate", AB_UserJobLogEntity.ConcatDateProperty, 
+				AB_EntityFieldType.String, new List<string>{"LASTLOGIN"},ap_PrimaryTable, Qualifier);
+			vl_DataSourceField.ap_FunctionExpression = "MAX(CONCAT(FWJLONDT,FWJLONTM)) as ConcatDate";
+			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
+
+			return vl_ReturnObject;	
+		}
+	}
+}

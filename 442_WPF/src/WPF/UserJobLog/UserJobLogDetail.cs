@@ -1,0 +1,88 @@
+namespace WPF.UserJobLog
+{
+  using System;
+  using System.Windows;
+  using System.Windows.Controls;
+  using NORSAVAN.UserJobLogViewModel;
+  using NORSAVAN.UserJobLogEntity;
+  using OBMERA.Core.NORSAVAN.ViewModel;
+  using OBMERA.Core.NORSAVAN.Query;
+  using OBMERA.Core.NORSAVAN.FrameworkEntity;
+  using OBMERA.Core.WPF.Base;
+  using OBMERA.Core.WPF.Converters;
+  using OBMERA.Core.WPF.EventArgument;
+  using OBMERA.Core.WPF.Popup;
+  using OBMERA.Core.WPF.ViewHelper;
+  using OBMERA.System.Web;
+  using OBMERA.System.Media;
+  using OBMERA.Core.NORSAVAN.Security;
+  
+	public partial class UserJobLogDetail : OBMERA.Core.WPF.Base.AB_DetailBase
+	{
+    NORSAVAN.UserJobLogViewModel.UserJobLogViewModel _ViewModel = null;
+    
+    static UserJobLogDetail()
+    {
+      RG_StaticInit();
+    }
+    
+    public UserJobLogDetail(OBMERA.Core.WPF.Base.AB_DetailInitializationArgs DetailInitArgs) : 
+        base(DetailInitArgs)
+    { }
+
+    public UserJobLogDetail()
+      : 
+        base()
+    { }
+
+    private static void RG_StaticInit()
+    {
+            OBMERA.Core.WPF.Base.AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(UserJobLogDetail), WPF.UserJobLog.Properties.Resources.Culture);
+    }
+  
+    private void RG_SetParentProperties()
+    {
+              this.InitializeComponent();
+        this.ap_MainTabControl = FieldsTabControl;
+        this.ap_LayoutRoot = LayoutRoot;
+        this.ap_MainFieldsTab = DetailFieldsTab;
+        this.ap_AuditFieldsTab = AuditFieldsTab;
+        this.ap_SubBrowserLoadID = "FFWJLD01";
+        this.ap_EntityType = typeof(OBMERA.Core.NORSAVAN.FrameworkEntity.AB_UserJobLogEntity);
+        this._ViewModel = this.FindResource("UserJobLogViewModel") as NORSAVAN.UserJobLogViewModel.UserJobLogViewModel;
+        this.ap_ViewModel = this._ViewModel;
+          
+    }
+    
+    protected override void am_SetParentProperties()
+    {
+      this.RG_SetParentProperties();
+      base.am_SetParentProperties();
+    }
+
+    protected override void am_OnInitialized()
+    {
+      base.am_OnInitialized();
+    }
+
+    protected override void am_OnDataLoaded()
+    {
+      base.am_OnDataLoaded();
+    }
+
+    protected override void am_BeforeProcessCommand(AB_Command Command, System.Windows.RoutedEventArgs e)
+    {
+      System.String vl_CommandID = Command.ap_CommandID;
+    }
+
+    protected override void am_AfterProcessCommand(AB_Command Command, System.Windows.RoutedEventArgs e)
+    {
+      System.String vl_CommandID = Command.ap_CommandID;
+    }
+
+    private void AB_DetailBase_Loaded(object sender, System.Windows.RoutedEventArgs e)
+    {
+
+    }
+  }
+}

@@ -1,0 +1,9 @@
+namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
+{
+	public enum ServerType
+	{
+		ISeries,
+		MSSQL,
+		Mainframe
+	}
+}
