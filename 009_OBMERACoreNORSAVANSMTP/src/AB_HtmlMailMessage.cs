@@ -43,7 +43,7 @@ namespace OBMERA.Core.NORSAVAN.SMTP
         {
             // Read the file as one string.
             var text = File.ReadAllText(
-                Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", string.Empty) + @"\" + templateFile
+                Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), templateFile)
             );
 
             var model = new
@@ -62,7 +62,7 @@ namespace OBMERA.Core.NORSAVAN.SMTP
 
             var vb = new DynamicViewBag();
 
-            vb.AddDictionaryValues(viewData);
+            if (viewData != null) vb.AddDictionaryValues(viewData);
 
             this.Body = Razor.Parse(template, model, vb, cacheName);
             this.IsBodyHtml = isBodyHtml;

@@ -41,7 +41,7 @@ namespace OBMERA.Core.NORSAVAN.ActiveDirectory
             }
             try
             {
-                _rootGuid = _rootDirectory.Guid;
+                _rootDirectory.RefreshCache();
             }
             catch (Exception x)
             {
@@ -69,10 +69,10 @@ namespace OBMERA.Core.NORSAVAN.ActiveDirectory
             }
             try
             {
-                object nativeObject = directory.NativeObject;
+                directory.RefreshCache();
                 System.DirectoryServices.DirectorySearcher seacher
                     = new System.DirectoryServices.DirectorySearcher(directory);
-                seacher.Filter = "(SAMAccountName=" + EscapeLdapFilterValue(userName) + ")";
+                seacher.Filter = "(SAMAccountName=" + EscapeLdapFilterValue(userid) + ")";
                 seacher.PropertiesToLoad.Add("cn");
                 System.DirectoryServices.SearchResult result = seacher.FindOne();
                 if (result == null)
