@@ -1,0 +1,12 @@
+// Written for the build: MainWindow lists FileEntity items (bound to a check box) from this namespace, which stood in no file.
+namespace OBMERA.CF.DaltavoTools.CreateComponentsAfterGeneration
+{
+    /// <summary>
+    /// One text file in the list of files to create in Daltavo
+    /// </summary>
+    public class FileEntity
+    {
+        public string FileName { get; set; }
+        public bool IsFileSelected { get; set; }
+    }
+}
