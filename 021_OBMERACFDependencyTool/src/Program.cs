@@ -59,7 +59,7 @@ namespace OBMERA.CF.DependencyTool
             bool generateDependencyPlant = gd != null && gd.ToUpper().Equals("Y");
             string us = args.Where(a => a.StartsWith("us=")).Select(a => a.Substring(a.IndexOf('=') + 1)).FirstOrDefault();
             bool updateSlnFiles = us != null && us.ToUpper().Equals("Y");
-            int maxDepth = args.Where(a => a.StartsWith("md=")).Select(a=>int.Parse( a.Substring(a.IndexOf('=') + 1))).FirstOrDefault();
+            int maxDepth = args.Where(a => a.StartsWith("md=")).Select(a=>int.Parse( a.Substring(a.IndexOf('=') + 1))).DefaultIfEmpty(int.MaxValue).First();
             string _bat = args.Where(a => a.StartsWith("bat=")).Select(a => a.Substring(a.IndexOf('=') + 1)).FirstOrDefault();
             bool generateBat = _bat != null && _bat.ToUpper().Equals("Y");
 

@@ -182,6 +182,9 @@ namespace OBMERA.CF.BuildTool
         {
             var buildExePath = @" ";
 
+            if (!String.IsNullOrEmpty(Properties.Settings.Default.MSBuildPath))
+                return Properties.Settings.Default.MSBuildPath;
+
             if (this.ToolsVersion == "14.0")
             {
                 buildExePath = @"C:\Program Files (x86)\MSBuild\14.0\Bin\msbuild.exe";
@@ -202,6 +205,7 @@ namespace OBMERA.CF.BuildTool
     public enum BuildConfiguration
     {
         Debug = 0,
+        DEBUG = 0,
         Release = 1,
         Default = 2
 

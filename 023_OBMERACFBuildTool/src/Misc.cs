@@ -4,9 +4,9 @@
  */
 namespace OBMERA.CF.BuildTool {
     #region Enums
-    public enum BuildConfiguration { Debug, Release };
+    // BuildConfiguration { Debug, Release } stands in MSBuildManager.cs, whose copy (with Default) is built.
     public enum BuildType { Build, Rebuild }
     public enum BuildBy { Solution, Project }
-    public enum ResultStatus { Incomplete, InProgress, Completed, CompletedWithErrors }
+    public enum ResultStatus { Incomplete, InProgress, Completed, CompletedWithErrors, Cancelled }
     #endregion
 }

@@ -90,7 +90,7 @@ namespace OBMERA.CF.BuildTool
 
             ioOps = new IOOperations(this);
 
-            scrollImage.Source = Imaging.CreateBitmapSourceFromHBitmap(Resources.Scroll.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+            scrollImage.Source = Imaging.CreateBitmapSourceFromHBitmap(Properties.Resources.Scroll.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
 
             fbd = new System.Windows.Forms.FolderBrowserDialog();
             fbd.ShowNewFolderButton = false;

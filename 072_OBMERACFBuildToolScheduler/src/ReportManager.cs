@@ -9,10 +9,10 @@ namespace OBMERA.CF.BuildToolScheduler
     {
         public void SendReport(Dictionary<string, bool> results)
         {
-            var smtp = new SmtpClient("smtp.gmail.com")
+            var smtp = new SmtpClient(Properties.Settings.Default.SmtpHost)
             {
-                Port = 587,
-                EnableSsl = true,
+                Port = Properties.Settings.Default.SmtpPort,
+                EnableSsl = Properties.Settings.Default.SmtpEnableSsl,
                 Credentials = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD")
             };
             var mm = new MailMessage("builds@sender.example", "reports@recipient.example");

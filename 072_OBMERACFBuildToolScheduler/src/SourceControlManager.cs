@@ -4,7 +4,7 @@ namespace OBMERA.CF.BuildToolScheduler
 {
     class SourceControlManager
     {
-        string tortoiseProcPath = @"C:\Program Files\TortoiseSVN\bin\TortoiseProc.exe";
+        string tortoiseProcPath = Properties.Settings.Default.TortoiseProcPath;
         public void UpdateSource(string[] foldersToUpdate, bool testMode)
         {
             if (testMode)
@@ -13,7 +13,7 @@ namespace OBMERA.CF.BuildToolScheduler
             }
             foreach (var line in foldersToUpdate)
             {
-                var dir = line.Substring(0, line.LastIndexOf('\\'));
+                var dir = line.Substring(0, line.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 if (dir.Contains("\""))
                 {
                     continue;

@@ -60,8 +60,8 @@ namespace OBMERA.CF.DependencyExtractor
             GenerateMsBuildDotBat = generateMsBuildDotBat;
             IgnoreConfigFilePath = ignoreConfigFilePath;
 
-            if (!OutputPath.EndsWith("\\")) OutputPath += "\\";
-            if (!RootPath.EndsWith("\\")) RootPath += "\\";
+            if (!OutputPath.EndsWith(Path.DirectorySeparatorChar.ToString())) OutputPath += Path.DirectorySeparatorChar;
+            if (!RootPath.EndsWith(Path.DirectorySeparatorChar.ToString())) RootPath += Path.DirectorySeparatorChar;
             if (!Directory.Exists(outputPath)) Directory.CreateDirectory(outputPath);
         }
     }

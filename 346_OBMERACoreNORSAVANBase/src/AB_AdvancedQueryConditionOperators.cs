@@ -18,6 +18,15 @@ namespace OBMERA.Core.NORSAVAN.Base
         [Description("< less then")]
         LT,
         [Description("=< equals or less then")]
-        EL
+        EL,
+
+        EQUAL = 7,
+        EqualTo = 8,
+        GREATER_THAN = 9,
+        GREATER_THAN_OR_EQUAL = 10,
+        LESS_THAN = 11,
+        LESS_THAN_OR_EQUAL = 12,
+        LIKE = 13,
+        NOT_EQUAL = 14,
     }
 }

@@ -7,5 +7,7 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
         And,
         Or,
+
+        None = 2,
     }
 }

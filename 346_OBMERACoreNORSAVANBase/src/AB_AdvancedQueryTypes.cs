@@ -4,5 +4,8 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
         User,
         Shared,
+
+        Personal = 2,
+        STANDARD = 3,
     }
 }

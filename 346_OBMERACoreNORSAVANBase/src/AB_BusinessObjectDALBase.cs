@@ -248,7 +248,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                 }
             }
  
-        public static AB_DataMapContainer am_MergeMaps( AB_DataMaps PM, List< AB_DataMaps> DM )
+        public static AB_DataMapContainer am_MergeMaps( AB_DataMaps PM, List< AB_DataMaps> DM = null )
             {
             AB_DataMapContainer MergedMaps = new AB_DataMapContainer();
             Dictionary< string, AB_DataSourcePropertyReference > StaticMaps = new Dictionary< string, AB_DataSourcePropertyReference >();

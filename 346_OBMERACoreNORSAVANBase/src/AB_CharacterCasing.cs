@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using OBMERA.Core.NORSAVAN.Base.ErrorHandling;
 
 namespace OBMERA.Core.NORSAVAN.Base
 {

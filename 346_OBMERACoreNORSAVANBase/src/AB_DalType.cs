@@ -18,6 +18,26 @@ namespace OBMERA.Core.NORSAVAN.Base
 		MsSql,
 
 		[EnumMember]
-		WamServices
+		WamServices,
+
+		DALTAVO = Daltavo,
+		DALTAVO_Integrator = Daltavo,
+		MSSQL = MsSql,
+		Ms_Sql = MsSql,
+		Mssql = MsSql,
+		SQL = MsSql,
+		SQLServer = MsSql,
+		Sql = MsSql,
+		SqlServer = MsSql,
+		Sql_IBM_iSeries = DB2,
+		WAMS = WamServices,
+		iSeries = DB2,
+		iSeriesDb2 = DB2,
+		[EnumMember]
+		HOST_InMemory = 5,
+		[EnumMember]
+		IBMiClassic = 6,
+		[EnumMember]
+		SQLAdvanced = 7,
     }
 }

@@ -5,6 +5,8 @@ namespace OBMERA.Core.NORSAVAN.Base
         OK,
         Yes,
         No,
-        Cancel
+        Cancel,
+
+        Ok = OK,
     }
 }

@@ -5,6 +5,11 @@ namespace OBMERA.Core.NORSAVAN.Base
         OK,
         Yes,
         No,
-        Cancel
+        Cancel,
+
+        DialogCancelButton = Cancel,
+        DialogNoButton = No,
+        DialogOkButton = OK,
+        DialogYesButton = Yes,
     }
 }

@@ -7,5 +7,8 @@ namespace OBMERA.Core.NORSAVAN.Base
         OKCancel,
         YesNo,
         YesNoCancel,
+
+        Ok = OK,
+        OkCancel = OKCancel,
     }
 }

@@ -27,6 +27,12 @@ namespace OBMERA.Core.NORSAVAN.Base
         [Description("Currency")]
         AB_Currency,
         [Description("RadioButtons")]
-        AB_RadioGroupDisplay
+        AB_RadioGroupDisplay,
+
+        Checkbox = AB_CheckBoxWithLabel,
+        Date = AB_DatePicker,
+        DateTime = AB_DateTimePickerWithLabel,
+        Textbox = AB_FieldWithLabel,
+        Time = AB_TimePicker,
     }
 }

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using OBMERA.Core.NORSAVAN.ValueLists;
-using OBMERA.Core.NORSAVAN.WorkFlow;
 using OBMERA.Core.NORSAVAN.DataController;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.ObjectModel;
-using OBMERA.Core.FND.Utility;
-using OBMERA.Core.NORSAVAN.DataController.BusinessObjectValidatorProvider;
 using System.ServiceModel.Activation;
 
 namespace OBMERA.Core.NORSAVAN.Base

@@ -22,6 +22,13 @@ namespace OBMERA.Core.NORSAVAN.Base
 		Copy,
 
 		[EnumMember]
-		SubBrowser
+		SubBrowser,
+
+		[EnumMember]
+		Add = 6,
+		[EnumMember]
+		CopyAdd = 7,
+		[EnumMember]
+		Get = 8,
     }
 }

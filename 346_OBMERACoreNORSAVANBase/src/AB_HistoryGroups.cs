@@ -5,6 +5,11 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
         ByDate,
         ByModule,
-        ByMostRecent
+        ByMostRecent,
+
+        DATETIME = ByDate,
+        MODULE = ByModule,
+        Recent = ByMostRecent,
+        NAME = 3,
     }
 }

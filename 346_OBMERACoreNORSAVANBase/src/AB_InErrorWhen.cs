@@ -3,6 +3,12 @@ namespace OBMERA.Core.NORSAVAN.Base
     public enum AB_InErrorWhen
     {        
         InErrorWhenValueNotInList,
-        InErrorWhenValueIsInList
+        InErrorWhenValueIsInList,
+        InErrorWhenValueIsNotInList = InErrorWhenValueNotInList,
+
+        IsInList = InErrorWhenValueIsInList,
+        IsNotInList = InErrorWhenValueNotInList,
+        ValueListed = InErrorWhenValueIsInList,
+        ValueNotListed = InErrorWhenValueNotInList,
     }
 }

@@ -4,6 +4,14 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
         All,
         Sent,
-        Received
+        Received,
+
+        RECEIVED = Received,
+        Receiver = Received,
+        SENT = Sent,
+        Sender = Sent,
+        INBOX = 3,
+        MyItems = 4,
+        REFERENCE = 5,
     }
 }

@@ -1,4 +1,3 @@
-using OBMERA.Core.NORSAVAN.Base.ErrorHandling;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -11,5 +11,18 @@ namespace OBMERA.Core.NORSAVAN.Base
         Boolean,
         String,
         Guid,
+
+        BOOL = Boolean,
+        DATE = DateTime,
+        DECIMAL = Decimal,
+        GUID = Guid,
+        INTEGER = Integer,
+        STRING = String,
+        TIME = TimeSpan,
+        ptBoolean = Boolean,
+        ptDate = DateTime,
+        ptDecimal = Decimal,
+        ptInteger = Integer,
+        ptTime = TimeSpan,
     }
 }

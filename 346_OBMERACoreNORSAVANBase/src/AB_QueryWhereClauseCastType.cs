@@ -4,5 +4,8 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
         None,
         Varchar,
+
+        Alpha = 2,
+        CastToString = 3,
     }
 }

@@ -1,4 +1,3 @@
-using OBMERA.Core.NORSAVAN.Base.Controller;
 using System;
 
 namespace OBMERA.Core.NORSAVAN.Base

@@ -3,6 +3,9 @@ namespace OBMERA.Core.NORSAVAN.Base
     public enum AB_RangeInErrorWhen
     {        
         InErrorWhenOutsideRange,
-        InErrorWhenInRange
+        InErrorWhenInRange,
+        InErrorWhenOutOfRange = InErrorWhenOutsideRange,
+
+        InRange = InErrorWhenInRange,
     }
 }

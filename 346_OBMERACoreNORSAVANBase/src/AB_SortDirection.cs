@@ -5,5 +5,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         None,
         Ascending,
         Descending,
+
+        Asc = Ascending,
     }
 }

@@ -4,5 +4,7 @@ namespace OBMERA.Core.NORSAVAN.Base
     {        
         Horizontal,
         Vertical,
+
+        Left = 2,
     }
 }

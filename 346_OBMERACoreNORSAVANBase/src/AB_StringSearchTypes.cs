@@ -15,6 +15,10 @@ namespace OBMERA.Core.NORSAVAN.Base
         [Description("Ends w/")]
         EndsWith,
         [Description("Contains Using Split")]
-        ContainsUsingSplit
+        ContainsUsingSplit,
+
+        Equals = Exact,
+        ExactMatch = Exact,
+        Custom = 5,
     }
 }

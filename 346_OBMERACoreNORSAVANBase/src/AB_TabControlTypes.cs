@@ -4,5 +4,8 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
         Standard,
         Docking,
+
+        Dragablz = 2,
+        NonDragablz = 3,
     }
 }

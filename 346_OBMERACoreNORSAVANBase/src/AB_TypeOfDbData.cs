@@ -5,6 +5,12 @@ namespace OBMERA.Core.NORSAVAN.Base
         SameAsPropertyType,
         Date,       
         Time,
-        Flag
+        Flag,
+
+        DB_Type_Date = Date,
+        DateTimeDate = Date,
+        date = Date,
+        DateTimeOffset = 4,
+        StringType = 5,
     }
 }

@@ -4,6 +4,7 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
         ClientAndServer,
         Client,
-        Server
+        Server,
+        Undefined = ClientAndServer
     }
 }

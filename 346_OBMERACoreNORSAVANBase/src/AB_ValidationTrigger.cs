@@ -8,6 +8,12 @@ namespace OBMERA.Core.NORSAVAN.Base
         OnSave = 0,
         OnLostFocus = 1,
         OnTextChanged = 2,
-        OnInitialized = 4
+        OnInitialized = 4,
+        Undefined = OnSave,
+
+        On_Activated = OnInitialized,
+        On_Keystroke = OnTextChanged,
+        Onupdated = OnLostFocus,
+        PropertyOnly = 8,
     }
 }

@@ -13,6 +13,23 @@ namespace OBMERA.Core.NORSAVAN.Base
 		Ascending,
 
 		[EnumMember]
-		Descending
+		Descending,
+
+		ASC = Ascending,
+		ASCENDING = Ascending,
+		Acsending = Ascending,
+		Asc = Ascending,
+		Assending = Ascending,
+		DESC = Descending,
+		DESCENDING = Descending,
+		[EnumMember]
+		None = 2,
+		Default = None,
+		Desc = Descending,
+		Normal = None,
+		asc = Ascending,
+		ascending = Ascending,
+		desc = Descending,
+		none = None,
     }
 }

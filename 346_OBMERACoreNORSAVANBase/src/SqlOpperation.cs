@@ -6,6 +6,19 @@ namespace OBMERA.Core.NORSAVAN.Base
         Update,
         Delete,
         Insert,        
-        SelectCount,        
+        SelectCount,
+
+        COUNT = SelectCount,
+        Count = SelectCount,
+        Query = Select,
+        Read = Select,
+        SELECT = Select,
+        SELECTCOUNT = SelectCount,
+        ap_Delete = Delete,
+        Equal = 5,
+        NONE = 6,
+        Return = 7,
+        SELECTDISTINCT = 8,
+        Unknown = 9,
     }
 }

@@ -28,7 +28,7 @@ namespace OBMERA.CF.BuildPathModifier
 			foreach (string fileName in files)
 			{
 				// First, grab the name of the project
-				string[] nameArray = fileName.Split('\\');
+				string[] nameArray = fileName.Split('\\', Path.DirectorySeparatorChar);
 				var item = new AB_Item
 				{
 					Name = nameArray[nameArray.Length - 1],

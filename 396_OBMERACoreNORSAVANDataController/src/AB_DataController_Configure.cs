@@ -19,18 +19,29 @@ namespace OBMERA.Core.NORSAVAN.DataController {
         MSSql = 2,
 
         [EnumMember()]
-        WamSvc=3
+        WamSvc=3,
+
+        Sql = MSSql,
+        ODBC = 4
     }
 
     public enum AB_CheckBoxMode {
         TwoState,
-        ThreeState
+        ThreeState,
+
+        NullableCheckBox = ThreeState,
     }
     #region "Client Server Connection Type"
     public enum AB_ConnectionType {
         Direct,
         WebServices,
-        WamServices
+        WamServices,
+        Web,
+        Local = Direct,
+        Service = WebServices,
+        WCFNetBinding = WebServices,
+        WCFWSHttpBinding = WebServices,
+        Rest = Web
     }
     #endregion
 
@@ -43,7 +54,10 @@ namespace OBMERA.Core.NORSAVAN.DataController {
     public enum AB_MessageType {
         Validation = 0,
         Informational = 1,
-        Error = 2
+        Error = 2,
+
+        ap_Error = Error,
+        None = 3,
     }
 
 }

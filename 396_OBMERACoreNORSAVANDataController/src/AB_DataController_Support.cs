@@ -146,7 +146,7 @@ namespace OBMERA.Core.NORSAVAN.DataController
                 return _AccelRm;
             }
         }
-        public static string am_ReplaceMessagePlaceholders(string msg, params string[] messageParameters) {
+        public static string am_ReplaceMessagePlaceholders(this string msg, params string[] messageParameters) {
             if ((object)msg != null && messageParameters != null && messageParameters.Length>0) {
                 int i = 0;
                 foreach (string arg in messageParameters) {

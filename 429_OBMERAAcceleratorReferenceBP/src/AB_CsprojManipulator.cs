@@ -353,7 +353,7 @@ namespace OBMERA.AcceleratorReference.BP
         /// </param>
         private void am_UpdateReference(FileVersionInfo newDLL, AB_UpdateAction action, string newDLLPublicKey = "null")
         {
-            var fileName = newDLL.FileName.Split('\\').Last();
+            var fileName = Path.GetFileName(newDLL.FileName);
             var label = am_GetReferenceLabel(fileName.Substring(0, fileName.Length - 4));
             var incl = this.am_GetReference(fileName).Attribute("Include");
 
@@ -459,7 +459,8 @@ namespace OBMERA.AcceleratorReference.BP
             Name = 2,
             PublicKey = 4,
             Version = 8,
-            Replace = 16
+            Replace = 16,
+            AB_FullAssemblyAndHint = Culture | Name | PublicKey | Version
         }
 
         /// <summary>

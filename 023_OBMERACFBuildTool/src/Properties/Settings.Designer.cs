@@ -24,5 +24,17 @@ namespace OBMERA.CF.BuildTool.Properties {
                 this["FolderRootPath"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MSBuildPath {
+            get {
+                return ((string)(this["MSBuildPath"]));
+            }
+            set {
+                this["MSBuildPath"] = value;
+            }
+        }
     }
 }

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using OBMERA.Core.NORSAVAN.DataController;
+
+namespace OBMERA.Core.NORSAVAN.Base
+{
+    /// <summary>
+    /// Result of a batch restore soft delete operation.
+    /// </summary>
+    [DataContract]
+    public class AB_BatchRestoreSoftDeleteReturnArgs : AB_RestoreSoftDeleteReturnArgs
+    {
+        public AB_BatchRestoreSoftDeleteReturnArgs(string ReturnCode, List<AB_Message> Messages)
+            : base(ReturnCode, Messages)
+        {
+        }
+
+        public AB_BatchRestoreSoftDeleteReturnArgs(string ReturnCode)
+            : base(ReturnCode, null)
+        {
+        }
+
+        // Default constructor needed for serialization
+        public AB_BatchRestoreSoftDeleteReturnArgs() : base() { }
+
+        public static new AB_BatchRestoreSoftDeleteReturnArgs am_CreateErrorReturnArgs(IEnumerable<AB_Message> messages)
+        {
+            return new AB_BatchRestoreSoftDeleteReturnArgs(AB_ReturnCodes.ER.ToString(), new List<AB_Message>(messages));
+        }
+        public static new AB_BatchRestoreSoftDeleteReturnArgs am_CreateErrorReturnArgs(string message)
+        {
+            var stringMessages = new List<string> { message };
+            return am_CreateErrorReturnArgs(stringMessages);
+        }
+        public static new AB_BatchRestoreSoftDeleteReturnArgs am_CreateErrorReturnArgs(IEnumerable<string> stringMessages)
+        {
+            var messages = stringMessages.Select(x => new AB_Message(x));
+            return am_CreateErrorReturnArgs(messages);
+        }
+    }
+}

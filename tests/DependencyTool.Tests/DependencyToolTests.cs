@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace DependencyTool.Tests
+{
+    public class DependencyToolTests
+    {
+        static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+
+        /// <summary>Runs the program's Main (once a process, so its exit flag is reset) as its command line does, from the folder that holds its templates.</summary>
+        static string Run(string sample, params string[] more)
+        {
+            var output = Path.Combine(Path.GetTempPath(), "deptool-" + Guid.NewGuid().ToString("N"));
+            var main = Assembly.Load("OBMERA.CF.DependencyTool").GetType("OBMERA.CF.DependencyTool.Program")
+                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            main.DeclaringType.GetField("readyToExit", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            var current = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            try
+            {
+                main.Invoke(null, new object[] { new[] { "rp=" + Path.Combine(Data, sample), "op=" + output, "pr=" + sample }.Concat(more).ToArray() });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+            }
+            return output;
+        }
+
+        [Fact]
+        public void Writes_build_layers_graphs_script_and_ignore_file()
+        {
+            var output = Run("Sample", "gd=Y", "bat=Y");
+
+            var msbuild = File.ReadAllText(Path.Combine(output, "Sample_gen.msbuild"));
+            Assert.Contains("<Layer0_0 Include=\"..\\Core/Core.csproj\" />", msbuild);
+            Assert.Contains("<Layer1_0 Include=\"..\\App/App.csproj\" />", msbuild);
+            Assert.Contains("\"Sample.App\" -> \"Sample.Core\"", File.ReadAllText(Path.Combine(output, "Sample_DependencyGraph.txt")));
+            Assert.True(File.Exists(Path.Combine(output, "Sample_BuildLayerGraph.txt")));
+            Assert.Contains("Sample_gen.msbuild", File.ReadAllText(Path.Combine(output, "Sample_msbuild.bat")));
+            Assert.True(File.Exists(Path.Combine(output, "Folders.ignore")));
+        }
+
+        [Fact]
+        public void Reports_a_circular_reference()
+        {
+            var output = Run("Circular");
+
+            Assert.Contains("2 circular references found", File.ReadAllText(Path.Combine(output, "Circular_WARNINGS.txt")));
+            Assert.True(File.Exists(Path.Combine(output, "Circular_CircularReferenceGraph.txt")));
+            Assert.False(File.Exists(Path.Combine(output, "Circular_msbuild.bat")));
+        }
+    }
+}
