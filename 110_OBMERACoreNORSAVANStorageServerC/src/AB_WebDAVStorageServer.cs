@@ -40,7 +40,7 @@ namespace OBMERA.Core.NORSAVAN.StorageServerClient {
 		}
 
 		void CreateDirectory(string directory, string linkSourceURL) {
-			AB_WebDAVClientResponse r = client.MKCOL(directory, recursive: true);
+			AB_WebDAVClientResponse r = client.MKCOL(directory, createAllPaths: true);
 			if (r != null && r.StatusCode != HttpStatusCode.Created && r.StatusCode != HttpStatusCode.MovedPermanently && r.StatusCode != HttpStatusCode.MethodNotAllowed) {
 				_logger.am_WriteLog(this.GetType().Name, AB_LogLevel.Warn, MethodBase.GetCurrentMethod().Name, "MKCOL error: " + directory + ": " + r.StatusCode + " - " + r.StatusDescription);
 				throw new ApplicationException("Can't create storage path for " + directory + ": " + r.StatusDescription);

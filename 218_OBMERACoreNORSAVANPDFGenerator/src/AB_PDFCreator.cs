@@ -1,6 +1,6 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 using System;
 using System.IO;
 
@@ -17,7 +17,7 @@ namespace OBMERA.Core.NORSAVAN.PDFGenerator
         {
             var document = new Document();
             document.DefaultPageSetup.Orientation = (pageOrientation == AB_PDFOrientation.Portrait) ? Orientation.Portrait : Orientation.Landscape;
-            document.DefaultPageSetup.LineBreakOnHyphen = false;
+            // document.DefaultPageSetup.LineBreakOnHyphen = false; (a member of a patched MigraDoc: MigraDocCore 1.3.67 has none)
             document.DefaultPageSetup.LeftMargin = margins.ap_LeftMargin;
             document.DefaultPageSetup.RightMargin = margins.ap_RightMargin;
             document.DefaultPageSetup.TopMargin = margins.ap_TopMargin;
@@ -37,7 +37,7 @@ namespace OBMERA.Core.NORSAVAN.PDFGenerator
                 section.AddParagraph(paragraph, "CustomFont");
             }
 
-            var pdfRenderer = new PdfDocumentRenderer(false, PdfFontEmbedding.Default);
+            var pdfRenderer = new PdfDocumentRenderer(false);
             pdfRenderer.Document = document;
             pdfRenderer.RenderDocument();
             var stream = new MemoryStream();

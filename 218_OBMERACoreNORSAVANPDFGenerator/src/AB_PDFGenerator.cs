@@ -271,7 +271,7 @@ namespace OBMERA.Core.NORSAVAN.PDFGenerator
 
         void am_CreateHTMLFile(string template, string htmlPath, T model) {
             string result = Razor.Parse(template, model);
-            File.WriteAllText(htmlPath, result, Encoding.UTF8);            
+            File.WriteAllText(htmlPath, result, System.Text.Encoding.UTF8);            
         }
 
         public void am_CreatePDFFile(string htmlPath, string pdfPath, string rootDeploymentFolder = null, string rootDeploymentUrl = null)
@@ -288,7 +288,7 @@ namespace OBMERA.Core.NORSAVAN.PDFGenerator
                 CreateNoWindow = true,
                 UseShellExecute = false,
                 WindowStyle = ProcessWindowStyle.Hidden,
-                FileName = assemblyPath + "\\lib\\wkhtmltopdf.exe"
+                FileName = System.Configuration.ConfigurationManager.AppSettings["PDFGenerator.WkHtmlToPdfPath"] ?? assemblyPath + "\\lib\\wkhtmltopdf.exe"
             };
 			
 			if (!File.Exists (startInfo.FileName))

@@ -1,4 +1,4 @@
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 using System;
 
 namespace OBMERA.Core.NORSAVAN.PDFGenerator

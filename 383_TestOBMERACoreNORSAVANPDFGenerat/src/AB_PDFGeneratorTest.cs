@@ -1,6 +1,6 @@
 namespace Test.OBMERA.Core.NORSAVAN.PDFGenerator
 {
-    using OBMERA.Core.NORSAVAN.PDFGenerator;
+    using global::OBMERA.Core.NORSAVAN.PDFGenerator;
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     using System.Collections.Generic;
     using System.IO;
@@ -47,7 +47,7 @@ namespace Test.OBMERA.Core.NORSAVAN.PDFGenerator
             data.Add("Alpha", "Beta");
             data.Add("Gamma", "Ray");
             TestModel model = new TestModel { Title = "Sample Document", Data = data, Name = "Smith" };
-            string templateFileName = @"..\..\..\Test.OBMERA.Core.NORSAVAN.PDFGenerator\template.cshtml";
+            string templateFileName = @"..\..\..\src\template.cshtml".Replace('\\', Path.DirectorySeparatorChar);
             string outputFile = Path.GetTempPath() + "test.pdf";
             
             target.am_GenerateToFile(model, templateFileName, outputFile, false);
@@ -80,7 +80,7 @@ namespace Test.OBMERA.Core.NORSAVAN.PDFGenerator
             data.Add("Alpha", "Beta");
             data.Add("Gamma", "Ray");
             TestModel model = new TestModel { Title = "Sample Document", Data = data, Name = "Smith" };
-            string templateFileName = @"..\..\..\Test.OBMERA.Core.NORSAVAN.PDFGenerator\template.cshtml";
+            string templateFileName = @"..\..\..\src\template.cshtml".Replace('\\', Path.DirectorySeparatorChar);
             Stream actual = target.am_GenerateToStream(model, templateFileName, false);
             Assert.IsNotNull(actual, "Stream shouldn't be null");
             Assert.IsTrue(actual.Length > 100, "Stream is too short to be correct");

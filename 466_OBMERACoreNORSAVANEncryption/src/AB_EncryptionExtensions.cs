@@ -14,7 +14,7 @@ namespace OBMERA.Core.NORSAVAN.Encryption
         /// <param name="value">String to decrypt.</param>
         /// <param name="type">Encryption type. Currently supports only basic 3DES.</param>
         /// <returns>Decrypted string. If decryption is unsuccessful - i.e. invalid data passed, returns the original string.</returns>
-        public static string am_Decrypt(this string value, AB_EncryptionType type)
+        public static string am_Decrypt(this string value, AB_EncryptionType type = AB_EncryptionType.TripleDES)
         {
             var encryption = new AB_TripleDES(AB_DataPropertyController.ap_TripleDESKey, AB_DataPropertyController.ap_TripleDESIV);
             string plaintext = "";
@@ -31,7 +31,7 @@ namespace OBMERA.Core.NORSAVAN.Encryption
         /// <param name="value">String to encrypt.</param>
         /// <param name="type">Encryption type. Currently supports only basic 3DES</param>
         /// <returns>Encrypted string. If encryption is unsuccessful, returns the original string.</returns>
-        public static string am_Encrypt(this string value, AB_EncryptionType type)
+        public static string am_Encrypt(this string value, AB_EncryptionType type = AB_EncryptionType.TripleDES)
         {
             var encryption = new AB_TripleDES(AB_DataPropertyController.ap_TripleDESKey, AB_DataPropertyController.ap_TripleDESIV);
             string cipherText = "";

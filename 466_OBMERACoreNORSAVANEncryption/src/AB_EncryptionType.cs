@@ -6,5 +6,6 @@ namespace OBMERA.Core.NORSAVAN.Encryption
     public enum AB_EncryptionType
     {
         TripleDES,
+        Random,
     }
 }
