@@ -7,7 +7,6 @@ using System.Security;
 
 namespace IWshRuntimeLibrary
 {
-    [TypeIdentifier]
     [Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     [DefaultMember("FullName")]
     [ComImport()]

@@ -71,7 +71,7 @@ namespace OBMERA.CF.ShortcutGenerator
             foreach (var module in moduleDirsToSolutions.Keys)
             {
                 var solutionPath = moduleDirsToSolutions[module];
-                var solutionName = solutionPath.Substring(solutionPath.LastIndexOf('\\') + 1, solutionPath.Length - (solutionPath.LastIndexOf('\\') + 1));
+                var solutionName = Path.GetFileName(solutionPath);
 
                 try
                 {
