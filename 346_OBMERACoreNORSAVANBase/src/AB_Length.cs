@@ -38,11 +38,11 @@ namespace OBMERA.Core.NORSAVAN.Base
 			get { return this._MaxLength; }
 		}
 
-		public AB_Length(int MaxLength, string MessageIdToShowIfInError = "BasicLengthError")
-			: base(MessageIdToShowIfInError)
+		public AB_Length(int length, string invalidMessageId = "BasicLengthError")
+			: base(invalidMessageId)
 		{
 			this._MinLength = 0;
-			this._MaxLength = MaxLength;
+			this._MaxLength = length;
 		}
 
 		public AB_Length(int decimalLength, int decimalPlaces, string MessageIdToShowIfInError = "BasicLengthError")
