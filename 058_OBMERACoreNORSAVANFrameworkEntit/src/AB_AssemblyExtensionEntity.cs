@@ -10,7 +10,6 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 	using System.Text;
 	using OBMERA.Core.NORSAVAN.FrameworkEntity.Properties;
 	using DescriptionResource = global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource;
-	using global::NORSAVAN.AcceleratorMaintenanceEntities;
 	using global::NORSAVAN.AcceleratorShared;
 	
 	[DataContract()]

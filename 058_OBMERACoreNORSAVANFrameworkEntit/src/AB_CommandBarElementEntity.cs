@@ -9,7 +9,6 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
     using Newtonsoft.Json;
     using OBMERA.Core.NORSAVAN.Base;
     using global::NORSAVAN.AcceleratorShared;
-    using global::NORSAVAN.AcceleratorMaintenanceEntities;
     #endregion
 
     #region Using Resources

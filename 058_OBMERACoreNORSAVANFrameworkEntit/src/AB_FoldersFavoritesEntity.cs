@@ -1,7 +1,6 @@
 using System.Text;
 using System.Runtime.Serialization;
 
-using OBMERA.Core.NORSAVAN.Utilities;
 using OBMERA.Core.NORSAVAN.Base;
 
 namespace OBMERA.Core.NORSAVAN.FrameworkEntity

@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Utilities;
-using OBMERA.Core.NORSAVAN.BusinessObjectsRulesEngine;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
@@ -36,9 +34,9 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 _FirstColumn = value;
                 if (_FirstColumn != null)
                 {
-                    AB_QueryField field = new AB_QueryField(_FirstColumn.Name);
-                    ap_FirstField = field.ap_QualifiedField;
-                    ap_FirstFieldName = field.ap_FieldName;
+                    AB_QueryField @field = new AB_QueryField(_FirstColumn.Name);
+                    ap_FirstField = @field.ap_QualifiedField;
+                    ap_FirstFieldName = @field.ap_FieldName;
                 }
                 else
                 {
@@ -64,9 +62,9 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 _SecondColumn = value;
                 if (_SecondColumn != null)
                 {
-                    AB_QueryField field = new AB_QueryField(_SecondColumn.Name);
-                    ap_SecondField = field.ap_QualifiedField;
-                    ap_SecondFieldName = field.ap_FieldName;
+                    AB_QueryField @field = new AB_QueryField(_SecondColumn.Name);
+                    ap_SecondField = @field.ap_QualifiedField;
+                    ap_SecondFieldName = @field.ap_FieldName;
                 }
                 else
                 {

@@ -1,5 +1,4 @@
 using OBMERA.Core.NORSAVAN.Base;
-using NORSAVAN.AcceleratorMaintenanceEntities;
 using System;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Security.Principal;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
-using NORSAVAN.AcceleratorMaintenanceEntities;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.Properties;
 using MessageResource = NORSAVAN.AcceleratorShared.Properties.MessageResource;
 using DescriptionResource = NORSAVAN.AcceleratorShared.Properties.DescriptionResource;

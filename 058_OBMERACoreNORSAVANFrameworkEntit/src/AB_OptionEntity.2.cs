@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Base.Exceptions;
 using NORSAVAN.AcceleratorShared.Properties;
 using System.ComponentModel.DataAnnotations;
-using OBMERA.Core.NORSAVAN.Base.Resources;
 using OBMERA.Core.NORSAVAN.DataController;
 
 namespace OBMERA.Core.NORSAVAN.FrameworkEntity

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Text;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Base.Exceptions;
 using NORSAVAN.AcceleratorShared.Properties;
-using OBMERA.Core.NORSAVAN.Base.Resources;
 using OBMERA.Core.NORSAVAN.DataController;
 
 

@@ -9,7 +9,6 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 	using Newtonsoft.Json.Converters;
 
 	using OBMERA.Core.NORSAVAN.Base;
-	using OBMERA.Core.NORSAVAN.Base.ValueTypes;
 	using global::NORSAVAN.AcceleratorShared.Properties;
 
 	[DataContract]

@@ -8,7 +8,6 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
     using System.Windows;
     using System.ComponentModel.DataAnnotations;
 
-    using global::NORSAVAN.AcceleratorMaintenanceEntities;
     using OBMERA.Core.NORSAVAN.Base;
 
 	using global::NORSAVAN.AcceleratorShared;

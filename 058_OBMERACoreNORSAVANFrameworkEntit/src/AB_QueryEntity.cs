@@ -9,8 +9,6 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.Properties;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using NORSAVAN.AcceleratorShared.Services;
-using NORSAVAN.AcceleratorShared.DataControls;
 
 namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 {
@@ -462,9 +460,9 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                     if (_ViewFields != null)
                     {
                         _ViewFields.CollectionChanged += _ViewFields_CollectionChanged;
-                        foreach (AB_QueryViewFieldEntity field in _ViewFields)
+                        foreach (AB_QueryViewFieldEntity @field in _ViewFields)
                         {
-                            field.PropertyChanged += field_PropertyChanged;
+                            @field.PropertyChanged += field_PropertyChanged;
                         }
                     }
                 }

@@ -1,9 +1,4 @@
-using NORSAVAN.Accelerator.Core;
-using NORSAVAN.AcceleratorDataTypes;
-using NORSAVAN.AcceleratorGlobals;
-using NORSAVAN.AcceleratorService;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.FrameworkEntityService;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using System.Windows;
 using OBMERA.Core.NORSAVAN.Base;
@@ -29,7 +24,12 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
     {
         OneToMany = 0,
         OneToOne = 1,
-        ManyToOne = 2
+        ManyToOne = 2,
+        ManyToMany = 3,
+        Lookup = 4,
+        UserSelect = 5,
+        Dot = 6,
+        Hyphen = 7
     }
     public enum JoinFieldTypes
     {

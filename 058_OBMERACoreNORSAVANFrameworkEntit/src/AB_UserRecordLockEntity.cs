@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using OBMERA.Core.NORSAVAN.Base;
 
 using NORSAVAN.AcceleratorShared;
-using OBMERA.Core.NORSAVAN.Base.Components;
 
 using System.Xml;
 using System.Xml.Serialization;
@@ -14,7 +13,6 @@ using System.Xml.Serialization;
 
 using Newtonsoft.Json;
 
-using OBMERA.Core.NORSAVAN.Base.Extensions;
 
 namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 {

@@ -23,7 +23,6 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 
     using global::NORSAVAN.AcceleratorShared;
 
-    using global::NORSAVAN.AcceleratorMaintenanceEntities;
 
     using OBMERA.Core.NORSAVAN.Base;
 

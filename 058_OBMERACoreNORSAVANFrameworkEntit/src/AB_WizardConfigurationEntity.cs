@@ -96,7 +96,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
         public string FrameworkAddress
         {
             get { return am_GetPropertyValue(FrameworkAddressProperty); }
-            set { am_SetPropertyValue(FrameworkAddressProperty, value); am_FirePropertyChanged(IsSSLProperty); }
+            set { am_SetPropertyValue(FrameworkAddressProperty, value); am_FirePropertyChanged(IsSSLProperty.ap_PropertyName); }
         }
 
         public const string SslScheme = "https";

@@ -15,7 +15,7 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
     /// Defines the strongly-typed ViewModel.
     /// </summary>
     /// <typeparam name="T"> The strongly-typed class used as DataContext.</typeparam>
-    public class AB_ViewModel<T> : AB_ViewModel, AB_IVisualStateManager where T : AB_BusinessObjectEntityBase
+    public partial class AB_ViewModel<T> : AB_ViewModel, AB_IVisualStateManager where T : AB_BusinessObjectEntityBase
     {
         #region Constructor
         public AB_ViewModel() { }
@@ -127,6 +127,25 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
             IEnumerable<T> items = InputArgs.ap_Records.Cast<T>();
             ObservableCollection<T> oc = new ObservableCollection<T>(items);
             am_SetUpVisualModelForEditableGrid(InputArgs, oc);
+        }
+
+        void AB_IVisualStateManager.am_CallSetUpVisualModelForSelection(AB_VisualModelInitArgs InputArgs, IList CurrentSelectedItems, AB_BusinessObjectEntityBase FocusedItem)
+        {
+            am_SetCommandStateForDeleteFlag(FocusedItem);
+            am_SetUpVisualModelForContent(InputArgs, CurrentSelectedItems, FocusedItem as T);
+        }
+
+        void AB_IVisualStateManager.am_CallSetUpVisualModelForFetch(AB_VisualModelInitArgs InputArgs, AB_BusinessObjectEntityBase CurrentDataContext)
+        {
+            InputArgs.ap_PropertyModelDictionary = CurrentDataContext.ap_PropertyDataModels;
+            am_SetCommandStateForDeleteFlag(CurrentDataContext);
+            am_SetUpVisualModelForDetail(InputArgs, CurrentDataContext as T);
+        }
+
+        void AB_IVisualStateManager.am_CallCurrentEntityPropertyChanged(AB_VisualModelInitArgs InitArgs, string PropertyName, AB_BusinessObjectEntityBase CurrentEntity)
+        {
+            InitArgs.ap_PropertyModelDictionary = CurrentEntity.ap_PropertyDataModels;
+            am_OnCurrentEntityPropertyChanged(InitArgs, PropertyName, CurrentEntity as T);
         }
 
         public virtual void am_SetUpVisualModelForEditableGrid(AB_VisualModelMultipleRecordInitArgs InputArgs, ObservableCollection<T> RecordsToBeLoaded)

@@ -18,7 +18,7 @@ using System.Collections.ObjectModel;
 
 namespace OBMERA.Core.NORSAVAN.ViewModel
 {
-    public class AB_ViewModel : DependencyObject , IDisposable, INotifyPropertyChanged
+    public partial class AB_ViewModel : DependencyObject , IDisposable, INotifyPropertyChanged
     {
         private Type _BPType;
         private AB_SelectInputArgs _SelectInputArgs;
@@ -2051,6 +2051,12 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
         internal void viewModCtlr_ae_FetchAsyncCompleted(object sender, AB_FetchCompletedEventArgs e)
         {
             if (this.ae_FetchAsyncCompleted != null) this.ae_FetchAsyncCompleted(this, e);
+        }
+
+        public event EventHandler<AB_GetMessageCompletedEventArgs> ae_GetMessageAsyncCompleted;
+        internal void viewModCtlr_ae_GetMessageAsyncCompleted(object sender, AB_GetMessageCompletedEventArgs e)
+        {
+            if (this.ae_GetMessageAsyncCompleted != null) this.ae_GetMessageAsyncCompleted(this, e);
         }
 
         public void Dispose()
