@@ -31,9 +31,9 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <summary>
         /// Creates the metadata object of one entity property.
         /// </summary>
-        public static AB_PropertyMetadata<T> am_CreatePropertyMetaData<T>(string PropertyName, string Description = null, T DefaultValue = default(T))
+        public static AB_PropertyMetadata<T> am_CreatePropertyMetaData<T>(string name, string description = null, T defaultValue = default(T))
         {
-            return new AB_PropertyMetadata<T>(PropertyName, Description ?? PropertyName, DefaultValue);
+            return new AB_PropertyMetadata<T>(name, description ?? name, defaultValue);
         }
 
         /// <summary>
@@ -258,6 +258,38 @@ namespace OBMERA.Core.NORSAVAN.Base
             if (_Values.TryGetValue(Property.ap_PropertyName, out value))
                 return value == null ? default(T) : (T)value;
             return _GetDefaultValue(Property);
+        }
+
+        /// <summary>
+        /// Gets the value of a property from the property bag by its name, or DefaultValue when it was never set.
+        /// </summary>
+        protected T am_GetPropertyValue<T>(string PropertyName, T DefaultValue)
+        {
+            object value;
+            if (_Values.TryGetValue(PropertyName, out value))
+                return value == null ? default(T) : (T)value;
+            return DefaultValue;
+        }
+
+        /// <summary>
+        /// Sets the value of a property in the property bag by its name, records the change and raises PropertyChanged.
+        /// </summary>
+        protected void am_SetPropertyValue<T>(string PropertyName, T Value)
+        {
+            object current;
+            _Values.TryGetValue(PropertyName, out current);
+            _Values[PropertyName] = Value;
+            if (object.Equals(current, Value))
+                return;
+
+            if (ap_IsModifiedTrackingFlag)
+            {
+                if (!ap_ChangedProperties.ContainsKey(PropertyName))
+                    ap_ChangedProperties.Add(PropertyName, current);
+                else if (object.Equals(ap_ChangedProperties[PropertyName], Value))
+                    ap_ChangedProperties.Remove(PropertyName);
+            }
+            am_FirePropertyChanged(PropertyName);
         }
 
         private T _GetDefaultValue<T>(AB_PropertyMetadata<T> Property)
@@ -707,6 +739,26 @@ namespace OBMERA.Core.NORSAVAN.Base
             if (PropertyName != null && ap_PropertyDataModels.TryGetValue(PropertyName, out model))
                 return model;
             return null;
+        }
+
+        /// <summary>
+        /// Gets or sets a property of the entity by name (null when the entity has no such property).
+        /// Setting raises PropertyChanged for the name, also when the property cannot be written.
+        /// </summary>
+        public dynamic this[string PropertyName]
+        {
+            get
+            {
+                PropertyInfo prop = GetType().GetProperty(PropertyName, BindingFlags.Public | BindingFlags.Instance);
+                return prop == null || !prop.CanRead ? null : prop.GetValue(this, null);
+            }
+            set
+            {
+                PropertyInfo prop = GetType().GetProperty(PropertyName, BindingFlags.Public | BindingFlags.Instance);
+                if (prop != null && prop.CanWrite)
+                    prop.SetValue(this, (object)value, null);
+                am_FirePropertyChanged(PropertyName);
+            }
         }
 
         /// <summary>
