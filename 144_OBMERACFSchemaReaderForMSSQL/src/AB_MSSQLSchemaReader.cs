@@ -72,7 +72,7 @@ namespace OBMERA.CF.SchemaReaderForMSSQL
             {
                 _Connection.Dispose();
                 _Connection = new SqlConnection();
-                _Connection.ConnectionString = _buildConnectionString();
+                _Connection.ConnectionString = connectionString ?? _buildConnectionString();
                 _Connection.Open();
 
                 return _Connection.State == ConnectionState.Open;
@@ -297,6 +297,21 @@ namespace OBMERA.CF.SchemaReaderForMSSQL
             }
 
             return columns;
+        }
+
+        public ObservableCollection<AB_SchemaViewEntity> am_GetViews(string table, string schema)
+        {
+            throw new NotSupportedException();
+        }
+
+        public ObservableCollection<AB_SchemaKeyEntity> am_GetKeys(string table, string collection, string viewFileName = null)
+        {
+            throw new NotSupportedException();
+        }
+
+        public ObservableCollection<AB_SchemaColumnEntity> am_GetJoins(string table, string schema)
+        {
+            throw new NotSupportedException();
         }
 
         public ObservableCollection<AB_SchemaRelationshipEntity> am_GetDatabaseRelationships()

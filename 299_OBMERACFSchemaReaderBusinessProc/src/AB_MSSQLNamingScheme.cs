@@ -3,6 +3,10 @@ namespace OBMERA.CF.SchemaReaderBusinessProcess
     public enum AB_MSSQLNamingScheme
     {
         UseDescriptions,
-        UseNames
+        UseNames,
+
+        ByDescriptions = UseDescriptions,
+        ByObjectNames = UseNames,
+        LongComment = UseDescriptions
     }
 }

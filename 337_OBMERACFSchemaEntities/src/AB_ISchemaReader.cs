@@ -43,7 +43,7 @@ namespace OBMERA.CF.SchemaEntities
         /// <param name="type">filtering on table type (Physical, logical, alias, view or all)</param>
         /// <param name="table">search criteria, filters on table name</param>
         /// <returns></returns>
-        ObservableCollection<AB_SchemaTableEntity> am_GetTables(string schema, TableType type, string table, SearchTypes collectionSearchType, SearchTypes tableSearchType);
+        ObservableCollection<AB_SchemaTableEntity> am_GetTables(string schema, TableType type, string table, SearchTypes collectionSearchType = SearchTypes.Exact, SearchTypes tableSearchType = SearchTypes.Contains);
 
         /// <summary>
         /// Returns the views for a given table

@@ -9,7 +9,20 @@ namespace OBMERA.CF.SchemaEntities
         QueryTable,
         Physical,
         Table,
-        View
+        View,
+        TemporaryTable,
+
+        // the catalogue type codes the readers map: A, L, Q, P, T, V (456 IBM i names, 294 z/OS names)
+        LogicalView = Logical,
+        Queue = QueryTable,
+        TABLE = Alias,
+        ALIAS = Logical,
+        BACKUP = QueryTable,
+        TABLEVIEW = Table,
+        TVIEW = TemporaryTable,
+        VIEW = View,
+        AB_TABLE = Table,
+        All = Table
     }
 
     public class AB_SchemaTableEntity : System.ComponentModel.INotifyPropertyChanged

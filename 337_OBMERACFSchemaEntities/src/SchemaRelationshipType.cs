@@ -9,6 +9,11 @@ namespace OBMERA.CF.SchemaEntities
         //
         // Summary:
         //     Indicates 1:many relationship.
-        OneToMany = 1
+        OneToMany = 1,
+        Constraint = 2,
+
+        Master = OneToMany,
+        SINGLE_TO_MULTIPLE = OneToMany,
+        SINGLE_TO_SINGLE = OneToOne
     }
 }

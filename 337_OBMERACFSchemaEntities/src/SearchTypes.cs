@@ -20,7 +20,18 @@ namespace OBMERA.CF.SchemaEntities
         [System.ComponentModel.Description("Starts w/")]
         StartsWith,
         [System.ComponentModel.Description("Ends w/")]
-        EndsWith
+        EndsWith,
+
+        AB_CONTAINS = Contains,
+        AB_EXACT = Exact,
+        AB_START_WITH = StartsWith,
+        AB_END_WITH = EndsWith,
+        BeginsWith = StartsWith,
+        Equal = Exact,
+        Equals = Exact,
+        Starting = StartsWith,
+        StrictMatch = Exact,
+        Wildcard = Contains
     }
 
 

@@ -64,9 +64,9 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
         {
             try
             {
-                if (this._XHarvestEntities == null)
+                if (this._XHarvestEntities == null || connectionString != null)
                 {
-                    this._XHarvestEntities = new AB_XHarvestEntities("C:\\2EXMLReportNew.xml");
+                    this._XHarvestEntities = new AB_XHarvestEntities(connectionString ?? "C:\\2EXMLReportNew.xml");
                 }
 
                 return true;
@@ -378,6 +378,11 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
         private static void _AddKeylist(string file, ObservableCollection<AB_SchemaKeyEntity> keyList, AB_XHarvestEntities.AcceleratorDatabaseInformationPhysicalFileField fi, int seq)
         {
             keyList.Add(new AB_SchemaKeyEntity() { KeyFieldName = fi.FieldName, KeySequence = seq.ToString(), KeyPosition = seq, File = file, Description = fi.Description, DataType = fi.PropertyType, Length = int.Parse(fi.FieldLength), NumericPrecision = int.Parse(fi.FieldDecimals), ColumnAlias = fi.FieldAlias });
+        }
+
+        public ObservableCollection<AB_SchemaColumnEntity> am_GetJoins(string table, string schema)
+        {
+            throw new NotSupportedException();
         }
 
         public ObservableCollection<AB_SchemaRelationshipEntity> am_GetDatabaseRelationships()

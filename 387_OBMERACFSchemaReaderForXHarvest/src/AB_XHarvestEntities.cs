@@ -3,7 +3,7 @@ using System.IO;
 using OBMERA.Core.NORSAVAN.Base;
 using System.Xml;
 using System.Xml.Serialization;
-using OBMERA.CF.AB_SchemaEntities;
+using OBMERA.CF.SchemaEntities;
 
 namespace OBMERA.CF.SchemaReaderForXHarvest
 {

@@ -39,7 +39,7 @@ namespace OBMERA.CF.SchemaReader
 
         public AB_ServerTypes am_GetServerType()
         {
-            return AB_ServerTypes.MicrosoftSQLServer;
+            return AB_ServerTypes.DB2;
         }
 
         bool AB_ISchemaReader.ap_IsConnected
@@ -627,6 +627,11 @@ namespace OBMERA.CF.SchemaReader
             sw.Stop();
 
             return keys;
+        }
+
+        public ObservableCollection<AB_SchemaColumnEntity> am_GetJoins(string table, string schema)
+        {
+            throw new NotSupportedException();
         }
 
         /// <summary>

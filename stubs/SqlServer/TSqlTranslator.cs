@@ -46,7 +46,7 @@ namespace SqlServerStandIn
             var result = new List<Stmt>();
             foreach (List<Tok> part in Split(Lex(batch)))
             {
-                if (part.Count > 0) result.Add(Build(Normalize(part)));
+                if (part.Count > 0) result.Add(Build(Catalogue(Normalize(part))));
             }
             return result;
         }
@@ -291,6 +291,73 @@ namespace SqlServerStandIn
             if (n == "decimal" || n == "numeric" || n.Contains("money")) return "NUMERIC";
             if (n.Contains("binary") || n == "image") return "BLOB";
             return "TEXT";
+        }
+
+        // ---------- SQL Server's catalogue, answered from SQLite's (sqlite_master, pragma table_info) ----------
+        // What a schema reader (144 AB_MSSQLSchemaReader) asks: INFORMATION_SCHEMA.TABLES, COLUMNS, TABLE_CONSTRAINTS and
+        // KEY_COLUMN_USAGE (primary keys only), COLUMNPROPERTY(OBJECT_ID(...), column, property) and fn_listextendedproperty
+        // (SQLite keeps no extended properties: no rows). Every table is in schema dbo; the declared types are SQL Server's.
+        private const string UserTables = "FROM sqlite_master m WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!'";
+        private static readonly Dictionary<string, string> CatalogueViews = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["TABLES"] = "(SELECT 'main' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, 'BASE TABLE' AS TABLE_TYPE " + UserTables +
+                         " UNION ALL SELECT 'main', 'dbo', name, 'VIEW' FROM sqlite_master WHERE type = 'view')",
+            ["COLUMNS"] = "(SELECT 'main' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, " +
+                          "lower(substr(p.type, 1, instr(p.type || '(', '(') - 1)) AS DATA_TYPE, CASE WHEN p.\"notnull\" OR p.pk THEN 'NO' ELSE 'YES' END AS IS_NULLABLE " +
+                          UserTables.Replace("FROM sqlite_master m", "FROM sqlite_master m JOIN pragma_table_info(m.name) p") + ")",
+            ["TABLE_CONSTRAINTS"] = "(SELECT 'main' AS CONSTRAINT_CATALOG, 'dbo' AS CONSTRAINT_SCHEMA, 'PK_' || m.name AS CONSTRAINT_NAME, 'main' AS TABLE_CATALOG, " +
+                                    "'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, 'PRIMARY KEY' AS CONSTRAINT_TYPE " + UserTables +
+                                    " AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) WHERE pk > 0))",
+            ["KEY_COLUMN_USAGE"] = "(SELECT 'main' AS CONSTRAINT_CATALOG, 'dbo' AS CONSTRAINT_SCHEMA, 'PK_' || m.name AS CONSTRAINT_NAME, 'main' AS TABLE_CATALOG, " +
+                                   "'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.pk AS ORDINAL_POSITION " +
+                                   UserTables.Replace("FROM sqlite_master m", "FROM sqlite_master m JOIN pragma_table_info(m.name) p") + " AND p.pk > 0)",
+        };
+        private static readonly Dictionary<string, string> ColumnProperties = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["Precision"] = "CASE WHEN instr(x.type, '(') THEN CAST(substr(x.type, instr(x.type, '(') + 1) AS INTEGER) ELSE CASE lower(x.type) WHEN 'int' THEN 10 " +
+                            "WHEN 'bigint' THEN 19 WHEN 'smallint' THEN 5 WHEN 'tinyint' THEN 3 WHEN 'bit' THEN 1 WHEN 'money' THEN 19 WHEN 'datetime' THEN 23 " +
+                            "WHEN 'date' THEN 10 WHEN 'time' THEN 16 WHEN 'float' THEN 53 WHEN 'real' THEN 24 WHEN 'uniqueidentifier' THEN 36 END END",
+            ["Scale"] = "CASE WHEN instr(x.type, ',') THEN CAST(substr(x.type, instr(x.type, ',') + 1) AS INTEGER) ELSE CASE lower(x.type) WHEN 'money' THEN 4 " +
+                        "WHEN 'datetime' THEN 3 WHEN 'time' THEN 7 WHEN 'int' THEN 0 WHEN 'bigint' THEN 0 WHEN 'smallint' THEN 0 WHEN 'tinyint' THEN 0 WHEN 'bit' THEN 0 END END",
+            ["AllowsNull"] = "CASE WHEN x.\"notnull\" OR x.pk THEN 0 ELSE 1 END",
+            ["IsIdentity"] = "EXISTS (SELECT 1 FROM sqlite_master t WHERE t.type = 'trigger' AND t.name = {0} || '_' || x.name || '_identity')", // CreateTable's identity trigger
+            ["IsComputed"] = "x.hidden IN (2, 3)",
+        };
+
+        private static List<Tok> Catalogue(List<Tok> t)
+        {
+            if (!t.Any(x => x.Is("INFORMATION_SCHEMA") || x.Is("fn_listextendedproperty") || x.Is("COLUMNPROPERTY"))) return t;
+            var o = new List<Tok>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Is("INFORMATION_SCHEMA") && At(t, i + 1, ".") && i + 2 < t.Count && CatalogueViews.TryGetValue(t[i + 2].Text, out string view))
+                {
+                    o.Add(W(view));
+                    i += 2;
+                }
+                else if (t[i].Is("fn_listextendedproperty") && At(t, i + 1, "("))
+                {
+                    o.Add(W("(SELECT NULL AS objtype, NULL AS objname, NULL AS name, NULL AS value WHERE 0)"));
+                    i = Close(t, i + 1);
+                }
+                else if (t[i].Is("COLUMNPROPERTY") && At(t, i + 1, "(") && At(t, i + 2, "OBJECT_ID"))
+                {
+                    // COLUMNPROPERTY(OBJECT_ID(schema + '.' + table), column, 'Property'): the property of that column of that table
+                    int c = Close(t, i + 1);
+                    List<List<Tok>> a = Args(t, i + 1, c);
+                    List<Tok> objectName = Args(a[0], 1, Close(a[0], 1))[0];
+                    int plus = objectName.FindLastIndex(x => x.IsSym("+"));
+                    string table = plus >= 0 ? Render(objectName.Skip(plus + 1)) : $"substr({Render(objectName)}, instr({Render(objectName)}, '.') + 1)";
+                    string property = ColumnProperties[a[2][0].Text.Trim('\'')];
+                    o.Add(W($"(SELECT {string.Format(property, table)} FROM pragma_table_xinfo({table}) x WHERE x.name = {Render(a[1])})"));
+                    i = c;
+                }
+                else o.Add(t[i]);
+            }
+            // '%' + @name + '%': string concatenation
+            for (int i = 0; i < o.Count; i++)
+                if (o[i].IsSym("+") && (o[i - 1].Kind == TokKind.String || (i + 1 < o.Count && o[i + 1].Kind == TokKind.String))) o[i] = new Tok(TokKind.Sym, "||");
+            return o;
         }
 
         // ---------- statement forms ----------
