@@ -5,11 +5,6 @@ using System.Data.Common;
 using DB2 = IBM.Data.DB2.iSeries;
 using System.Data.SqlClient;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.DataController.Loggers;
-using OBMERA.Core.NORSAVAN.DataController.Helpers.Standards;
-using OBMERA.Core.NORSAVAN.DataController.Messages;
-using OBMERA.Core.NORSAVAN.Base.Info;
-using OBMERA.Core.NORSAVAN.AppBase.Exceptions;
 using System.Runtime.CompilerServices;
 using DB2LUW = IBM.Data.DB2;
 namespace OBMERA.Core.NORSAVAN.DALBaseForSQL

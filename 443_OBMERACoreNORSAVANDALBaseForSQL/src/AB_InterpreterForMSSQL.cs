@@ -743,6 +743,52 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         }
 
         /// <summary>
+        ///     Runs a select statement and converts its rows into an ObservableCollection of type TypeOfEntity,
+        ///     the columns being read in the order of the field maps
+        /// </summary>
+        /// <param name="Query">The select statement to run</param>
+        /// <param name="TypeOfEntity">The Type of object this result set must be converted to</param>
+        /// <param name="BaseTableName">The table the statement selects from</param>
+        /// <param name="FieldMaps">The field maps of the selected columns</param>
+        /// <returns>System.Collections.IList</returns>
+        public IList am_ExecuteQueryAndParseResultsIntoEntities(string Query, Type TypeOfEntity, string BaseTableName,
+            Dictionary<string, AB_DataSourcePropertyReference> FieldMaps, string username = null, string password = null, int? commandTimeout = null)
+        {
+            SqlCommand command = null;
+            SqlDataReader DataReader = null;
+            AB_Query query = new AB_Query {ap_BaseTable = BaseTableName, ap_FieldMaps = FieldMaps, ap_CommandTimeout = commandTimeout};
+
+            lock (this)
+            {
+                try
+                {
+                    am_Connect(username, password);
+                    command = new SqlCommand(PrependExecuteAsStatementToSQL(Query), _Connection);
+                    SetCommandProperties(command, query);
+
+                    if (ap_IsPartOfTransaction)
+                        command.Transaction = ap_Transaction as SqlTransaction;
+
+                    am_LogQuery(command, "AB_InterpreterForMSSQL.am_ExecuteQueryAndParseResultsIntoEntities", AB_LogLevel.Debug, null);
+                    DataReader = command.ExecuteReader();
+
+                    return _ConvertToEntities(DataReader, BaseTableName, query, TypeOfEntity, null);
+                }
+                catch (Exception e)
+                {
+                    am_LogQuery(command, "AB_InterpreterForMSSQL.am_ExecuteQueryAndParseResultsIntoEntities", AB_LogLevel.Error, e);
+                    throw;
+                }
+                finally
+                {
+                    if (DataReader != null)
+                        DataReader.Close();
+                    am_Disconnect();
+                }
+            }
+        }
+
+        /// <summary>
         ///     Returns record count expected to be contained in the DataReader
         /// </summary>
         /// <param name="dr"></param>

@@ -18,7 +18,9 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
     {
         Scalar,
         NonQuery,
-        Reader
+        Reader,
+
+        ExecuteReader = Reader
     }
 
     public interface IAB_Interpreter
@@ -73,6 +75,6 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         /// </summary>
         AB_AdHocQueryReturnArgs am_AdHocQuery(AB_AdHocQueryInputArgs InputArgs, string username = null, string password = null, int? commandTimeout = null);
 
-        bool am_ExecuteSql(string sql, string username, string password, int? commandTimeout = null);
+        bool am_ExecuteSql(string sql, string username = null, string password = null, int? commandTimeout = null);
     }
 }

@@ -4,6 +4,14 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
 	{
 		ISeries,
 		MSSQL,
-		Mainframe
+		Mainframe,
+
+		SQLServer = MSSQL,
+		SqlServer = MSSQL,
+		DB2 = ISeries,
+		IBMI = ISeries,
+		MAINFRAME = Mainframe,
+		OleDb = 3,
+		MySQL = 4
 	}
 }
