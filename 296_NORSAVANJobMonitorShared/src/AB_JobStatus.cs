@@ -13,5 +13,15 @@ namespace NORSAVAN.JobMonitorShared
 		Completed,
 		Failed,
 		Cancelled,
+
+		// Names the job BP and the jobs view model use for the same phases.
+		Queued,
+		Starting,
+		Executing,
+		Run,
+		Hold,
+		Complete,
+		Canceled,
+		Error,
 	}
 }

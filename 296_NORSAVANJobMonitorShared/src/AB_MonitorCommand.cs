@@ -10,6 +10,10 @@ namespace NORSAVAN.JobMonitorShared
 		FinishAndPause,
 		FinishAndClose,
 		Cancel,
-		Kill
+		Kill,
+
+		// Names the monitors BP uses (IDLEMONITOR, CLOSEMONITOR) for the finish-then-pause and finish-then-close commands.
+		Idle = FinishAndPause,
+		Close = FinishAndClose
 	}
 }

@@ -66,16 +66,17 @@ namespace NORSAVAN.JobMonitorShared
 		#region J O B   S T A T U S   R A N G E S
 		public static bool IsWaitingStatus (this AB_JobStatus jobStatus)
 		{
-			return jobStatus == AB_JobStatus.Ready || jobStatus == AB_JobStatus.Waiting;
+			return jobStatus == AB_JobStatus.Ready || jobStatus == AB_JobStatus.Waiting || jobStatus == AB_JobStatus.Queued;
 		}
 		public static bool IsRunningStatus(this AB_JobStatus jobStatus)
 		{
-			return jobStatus == AB_JobStatus.Processing || jobStatus == AB_JobStatus.Paused;
+			return jobStatus == AB_JobStatus.Processing || jobStatus == AB_JobStatus.Paused ||
+			       jobStatus == AB_JobStatus.Starting || jobStatus == AB_JobStatus.Executing || jobStatus == AB_JobStatus.Run || jobStatus == AB_JobStatus.Hold;
 		}
 		public static bool IsFinishedStatus (this AB_JobStatus jobStatus)
 		{
 			return jobStatus == AB_JobStatus.Completed || jobStatus == AB_JobStatus.Failed ||
-			       jobStatus == AB_JobStatus.Cancelled;
+			       jobStatus == AB_JobStatus.Cancelled || jobStatus == AB_JobStatus.Complete || jobStatus == AB_JobStatus.Canceled || jobStatus == AB_JobStatus.Error;
 		}
 		#endregion J O B   S T A T U S   R A N G E S
 
