@@ -13,6 +13,18 @@ namespace OBMERA.CF.PureTextCodeGenerator
         RESX,
         RESXCodeBehind,
         SVCMap,
-        ServiceProxy
+        ServiceProxy,
+        // Names the generators use
+        ProjectItem = Compile,
+        CSharpcode = Compile,
+        Compiled = CodeBehind,
+        CompileDependent = CodeBehind,
+        CompileDesigner = RESXCodeBehind,
+        CompiledDesigner = RESXCodeBehind,
+        DesignerCompile = RESXCodeBehind,
+        PageCodeCompileItem = RESXCodeBehind,
+        Embedded = RESX,
+        Embed = EmbeddedResource,
+        Custom = None
     }
 }

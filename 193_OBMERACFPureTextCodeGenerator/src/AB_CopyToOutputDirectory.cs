@@ -4,6 +4,11 @@ namespace OBMERA.CF.PureTextCodeGenerator
     {
         DoNotCopy,
         CopyIfNewer,
-        CopyAlways
+        CopyAlways,
+        // Names the generators use
+        Never = DoNotCopy,
+        Copy_Never = DoNotCopy,
+        PreserveNewest = CopyIfNewer,
+        Copy_Always = CopyAlways
     }
 }

@@ -6,6 +6,16 @@ namespace OBMERA.CF.PureTextCodeGenerator
         Core,
         Silverlight,
         MVC,
-        External
+        External,
+        // Names the generators use
+        Sdk = Core,
+        Lib = Core,
+        General = Core,
+        Presentation = Core,
+        System = None,
+        NotCore = None,
+        Mvc = MVC,
+        SilverLightCore1 = Silverlight,
+        Dragablz = External
     }
 }

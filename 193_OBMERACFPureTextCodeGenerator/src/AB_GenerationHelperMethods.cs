@@ -9,7 +9,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
     /// <summary>
     /// Class encapsulates methods to help with generation of sample code.
     /// </summary>
-    public class AB_GenerationHelperMethods
+    public static class AB_GenerationHelperMethods
     {
         /// <summary>
         /// Gets a reference to the DescriptionResource.RESX file.
@@ -125,7 +125,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
         /// </summary>
         /// <param name="s">The string in question.</param>
         /// <returns>Returns a string with all illegal characters removed.</returns>
-        public static string RemoveIllegalCharacters(string s)
+        public static string RemoveIllegalCharacters(this string s)
         {
             List<string> illegalChars = new List<string>() { " ", "/", "\\", "(", ")", "*", ".", ",", "+", "-", "\"", "'", ":", "@", "|", "=", "?", "<", ">", ";", "^", "!", "[", "]", "{", "}", "`", "~" };
 

@@ -288,9 +288,9 @@ namespace OBMERA.CF.PureTextCodeGenerator
         /// </summary>
         /// <param name="dll">The name of the reference.</param>
         /// <param name="referenceKind">The kind of reference this is.</param>
-        /// <param name="coreDllType">The type of DLL.</param>
+        /// <param name="lcoType">The type of DLL.</param>
         /// <exception cref="System.NotImplementedException">If the referenceKind parameter equals a currently unsupported type ReferenceKind a NotImplementedException is thrown.</exception>
-        public void am_AddReference(string dll, AB_ReferenceKind referenceKind, AB_CoreDllType coreDllType = AB_CoreDllType.None)
+        public void am_AddReference(string dll, AB_ReferenceKind referenceKind = AB_ReferenceKind.DLL, AB_CoreDllType lcoType = AB_CoreDllType.None)
         {
             // Get the root.
             XElement attachDataFileXElement = _projectXML.Root.Elements(_getElementNameWithNamespace("ItemGroup")).Where(xE => xE.Attribute("Label") != null && xE.Attribute("Label").Value == "OBMERAReferences").SingleOrDefault();
@@ -326,12 +326,12 @@ namespace OBMERA.CF.PureTextCodeGenerator
                     backendElement.Add(new XAttribute("Include", fileName.Replace(Path.GetExtension(dll), string.Empty) + ", Version=1.0.0.0, Culture=Neutral, PublicKeyToken=null"));
                     break;
                 case AB_ReferenceKind.StrongDLL:
-                    if (coreDllType != AB_CoreDllType.None)
+                    if (lcoType != AB_CoreDllType.None)
                     {
                         var dllParts = dll.Split(',');
-                        var shouldSpecificVersion = !(coreDllType == AB_CoreDllType.MVC || coreDllType == AB_CoreDllType.External);
+                        var shouldSpecificVersion = !(lcoType == AB_CoreDllType.MVC || lcoType == AB_CoreDllType.External);
                         backendElement.Add(new XElement(_getElementNameWithNamespace("SpecificVersion"), shouldSpecificVersion ? "True" : "False"));
-                        var partialPath = coreDllType == AB_CoreDllType.Silverlight ? AB_RefenceFile.ap_SilverlightHintPathKey : AB_RefenceFile.ap_CoreHintPathKey;
+                        var partialPath = lcoType == AB_CoreDllType.Silverlight ? AB_RefenceFile.ap_SilverlightHintPathKey : AB_RefenceFile.ap_CoreHintPathKey;
                         backendElement.Add(new XElement(_getElementNameWithNamespace("HintPath"), partialPath + dllParts[0] + ".dll"));
                     }
 

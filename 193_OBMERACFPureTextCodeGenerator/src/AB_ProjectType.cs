@@ -9,6 +9,17 @@ namespace OBMERA.CF.PureTextCodeGenerator
         WPFUserControlLibrary,
         SilverlightClassLibrary,
         SilverlightApplication,
-        SilverlightServiceHost
+        SilverlightServiceHost,
+        // Names the generators use
+        Csharp = ClassLibrary,
+        SharedTemplate = ClassLibrary,
+        CSharpNet = WPFUserControlLibrary,
+        Exe = WPFApplication,
+        WebSite = WCFServiceHost,
+        Mvc = MVCApplication,
+        SilverLightClassLibrary = SilverlightClassLibrary,
+        StaticCSProject = SilverlightClassLibrary,
+        ApplicationCSProject = SilverlightApplication,
+        SLServiceHostWAM = SilverlightServiceHost
     }
 }

@@ -6,6 +6,14 @@ namespace OBMERA.CF.PureTextCodeGenerator
         ExtensionDLL,
         StrongDLL,
         COM,
-        Project
+        Project,
+        // Names the generators use
+        Assembly = StrongDLL,
+        AssemblyName = StrongDLL,
+        Gac = StrongDLL,
+        GAC = StrongDLL,
+        CoreFromIDE = StrongDLL,
+        TwoPartName = DLL,
+        File = DLL
     }
 }

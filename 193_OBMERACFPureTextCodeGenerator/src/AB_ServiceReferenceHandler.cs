@@ -35,7 +35,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
         /// <param name="pathToModuleDir"></param>
         /// <returns>Error message to display, empty string if success.</returns>
         public string am_CreateServiceRererence(AB_Project serviceHost, AB_Project destinationProject, string serviceDistinationProjectClassName, AB_GenerationDataEntity generationDataEntity,
-            bool bpProxy, bool slProxy = false, string pathToModuleDir = null)
+            bool bpProxy = false, bool slProxy = false, string pathToModuleDir = null)
         {
             string port;
             if (!bpProxy)

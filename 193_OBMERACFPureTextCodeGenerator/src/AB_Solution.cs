@@ -39,7 +39,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
             var projectPath = project.ap_FileInfo.FullName.Replace(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath, "..");
 
             var projectAssemblyStartIndex = ap_FileContents.IndexOf("# Visual Studio");
-            var projectAssemblyLength = ap_FileContents.IndexOf('\r', projectAssemblyStartIndex) - projectAssemblyStartIndex;
+            var projectAssemblyLength = ap_FileContents.IndexOf(Environment.NewLine[0], projectAssemblyStartIndex) - projectAssemblyStartIndex;
             var projectAssemblyText = string.Format(
                 "{0}Project(\"{{{1}}}\") = \"{2}\", \"{3}\", \"{4}\"{0}EndProject", 
                                                 Environment.NewLine, 
@@ -79,7 +79,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
             var solutionGuid = Guid.NewGuid().ToString().ToUpper();
 
             var projectAssemblyStartIndex = ap_FileContents.IndexOf("# Visual Studio");
-            var projectAssemblyLength = ap_FileContents.IndexOf('\r', projectAssemblyStartIndex) - projectAssemblyStartIndex;
+            var projectAssemblyLength = ap_FileContents.IndexOf(Environment.NewLine[0], projectAssemblyStartIndex) - projectAssemblyStartIndex;
             var projectAssemblyText = string.Format("{0}Project(\"{{{1}}}\") = \"{2}\", \"{3}\", \"{4}\"{0}EndProject", Environment.NewLine, _solutionFolderGUID, folderName, folderName, "{" + solutionGuid + "}");
             ap_FileContents = ap_FileContents.Insert(projectAssemblyStartIndex + projectAssemblyLength, projectAssemblyText);
 
@@ -102,7 +102,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
                 if (_SolutionFolders == null)
                 {
                     _SolutionFolders = new Dictionary<string, AB_SolutionFolder>();
-                    foreach (var solutionProjectInfo in Regex.Matches(ap_FileContents, @"\r\nProject.*?\r\n"))
+                    foreach (var solutionProjectInfo in Regex.Matches(ap_FileContents, Environment.NewLine + "Project.*?" + Environment.NewLine))
                     {
                         var solutionFolder = _parseSolutionFolder(solutionProjectInfo.ToString());
                         // Ignore those that arent folders
@@ -131,7 +131,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
                 if (_Projects == null || _Projects.Count == 0)
                 {
                     _Projects = new Dictionary<string, AB_Project>();
-                    foreach (var solutionProjectInfo in Regex.Matches(ap_FileContents, @"\r\nProject.*?\r\n"))
+                    foreach (var solutionProjectInfo in Regex.Matches(ap_FileContents, Environment.NewLine + "Project.*?" + Environment.NewLine))
                     {
                         var project = _parseProject(solutionProjectInfo.ToString());
                         // Ignore those that arent projects

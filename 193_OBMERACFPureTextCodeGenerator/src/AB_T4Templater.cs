@@ -31,7 +31,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
                 TemplateFile = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.AcceleratorMSPracticesPath, templatePath)
             };
 
-            var result = _engine.ProcessTemplate(_templatesCache[templatePath], templateHost);
+            var result = _engine.ProcessTemplate(_templatesCache[templatePath], templateHost) ?? "ErrorGeneratingOutput";
             result = result.Trim();
             if (templateHost.Errors.HasErrors)
             {

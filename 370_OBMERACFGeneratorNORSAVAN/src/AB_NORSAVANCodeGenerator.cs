@@ -117,7 +117,7 @@ namespace OBMERA.CF.Generator.NORSAVAN
             // Create the solution folders for modules that don't exist
             if (!solution.ap_SolutionFolders.ContainsKey("Modules"))
             {
-                solution.am_AddSolutionFolder(name: "Modules");
+                solution.am_AddSolutionFolder(folderName: "Modules");
             }
 
             foreach (var curEntity in AB_GenerationDataHolder.ap_GenerationData.GenerationDataCollection.Where(entity => (entity.SolutionName == solutionName)
@@ -156,9 +156,9 @@ namespace OBMERA.CF.Generator.NORSAVAN
                         bpProject.am_AddProjectFolder("Service References");
                         bpProject.am_AddProjectFolder(@"Service References\ServiceProxy");
 
-                        var exceptionMessage = serviceReferenceHandler.am_CreateServiceRererence(serviceHostProject: _DALServiceHostProject,
-                                                                                                 client: bpProject,
-                                                                                                 serviceEndpointName: curEntity.DALSVCItemClassName + ".svc",
+                        var exceptionMessage = serviceReferenceHandler.am_CreateServiceRererence(serviceHost: _DALServiceHostProject,
+                                                                                                 destinationProject: bpProject,
+                                                                                                 serviceDistinationProjectClassName: curEntity.DALSVCItemClassName + ".svc",
                                                                                                  generationDataEntity: curEntity);
                         if (!string.IsNullOrEmpty(exceptionMessage))
                         {
@@ -175,11 +175,11 @@ namespace OBMERA.CF.Generator.NORSAVAN
                         vmProject.am_AddProjectFolder("Service References");
                         vmProject.am_AddProjectFolder(@"Service References\ServiceProxy");
 
-                        var exceptionMessage = serviceReferenceHandler.am_CreateServiceRererence(serviceHostProject: _BPServiceHostProject,
-                                                                                                 client: vmProject,
-                                                                                                 serviceEndpointName: curEntity.BPSVCItemClassName + ".svc",
+                        var exceptionMessage = serviceReferenceHandler.am_CreateServiceRererence(serviceHost: _BPServiceHostProject,
+                                                                                                 destinationProject: vmProject,
+                                                                                                 serviceDistinationProjectClassName: curEntity.BPSVCItemClassName + ".svc",
                                                                                                  generationDataEntity: curEntity,
-                                                                                                 isBPService: true);
+                                                                                                 bpProxy: true);
                         if (!string.IsNullOrEmpty(exceptionMessage))
                         {
                             _stepProgressInfo.ap_ErrorDescription += exceptionMessage;
@@ -199,7 +199,7 @@ namespace OBMERA.CF.Generator.NORSAVAN
             if (solution.ap_Projects.ContainsKey(generationDataEntity.EntityProjectName))
                 return;
 
-            solution.am_AddSolutionFolder(name: generationDataEntity.AssemblyName, parentFolder: "Modules");
+            solution.am_AddSolutionFolder(folderName: generationDataEntity.AssemblyName, parentFolderName: "Modules");
 
             var projectPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath, AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.ModulesSolutionFolderNameStd, generationDataEntity.AssemblyName, generationDataEntity.EntityProjectName) + "\\";
             var outputPath = AB_PureTextCodeGenerator.am_GetRelativePath(projectPath, AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath);

@@ -2,6 +2,7 @@ namespace OBMERA.CF.Generator.MVC
 {
 
     using OBMERA.CF.Generator.Core;
+    using Core = OBMERA.Core;
     using OBMERA.CF.PureTextCodeGenerator;
     using Microsoft.Practices.RecipeFramework.VisualStudio.Library.Templates;
     using System;

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Microsoft.Practices.RecipeFramework.VisualStudio.Library.Templates;
+using OBMERA.CF.Generator.Controller;
+using OBMERA.CF.Generator.Core;
+using OBMERA.CF.PureTextCodeGenerator;
+using Xunit;
+
+namespace CodeFactory.Tests
+{
+    public class CodeFactoryTests
+    {
+        private static readonly string _Bin = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly string _Templates = Path.Combine(_Bin, "Templates");
+
+        static CodeFactoryTests()
+        {
+            // The generators build the MSBuild command of OBMERA.CF.BuildTool; here MSBuild is the stand-in.
+            var settings = Type.GetType("OBMERA.CF.BuildTool.Properties.Settings, OBMERA.CF.BuildTool");
+            var instance = settings.GetProperty("Default").GetValue(null);
+            settings.GetProperty("MSBuildPath").SetValue(instance, Path.Combine(_Bin, "MSBuild.exe"));
+        }
+
+        private static string _NewFolder()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "codefactory-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        [Fact]
+        public void PureTextGenerator_WritesSolutionProjectAndItemsFromTemplates()
+        {
+            var folder = _NewFolder();
+            AB_GenerationDataHolder.ap_GenerationData = new AB_GenerationData(new AB_GenerationStandards
+            {
+                AcceleratorTemplatePath = _Templates, AcceleratorMSPracticesPath = _Templates,
+                SystemGenerationPath = folder, SystemRootFolderNameStd = "System", ToolsVersion = "14.0"
+            });
+            var generator = new AB_PureTextCodeGenerator();
+
+            var solution = generator.am_CreateSolution(folder, "Lib.sln");
+            var project = generator.am_CreateProject(solution, AB_ProjectType.ClassLibrary, new Dictionary<string, PropertyData>
+            {
+                { "ProjectGuid", new PropertyData("0A1B2C3D-0000-0000-0000-000000000001", typeof(string)) },
+                { "Namespace", new PropertyData("Acme.Lib", typeof(string)) },
+                { "OutputPath", new PropertyData(@"..\bin\", typeof(string)) }
+            }, null, Path.Combine(folder, "Acme.Lib"), "Acme.Lib", "Libraries");
+            generator.am_CreateProjectItem(project, "Texts.Designer.cs", "VS.RESXResourcesDesigner.t4", new Dictionary<string, PropertyData>
+            {
+                { "TargetNamespace", new PropertyData("Acme.Lib", typeof(string)) },
+                { "TargetClassName", new PropertyData("Texts", typeof(string)) }
+            }, "Properties", AB_BuildAction.RESXCodeBehind);
+
+            var reopened = generator.am_OpenSolution(folder, "Lib.sln");
+            Assert.True(reopened.ap_Projects.ContainsKey("Acme.Lib"));
+            Assert.True(reopened.ap_SolutionFolders.ContainsKey("Libraries"));
+            Assert.Equal("{0A1B2C3D-0000-0000-0000-000000000001}", reopened.ap_Projects["Acme.Lib"].ap_ProjectGUID);
+
+            var csproj = File.ReadAllText(Path.Combine(folder, "Acme.Lib", "Acme.Lib.csproj"));
+            Assert.Contains(@"Include=""Properties\AssemblyInfo.cs""", csproj);
+            Assert.Contains(@"Include=""Properties\Texts.Designer.cs""", csproj);
+            Assert.Contains("<AssemblyName>Acme.Lib</AssemblyName>", csproj);
+
+            var designer = File.ReadAllText(Path.Combine(folder, "Acme.Lib", "Properties", "Texts.Designer.cs"));
+            Assert.Contains("namespace Acme.Lib.Properties", designer);
+            Assert.Contains("new global::System.Resources.ResourceManager(\"Acme.Lib.Properties.Texts\"", designer);
+            Assert.Contains("from template VS.RESXResourcesDesigner.t4", designer);
+        }
+
+        [Fact]
+        public void T4Templater_ReturnsTheTemplateErrorsInPlaceOfTheOutput()
+        {
+            var folder = _NewFolder();
+            File.WriteAllText(Path.Combine(folder, "Broken.t4"), "<#@ template language=\"C#\" #>\nValue: <#= UnknownValue #>\n");
+            AB_GenerationDataHolder.ap_GenerationData = new AB_GenerationData(new AB_GenerationStandards
+            {
+                AcceleratorTemplatePath = folder, AcceleratorMSPracticesPath = folder
+            });
+
+            var result = new AB_T4Templater().am_T4Transform("Broken.t4");
+
+            Assert.StartsWith("ErrorGeneratingOutput", result);
+            Assert.Contains("UnknownValue", result);
+        }
+
+        [Fact]
+        public void GenerationController_GeneratesTheNORSAVANLayersOfAModuleFromTheExport()
+        {
+            var folder = _NewFolder();
+            var systemConfiguration = Path.Combine(folder, "SalesConfiguration.xml");
+            Directory.CreateDirectory(Path.Combine(folder, "Sales"));
+            new XDocument(new XElement("GenerationStandards",
+                new XElement("AcceleratorExportPath", Path.Combine(_Bin, "data", "SalesExport.xml")),
+                new XElement("SystemGenerationPath", Path.Combine(folder, "Sales")),
+                new XElement("SystemBuildPath", Path.Combine(folder, "Sales", "bin")),
+                new XElement("AcceleratorTemplatePath", _Templates),
+                new XElement("AcceleratorMSPracticesPath", _Templates),
+                new XElement("AcceleratorMaintenancePath", Path.Combine(folder, "Maintenance")))).Save(systemConfiguration);
+
+            var controller = new AB_GenerationController();
+            controller.am_LoadConfigurationAndXmlData(Path.Combine(_Bin, "DefaultStandardsConfiguration.xml"), systemConfiguration);
+            var module = controller.GenerationData.GenerationDataCollection.Single(item => item.Type == "Module");
+            Assert.Equal("Customer", module.AssemblyName);
+            Assert.Equal("Orders", module.SolutionName);
+            module.IsChecked = true;
+            controller.am_ModuleCheckBoxClick(module);
+            Assert.True(controller.GenerationData.EnableRun);
+
+            var steps = controller.am_LoadGenerationSteps();
+            Assert.Contains(steps, step => step.StepDescription == "Generating NORSAVAN Projects for Customer");
+
+            var errors = new List<string>();
+            var worker = new BackgroundWorker { WorkerReportsProgress = true };
+            worker.ProgressChanged += (sender, e) =>
+            {
+                var info = e.UserState as AB_GenerationStepProgressInfo;
+                if (info != null && info.ap_InError) errors.Add(info.ap_ErrorDescription);
+            };
+            controller.am_Generate(worker);
+
+            var modules = Path.Combine(folder, "Sales", "Modules", "Customer");
+            var entity = File.ReadAllText(Path.Combine(modules, "NORSAVAN.CustomerDataEntity", "CustomerEntity.cs"));
+            Assert.Contains("public partial class CustomerEntity : AB_BusinessObjectEntityBase", entity);
+            Assert.Contains("[AB_Key]", entity);
+            Assert.Contains("public int? CustomerNumber", entity);
+            Assert.Contains("public decimal? CreditLimit", entity);
+            Assert.Contains("NORSAVAN.SalesShared.Properties.DescriptionResource.CREDITLIMIT", entity);
+            Assert.DoesNotContain("ErrorGeneratingOutput", entity);
+
+            var maps = File.ReadAllText(Path.Combine(modules, "NORSAVAN.CustomerDataMaps", "CustomerMaps.cs"));
+            Assert.Contains("ap_PrimaryTable = \"CUSTOMER\";", maps);
+            Assert.Contains("new AB_DataSourcePropertyReference(\"CRLIMIT\", NORSAVAN.CustomerDataEntity.CustomerEntity.CreditLimitProperty", maps);
+
+            Assert.Contains("class CustomerDALForSQL : AB_BusinessObjectDALBaseForSQL<NORSAVAN.CustomerDataEntity.CustomerEntity>, ICustomerDALServiceContract",
+                File.ReadAllText(Path.Combine(modules, "NORSAVAN.CustomerDataAccessLayer", "CustomerDALForSQL.cs")));
+            Assert.Contains("ap_DirectAccessDalType = typeof(NORSAVAN.CustomerDataAccessLayer.CustomerDALForSQL);",
+                File.ReadAllText(Path.Combine(modules, "NORSAVAN.CustomerBusinessProcess", "CustomerBP.cs")));
+            Assert.Contains("ap_DirectBPType = typeof(NORSAVAN.CustomerBusinessProcess.CustomerBP);",
+                File.ReadAllText(Path.Combine(modules, "NORSAVAN.CustomerViewModel", "CustomerViewModel.cs")));
+
+            // The system's shared resources got the module's field captions and validation messages.
+            var system = Path.Combine(folder, "Sales", "System", "NORSAVAN.SalesShared", "Properties");
+            var descriptions = XElement.Load(Path.Combine(system, "DescriptionResource.resx"));
+            Assert.Equal("Credit Limit", descriptions.Elements("data").Single(d => (string)d.Attribute("name") == "CREDITLIMIT").Element("value").Value);
+            Assert.Contains("public static string CREDITLIMIT", File.ReadAllText(Path.Combine(system, "DescriptionResource.Designer.cs")));
+            Assert.Contains("NAMECANNOTBEBLANK", File.ReadAllText(Path.Combine(system, "MessageResource.Designer.cs")));
+
+            // The DAL and BP service hosts serve the module.
+            var dalHost = XElement.Load(Path.Combine(folder, "Sales", "System", "NORSAVAN.SalesServiceHost", "Web.config"));
+            Assert.Contains(dalHost.Descendants("service"), s => (string)s.Attribute("name") == "NORSAVAN.CustomerDataAccessLayer.CustomerDALForSQL");
+            Assert.Contains("Service=\"NORSAVAN.CustomerBusinessProcess.CustomerBP\"",
+                File.ReadAllText(Path.Combine(folder, "Sales", "System", "NORSAVAN.SalesBPServiceHost", "CustomerBP.svc")));
+
+            var application = new AB_PureTextCodeGenerator().am_OpenSolution(Path.Combine(folder, "Sales", "Applications"), "Orders.sln");
+            Assert.True(application.ap_Projects.ContainsKey("NORSAVAN.CustomerViewModel"));
+            Assert.True(application.ap_SolutionFolders.ContainsKey("Customer"));
+        }
+    }
+}
