@@ -516,7 +516,7 @@ namespace NORSAVAN.CommandExtensionDataEntity
 						// New, Undefined and CloneTemplate share one label, so a cloned template
 						// shows the same title as a fresh record.
 						case AB_TitleMode.New:
-						case AB_TitleMode.Undefined:
+						// case AB_TitleMode.Undefined: is AB_TitleMode.Default (0) in OBMERA.Core.NORSAVAN.Base, the default(AB_TitleMode) label below
 						case AB_TitleMode.CloneTemplate:
 							title.AppendFormat("{0}", NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleNew);
 							break;

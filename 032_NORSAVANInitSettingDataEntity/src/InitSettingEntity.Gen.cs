@@ -1,5 +1,4 @@
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.Utils;
 using System;
 using System.Runtime.Serialization;
 namespace NORSAVAN.InitSettingDataEntity

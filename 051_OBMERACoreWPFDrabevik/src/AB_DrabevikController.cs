@@ -1536,10 +1536,10 @@ namespace OBMERA.Core.WPF.Drabevik
                 switch (scriptType)
                 {
                     case AB_DrabevikOCXControl.AB_ScriptType.Transaction:
-                        OCXReference.am_PlayTransaction(scriptName, true, scriptInputs, runWorkerAsync: runWorkerAsync, ignoreMainMenuCheck: ignoreMainMenuCheck);
+                        OCXReference.am_PlayTransaction(scriptName, true, scriptInputs, runWorkerAsync, !ignoreMainMenuCheck);
                         break;
                     case AB_DrabevikOCXControl.AB_ScriptType.Macro:
-                        OCXReference.am_RunMacro(scriptName, true, runWorkerAsync: runWorkerAsync, ignoreMainMenuCheck: ignoreMainMenuCheck);
+                        OCXReference.am_RunMacro(scriptName, true, runWorkerAsync, !ignoreMainMenuCheck);
                         break;
                     default:
                         break;

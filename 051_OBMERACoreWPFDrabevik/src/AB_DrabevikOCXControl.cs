@@ -1148,7 +1148,7 @@ namespace OBMERA.Core.WPF.Drabevik
         /// Sends the key synchronous.
         /// </summary>
         /// <param name="_keystroke">The keystroke.</param>
-        public void am_SendKey(string _keystroke, AB_SendKeyAdditionalArguments sendKeyAdditionalArguments)
+        public void am_SendKey(string _keystroke, Contracts.AB_SendKeyAdditionalArguments sendKeyAdditionalArguments)
         {
             if (!ap_DrabevikEnabled)
             {

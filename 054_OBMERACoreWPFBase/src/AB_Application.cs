@@ -718,9 +718,9 @@ namespace OBMERA.Core.WPF.Base {
         public virtual void am_GetUserOptions() {
             OptionTabViewModel optionTabViewModel = new OptionTabViewModel();
             AB_ProcessRequestReturnArgs<AB_OptionTabEntity> userOptionsModel = optionTabViewModel.GetAllOptions("System", AB_DataPropertyController.ap_SystemNumber, AB_DataPropertyController.ap_UserId);
-            if (userOptionsModel.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && userOptionsModel.ap_RecordSet.Count > 0)
+            if (userOptionsModel.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && userOptionsModel.ap_EntityCollection.Count > 0)
             {
-                AB_SystemController.ap_UserOptions = userOptionsModel.ap_RecordSet[0].ap_OptionCollection;
+                AB_SystemController.ap_UserOptions = userOptionsModel.ap_EntityCollection[0].ap_OptionCollection;
             }
         }
 

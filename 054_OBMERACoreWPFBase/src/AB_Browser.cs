@@ -7,7 +7,6 @@ using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
-using OBMERA.Core.NORSAVAN.FrameworkViewModel.Exceptions;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.WPF.Base.DataPresentation.TreeListView;

@@ -82,8 +82,8 @@ namespace OBMERA.Core.WPF.Base
                 {
                     MessageBox.Show(DescriptionResource.PasswordChanged, DescriptionResource.PasswordChanged);
                     AB_DataPropertyController.ap_PassWord = returnArgs.ap_Password;
-                    Settings.Default.PassWord = "";
-                    Settings.Default.Save();
+                    OBMERA.Core.WPF.LogonBase.Properties.Settings.Default.PassWord = "";
+                    OBMERA.Core.WPF.LogonBase.Properties.Settings.Default.Save();
                     Close();
                 }
                 else

@@ -7,8 +7,6 @@ using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.SharedResources;
 using OBMERA.Core.WPF.Base.DataPresentation;
 using OBMERA.Core.WPF.Base.DataPresentation.TreeListView;
-using OBMERA.Core.WPF.Dialogs;
-using EntityLogonLogging;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -21,16 +19,12 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Input;
 using OBMERA.Core.WPF.Base;
-using NORSAVAN.AcceleratorMaintenanceViewModel;
 using OBMERA.Core.WPF.LogonBase;
 using System.Windows.Threading;
 using static OBMERA.Core.NORSAVAN.DataController.AB_DataPropertyController;
-using static OBMERA.Core.NORSAVAN.DataController.AB_MessageConsoleController;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation;
 using OBMERA.Core.WPF.OfficeInterop;
-using OBMERA.Core.WPF.Controls.OfficeInterop;
-using NORSAVAN.AcceleratorMaintenanceEntities;
 
 namespace OBMERA.Core.WPF.Base
 {
@@ -329,7 +323,7 @@ namespace OBMERA.Core.WPF.Base
             if (_DataPresenter == null)
                 return;
 
-            if (_DataPresenter.ap_CurrentDataContainer != default(AB_eDataPresentationType))
+            if (_DataPresenter.ap_CurrentDataContainer != default(AB_DataContainers))
             {
                 foreach (AB_StyleHolder item in ap_DataPresentationStyles)
                 {

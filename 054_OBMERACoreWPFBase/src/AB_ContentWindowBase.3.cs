@@ -1,17 +1,14 @@
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.CommonUtilities;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.NORSAVAN.ViewModel.OperationDataContracts;
 using OBMERA.Core.SharedResources;
 using OBMERA.Core.WPF.Base.DataPresentation;
 using OBMERA.Core.WPF.Base.DataPresentation.TreeListView;
 using OBMERA.Core.WPF.Base.Properties;
 using OBMERA.Core.WPF.Controls;
-using OBMERA.Core.WPF.Controls.CustomControls;
 using OBMERA.Core.WPF.LogonBase;
 using Dragablz;
 using System;

@@ -52,7 +52,7 @@ namespace OBMERA.Core.WPF.Base {
                 }
             }
 
-            if(selectReturnArgs.ap_ReturnCode != AB_ReturnCode.OK.ToString()) {
+            if(selectReturnArgs.ap_ReturnCode != AB_ReturnCodes.OK.ToString()) {
                 if(selectReturnArgs.ap_OutputRecords != null) {
                     selectReturnArgs.ap_OutputRecords.Clear(); //make sure cancel or error doesn't keep previous entities
                 }
@@ -83,11 +83,11 @@ namespace OBMERA.Core.WPF.Base {
                 am_SignalPrevAndMore(this.ap_prevRecord,this.ap_moreRecord);
 
             if(this.ap_DataPresenter.ap_DataGridMode == AB_DataGridMode.Editable && selectReturnArgs != null &&
-                selectReturnArgs.ap_OutputRecords != null && selectReturnArgs.ap_ReturnCode == AB_ReturnCode.OK.ToString()) {
+                selectReturnArgs.ap_OutputRecords != null && selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString()) {
                 am_PrepareEntitiesForEditableDataGrid(selectReturnArgs.ap_OutputRecords);
             }
 
-            if((this.ap_ResultEntities == null || this.ap_ResultEntities.Count == 0) && selectReturnArgs.ap_ReturnCode == AB_ReturnCode.OK.ToString()) {
+            if((this.ap_ResultEntities == null || this.ap_ResultEntities.Count == 0) && selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString()) {
                 //These are new records
                 if(this.ap_ResultEntities == null)
                     this.ap_ResultEntities = Activator.CreateInstance(entityRecords.GetType()) as IList;
@@ -109,7 +109,7 @@ namespace OBMERA.Core.WPF.Base {
                     }
                 }
                 this.ap_DataPresenter.ap_ItemsSource = this.ap_ResultEntities;
-            } else if(selectReturnArgs.ap_ReturnCode == AB_ReturnCode.OK.ToString()) {
+            } else if(selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString()) {
                 //These are subsequent records that we are appending to the existing list of resutls
                 if(selectReturnArgs.ap_IsBackwardsSubSearchResult) {
                     for(int i = 0;i < entityRecords.Count;i++) {

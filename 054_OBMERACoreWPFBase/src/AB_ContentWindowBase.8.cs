@@ -363,25 +363,6 @@ namespace OBMERA.Core.WPF.Base
         #region Delegates
 
         /// <summary>
-        /// Delegate for the method used to start the async commit method.
-        /// </summary>
-        /// <param name="entityToCommit">The entity to commit.</param>
-        /// <param name="userStateOperationID">The user state operation ID.</param>
-        delegate void CommitEntityMethod(AB_BusinessObjectEntityBase entityToCommit, int userStateOperationID);
-
-        /// <summary>
-        /// Delegate used when several entities are selected.
-        /// </summary>
-        /// <param name="selectedEntities">The selected entities.</param>
-        public delegate void ad_EntitiesSelectedDelegate(ObservableCollection<AB_BusinessObjectEntityBase> selectedEntities);
-
-        /// <summary>
-        /// Delegate used when an entity is selected.
-        /// </summary>
-        /// <param name="selectedEntity">The selected entity.</param>
-        public delegate void ad_EntitySelectedDelegate(AB_BusinessObjectEntityBase selectedEntity);
-
-        /// <summary>
         /// Delegate taking an optional number.
         /// </summary>
         /// <param name="num">The number.</param>

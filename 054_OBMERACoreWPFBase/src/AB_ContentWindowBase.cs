@@ -17,12 +17,10 @@ using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.WPF.Controls;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.WPF.OfficeInterop;
-using OBMERA.Core.SharedResources.Comparers;
 using Dragablz;
 using ObjectPartitioner = System.Collections.Concurrent.Partitioner;
 using OBMERA.Core.NORSAVAN.OfficeInterop;
 using AB_StandardBaseInterfaceEntity = OBMERA.Core.NORSAVAN.FrameworkEntity.AB_StandardBaseInterfaceEntity;
-using OBMERA.Core.NORSAVAN.ShellIcons.IconUtils;
 
 namespace OBMERA.Core.WPF.Base
 {

@@ -1,7 +1,6 @@
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.SharedResources.Logging;
 using Dragablz;
 using System;
 using System.Collections;

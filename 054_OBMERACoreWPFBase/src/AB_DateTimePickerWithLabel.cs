@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.WPF.Base.Utilities;
 
 namespace OBMERA.Core.WPF.Base
 {

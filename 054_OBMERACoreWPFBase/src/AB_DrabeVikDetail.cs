@@ -10,7 +10,6 @@ using OBMERA.Core.WPF.Controls;
 using OBMERA.Core.WPF.Drabevik;
 using OBMERA.Core.WPF.Base.Properties;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.WPF.Controls.Docking;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;

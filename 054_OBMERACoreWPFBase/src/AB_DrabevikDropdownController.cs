@@ -208,7 +208,7 @@ namespace OBMERA.Core.WPF.Base {
 
             if (_SbInterfaceEntity == null) {
 
-                AB_SelectSbInterfaceReturnArgs returnArgs = _FrameworkViewModel.am_SelectStandardBaseInterface(new AB_SelectSbInterfaceInputArgs(ap_SbInterfaceReferenceID));
+                AB_SelectSbInterfaceReturnArgs returnArgs = _FrameworkViewModel.am_SelectStandardBaseInterface(new AB_SelectSbInterfaceInputArgs(ap_SbInterfaceReferenceID, "", null));
 
                 if (returnArgs.ap_RecordSet.Count > 0)
                     _SbInterfaceEntity = returnArgs.ap_RecordSet[0];

@@ -467,16 +467,16 @@ namespace OBMERA.Core.WPF.Base
             }
             if (boundPropertyModel != null)
             {
-                ap_IsInteger = boundPropertyModel.ap_PropertyInfo.PropertyType.am_IsIntegerType();
-                ap_IsDecimal = boundPropertyModel.ap_PropertyInfo.PropertyType.am_IsDecimalType();
+                ap_IsInteger = AB_BaseHelperMethods.am_IsIntegerType(boundPropertyModel.ap_PropertyInfo.PropertyType);
+                ap_IsDecimal = AB_BaseHelperMethods.am_IsDecimalType(boundPropertyModel.ap_PropertyInfo.PropertyType);
 
-                ap_IsNumeric = boundPropertyModel.ap_PropertyInfo.PropertyType.am_IsNumericType();
+                ap_IsNumeric = AB_BaseHelperMethods.am_IsNumericType(boundPropertyModel.ap_PropertyInfo.PropertyType);
                 if(ap_IsDecimal)
                 {
                     if (this.DataContext != null)
                     {
                         object[] clas;
-                        clas = this.DataContext.GetType().am_GetCustomAttributes(boundPropertyModel.ap_PropertyName, typeof(AB_Length));
+                        clas = AB_BaseHelperMethods.am_GetCustomAttributes(this.DataContext.GetType(), boundPropertyModel.ap_PropertyName, typeof(AB_Length));
                         if (clas != null && clas.Count() > 0)
                         {
                             AB_Length lengthDef = clas[0] as AB_Length;
@@ -494,7 +494,7 @@ namespace OBMERA.Core.WPF.Base
                 }
                 if (boundPropertyModel.ap_LengthObject != null)
                     ap_MaxLength = boundPropertyModel.ap_LengthObject.ap_MaxLength;
-                am_SetMaxLengthBinding(boundPropertyModel.ap_PropertyInfo.PropertyType.am_IsNumericType());
+                am_SetMaxLengthBinding(AB_BaseHelperMethods.am_IsNumericType(boundPropertyModel.ap_PropertyInfo.PropertyType));
             }
             else
             {
@@ -539,7 +539,7 @@ namespace OBMERA.Core.WPF.Base
             else if (this.DataContext != null && ap_PropertyMetaData != null)
             {
                 string propertyFunName = ap_PropertyMetaData.ap_PropertyName;
-                bool val = this.DataContext.GetType().am_HasCustomAttribute(propertyFunName, typeof(AB_RightAlign));
+                bool val = AB_BaseHelperMethods.am_HasCustomAttribute(this.DataContext.GetType(), propertyFunName, typeof(AB_RightAlign));
                 if (val) textAlignment = TextAlignment.Right;
             }
             if (ap_FieldTextBox.TextAlignment != textAlignment)
@@ -559,7 +559,7 @@ namespace OBMERA.Core.WPF.Base
                     if (this.DataContext != null && ap_PropertyMetaData != null)
                     {
                         AB_ApplyFormatBaseAttribute objectSpecificFormat;
-                        objectSpecificFormat = this.DataContext.GetType().am_GetCustomAttribute<AB_ApplyFormatBaseAttribute>(ap_PropertyMetaData.ap_PropertyName);
+                        objectSpecificFormat = AB_BaseHelperMethods.am_GetCustomAttribute<AB_ApplyFormatBaseAttribute>(this.DataContext.GetType(), ap_PropertyMetaData.ap_PropertyName);
                         if (objectSpecificFormat != null)
                         {
                             stringFormat = objectSpecificFormat.ap_Format;
@@ -621,7 +621,7 @@ namespace OBMERA.Core.WPF.Base
                         }
                     }
                 }
-                AB_ApplyFormatBaseAttribute objectSpecificFormat = this.DataContext.GetType().am_GetCustomAttributes(ap_PropertyMetaData.ap_PropertyName, typeof(AB_ApplyFormatBaseAttribute)).FirstOrDefault() as AB_ApplyFormatBaseAttribute;
+                AB_ApplyFormatBaseAttribute objectSpecificFormat = AB_BaseHelperMethods.am_GetCustomAttributes(this.DataContext.GetType(), ap_PropertyMetaData.ap_PropertyName, typeof(AB_ApplyFormatBaseAttribute)).FirstOrDefault() as AB_ApplyFormatBaseAttribute;
                 if (!ap_IgnoreStringFormatting && objectSpecificFormat != null)
                     return ret;
             }

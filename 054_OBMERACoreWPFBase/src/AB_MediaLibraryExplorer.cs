@@ -1,5 +1,4 @@
 using OBMERA.Core.NORSAVAN.Base;
-using NORSAVAN.AcceleratorMaintenanceEntities;
 
 namespace OBMERA.Core.WPF.Base
 {

@@ -181,7 +181,7 @@ namespace OBMERA.Core.WPF.Base
         {
             AB_ParentKeyGetter abc_ParentKeyGetter = new AB_ParentKeyGetter();
             List<AB_KeyValueHolder> f_SearchParentKeys = abc_ParentKeyGetter.am_GetParentKeys(parentSearchEntity, AB_DataShouldBePassed.IS_USED_IN_SEARCH);
-            List<AB_KeyValueHolder> f_ParentKeys = abc_ParentKeyGetter.am_GetParentKeys(parentSearchEntity);
+            List<AB_KeyValueHolder> f_ParentKeys = abc_ParentKeyGetter.am_GetParentKeys(parentSearchEntity, AB_DataShouldBePassed.OnInstantiation);
 
             am_LoadRecordsUsingParentKeys(f_SearchParentKeys, f_ParentKeys, loadImmediately);
         }

@@ -3,7 +3,7 @@ using System.Windows.Input;
 
 namespace OBMERA.Core.WPF.Base
 {
-    internal class AB_SetMouseCursorRoutedEventArgs : RoutedEventArgs
+    public class AB_SetMouseCursorRoutedEventArgs : RoutedEventArgs
     {
         public Cursor ap_CursorToShow { get;  set; }
 

@@ -30,7 +30,7 @@ namespace OBMERA.Core.WPF.Base
                 MessageBox.Show(Properties.DescriptionResource.SearchAndSelectCannotBeDisplayedSBNotFound);
                 return null;
             }
-            var MainBrowser = new AB_Browser(isDialog: true, searchForMultipleRecords: true) { ap_SearchAndSelectInitialSearchEntity = searchEntity, ap_SearchAndSelectSbInterfaceComponent = dropDownSBInterfaceID };
+            var MainBrowser = new AB_Browser(IsSearchAndSelect: true, IsMultipleReturnSearchAndSelect: true) { ap_SearchAndSelectInitialSearchEntity = searchEntity, ap_SearchAndSelectSbInterfaceComponent = dropDownSBInterfaceID };
             var sbCheck = AB_FrameworkViewModel.am_GetModuleEntity(sbi.ModuleNumber);
             if (sbCheck == null) MessageBox.Show(Properties.DescriptionResource.CannotFindModuleForSearchAndSelect);
             var returnEntities = MainBrowser.am_ShowMultipleReturnSearchAndSelectDialog(sbCheck, initialSelectedEntities);
@@ -48,7 +48,7 @@ namespace OBMERA.Core.WPF.Base
                 MessageBox.Show(Properties.DescriptionResource.SearchAndSelectCannotBeDisplayedSBNotFound);
                 return null;
             }
-            var MainBrowser = new AB_Browser(isDialog: true) { ap_SearchAndSelectInitialSearchEntity = searchEntity, ap_SearchAndSelectSbInterfaceComponent = dropDownSBInterfaceID };
+            var MainBrowser = new AB_Browser(IsSearchAndSelect: true) { ap_SearchAndSelectInitialSearchEntity = searchEntity, ap_SearchAndSelectSbInterfaceComponent = dropDownSBInterfaceID };
             var sbCheck = AB_FrameworkViewModel.am_GetModuleEntity(sbi.ModuleNumber);
             if (sbCheck == null) MessageBox.Show(Properties.DescriptionResource.CannotFindModuleForSearchAndSelect);
             AB_BusinessObjectEntityBase returnEntity = MainBrowser.am_ShowSearchAndSelectDialog(sbCheck);

@@ -5,13 +5,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using AcceleratorBase;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
-using OBMERA.Core.UIEvent.UiController;
-using OBMERA.Core.NORSAVAN.UIEntity;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.UIEvent;
 using System.Windows.Threading;
 
 namespace OBMERA.Core.WPF.Base

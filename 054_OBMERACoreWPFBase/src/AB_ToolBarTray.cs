@@ -319,7 +319,7 @@ namespace OBMERA.Core.WPF.Base
             }
         }
 
-        public void am_LoadCommandBars(ObservableCollection<AB_CommandBarEntity> commandBars, String location, Boolean showNextPrevToolbar, AB_INextPrevManager nextPrevBindingObject)
+        public void am_LoadCommandBars(ObservableCollection<AB_CommandBarEntity> commandBars, String location, Boolean showNextPrevToolbar, AB_INextPrevManager nextPrevBindingObject = null)
         {
             if (Dispatcher.CheckAccess())
             {

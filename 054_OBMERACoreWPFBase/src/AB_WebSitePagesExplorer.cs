@@ -1,7 +1,6 @@
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using NORSAVAN.AcceleratorMaintenanceEntities;
 
 namespace OBMERA.Core.WPF.Base
 {

@@ -222,7 +222,7 @@ namespace OBMERA.Core.WPF.Base {
                     } else {
                         ReturnArgs = ap_BaseViewModelController.am_ProcessRequest(AB_ProcessRequestInputArgs
                             .am_CreateGenericProcessInputRequestArgs(ap_ProcessRequestCommandID,
-                                ap_CurrentEntity, isInboxRequest: false, isSyncRequest: false,
+                                ap_CurrentEntity, ProcessChildCollection: false, FetchRecordFirst: false,
                                 ModuleNumber: ap_ModuleEntity.ModuleNumber,
                                 ApplicationNumber: ap_ModuleEntity.ApplicationNumber, EntityType: ap_EntityType));
                         if (ReturnArgs != null)
@@ -243,7 +243,7 @@ namespace OBMERA.Core.WPF.Base {
                     // The order matters: this hook sees the saved entity before the detail
                     // controller is signalled and before the DataContext is replaced.
                     am_AfterRecordAdded(ap_CurrentEntity);
-                    AB_DetailController.am_SignalRecordIO(ap_DetailType, AB_DetailIoType.Insert);
+                    AB_DetailController.am_SignalRecordIO(ap_DetailType, AB_DetailIoType.Insert, ap_CurrentEntity, null);
                 } else {
                     // Without IO, the event hands over the unsaved entity. In the IO path
                     // ae_RecordAdded is not raised here; it is raised only when derived code calls

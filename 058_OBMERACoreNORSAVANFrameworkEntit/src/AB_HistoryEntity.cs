@@ -12,7 +12,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
     /// and detail type, and the date and time of the last visit.
     /// </summary>
 	[DataContract]
-	public class AB_HistoryEntity : AB_BusinessObjectEntityBase
+	public class AB_HistoryEntity : AB_BusinessObjectEntityBase, AB_ITaskPaneEntity
 	{
 		#region Properties
 		

@@ -15,6 +15,7 @@ namespace NORSAVAN.UserGroupsDataEntity
 		{
 			SYSTEM = 0,
 			COMMAND = 1,
+			UGR = 2,
 		}
 		//END NOT BE META
 		// Member innstantiation

@@ -3,7 +3,7 @@ using System.ServiceModel.Activation;
 using OBMERA.WF.NORSAVAN.WF_WorkflowDataEntity;
 using OBMERA.WF.NORSAVAN.WF_WorkflowDataMaps;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.BusinessRule;
+// using OBMERA.Core.NORSAVAN.BusinessRule; -- no such namespace, and nothing here uses it
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using System.Web;
 using System.ServiceModel.Dispatcher;

@@ -108,7 +108,7 @@ namespace NORSAVAN.ListingBusinessProcess
         /// <returns></returns>
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
         {
-            int commandId = inputArgs.ap_CommandID;
+            string commandId = inputArgs.ap_CommandID;
             
             return base.am_ProcessRequest(inputArgs);
         }

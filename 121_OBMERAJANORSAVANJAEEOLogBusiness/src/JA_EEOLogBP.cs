@@ -35,7 +35,7 @@ namespace OBMERA.JA.NORSAVAN.JA_EEOLogBusinessProcess
 
 		public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
 		{
-			int processCommandID = inputArgs.ap_CommandID;
+			string processCommandID = inputArgs.ap_CommandID;
 
 			// intializing the return object
 			AB_ProcessRequestReturnArgs procReqOutputArgs = base.am_ProcessRequest(inputArgs);

@@ -11,6 +11,9 @@ namespace OBMERA.WF.NORSAVAN.WF_WorkflowInstanceDataMaps
     /// </summary>
     public class WF_WorkflowInstanceMaps : AB_DataMaps
     {
+        private const string WF_WorkflowInstanceTableName = "WF_WorkflowInstance";
+        private const string WF_WorkflowTableName = "WF_Workflow";
+
         #region Constructors
         public WF_WorkflowInstanceMaps()
         {

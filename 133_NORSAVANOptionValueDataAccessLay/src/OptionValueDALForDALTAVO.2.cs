@@ -14,7 +14,7 @@ namespace NORSAVAN.OptionValueDataAccessLayer
 		protected static NORSAVAN.OptionValueDataMaps.OptionValueMaps _OptionValueMaps = new NORSAVAN.OptionValueDataMaps.OptionValueMaps();
 		private static void RG_StaticInitialize()
 		{
-			_DataMapContainer = am_MergeMaps(_OptionValueMaps);
+			_DataMapContainer = am_MergeMaps(_OptionValueMaps, null);
 		}
 		private void RG_SetParentProperties()
 		{

@@ -18,7 +18,7 @@ namespace NORSAVAN.OptionValueDataAccessLayer
 
 		private static void RG_StaticInitialize()
 		{
-			_DataMapContainer = am_MergeMaps(_OptionValueMaps);
+			_DataMapContainer = am_MergeMaps(_OptionValueMaps, null);
 		}
 		#endregion
 		protected override AB_ConnectionParms am_SetDatabaseParms()

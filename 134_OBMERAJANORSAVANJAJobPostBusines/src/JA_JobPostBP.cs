@@ -1,10 +1,10 @@
 using System.ServiceModel.Activation;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.JA.NORSAVAN.JA_JobPostSettings.JA_JobPost;
+// using OBMERA.JA.NORSAVAN.JA_JobPostSettings.JA_JobPost; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.JA_JobPostDataEntity;
 using OBMERA.JA.NORSAVAN.JA_JobPostDataAccessLayer;
-using OBMERA.JA.NORSAVAN.JA_JobPostAppCommonResources.JA_JobPost;
-using OBMERA.Core.NORSAVAN.CoreBusinessResources;
+// using OBMERA.JA.NORSAVAN.JA_JobPostAppCommonResources.JA_JobPost; -- no such namespace, and nothing here uses it
+// using OBMERA.Core.NORSAVAN.CoreBusinessResources; -- no such namespace, and nothing here uses it
 
 namespace OBMERA.JA.NORSAVAN.JA_JobPostBusinessProcess
 {
@@ -32,7 +32,7 @@ namespace OBMERA.JA.NORSAVAN.JA_JobPostBusinessProcess
 
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
         {
-            CommonEnum.JA_JobPostCommand lv_Command = (CommonEnum.JA_JobPostCommand)inputArgs.ap_CommandID;
+            string lv_Command = inputArgs.ap_CommandID;
             return base.am_ProcessRequest(inputArgs);
         }
     }

@@ -96,7 +96,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// </summary>
         [AB_FieldInErrorForMessage("CannotDeletebecauseRemarkTypeisReferencedbyaRemark")] 
 		[AB_Key] 
-		[AB_Length(8, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(8, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		[AB_DefaultValueUse(AB_RecordMode.NewAsCopy)]
 		[AB_DoNotCopy]
@@ -123,7 +123,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// letter case.
         /// </summary>
         [AB_FieldInErrorForMessage("RemarkTypecannotbeBlank")] 
-		[AB_Length(60, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(60, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string RemarkType 
 		{ 
@@ -149,7 +149,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// Written both directly and by the RemarkType setter; once it differs from RemarkType,
         /// that setter no longer overwrites it.
         /// </summary>
-        [AB_Length(60, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(60, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string Description 
 		{ 
@@ -162,7 +162,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// <summary>
         /// No code in this class fills the upper-case copies; they hold only what a caller sets.
         /// </summary>
-        [AB_Length(60, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(60, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string RemarkTypeUC 
 		{ 
@@ -172,7 +172,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>DescriptionUC</summary>
 		public static AB_PropertyMetadata<string> DescriptionUCProperty;  
  
-        [AB_Length(60, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(60, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string DescriptionUC 
 		{ 
@@ -185,7 +185,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// <summary>
         /// Declared with a length of 1, so the flag is a single character.
         /// </summary>
-        [AB_Length(1, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(1, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string SystemFlag 
 		{ 
@@ -201,7 +201,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// declare a length of 8 and times a length of 6.
         /// </summary>
         [AB_CreateDate] 
-		[AB_Length(8, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(8, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public int? CreateDate 
 		{ 
@@ -212,7 +212,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		public static AB_PropertyMetadata<int?> CreateTimeProperty;  
  
         [AB_CreateTime] 
-		[AB_Length(6, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(6, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public int? CreateTime 
 		{ 
@@ -223,7 +223,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		public static AB_PropertyMetadata<string> CreateUserProperty;  
  
         [AB_CreateUser] 
-		[AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string CreateUser 
 		{ 
@@ -233,7 +233,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>CreateSystemUser</summary>
 		public static AB_PropertyMetadata<string> CreateSystemUserProperty;  
  
-        [AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string CreateSystemUser 
 		{ 
@@ -243,7 +243,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>CreateJob</summary>
 		public static AB_PropertyMetadata<string> CreateJobProperty;  
  
-        [AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string CreateJob 
 		{ 
@@ -253,7 +253,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>CreateJobNumber</summary>
 		public static AB_PropertyMetadata<string> CreateJobNumberProperty;  
  
-        [AB_Length(6, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(6, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string CreateJobNumber 
 		{ 
@@ -267,7 +267,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// Same pattern as the create group, with the last-change markers on date, time and user.
         /// </summary>
         [AB_LastChangeDate] 
-		[AB_Length(8, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(8, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public int? LastChangeDate 
 		{ 
@@ -278,7 +278,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		public static AB_PropertyMetadata<int?> LastChangeTimeProperty;  
  
         [AB_LastChangeTime] 
-		[AB_Length(6, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(6, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public int? LastChangeTime 
 		{ 
@@ -289,7 +289,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		public static AB_PropertyMetadata<string> LastChangeUserProperty;  
  
         [AB_LastChangeUser] 
-		[AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string LastChangeUser 
 		{ 
@@ -299,7 +299,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>LastChangeSystemUser</summary>
 		public static AB_PropertyMetadata<string> LastChangeSystemUserProperty;  
  
-        [AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string LastChangeSystemUser 
 		{ 
@@ -309,7 +309,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>LastChangeJob</summary>
 		public static AB_PropertyMetadata<string> LastChangeJobProperty;  
  
-        [AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string LastChangeJob 
 		{ 
@@ -319,7 +319,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>LastChangeJobNumber</summary>
 		public static AB_PropertyMetadata<string> LastChangeJobNumberProperty;  
  
-        [AB_Length(6, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(6, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string LastChangeJobNumber 
 		{ 
@@ -335,7 +335,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// property's third argument in the static constructor.
         /// </summary>
         [AB_FieldInErrorForMessage("Validationerrorsdetectedinoneormorefieldspleasecorrect")] 
-		[AB_Length(1, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(1, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		[AB_DefaultValueUse(true)] 
 		public string DeleteFlag 
@@ -351,7 +351,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
         /// user.
         /// </summary>
         [AB_DeletedDate] 
-		[AB_Length(8, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(8, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public int? DeleteChangeDate 
 		{ 
@@ -362,7 +362,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		public static AB_PropertyMetadata<int?> DeleteChangeTimeProperty;  
  
         [AB_DeletedTime] 
-		[AB_Length(6, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(6, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public int? DeleteChangeTime 
 		{ 
@@ -373,7 +373,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		public static AB_PropertyMetadata<string> DeleteChangeUserProperty;  
  
         [AB_DeletedUser] 
-		[AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+		[AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string DeleteChangeUser 
 		{ 
@@ -383,7 +383,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>DeleteChangeSystemUser</summary>
 		public static AB_PropertyMetadata<string> DeleteChangeSystemUserProperty;  
  
-        [AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string DeleteChangeSystemUser 
 		{ 
@@ -393,7 +393,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>DeleteChangeJob</summary>
 		public static AB_PropertyMetadata<string> DeleteChangeJobProperty;  
  
-        [AB_Length(10, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(10, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string DeleteChangeJob 
 		{ 
@@ -403,7 +403,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 		/// <summary>DeleteChangeJobNumber</summary>
 		public static AB_PropertyMetadata<string> DeleteChangeJobNumberProperty;  
  
-        [AB_Length(6, nameof(AcceleratorShared.Properties.MessageResource.BasicLengthError))] 
+        [AB_Length(6, nameof(OBMERA.Core.NORSAVAN.DataController.Properties.AcceleratorMessageFile.BasicLengthError))] 
 		[DataMember] 
 		public string DeleteChangeJobNumber 
 		{ 

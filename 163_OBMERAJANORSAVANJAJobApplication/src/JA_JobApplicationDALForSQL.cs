@@ -4,11 +4,11 @@ using System; //for primitives
 using System.Collections; //for easy userprops
 using System.Data.SqlClient;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Contracts;
-using OBMERA.Core.NORSAVAN.DALBase;
-using OBMERA.Core.NORSAVAN.Utilities;
+// using OBMERA.Core.NORSAVAN.Contracts; -- no such namespace, and nothing here uses it
+// using OBMERA.Core.NORSAVAN.DALBase; -- no such namespace, and nothing here uses it
+// using OBMERA.Core.NORSAVAN.Utilities; -- no such namespace, and nothing here uses it
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
-using OBMERA.Core.NORSAVAN.ExceptionHandling;
+// using OBMERA.Core.NORSAVAN.ExceptionHandling; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.JA_JobApplicationDataEntity;
 using OBMERA.JA.NORSAVAN.JA_JobApplicationDataMaps;
 namespace OBMERA.JA.NORSAVAN.JA_JobApplicationDataAccessLayer

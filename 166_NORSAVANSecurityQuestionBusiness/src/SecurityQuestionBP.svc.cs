@@ -27,7 +27,7 @@ namespace NORSAVAN.SecurityQuestionBusinessProcess
 
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
         {
-            Int32 a_CommandId = inputArgs.ap_CommandID;
+            string a_CommandId = inputArgs.ap_CommandID;
             return base.am_ProcessRequest(inputArgs);
         }
     }

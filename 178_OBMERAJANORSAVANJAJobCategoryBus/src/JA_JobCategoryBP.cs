@@ -31,7 +31,7 @@ namespace OBMERA.JA.NORSAVAN.JA_JobCategoryBusinessProcess
 		}
 		public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
 		{
-			int commandIDTemp = inputArgs.ap_CommandID;
+			string commandIDTemp = inputArgs.ap_CommandID;
 			AB_ProcessRequestReturnArgs resultTemp = base.am_ProcessRequest(inputArgs);
 			return resultTemp;
 		}

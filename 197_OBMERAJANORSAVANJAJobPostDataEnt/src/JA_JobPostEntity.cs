@@ -8,7 +8,7 @@
  * the base class holds no value.
  */
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.Common;
+// using OBMERA.Core.Common; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.AcceleratorJobManagementShared.Properties;
 using System;
 using System.Text;

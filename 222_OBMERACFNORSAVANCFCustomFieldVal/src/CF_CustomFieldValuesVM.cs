@@ -8,7 +8,7 @@ using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.CF.NORSAVAN.CF_CustomFieldValuesDataEntity;
 using OBMERA.CF.NORSAVAN.CF_CustomFieldValuesViewModel.ServiceProxy;
 using OBMERA.CF.NORSAVAN.CF_CustomFieldValuesBusinessProcess;
-using OBMERA.Core.NORSAVAN.ViewModel.Helpers;
+// using OBMERA.Core.NORSAVAN.ViewModel.Helpers; -- no such namespace, and nothing here uses it
 
 namespace OBMERA.CF.NORSAVAN.CF_CustomFieldValuesViewModel
 {

@@ -10,7 +10,7 @@ using System.Windows.Media;
 using System.Security.Cryptography;
 using System.Text;
 using System.Security.Permissions;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.Entities;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using System.Windows.Markup;
 using System.IO;

@@ -10,6 +10,8 @@ namespace OBMERA.WF.NORSAVAN.WF_WorkflowDataMaps
     /// </summary>
     public class WF_WorkflowMaps : AB_DataMaps
     {
+        private const string WF_WorkflowTableName = "WF_Workflow";
+
         /// <summary>
         /// WF_WorkflowMaps
         /// </summary>

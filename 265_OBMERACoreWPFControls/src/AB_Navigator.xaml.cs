@@ -5,6 +5,7 @@ namespace OBMERA.Core.WPF.Controls
 {
     public enum AB_NavigatorDisplayMode
     {
-        LargeIcons, SmallIcons, TreeView, Expander
+        LargeIcons, SmallIcons, TreeView, Expander,
+        LargeIcon = LargeIcons, Icon = LargeIcons, SmallIcon = SmallIcons, List = SmallIcons, Tree = TreeView, Accordion = Expander
     }
 }

@@ -179,7 +179,7 @@ namespace NORSAVAN.AttachmentDataAccessLayer
                 else
                 {
                     conn = new iDB2Connection(connectionParams.am_GetConnectionString());
-                    cmd = new iDB2Command(sqlText, conn);
+                    cmd = new iDB2Command(sqlText, conn as iDB2Connection);
                 }
 
                 for (int i = 0; i < uniqueKeyValues.Count; i++)
@@ -259,7 +259,7 @@ namespace NORSAVAN.AttachmentDataAccessLayer
 
                     _Logger.am_WriteLog(this.GetType().FullName, AB_LogLevel.ERROR, "am_Select - SubMod", errorMessage + "  User:  " + (inputArgs.ap_UserID ?? "Unknown"));
 
-                    AB_SelectReturnArgs<AB_AttachmentEntity> errResults = new AB_SelectReturnArgs<AB_AttachmentEntity>(0, "ER", false, false, null);
+                    AB_SelectReturnArgs<AB_AttachmentEntity> errResults = new AB_SelectReturnArgs<AB_AttachmentEntity>(0, "ER", false, false, null, null);
                     errResults.ap_Messages = new List<AB_Message>() { new AB_Message(errorMessage) };
 
                     return errResults;

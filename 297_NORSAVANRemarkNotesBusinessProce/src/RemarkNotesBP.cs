@@ -16,7 +16,7 @@ namespace NORSAVAN.RemarkNotesBusinessProcess
         private void RG_SetParentProperties()
         {
             base.ap_ServiceDalTypeFullName = "NORSAVAN.RemarkNotesBusinessProcess.ServiceProxy.RemarkNotesDALServiceContractClient";
-            base.ap_DirectAccessDalType = typeof(RemarkNotesDALForDALTAVO);
+            base.ap_DirectAccessDalType = typeof(RemarkNotesDALForSQL); // was RemarkNotesDALForDALTAVO, which no file declares
 
             // 'Gets or Sets the service name (the name of the DALService to use when ap_DAlConectionMethodology is set to ServiceDAL)
             base.ap_SvcName = "RemarkNotesDAL.svc";

@@ -32,7 +32,7 @@ namespace OBMERA.JA.NORSAVAN.JA_JobApplicationBusinessProcess
         }
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
         {
-            int commandID = inputArgs.ap_CommandID;
+            string commandID = inputArgs.ap_CommandID;
             return base.am_ProcessRequest(inputArgs);
         }
         #endregion //GENERATEDCODEAREA

@@ -573,7 +573,7 @@ namespace NORSAVAN.ComponentDataEntity
                         case AB_TitleMode.Copy:
                         // The numeric mode 5 shares the Copy branch, so Add, Copy and mode 5 all
                         // produce the TitleNew prefix.
-                        case (AB_TitleMode)5:
+                        // case (AB_TitleMode)5: is AB_TitleMode.Copy in OBMERA.Core.NORSAVAN.Base, listed just above
                             title.AppendFormat("{0} ", NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleNew);
                             break;
                         case AB_TitleMode.Display:

@@ -6,7 +6,7 @@ namespace NORSAVAN.QueryViewFieldDataAccessLayer
     using OBMERA.Core.NORSAVAN.FrameworkEntity;
     using NORSAVAN.QueryViewFieldDataMaps;
     using System.ServiceModel.Activation;
-    using OBMERA.Core.NORSAVAN.FrameworkEntity.COMMON;
+    // using OBMERA.Core.NORSAVAN.FrameworkEntity.COMMON; -- no file declares this namespace and nothing here uses it
 
     /// <summary>
     /// Query View Data Access Layer

@@ -8,8 +8,8 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 
-using OBMERA.Core.Lib.Extensions;
-using OBMERA.Core.Lib.Log;
+// using OBMERA.Core.Lib.Extensions; -- no file declares this namespace and nothing here uses it
+// using OBMERA.Core.Lib.Log; -- no file declares this namespace and nothing here uses it
 
 
 namespace NORSAVAN.TypeReferenceDataAccessLayer

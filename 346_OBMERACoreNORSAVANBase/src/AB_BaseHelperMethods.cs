@@ -514,4 +514,5 @@ namespace OBMERA.Core.NORSAVAN.Base
             #endregion
         }
     }
+    public class HiPerfTimer { private readonly System.Diagnostics.Stopwatch _Watch = new System.Diagnostics.Stopwatch(); public void Start() { _Watch.Start(); } public void Stop() { _Watch.Stop(); } public void Reset() { _Watch.Reset(); } public double Duration { get { return _Watch.Elapsed.TotalSeconds; } } }
 }

@@ -10,6 +10,8 @@ namespace OBMERA.Core.NORSAVAN.Base
     /// </summary>
     public abstract class AB_BusinessObjectDALBase
     {
+        public const string ReturnCodeOK = AB_ReturnArgsBase.ReturnCodeOK;
+
         /// <summary>
         /// This is the type of DAL being used
         /// </summary>

@@ -234,6 +234,9 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// Raised when a property value changes.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
+        public virtual string OBMERA_EntityImage { get; set; }
+        public virtual string ap_AttachmentKey { get { return ap_UniqueKey; } }
+        public virtual void Dispose() { PropertyChanged = null; }
 
         /// <summary>
         /// Raises PropertyChanged for the named property.

@@ -134,7 +134,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <param name="FetchRecordFirst"></param>
         /// <param name="ModuleNumber"></param>
         /// <param name="ApplicationNumber"></param>
-        public AB_ProcessRequestInputArgs(string CommandID, T EntityToProcess, bool ProcessChildCollection, bool FetchRecordFirst, int ModuleNumber, int ApplicationNumber)
+        public AB_ProcessRequestInputArgs(string CommandID, T EntityToProcess, bool ProcessChildCollection, bool FetchRecordFirst, int ModuleNumber = 0, int ApplicationNumber = 0)
             : this(CommandID, EntityToProcess, ProcessChildCollection, FetchRecordFirst, ModuleNumber, ApplicationNumber, "", "", "") { }
 
         /// <summary>

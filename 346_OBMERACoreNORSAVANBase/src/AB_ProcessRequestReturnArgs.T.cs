@@ -30,6 +30,8 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
         }
 
+        public AB_ProcessRequestReturnArgs(string ReturnCode) : this(ReturnCode, new List<AB_Message>()) { }
+
         // Default constructor needed for serialization
         public AB_ProcessRequestReturnArgs() : base() { }
 

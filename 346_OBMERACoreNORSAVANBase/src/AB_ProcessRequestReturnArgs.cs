@@ -36,6 +36,8 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
         }
 
+        public AB_ProcessRequestReturnArgs(string ReturnCode) : this(ReturnCode, new List<AB_Message>()) { }
+
         public AB_ProcessRequestReturnArgs(string ReturnCode, List<AB_Message> Messages, Dictionary<string, AB_ProcessRequestReturnArg> ReturnInfo)
             : base(ReturnCode, Messages)
         {

@@ -598,7 +598,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <param name="field"></param>
         /// <param name="order"></param>
         /// <returns></returns>
-        public AB_Query am_AddOrderBy(string field, Sequence order)
+        public AB_Query am_AddOrderBy(string field, Sequence order = Sequence.Ascending)
         {
             AB_QueryOrderBy temp = new AB_QueryOrderBy(field, order);
 

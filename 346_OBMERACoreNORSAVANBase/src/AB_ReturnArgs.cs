@@ -201,6 +201,10 @@ namespace OBMERA.Core.NORSAVAN.Base
     [DataContract]
     public class AB_ReturnArgsBase
     {
+        public const string cv_OK = "OK";
+        public const string cv_ER = "ER";
+        public const string ReturnCodeOK = "OK";
+
         public AB_ReturnArgsBase()
         {
         }

@@ -19,6 +19,6 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         Equals = Exact,
         ExactMatch = Exact,
-        Custom = 5,
+        Custom = Exact,
     }
 }

@@ -319,6 +319,8 @@ namespace OBMERA.Core.NORSAVAN.Base
       ap_Query = Query;
       }
 
+    public AB_SelectInputArgs(string View, AB_SearchMethods Method, T EntityWithSelectionParams, int MaxCount) : this(View, Method, EntityWithSelectionParams, (AB_Query)null, MaxCount, false) { }
+    public AB_SelectInputArgs(string View, AB_SearchMethods Method, T EntityWithSelectionParams, AB_Query Query, int MaxCount = Int32.MaxValue) : this(View, Method, EntityWithSelectionParams, Query, MaxCount, false) { }
     public AB_SelectInputArgs(T EntityWithSelectionParams, string UserID = null, string Password = null, string SecurityToken = null)
      : this((string)null, AB_SearchMethods.InitialSearch         , EntityWithSelectionParams, (AB_Query)null, Int32.MaxValue, false)
       {
@@ -429,7 +431,7 @@ namespace OBMERA.Core.NORSAVAN.Base
       {
       this.EntityWithSearchParams = EntityWithSearchParams;
       }
-    public AB_FetchInputArgs(T EntityWithSearchParams, bool SelectChildRecords, int ModuleNumber, int ApplicationNumber)
+    public AB_FetchInputArgs(T EntityWithSearchParams, bool SelectChildRecords, int ModuleNumber = 0, int ApplicationNumber = 0)
       : this(EntityWithSearchParams, SelectChildRecords, ModuleNumber, ApplicationNumber, "", "", "")
       {
       }

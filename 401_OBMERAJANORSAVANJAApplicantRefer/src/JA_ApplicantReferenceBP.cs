@@ -31,7 +31,7 @@ namespace OBMERA.JA.NORSAVAN.JA_ApplicantReferenceBusinessProcess
 
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
         {
-            ENU_CustomServiceMethods methodName = inputArgs.ap_CommandID;
+            string methodName = inputArgs.ap_CommandID;
             switch (methodName)
             {
                 default:

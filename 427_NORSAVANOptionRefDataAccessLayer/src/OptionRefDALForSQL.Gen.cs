@@ -2,8 +2,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 
-using OBMERA.Core.Framework;
-using OBMERA.Core.Framework.Configuration;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.OptionRefDataMaps;

@@ -51,7 +51,7 @@ namespace OBMERA.WF.NORSAVAN.WF_WorkflowBusinessProcess
         /// <returns>Returns instance of AB_ProcessRequestReturnArgs</returns>
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs inputArgs)
         {
-            int commandID = inputArgs.ap_CommandID;
+            string commandID = inputArgs.ap_CommandID;
             return base.am_ProcessRequest(inputArgs);
         }
 

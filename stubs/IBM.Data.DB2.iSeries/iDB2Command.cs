@@ -18,6 +18,10 @@ namespace IBM.Data.DB2.iSeries
             Connection = connection;
         }
 
+        public iDB2Command(string commandText, IDbConnection connection) : this(commandText, (iDB2Connection)connection)
+        {
+        }
+
         public override string CommandText { get; set; }
         public override int CommandTimeout { get; set; }
         public override CommandType CommandType { get; set; }
@@ -26,9 +30,16 @@ namespace IBM.Data.DB2.iSeries
         protected override DbConnection DbConnection { get; set; }
         protected override DbTransaction DbTransaction { get; set; }
 
+        private readonly iDB2ParameterCollection _Parameters = new iDB2ParameterCollection();
+
+        public new iDB2ParameterCollection Parameters
+        {
+            get { return _Parameters; }
+        }
+
         protected override DbParameterCollection DbParameterCollection
         {
-            get { throw new NotSupportedException("Parameters are not part of this stand-in."); }
+            get { return _Parameters; }
         }
 
         public new iDB2DataReader ExecuteReader()
@@ -64,7 +75,7 @@ namespace IBM.Data.DB2.iSeries
 
         protected override DbParameter CreateDbParameter()
         {
-            throw new NotSupportedException("Parameters are not part of this stand-in.");
+            return new iDB2Parameter();
         }
 
         private void _CheckOpen()

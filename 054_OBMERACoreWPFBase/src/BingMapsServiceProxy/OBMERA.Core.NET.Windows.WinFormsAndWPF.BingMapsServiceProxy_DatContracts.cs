@@ -299,10 +299,10 @@ namespace OBMERA.Core.WPF.Base.BingMapsServiceProxy {
     public partial class ReverseGeocodeRequest : RequestBase {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Location LocationField;
+        private Microsoft.Maps.MapControl.WPF.Location LocationField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Location Location {
+        public Microsoft.Maps.MapControl.WPF.Location Location {
             get {
                 return this.LocationField;
             }

@@ -1,4 +1,3 @@
-using OBMERA.Core.NORSAVAN.FrameworkDataController;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,6 +1,5 @@
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.NORSAVAN.FrameworkDataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using System;
 using System.Collections.Generic;

@@ -39,13 +39,13 @@ namespace NORSAVAN.AssemblyExtensionDataMaps
             dataMaps.am_AddDataMap("FWASNMSPC", AB_AssemblyExtensionEntity.NamespaceProperty);
             dataMaps.am_AddDataMap("FWASPKTN", AB_AssemblyExtensionEntity.PublicKeyTokenProperty);
             dataMaps.am_AddDataMap("FWASCLTR", AB_AssemblyExtensionEntity.CultureProperty);
-            dataMaps.am_AddDataMap("FWASCRDT", AB_AssemblyExtensionEntity.CreateDateProperty, useAlias: false, fieldType: AB_EntityFieldType.DateTimeNumeric);
+            dataMaps.am_AddDataMap("FWASCRDT", AB_AssemblyExtensionEntity.CreateDateProperty, databaseFieldType: AB_EntityFieldType.Decimal);
             dataMaps.am_AddDataMap("FWASCRJB", AB_AssemblyExtensionEntity.CreateJobProperty);
             dataMaps.am_AddDataMap("FWASCRJN", AB_AssemblyExtensionEntity.CreateJobNumberProperty);
             dataMaps.am_AddDataMap("FWASCRSU", AB_AssemblyExtensionEntity.CreateSystemUserProperty);
             dataMaps.am_AddDataMap("FWASCRTM", AB_AssemblyExtensionEntity.CreateTimeProperty);
             dataMaps.am_AddDataMap("FWASCRUS", AB_AssemblyExtensionEntity.CreateUserProperty);
-            dataMaps.am_AddDataMap("FWASLCDT", AB_AssemblyExtensionEntity.LastChangedDateProperty, useAlias: false, fieldType: AB_EntityFieldType.DateTimeNumeric);
+            dataMaps.am_AddDataMap("FWASLCDT", AB_AssemblyExtensionEntity.LastChangedDateProperty, databaseFieldType: AB_EntityFieldType.Decimal);
             dataMaps.am_AddDataMap("FWASLCJB", AB_AssemblyExtensionEntity.LastChangedJobProperty);
             dataMaps.am_AddDataMap("FWASLCJN", AB_AssemblyExtensionEntity.LastChnagedJobNumberProperty);
             dataMaps.am_AddDataMap("FWASLCSU", AB_AssemblyExtensionEntity.LastChangedSystemUserProperty);

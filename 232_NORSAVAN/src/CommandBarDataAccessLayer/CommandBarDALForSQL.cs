@@ -8,12 +8,12 @@ using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.CommandBarDataMaps;
 using System.ServiceModel.Activation;
 using NORSAVAN.CommandBarElementsDataAccessLayer;
-using NORSAVAN.AcceleratorDataAccessLayersShared.SPBaseForSQL;
-using NORSAVAN.AcceleratorMaintenanceEntities.SPEntity;
+// using NORSAVAN.AcceleratorDataAccessLayersShared.SPBaseForSQL; (a namespace no file declares; nothing here uses it)
+// using NORSAVAN.AcceleratorMaintenanceEntities.SPEntity; (a namespace no file declares; nothing here uses it)
 using OBMERA.Core.NORSAVAN.DataController;
 using System.Collections.ObjectModel;
-using NORSAVAN.AcceleratorMaintenanceEntities;
-using NORSAVAN.AcceleratorDataAccessLayersShared.IntegrationPointsDALForSQL.SPBaseForSQL;
+// using NORSAVAN.AcceleratorMaintenanceEntities; (a namespace no file declares; nothing here uses it)
+// using NORSAVAN.AcceleratorDataAccessLayersShared.IntegrationPointsDALForSQL.SPBaseForSQL; (a namespace no file declares; nothing here uses it)
 
 
 namespace NORSAVAN.CommandBarDataAccessLayer

@@ -1,9 +1,7 @@
-using OBMERA.Core.NORSAVAN.ConfigurationController;
 using NORSAVAN.GroupOptionDataMaps;
 using OBMERA.Core.NORSAVAN.Base;
 
 
-using OBMERA.Core.NORSAVAN.Controllers;
 
 
 using System.ServiceModel.Activation;

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 
-using OBMERA.Core.NORSAVAN.ConfigurationController;
 using NORSAVAN.GroupOptionDataMaps;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Controllers;
 using System.Collections.ObjectModel;
 using System.ServiceModel.Activation;
 using NORSAVAN.PasswordSecurity;

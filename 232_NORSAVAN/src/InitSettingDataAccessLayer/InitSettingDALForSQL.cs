@@ -12,7 +12,6 @@ namespace NORSAVAN.InitSettingDataAccessLayer
 
 	using NORSAVAN.InitSettingDataMaps;
 	using NORSAVAN.InitSettingDataEntity;
-	using NORSAVAN.AcceleratorMaintenanceEntities;
 	#endregion 
 
 	[AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]

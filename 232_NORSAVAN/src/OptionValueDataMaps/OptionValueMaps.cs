@@ -1,5 +1,4 @@
 using OBMERA.Core.NORSAVAN.Base;
-using NORSAVAN.AcceleratorMaintenanceEntities;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using System.Collections.Generic;
 

@@ -9,7 +9,7 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using NORSAVAN.Shared;
+// using NORSAVAN.Shared; -- no file declares this namespace and nothing here uses it
 using IBM.Data.DB2.iSeries;
 using System.Collections.ObjectModel;
 

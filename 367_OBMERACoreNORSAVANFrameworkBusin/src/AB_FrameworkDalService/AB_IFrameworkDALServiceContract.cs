@@ -4,7 +4,6 @@ namespace OBMERA.Core.NORSAVAN.FrameworkBusinessProcess.AB_FrameworkDalService {
     using OBMERA.Core.NORSAVAN.DataController;
     using OBMERA.Core.NORSAVAN.FrameworkEntity;
     using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
-    using OBMERA.Core.NORSAVAN.FrameworkDAL;
     using System.ServiceModel;
     
     

@@ -379,7 +379,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.Dashboard
 
         public IEnumerable<AB_DashboardPart> am_GetInnerDashboardParts(Func<UIElement, bool> additionalBreakCondition = null)
         {
-            foreach (var dashboardPart in AB_DashboardHelper.am_GetAllChildControlsOfType<AB_DashboardPart>(ap_DashboardLayout, breakType: false, additionalBreakCondition: additionalBreakCondition))
+            foreach (var dashboardPart in AB_DashboardHelper.am_GetAllChildControlsOfType<AB_DashboardPart>(ap_DashboardLayout, immediateChildrenOnly: false, additionalBreakCondition: additionalBreakCondition))
                 yield return dashboardPart;
         }
 
@@ -508,13 +508,13 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.Dashboard
 
         private void DashboardFullScreenLeftNavHoverTab_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            AB_DashboardFullscreenPart dashboardPart = ap_FullscreenManager.am_GetPreviousDashboardPart(toggleVisibility: false);
+            AB_DashboardFullscreenPart dashboardPart = ap_FullscreenManager.am_GetPreviousDashboardPart(returnNonExpandableParts: false);
             ap_FullscreenManager.am_SetActiveDashboardPart(dashboardPart);
         }
 
         private void DashboardFullScreenRightNavHoverTab_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            AB_DashboardFullscreenPart dashboardPart = ap_FullscreenManager.am_GetNextDashboardPart(toggleVisibility: false);
+            AB_DashboardFullscreenPart dashboardPart = ap_FullscreenManager.am_GetNextDashboardPart(returnNonExpandableParts: false);
             ap_FullscreenManager.am_SetActiveDashboardPart(dashboardPart);
         }
 

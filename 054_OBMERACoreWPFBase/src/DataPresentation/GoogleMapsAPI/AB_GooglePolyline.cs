@@ -67,7 +67,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 			{
 				List<AB_GeoPosition> result = new List<AB_GeoPosition>();
 
-				foreach (dynamic pos in am_Call("getPath"))
+				foreach (dynamic pos in (dynamic)am_Call("getPath"))
 					result.Add(new AB_GeoPosition(pos));
 
 				return result;

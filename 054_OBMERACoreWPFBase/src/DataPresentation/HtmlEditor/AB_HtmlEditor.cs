@@ -12,7 +12,7 @@ using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using OBMERA.Core.NORSAVAN.ShellIcons;
-using OBMERA.Core.WPF.Base.CustomGUIElements;
+using OBMERA.Core.WPF.Base;
 
 namespace OBMERA.Core.WPF.Base.DataPresentation.HtmlEditor
 {

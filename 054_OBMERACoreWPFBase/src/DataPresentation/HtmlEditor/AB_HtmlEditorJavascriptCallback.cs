@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using OBMERA.Core.WPF.Base.CustomGUIElements;
+using OBMERA.Core.WPF.Base;
 
 namespace OBMERA.Core.WPF.Base.DataPresentation.HtmlEditor
 {

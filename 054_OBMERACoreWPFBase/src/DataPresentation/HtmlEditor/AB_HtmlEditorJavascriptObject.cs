@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ShellIcons;
-using OBMERA.Core.WPF.Base.CustomGUIElements;
+using OBMERA.Core.WPF.Base;
 
 namespace OBMERA.Core.WPF.Base.DataPresentation.HtmlEditor
 {

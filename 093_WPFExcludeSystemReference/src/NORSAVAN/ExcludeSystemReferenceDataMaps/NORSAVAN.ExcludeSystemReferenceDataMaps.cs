@@ -62,14 +62,14 @@ namespace NORSAVAN.ExcludeSystemReferenceDataMaps
             // Create date and create time sit in separate columns. The Date and Time field types
             // mark them as such, every other column keeps the default type, and the last-change
             // pair below follows the same pattern.
-            DataMaps.am_AddDataMap("FWXRCRDT", ExcludeSystemReferenceEntity.CreateDateProperty, entityFieldType: AB_EntityFieldType.Date);
-            DataMaps.am_AddDataMap("FWXRCRTM", ExcludeSystemReferenceEntity.CreateTimeProperty, entityFieldType: AB_EntityFieldType.Time);
+            DataMaps.am_AddDataMap("FWXRCRDT", ExcludeSystemReferenceEntity.CreateDateProperty, databaseFieldType: AB_EntityFieldType.Date);
+            DataMaps.am_AddDataMap("FWXRCRTM", ExcludeSystemReferenceEntity.CreateTimeProperty, databaseFieldType: AB_EntityFieldType.Time);
             DataMaps.am_AddDataMap("FWXRCRJB", ExcludeSystemReferenceEntity.CreateJobProperty);
             DataMaps.am_AddDataMap("FWXRCRJN", ExcludeSystemReferenceEntity.CreateJobNumberProperty);
             DataMaps.am_AddDataMap("FWXRCRSU", ExcludeSystemReferenceEntity.CreateSystemUserProperty);
             DataMaps.am_AddDataMap("FWXRLCUS", ExcludeSystemReferenceEntity.LastChangeUserProperty);
-            DataMaps.am_AddDataMap("FWXRLCDT", ExcludeSystemReferenceEntity.LastChangeDateProperty, entityFieldType: AB_EntityFieldType.Date);
-            DataMaps.am_AddDataMap("FWXRLCTM", ExcludeSystemReferenceEntity.LastChangeTimeProperty, entityFieldType: AB_EntityFieldType.Time);
+            DataMaps.am_AddDataMap("FWXRLCDT", ExcludeSystemReferenceEntity.LastChangeDateProperty, databaseFieldType: AB_EntityFieldType.Date);
+            DataMaps.am_AddDataMap("FWXRLCTM", ExcludeSystemReferenceEntity.LastChangeTimeProperty, databaseFieldType: AB_EntityFieldType.Time);
             DataMaps.am_AddDataMap("FWXRLCJB", ExcludeSystemReferenceEntity.LastChangeJobProperty);
             DataMaps.am_AddDataMap("FWXRLCJN", ExcludeSystemReferenceEntity.LastChangeJobNumberProperty);
             DataMaps.am_AddDataMap("FWXRLCSU", ExcludeSystemReferenceEntity.LastChangeSystemUserProperty);

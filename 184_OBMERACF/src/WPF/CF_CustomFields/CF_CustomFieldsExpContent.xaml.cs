@@ -7,7 +7,7 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.CF.WPF.CF_CustomFields.Properties;
 using OBMERA.CF.NORSAVAN.CF_CustomFieldsDataMaps;
 using OBMERA.CF.NORSAVAN.CF_CustomFieldsViewModel;
-using OBMERA.CF.WPF.CF_CustomFieldValues;
+// using OBMERA.CF.WPF.CF_CustomFieldValues; -- nothing here uses it, and that assembly uses this one (CF_CustomFieldsDropDown)
 
 namespace OBMERA.CF.WPF.CF_CustomFields
 {

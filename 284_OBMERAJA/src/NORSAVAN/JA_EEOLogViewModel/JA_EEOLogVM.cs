@@ -3,7 +3,7 @@ using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.JA.NORSAVAN.JA_EEOLogDataEntity;
 using System.Collections;
 
-using WPF = OBMERA.JA.WPF;
+// using WPF = OBMERA.JA.WPF; -- unused, and the screens of OBMERA.JA.WPF build on this view model
 
 namespace OBMERA.JA.NORSAVAN.JA_EEOLogViewModel
 {

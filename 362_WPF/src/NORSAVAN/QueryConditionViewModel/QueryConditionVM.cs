@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.QueryConditionBusinessProcess;
-using NORSAVAN.QueryConditionBusinessProcess.Interfaces;
+using OBMERA.Core.NORSAVAN.Base; // was NORSAVAN.QueryConditionBusinessProcess.Interfaces, declared nowhere; AB_RecordMode stands in OBMERA.Core.NORSAVAN.Base
 using System.Collections;
 
 namespace NORSAVAN.QueryConditionViewModel

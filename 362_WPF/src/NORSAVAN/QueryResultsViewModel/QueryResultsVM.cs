@@ -3,7 +3,7 @@ using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.IOC;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using NORSAVAN.QueryResultsBusinessProcess;
-using NORSAVAN.QueryResultsBusinessProcess.Interfaces;
+using OBMERA.Core.NORSAVAN.Base; // was NORSAVAN.QueryResultsBusinessProcess.Interfaces, declared nowhere; AB_RecordMode stands in OBMERA.Core.NORSAVAN.Base
 using System.Collections;
 using System.Linq;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.QueryViewFieldBusinessProcess;
-using NORSAVAN.QueryViewFieldBusinessProcess.Interfaces;
+using OBMERA.Core.NORSAVAN.Base; // was NORSAVAN.QueryViewFieldBusinessProcess.Interfaces, declared nowhere; AB_RecordMode stands in OBMERA.Core.NORSAVAN.Base
 using System.Collections;
 using NORSAVAN.QueryViewModel;
 

@@ -6,19 +6,19 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections;
 using System.Windows;
-using NORSAVAN.Base;
+// using NORSAVAN.Base; -- no file declares this namespace and nothing here uses it
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
 
-using OBMERA.Services.Interfaces;
+// using OBMERA.Services.Interfaces; -- no file declares this namespace and nothing here uses it
 using OBMERA.Core.WPF.Base;
 
-using NORSAVAN.PropCodeValueDataEntity.Commands;
+// using NORSAVAN.PropCodeValueDataEntity.Commands; -- no file declares this namespace and nothing here uses it
 
 using NORSAVAN.AcceleratorShared;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 
-using OBMERA.Core.NORSAVAN.DataAccess;
+// using OBMERA.Core.NORSAVAN.DataAccess; -- no file declares this namespace and nothing here uses it
 using NORSAVAN.PropCodeValueBusinessProcess;
 using NORSAVAN.PropCodeValueDataEntity;
 

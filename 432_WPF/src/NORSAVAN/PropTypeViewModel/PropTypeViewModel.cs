@@ -4,7 +4,7 @@ using System.Collections;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.PropTypeDataEntity;
-using NORSAVAN.PropTypeDataEntity.ServiceProxy;
+// using NORSAVAN.PropTypeDataEntity.ServiceProxy; -- no file declares this namespace and nothing here uses it
 using NORSAVAN.PropTypeViewModel.ServiceProxy;
 using NORSAVAN.PropTypeBusinessProcess;
 using System.Windows;

@@ -9,7 +9,7 @@ using System.Windows;
 
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Services.Interfaces;
+// using OBMERA.Services.Interfaces; -- no file declares this namespace and nothing here uses it
 using NORSAVAN.PropCodeValueDataEntity;
 
 namespace NORSAVAN.PropCodeValueViewModel.ServiceProxy

@@ -1,0 +1,15 @@
+using OBMERA.Core.WPF.LogonBase;
+
+namespace OBMERA.CF.WPF.AcceleratorCustomField
+{
+    /// <summary>
+    /// Interaction logic for Logon.xaml (written for this build: the original was missing).
+    /// </summary>
+    public partial class Logon : AB_LogonBase
+    {
+        public Logon()
+        {
+            InitializeComponent();
+        }
+    }
+}

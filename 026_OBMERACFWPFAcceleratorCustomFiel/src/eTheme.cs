@@ -1,0 +1,11 @@
+namespace OBMERA.CF.WPF.AcceleratorCustomField
+{
+    // Written for this build: the themes App.am_OnThemeChanged switches on by name (the IDs of AB_ThemeModel).
+    public enum eTheme
+    {
+        OBMERA_GRAPHITE,
+        OBMERA_SOFTBLUE,
+        OBMERA_SOFTGREEN,
+        OBMERA_BLACK
+    }
+}

@@ -1,0 +1,11 @@
+using System.ServiceModel;
+using OBMERA.Core.NORSAVAN.Base;
+using NORSAVAN.SpooledFileListDataEntity;
+
+namespace NORSAVAN.SpooledFileListBusinessProcess
+{
+    [ServiceContract]
+    public interface ISpooledFileListBPServiceContract : AB_IBusinessObjectProcessBaseServiceContract<SpooledFileListEntity>
+    {
+    }
+}

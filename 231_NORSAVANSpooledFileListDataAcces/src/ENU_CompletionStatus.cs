@@ -1,0 +1,16 @@
+// Written for this build: SpooledFileListDALForSQL names these completion codes but no file declared them.
+// Their names are the codes the framework passes as strings (ap_CompletionStatus "LP" = last page, return code "OK"/"ER").
+namespace NORSAVAN.SpooledFileListDataAccessLayer
+{
+    public enum ENU_CompletionStatus
+    {
+        ER,
+        LP
+    }
+
+    public enum ENU_LongCompletionStatus
+    {
+        OK,
+        ER
+    }
+}

@@ -1,0 +1,11 @@
+using System.ServiceModel;
+using OBMERA.Core.NORSAVAN.Base;
+using NORSAVAN.UserGroupsDataEntity;
+
+namespace NORSAVAN.UserGroupsBusinessProcess
+{
+    [ServiceContract]
+    public interface IUserGroupsBPServiceContract : AB_IBusinessObjectProcessBaseServiceContract<UserGroupsEntity>
+    {
+    }
+}

@@ -1,0 +1,202 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.DataController;
+using OBMERA.JA.NORSAVAN.JA_ApplicantBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_ApplicantDataEntity;
+using OBMERA.JA.NORSAVAN.JA_ApplicantEducationBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_ApplicantEducationDataEntity;
+using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceDataEntity;
+using OBMERA.JA.NORSAVAN.JA_ApplicantReferenceBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_ApplicantReferenceDataEntity;
+using OBMERA.JA.NORSAVAN.JA_EEOLogBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_EEOLogDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobApplicationBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobApplicationDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobCategoryBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobCategoryDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobPostBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobPostDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobPostLocationBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobPostLocationDataEntity;
+using SqlServerStandIn;
+using Xunit;
+
+namespace JobApplications.Tests
+{
+    /// <summary>
+    /// The SQL Server stand-in in-process on a free port with the project's schema; the ConnectionParms.config
+    /// beside the assemblies is pointed at that port.
+    /// </summary>
+    public class SqlServerFixture : IDisposable
+    {
+        public TdsServer Server { get; }
+
+        public SqlServerFixture()
+        {
+            string binDirectory = Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location);
+            Server = new TdsServer(0, Path.Combine(Path.GetTempPath(), "JobApplicationsTests-" + Guid.NewGuid().ToString("N") + ".db"));
+            Server.Start(Path.Combine(binDirectory, "Accelerator.sql"));
+
+            string config = Path.Combine(binDirectory, "ConnectionParms.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), @"(key=""DataSource"" value=""[^,""]+),\d+", "${1}," + Server.Port));
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+
+    public class JobApplicationsTests : IClassFixture<SqlServerFixture>
+    {
+        public JobApplicationsTests(SqlServerFixture fixture)
+        {
+        }
+
+        private static void _AssertOK(AB_ReturnArgsBase result)
+        {
+            Assert.True(result.ap_ReturnCode == "OK", string.Join(Environment.NewLine, result.ap_Messages?.Select(m => m.Text) ?? new string[0]));
+        }
+
+        private static JA_JobCategoryEntity _Fetch(Guid? id)
+        {
+            var fetched = new JA_JobCategoryBP().am_Fetch(new AB_FetchInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id })) as AB_FetchReturnArgs<JA_JobCategoryEntity>;
+            _AssertOK(fetched);
+            return fetched.ap_FetchedEntity;
+        }
+
+        [Fact]
+        public void A_job_category_is_created_found_changed_and_deleted_through_its_BP()
+        {
+            // The key is AB_Key(ap_AutoGenerateNewGuid = true), but nothing in the framework fills it yet: the caller gives it.
+            var category = new JA_JobCategoryEntity { JobCategoryId = Guid.NewGuid(), Category = "Nursing", Description = "Registered nurses" };
+            AB_InsertReturnArgs inserted = new JA_JobCategoryBP().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(category, "tester"));
+            _AssertOK(inserted);
+            var created = (JA_JobCategoryEntity)inserted.ap_OutputEntity;
+            Assert.NotNull(created.JobCategoryId);
+
+            var query = new AB_Query().am_AddWhereClause(JA_JobCategoryEntity.CategoryProperty.ap_PropertyName, "=", "Nursing");
+            var found = new JA_JobCategoryBP().am_Select(new AB_SelectInputArgs<JA_JobCategoryEntity>(query)) as AB_SelectReturnArgs<JA_JobCategoryEntity>;
+            _AssertOK(found);
+            Assert.Equal(created.JobCategoryId, Assert.Single(found.ap_RecordSet).JobCategoryId);
+
+            JA_JobCategoryEntity fetched = _Fetch(created.JobCategoryId);
+            Assert.Equal("Registered nurses", fetched.Description);
+            Assert.Equal("tester", fetched.CreateUser);
+            fetched.Description = "Registered and practical nurses";
+            AB_UpdateReturnArgs updated = new JA_JobCategoryBP().am_Update(new AB_UpdateInputArgs<JA_JobCategoryEntity>(fetched, "changer"));
+            _AssertOK(updated);
+            Assert.Equal("Registered and practical nurses", _Fetch(created.JobCategoryId).Description);
+
+            AB_PermDeleteReturnArgs deleted = new JA_JobCategoryBP().am_Delete(new AB_PermDeleteInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = created.JobCategoryId }));
+            _AssertOK(deleted);
+            Assert.Null(_Fetch(created.JobCategoryId));
+        }
+
+        [Fact]
+        public void A_second_job_category_with_the_same_key_comes_back_as_an_error()
+        {
+            var id = Guid.NewGuid();
+            _AssertOK(new JA_JobCategoryBP().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office" }, "tester")));
+
+            AB_InsertReturnArgs again = new JA_JobCategoryBP().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office again" }, "tester"));
+
+            Assert.Equal("ER", again.ap_ReturnCode);
+            Assert.Contains("PRIMARY KEY", Assert.Single(again.ap_Messages).Text);
+            Assert.Equal("Office", _Fetch(id).Description);
+        }
+        private static T _Create<T, TBP>(T entity) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        {
+            AB_InsertReturnArgs result = new TBP().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
+            _AssertOK(result);
+            return (T)result.ap_OutputEntity;
+        }
+
+        private static T _Read<T, TBP>(T keys) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        {
+            var result = new TBP().am_Fetch(new AB_FetchInputArgs<T>(keys)) as AB_FetchReturnArgs<T>;
+            _AssertOK(result);
+            return result.ap_FetchedEntity;
+        }
+
+        private static T _Change<T, TBP>(T entity, Action<T> change) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        {
+            change(entity);
+            _AssertOK(new TBP().am_Update(new AB_UpdateInputArgs<T>(entity, "changer")));
+            return _Read<T, TBP>(entity);
+        }
+
+        private static void _Delete<T, TBP>(T entity) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        {
+            _AssertOK(new TBP().am_Delete(new AB_PermDeleteInputArgs<T>(entity)));
+            Assert.Null(_Read<T, TBP>(entity));
+        }
+
+        [Fact]
+        public void An_applicant_applies_to_a_posted_job_and_each_record_is_created_read_changed_and_deleted_through_its_BP()
+        {
+            // The job side: a category, a job in it, a location and a post of the job there.
+            var category = _Create<JA_JobCategoryEntity, JA_JobCategoryBP>(new JA_JobCategoryEntity { JobCategoryId = Guid.NewGuid(), Category = "Health", Description = "Care staff" });
+            var job = _Create<JA_JobEntity, JA_JobBP>(new JA_JobEntity { JobId = Guid.NewGuid(), JobCategoryId = category.JobCategoryId, Title = "Nurse", Department = "Ward 3" });
+            var location = _Create<JA_JobPostLocationEntity, JA_JobPostLocationBP>(new JA_JobPostLocationEntity { JobPostLocationId = Guid.NewGuid(), Location = "Denver", LocationAddress = "1 Main St" });
+            var post = _Create<JA_JobPostEntity, JA_JobPostBP>(new JA_JobPostEntity { JobPostId = Guid.NewGuid(), JobId = job.JobId, JobPostLocationId = location.JobPostLocationId, InternalPostDateTime = new DateTime(2024, 3, 1) });
+
+            // The applicant side: the applicant, an education, an experience and a reference of theirs, their application and its EEO record.
+            var applicant = _Create<JA_ApplicantEntity, JA_ApplicantBP>(new JA_ApplicantEntity
+            {
+                ApplicantId = Guid.NewGuid(), FirstName = "Ada", LastName = "Byron", AddressLine1 = "2 Elm St", City = "Denver", State = "CO", ZipCode = "80202",
+                PhoneNumber = "555-0100", EmailAddress = "ada@example.org", EmploymentType = "Full time", IsPreviousEmployee = false, IsAbleToTravel = true
+            });
+            var education = _Create<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(new JA_ApplicantEducationEntity { ApplicantEducationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, EducationType = "College", Name = "State University", YearsCompleted = 4 });
+            var experience = _Create<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(new JA_ApplicantExperienceEntity { ApplicantExperienceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, Company = "General Hospital", JobTitle = "Aide", IsCurrentEmployer = true });
+            var reference = _Create<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(new JA_ApplicantReferenceEntity { ApplicantReferenceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, FullName = "Charles Babbage", Relationship = "Mentor" });
+            var application = _Create<JA_JobApplicationEntity, JA_JobApplicationBP>(new JA_JobApplicationEntity { ApplicationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, JobPostId = post.JobPostId, HasAppliedPreviously = false, Signature = "A. Byron", SignatureDate = new DateTime(2024, 3, 5) });
+            var eeo = _Create<JA_EEOLogEntity, JA_EEOLogBP>(new JA_EEOLogEntity { EEOLogId = Guid.NewGuid(), ApplicationId = application.ApplicationId, ApplicantId = applicant.ApplicantId, JobId = job.JobId, JobTitle = "Nurse", IsDisabledVeteran = false });
+
+            // Read back, with the fields the maps join from the other tables.
+            Assert.Equal("Health", _Read<JA_JobEntity, JA_JobBP>(job).JobCategory);
+            JA_JobPostEntity readPost = _Read<JA_JobPostEntity, JA_JobPostBP>(post);
+            Assert.Equal(new[] { "Nurse", "Denver", "1 Main St" }, new[] { readPost.JobTitle, readPost.Location, readPost.LocationAddress });
+            Assert.Equal("ada@example.org", _Read<JA_ApplicantEntity, JA_ApplicantBP>(applicant).EmailAddress);
+            Assert.Equal(4, _Read<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(education).YearsCompleted);
+            Assert.Equal(true, _Read<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(experience).IsCurrentEmployer);
+            Assert.Equal("Mentor", _Read<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(reference).Relationship);
+            JA_JobApplicationEntity readApplication = _Read<JA_JobApplicationEntity, JA_JobApplicationBP>(application);
+            Assert.Equal(new[] { "Nurse", "Denver", "Byron" }, new[] { readApplication.JobTitle, readApplication.Location, readApplication.LastName });
+            Assert.Equal(job.JobId, readApplication.JobId);
+            JA_EEOLogEntity readEeo = _Read<JA_EEOLogEntity, JA_EEOLogBP>(eeo);
+            Assert.Equal(false, readEeo.IsDisabledVeteran);
+            Assert.Equal(post.JobPostId, readEeo.JobPostId);
+
+            // Change one field of each.
+            Assert.Equal("Nursing", _Change<JA_JobCategoryEntity, JA_JobCategoryBP>(category, c => c.Category = "Nursing").Category);
+            Assert.Equal("Head nurse", _Change<JA_JobEntity, JA_JobBP>(job, j => j.Title = "Head nurse").Title);
+            Assert.Equal("Boulder", _Change<JA_JobPostLocationEntity, JA_JobPostLocationBP>(location, l => l.Location = "Boulder").Location);
+            Assert.Equal(new DateTime(2024, 4, 30), _Change<JA_JobPostEntity, JA_JobPostBP>(post, p => p.PostEndDateTime = new DateTime(2024, 4, 30)).PostEndDateTime);
+            Assert.Equal("Boulder", _Change<JA_ApplicantEntity, JA_ApplicantBP>(applicant, a => a.City = "Boulder").City);
+            Assert.Equal("BSN", _Change<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(education, e => e.Degree = "BSN").Degree);
+            Assert.Equal("Moved", _Change<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(experience, e => e.ReasonForLeaving = "Moved").ReasonForLeaving);
+            Assert.Equal("555-0199", _Change<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(reference, r => r.Phone = "555-0199").Phone);
+            Assert.Equal("60000", _Change<JA_JobApplicationEntity, JA_JobApplicationBP>(application, a => a.DesiredSalary = "60000").DesiredSalary);
+            Assert.Equal("F", _Change<JA_EEOLogEntity, JA_EEOLogBP>(eeo, e => e.Gender = "F").Gender);
+
+            // And delete them, the dependent records first.
+            _Delete<JA_EEOLogEntity, JA_EEOLogBP>(eeo);
+            _Delete<JA_JobApplicationEntity, JA_JobApplicationBP>(application);
+            _Delete<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(reference);
+            _Delete<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(experience);
+            _Delete<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(education);
+            _Delete<JA_ApplicantEntity, JA_ApplicantBP>(applicant);
+            _Delete<JA_JobPostEntity, JA_JobPostBP>(post);
+            _Delete<JA_JobPostLocationEntity, JA_JobPostLocationBP>(location);
+            _Delete<JA_JobEntity, JA_JobBP>(job);
+            _Delete<JA_JobCategoryEntity, JA_JobCategoryBP>(category);
+        }
+    }
+}
