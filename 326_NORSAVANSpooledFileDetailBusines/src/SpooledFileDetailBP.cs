@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 
-using OBMERA.Core.System.CoreUtilities;
+// using OBMERA.Core.System.CoreUtilities; -- no file declares this namespace and nothing here uses it
 
 using OBMERA.Core.NORSAVAN.Base;
 

@@ -586,7 +586,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <param name="endValue">Upper range value.</param>
         /// <param name="inclusive">Boolean, true and inclusive greater than or equal to and less than or equal are used, otherwise greater and less than comparisons will be performed.</param>
         /// <returns></returns>
-        public AB_Query am_AddRangeWhereClause(AB_IPropertyMetadata propertyMetadata, object startValue = null, object endValue = null, bool inclusive = true)
+        public AB_Query am_AddRangeWhereClause(AB_IPropertyMetadata propertyMetadata, object startValue = null, object endValue = null, bool inclusive = true, bool continueWhere = true) // continueWhere: the range joins the where clauses already in the query (AND), as it always does
         {
             return this.am_AddRangeWhereClause(propertyMetadata.ap_PropertyName, startValue, endValue, inclusive);
         }

@@ -282,7 +282,7 @@ namespace OBMERA.Core.NORSAVAN.IOC
             if (SessionModuleEntity == null || SessionModuleEntity.AssemblyExtensions == null || SessionModuleEntity.AssemblyExtensions.Count == 0)
             {
                 AB_SelectAssemblyExtensionReturnArgs selAsmRes = this.ap_FrameworkViewModel.am_SelectAssemblyExtensions(
-                    new AB_SelectAssemblyExtensionInputArgs(moduleNumber, "MODULE"));
+                    new AB_SelectAssemblyExtensionInputArgs(moduleNumber, "MODULE", null));
                 _SessionAssemblyEntities = selAsmRes.ap_RecordSet;
             }
             else
