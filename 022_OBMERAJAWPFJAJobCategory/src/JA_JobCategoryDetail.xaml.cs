@@ -12,7 +12,7 @@ using System.Windows.Controls;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.NORSAVAN.Tools;
+// using OBMERA.Core.NORSAVAN.Tools; -- no such namespace, and nothing here uses it
 
 using OBMERA.JA.WPF.JA_JobCategory.Properties;
 
@@ -56,7 +56,7 @@ namespace OBMERA.JA.WPF.JA_JobCategory
 
         static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobCategoryDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobCategoryDetail), Properties.Resources.Culture);
         }
 
         void RG_SetParentProperties()

@@ -12,8 +12,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.NORSAVAN.Translation;
-using OBMERA.Core.NORSAVAN.Tools;
+// using OBMERA.Core.NORSAVAN.Translation; -- no such namespace, and nothing here uses it
+// using OBMERA.Core.NORSAVAN.Tools; -- no such namespace, and nothing here uses it
 
 using OBMERA.JA.WPF.JA_JobCategory.Properties;
 
@@ -33,7 +33,7 @@ namespace OBMERA.JA.WPF.JA_JobCategory
 
         static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobCategoryExpBarSearch), Resources.Culture);        
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobCategoryExpBarSearch), Properties.Resources.Culture);        
         }
 
         void RG_SetParentProperties()

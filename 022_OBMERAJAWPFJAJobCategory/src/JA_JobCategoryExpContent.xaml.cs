@@ -8,7 +8,7 @@
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Translation;
+// using OBMERA.Core.NORSAVAN.Translation; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.JA_JobCategoryDataEntity;
 using OBMERA.JA.NORSAVAN.JA_JobCategoryViewModel;
 using System.Windows;

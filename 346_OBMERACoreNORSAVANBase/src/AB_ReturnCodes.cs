@@ -23,7 +23,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         ResourceNotFound = 15,
         ReturnCode_0 = 16,
         SUCCESS = 17,
-        Success = 18,
+        Success = OK,
         Successful = 19,
         WARNING = 20,
         code_1 = 21,

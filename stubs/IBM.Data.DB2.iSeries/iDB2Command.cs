@@ -12,6 +12,11 @@ namespace IBM.Data.DB2.iSeries
         {
         }
 
+        public iDB2Command(string commandText)
+        {
+            CommandText = commandText;
+        }
+
         public iDB2Command(string commandText, iDB2Connection connection)
         {
             CommandText = commandText;

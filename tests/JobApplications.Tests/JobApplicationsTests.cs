@@ -111,6 +111,7 @@ namespace JobApplications.Tests
             Assert.Contains("PRIMARY KEY", Assert.Single(again.ap_Messages).Text);
             Assert.Equal("Office", _Fetch(id).Description);
         }
+
         private static T _Create<T, TBP>(T entity) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
         {
             AB_InsertReturnArgs result = new TBP().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));

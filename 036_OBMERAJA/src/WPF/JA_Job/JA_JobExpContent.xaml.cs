@@ -4,7 +4,7 @@ using OBMERA.Core.WPF.Base;
 using OBMERA.JA.NORSAVAN.JA_JobViewModel;
 using OBMERA.JA.WPF.JA_Job.Properties;
 using System.Windows;
-using JC = OBMERA.JA.WPF.JA_JobCategory.JA_JobCategoryConst;
+// using JC = OBMERA.JA.WPF.JA_JobCategory.JA_JobCategoryConst; -- no such type, and nothing here uses JC
 
 namespace OBMERA.JA.WPF.JA_Job
 {

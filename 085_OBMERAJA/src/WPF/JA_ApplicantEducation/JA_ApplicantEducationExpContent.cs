@@ -36,7 +36,7 @@ namespace OBMERA.JA.WPF.JA_ApplicantEducation
 
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_ApplicantEducationExpContent), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_ApplicantEducationExpContent), Properties.Resources.Culture);
         }
 
         private void RG_SetParentProperties()

@@ -5,12 +5,12 @@ using System.Windows.Markup;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Interfaces;
+// using OBMERA.Core.NORSAVAN.Interfaces; -- no such namespace, and nothing here uses it
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.WPF.Base.Commands;
+// using OBMERA.Core.WPF.Base.Commands; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceViewModel;
-using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceController;
+// using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceController; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceDataEntity;
 
 #endregion

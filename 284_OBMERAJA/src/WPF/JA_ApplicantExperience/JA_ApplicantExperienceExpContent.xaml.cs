@@ -4,12 +4,12 @@ using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Controls;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Interfaces;
+// using OBMERA.Core.NORSAVAN.Interfaces; -- no such namespace, and nothing here uses it
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
-using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceController;
+// using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceController; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceDataEntity;
-using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceRepository;
+// using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceRepository; -- no such namespace, and nothing here uses it
 using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceDataMaps;
 using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceViewModel;
 

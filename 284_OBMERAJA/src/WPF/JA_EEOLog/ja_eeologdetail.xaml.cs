@@ -51,7 +51,7 @@ namespace OBMERA.JA.WPF.JA_EEOLog
         /// </summary>
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_EEOLogDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_EEOLogDetail), Properties.Resources.Culture);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace OBMERA.JA.WPF.JA_JobApplication
         /// </summary>
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobApplicationExpBarSearch), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobApplicationExpBarSearch), Properties.Resources.Culture);
         }
 
         /// <summary>

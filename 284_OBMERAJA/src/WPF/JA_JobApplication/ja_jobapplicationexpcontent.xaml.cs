@@ -39,7 +39,7 @@ namespace OBMERA.JA.WPF.JA_JobApplication
         /// </summary>
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobApplicationExpContent), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(JA_JobApplicationExpContent), Properties.Resources.Culture);
         }
 
         /// <summary>

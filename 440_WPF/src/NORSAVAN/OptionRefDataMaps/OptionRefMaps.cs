@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.BusinessObjectManager;
-using OBMERA.Core.NORSAVAN.Framework;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.NORSAVAN.DataController.DataServices;
 
 namespace NORSAVAN.OptionRefDataMaps
 {
