@@ -383,6 +383,11 @@ namespace OBMERA.Core.WPF.Base
         private bool _QuickAddIsVisible;
 
         /// <summary>
+        /// The quick add type that the module's content window names; created for the module and its main detail the first time the panel is shown.
+        /// </summary>
+        public Type ap_QuickAddType { get; set; }
+
+        /// <summary>
         /// Shows or hides the quick add panel above the list.
         /// </summary>
         public bool ap_QuickAddIsVisible
@@ -392,6 +397,8 @@ namespace OBMERA.Core.WPF.Base
             {
                 _QuickAddIsVisible = value;
                 ap_QuickAddRowHeight = value ? GridLength.Auto : new GridLength(0);
+                if (value && ap_QuickAddObject == null && ap_QuickAddType != null)
+                    ap_QuickAddObject = Activator.CreateInstance(ap_QuickAddType, ap_ModuleEntity, ap_MainDetailType) as AB_QuickAddBase;
                 if (ap_QuickAddObject == null) return;
                 ap_QuickAddObject.ae_RecordAdded -= ap_QuickAddObject_ae_RecordAdded;
                 ap_QuickAddObject.ae_CloseQuickAddClicked -= ap_QuickAddObject_ae_CloseQuickAddClicked;

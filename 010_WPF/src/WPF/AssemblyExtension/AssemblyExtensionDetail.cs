@@ -34,7 +34,7 @@ namespace WPF.AssemblyExtension
         private static void RG_StaticInit()
         {
             // register the resource files with the system during class construction
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(AssemblyExtensionDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(AssemblyExtensionDetail), Properties.Resources.Culture);
         }
 
         //SETTER

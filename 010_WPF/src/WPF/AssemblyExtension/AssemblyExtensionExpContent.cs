@@ -25,7 +25,7 @@ namespace WPF.AssemblyExtension
         private static void RG_StaticInit()
         {
             // register the resource files with the system during class construction
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(AssemblyExtensionExpContent), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(AssemblyExtensionExpContent), Properties.Resources.Culture);
         }
 
         private void RG_SetParentProperties()

@@ -34,7 +34,7 @@ namespace WPF.Remark
         #region "Static Initialize Methods"
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkDetail), Properties.Resources.Culture);
         }
         #endregion
 

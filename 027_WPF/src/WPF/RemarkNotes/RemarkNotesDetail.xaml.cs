@@ -31,7 +31,7 @@ namespace WPF.RemarkNotes
 
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkNotesDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkNotesDetail), Properties.Resources.Culture);
         }
         #endregion
 

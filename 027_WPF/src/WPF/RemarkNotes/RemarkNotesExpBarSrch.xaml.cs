@@ -19,7 +19,7 @@ namespace WPF.RemarkNotes
 
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkNotesExpBarSearch), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkNotesExpBarSearch), Properties.Resources.Culture);
         }
 
         #endregion

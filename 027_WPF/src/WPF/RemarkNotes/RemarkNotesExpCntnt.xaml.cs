@@ -25,7 +25,7 @@ namespace WPF.RemarkNotes
 
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkNotesExpContent), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkNotesExpContent), Properties.Resources.Culture);
         }
 
         #endregion

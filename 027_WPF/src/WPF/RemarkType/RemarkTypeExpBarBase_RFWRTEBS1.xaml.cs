@@ -20,7 +20,7 @@ namespace WPF.RemarkType
 
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkTypeExpBarSearch_RFWRTEBS1), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkTypeExpBarSearch_RFWRTEBS1), Properties.Resources.Culture);
         }
 
         #endregion

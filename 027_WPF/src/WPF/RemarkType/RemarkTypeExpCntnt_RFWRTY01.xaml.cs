@@ -28,7 +28,7 @@ namespace WPF.RemarkType
 
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkTypeExpContent_RFWRTY01), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(RemarkTypeExpContent_RFWRTY01), Properties.Resources.Culture);
         }
 
         #endregion

@@ -32,7 +32,7 @@ namespace WPF.StandardRemarkNotes
         #region "Static Initialize Methods"
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(StandardRemarkNotesDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(StandardRemarkNotesDetail), Properties.Resources.Culture);
         }
         #endregion
 

@@ -23,7 +23,7 @@ namespace WPF.StandardRemarkNotes
         #region "Static Initialize Methods"
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(StandardRemarkNotesExpBarSearch), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(StandardRemarkNotesExpBarSearch), Properties.Resources.Culture);
 
         }
         #endregion

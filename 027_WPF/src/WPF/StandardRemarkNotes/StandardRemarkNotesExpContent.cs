@@ -32,7 +32,7 @@ namespace WPF.StandardRemarkNotes
         #region "Static Initialize Methods"
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(StandardRemarkNotesExpContent), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(StandardRemarkNotesExpContent), Properties.Resources.Culture);
 
         }
         #endregion

@@ -22,7 +22,7 @@ namespace WPF.QueryCondition {
         public QueryConditionDetail() {}
 
         private static void RG_StaticInit() {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(QueryConditionDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(QueryConditionDetail), Properties.Resources.Culture);
         }
 
 private void RG_SetParentProperties() {

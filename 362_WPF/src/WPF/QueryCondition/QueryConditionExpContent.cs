@@ -21,7 +21,7 @@ namespace WPF.QueryCondition {
         public QueryConditionExpContent(AB_VisualComponentInitializationArgs initializationArgs) : base(initializationArgs) { }
 
         private static void RG_StaticInit() {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(QueryConditionExpContent), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(QueryConditionExpContent), Properties.Resources.Culture);
         }
 
 private void RG_SetParentProperties() {

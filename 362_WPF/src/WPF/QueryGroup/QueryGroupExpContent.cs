@@ -22,7 +22,7 @@ namespace WPF.QueryGroup {
         public QueryGroupExpContent(AB_VisualComponentInitializationArgs initializationArgs) : base(initializationArgs) { }
 
         private static void RG_StaticInit() {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(QueryGroupExpContent), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(QueryGroupExpContent), Properties.Resources.Culture);
         }
 
 private void RG_SetParentProperties() {

@@ -55,7 +55,7 @@ static ObjectDetail()
         private static void RG_StaticInit()
         {
             // Add the resources to the System Directory
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(ObjectDetail), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(ObjectDetail), Properties.Resources.Culture);
         }
 
         

@@ -37,7 +37,7 @@ namespace WPF.Object
         /// </summary>
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(ObjectExpContent_RFWOJY01), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(ObjectExpContent_RFWOJY01), Properties.Resources.Culture);
         }
         /// <summary>
         /// Generated method: ap_SetParentPropertiesProc
