@@ -111,22 +111,22 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
             switch (inputArgs.ap_View)
             {
                 case "FWAPV01SY":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ActiveFlagPropertyName, Sequence.Ascending);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberPropertyName, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ActiveFlagProperty, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberProperty, Sequence.Ascending);
                     break;
                 case "FWAPV10":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNamePropertyName, Sequence.Ascending);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberPropertyName, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNameProperty, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberProperty, Sequence.Ascending);
                     inputArgs.ap_Query.am_AddWhereClause(AB_ApplicationEntity.ActiveFlagProperty.ap_PropertyName, "=", "A");
                     break;
                 case "FWAPV09":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ActiveFlagPropertyName, Sequence.Ascending);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationDescriptionPropertyName, Sequence.Ascending);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberPropertyName, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ActiveFlagProperty, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationDescriptionProperty, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberProperty, Sequence.Ascending);
                     break;
                 case "FWAPV01":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ActiveFlagPropertyName, Sequence.Ascending);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberPropertyName, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ActiveFlagProperty, Sequence.Ascending);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_ApplicationEntity.ApplicationNumberProperty, Sequence.Ascending);
                     break;
             }
 
@@ -179,12 +179,12 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
 
             // The DALTAVO_Integrator type uses the IBM i provider's iDB2Command, and SQLServer uses
             // SqlCommand. The connection is cast to the matching provider type.
-            if (((AB_BusinessObjectDALBase)this).ap_DataAccessLayerType == AB_DalType.DALTAVO_Integrator)
+            if (this.ap_DataAccessLayerType == AB_DalType.DALTAVO_Integrator)
             {
                 cmd = new iDB2Command(applicationInsert.ToString(), (iDB2Connection)connection);
 
             }
-            else if (((AB_BusinessObjectDALBase)this).ap_DataAccessLayerType == AB_DalType.SQLServer)
+            else if (this.ap_DataAccessLayerType == AB_DalType.SQLServer)
             {
                 cmd = new System.Data.SqlClient.SqlCommand(applicationInsert.ToString(), (System.Data.SqlClient.SqlConnection)connection);
             }
@@ -226,14 +226,14 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
                 }
                 else if (recordsInserted > 1)
                 {
-                    txMsg.Add(new AB_Message("More than 1 Record Inserted", AB_MessageImportanceType.Normal));
+                    txMsg.Add(new AB_Message("More than 1 Record Inserted", AB_MessageType.Error));
 
                     returnArgs = new AB_InsertReturnArgs<AB_ApplicationEntity>("ER", txMsg, (AB_ApplicationEntity)returnArgs.ap_OutputEntity) { ap_DataAccessLayerType = returnArgs.ap_DataAccessLayerType };
                 }
                 else
                 {
 
-                    txMsg.Add(new AB_Message("0 Records Inserted", AB_MessageImportanceType.Normal));
+                    txMsg.Add(new AB_Message("0 Records Inserted", AB_MessageType.Error));
 
                     returnArgs = new AB_InsertReturnArgs<AB_ApplicationEntity>("ER", txMsg, (AB_ApplicationEntity)returnArgs.ap_OutputEntity) { ap_DataAccessLayerType = returnArgs.ap_DataAccessLayerType };
                 }
@@ -248,7 +248,7 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
                 if (System.Diagnostics.Debugger.IsAttached) { System.Diagnostics.Debugger.Break(); }
 
                 List<AB_Message> txMsg = new List<AB_Message>();
-                txMsg.Add(new AB_Message("0 Records Inserted", AB_MessageImportanceType.Normal));
+                txMsg.Add(new AB_Message("0 Records Inserted", AB_MessageType.Error));
 
                 returnArgs = new AB_InsertReturnArgs("ER", txMsg);
             }
@@ -310,15 +310,15 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
             DbConnection connection = null;
             DbCommand cmd = null;
 
-            if (((AB_BusinessObjectDALBase)this).ap_DataAccessLayerType == AB_DalType.DALTAVO_Integrator)
+            if (this.ap_DataAccessLayerType == AB_DalType.DALTAVO_Integrator)
             {
-                connection = ((AB_BusinessObjectDALBase)this).ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
+                connection = this.ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
                 cmd = new iDB2Command(applicationUpdate.ToString(), (iDB2Connection)connection);
 
             }
-            else if(((AB_BusinessObjectDALBase)this).ap_DataAccessLayerType == AB_DalType.SQLServer)
+            else if(this.ap_DataAccessLayerType == AB_DalType.SQLServer)
             {
-                connection = ((AB_BusinessObjectDALBase)this).ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
+                connection = this.ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
                 cmd = new System.Data.SqlClient.SqlCommand(applicationUpdate.ToString(), (System.Data.SqlClient.SqlConnection)connection);
             }
 
@@ -347,7 +347,7 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
                 else
                 {
 
-                    txMsg.Add(new AB_Message("0 Records Updated", AB_MessageImportanceType.Normal));
+                    txMsg.Add(new AB_Message("0 Records Updated", AB_MessageType.Error));
 
                     return new AB_UpdateReturnArgs("ER", txMsg);
                 }
@@ -394,14 +394,14 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
             DbConnection connection = null;
             DbCommand cmd = null;
 
-            if (((AB_BusinessObjectDALBase)this).ap_DataAccessLayerType == AB_DalType.DALTAVO_Integrator)
+            if (this.ap_DataAccessLayerType == AB_DalType.DALTAVO_Integrator)
             {
-                connection = ((AB_BusinessObjectDALBase)this).ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
+                connection = this.ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
                 cmd = new iDB2Command(removeSecQuery.ToString(), (iDB2Connection)connection);
             }
-            else if (((AB_BusinessObjectDALBase)this).ap_DataAccessLayerType == AB_DalType.SQLServer)
+            else if (this.ap_DataAccessLayerType == AB_DalType.SQLServer)
             {
-                connection = ((AB_BusinessObjectDALBase)this).ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
+                connection = this.ap_SQLHandler.am_Connect(InputArgs.ap_UserID, InputArgs.ap_Password);
                 cmd = new System.Data.SqlClient.SqlCommand(removeSecQuery.ToString(), (System.Data.SqlClient.SqlConnection)connection);
             }
 
@@ -423,7 +423,7 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
                 }
                 else
                 {
-                    txMsg.Add(new AB_Message("0 Records Deleted", AB_MessageImportanceType.Normal));
+                    txMsg.Add(new AB_Message("0 Records Deleted", AB_MessageType.Error));
 
                     return new AB_PermDeleteReturnArgs("ER", txMsg);
                 }

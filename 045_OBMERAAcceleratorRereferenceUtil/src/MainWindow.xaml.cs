@@ -526,12 +526,12 @@ namespace OBMERA.AcceleratorRereferenceUtility
             {
                 if (completeArgs.ErrorMessages != null && completeArgs.ErrorMessages.Any())
                 {
-                    new AB_MessagePopup().am_ShowMessages(completeArgs.ErrorMessages);
+                    new AB_MessagePopup().am_ShowMessages(completeArgs.ErrorMessages, 0);
                 }
                 else if (completeArgs.Warnings != null && completeArgs.ErrorMessages.Any())
                 {
                     List<AB_Message> warnings = completeArgs.Warnings.Select(x => new AB_Message(x.ToString())).ToList();
-                    new AB_MessagePopup().am_ShowMessages(warnings);
+                    new AB_MessagePopup().am_ShowMessages(warnings, 0);
                 }
                 else if (_NeedsFullRereference.Count > 0)
                 {

@@ -283,7 +283,7 @@ namespace OBMERA.CF.WizardShared
                     var fileName = systemOrConfigFile as String;
                     if (File.Exists(fileName))
                     {
-                        if (!this._DeserializeGenerationData(fileName, out this._genData, false))
+                        if (!_DeserializeGenerationData(fileName, out this._genData, false))
                         {
                             return false;
                         }
@@ -455,7 +455,7 @@ namespace OBMERA.CF.WizardShared
             }
             else if (!string.IsNullOrEmpty(PathToSavedProgressFile) && File.Exists(PathToSavedProgressFile))
             {
-                if (!this._DeserializeGenerationData(PathToSavedProgressFile, out this._genData, false))
+                if (!_DeserializeGenerationData(PathToSavedProgressFile, out this._genData, false))
                 {
                     return false;
                 }
@@ -499,7 +499,7 @@ namespace OBMERA.CF.WizardShared
             else if (!string.IsNullOrEmpty(PathToSavedProgressFile) && File.Exists(PathToSavedProgressFile))
             {
                 //Load in the system data
-                if (!this._DeserializeGenerationData(PathToSavedProgressFile, out this._genData, false))
+                if (!_DeserializeGenerationData(PathToSavedProgressFile, out this._genData, false))
                 {
                     return false;
                 }

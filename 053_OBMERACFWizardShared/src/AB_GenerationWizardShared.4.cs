@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using OBMERA.CF.BusinessProcess.AB_BaseSchemaBusinessProcess;
+using OBMERA.CF.SchemaReaderBusinessProcess;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.CF.FrameworkDataComposer;
 using System.Collections.ObjectModel;
-using OBMERA.CF.SchemaDataController.AB_BaseSchemaApplication.AB_BaseSchemaApplication.ExtendedProperties;
 using OBMERA.CF.SchemaDataController;
-using OBMERA.CF.BusinessProcess.AB_BaseSchemaBusinessProcess.AB_BaseSchemaBusinessProcess;
+using OBMERA.CF.SchemaDataController;
+using OBMERA.CF.SchemaReaderBusinessProcess;
 using OBMERA.Core.NORSAVAN.DataController;
 using System.Windows;
 using System.ComponentModel;

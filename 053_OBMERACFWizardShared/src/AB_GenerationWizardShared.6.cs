@@ -1,5 +1,5 @@
-using OBMERA.CF.AB_SchemaBusinessProcess.SchemaBusinessProcess;
-using OBMERA.CF.AB_SchemaEntities.SchemaEntities;
+using OBMERA.CF.SchemaReaderBusinessProcess;
+using OBMERA.CF.SchemaEntities;
 using OBMERA.CF.FrameworkDataComposer;
 using OBMERA.CF.Generator.Core;
 using OBMERA.CF.Generator.GenerationDataManipulator;
@@ -23,7 +23,6 @@ namespace OBMERA.CF.WizardShared
     {
         #region Properties
 
-        public AB_GenerationData ap_GenerationData { get; set; }
 
         #endregion Properties
 

@@ -10,7 +10,7 @@ using System.Windows;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.CF.AB_SchemaBusinessProcess;
+using OBMERA.CF.SchemaReaderBusinessProcess;
 using OBMERA.CF.SchemaReaderBusinessProcess;
 using OBMERA.CF.SchemaDataController;
 using OBMERA.CF.SchemaEntities;

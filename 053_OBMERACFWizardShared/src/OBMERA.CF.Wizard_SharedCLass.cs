@@ -1,12 +1,12 @@
-using OBMERA.CF.FrameworkComponent.Common;
 using OBMERA.CF.FrameworkDataComposer;
-using OBMERA.CF.FrameworkDataComposer.Common;
+using OBMERA.CF.FrameworkDataComposer;
+using OBMERA.CF.FrameworkDataComposer;
 using OBMERA.CF.SchemaDataController;
 using OBMERA.CF.SchemaEntities;
 using OBMERA.CF.SchemaReaderBusinessProcess;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.WPF.Base.Helpers;
+using OBMERA.Core.WPF.Base;
 using OBMERA.Core.WPF.Base.WizardBase;
 using System;
 using System.Collections.ObjectModel;

@@ -36,6 +36,7 @@ namespace OBMERA.Core.WPF.Base
         object ToolTip { get; set; }
         object Content { get; set; }
         bool IsVisible { get; set; }
+        string Name { get; set; }
     }
 
     /// <summary>
@@ -134,6 +135,7 @@ namespace OBMERA.Core.WPF.Base
     public interface AB_IDataPresenter
     {
         AB_ToolBarTray ap_ToolBarTray { get; set; }
+        OBMERA.Core.WPF.Base.DataPresentation.AB_TreeListView ap_TreeList { get; }
         IList ap_SelectedItems { get; }
         IEnumerable ap_ItemsSource { get; set; }
         object ap_SelectedItem { get; set; }

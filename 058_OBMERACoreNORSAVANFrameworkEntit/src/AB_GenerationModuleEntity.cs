@@ -54,7 +54,8 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
         public enum AB_LabelPosition
         {
             Left = 0,
-            Top = 1
+            Top = 1,
+            NotSpecified = 2
         }
         #endregion
 

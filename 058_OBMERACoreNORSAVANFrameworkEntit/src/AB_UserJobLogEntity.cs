@@ -12,6 +12,11 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity {
 	/// Long description: User Job Log
 	/// </summary>
 	public class AB_UserJobLogEntity : AB_BusinessObjectEntityBase {
+		/// <summary>
+		/// Views of the user job log (FWJL) named by the DALTAVO framework DAL.
+		/// </summary>
+		public enum AB_ViewsEnum { FWJLV04 }
+
 		#region Class members
 
 		/// <summary>

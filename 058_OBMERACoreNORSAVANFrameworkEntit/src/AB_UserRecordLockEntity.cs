@@ -21,6 +21,11 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
     {
         #region Types
 
+        /// <summary>
+        /// Views of the user record lock (FWRL) named by the DALTAVO framework DAL.
+        /// </summary>
+        public enum AB_ViewsEnum { FWRLV01_CHECK }
+
 		private static OBMERA.Core.NORSAVAN.Base.AB_EntityInfo _EntityInfo;
 
         #endregion

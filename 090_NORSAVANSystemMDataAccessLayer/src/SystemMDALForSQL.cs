@@ -189,14 +189,14 @@ namespace NORSAVAN.SystemMDataAccessLayer
                 }
                 else if (rowsAffected > 1) 
                 {
-                    Messages.Add(new AB_Message("More than 1 Record Inserted", AB_MessagePriority.High));
+                    Messages.Add(new AB_Message("More than 1 Record Inserted", AB_MessageType.Error));
                     AB_InsertReturnArgs<AB_SystemEntity> retArgs = new AB_InsertReturnArgs<AB_SystemEntity>("ER", Messages, (AB_SystemEntity)BaseInsRetArgs.ap_OutputEntity);
                     retArgs.ap_DataAccessLayerType = BaseInsRetArgs.ap_DataAccessLayerType;
                     return retArgs;
                 }
                 else
                 {
-                    Messages.Add(new AB_Message("0 Records Inserted", AB_MessagePriority.High));
+                    Messages.Add(new AB_Message("0 Records Inserted", AB_MessageType.Error));
                     AB_InsertReturnArgs<AB_SystemEntity> retArgs = new AB_InsertReturnArgs<AB_SystemEntity>("ER", Messages, (AB_SystemEntity)BaseInsRetArgs.ap_OutputEntity);
                     retArgs.ap_DataAccessLayerType = BaseInsRetArgs.ap_DataAccessLayerType;
                     return retArgs;
@@ -209,7 +209,7 @@ namespace NORSAVAN.SystemMDataAccessLayer
                 if (Debugger.IsAttached) { Debugger.Break(); }
 
                 List<AB_Message> Messages = new List<AB_Message>();
-                Messages.Add(new AB_Message("0 Records Inserted", AB_MessagePriority.High));
+                Messages.Add(new AB_Message("0 Records Inserted", AB_MessageType.Error));
                 return new AB_InsertReturnArgs("ER", Messages);
             }
         }
@@ -277,12 +277,12 @@ namespace NORSAVAN.SystemMDataAccessLayer
                 }
                 else if (rowsAffected > 1)
                 {
-                    Messages.Add(new AB_Message("More than 1 Record Updated", AB_MessagePriority.High));
+                    Messages.Add(new AB_Message("More than 1 Record Updated", AB_MessageType.Error));
                     return new AB_UpdateReturnArgs("ER", Messages);
                 }
                 else
                 {
-                    Messages.Add(new AB_Message("0 Records Updated", AB_MessagePriority.High));
+                    Messages.Add(new AB_Message("0 Records Updated", AB_MessageType.Error));
                     return new AB_UpdateReturnArgs("ER", Messages);
                 }
             }
@@ -363,7 +363,7 @@ namespace NORSAVAN.SystemMDataAccessLayer
 
                 if (rowsAffected == 0)
                 {
-                    Messages.Add(new AB_Message("0 Extension Records Deleted", AB_MessagePriority.High));
+                    Messages.Add(new AB_Message("0 Extension Records Deleted", AB_MessageType.Error));
                 }
 
                 SystemApplicationDALForSQL SystemApplicationDALx = new SystemApplicationDALForSQL();

@@ -313,6 +313,7 @@ namespace NORSAVAN.JobsBusinessProcess
 					dataEntity.ap_PropertyNamesChangedOnClient.Add(JobsEntity.JobEndedDateProperty.ap_PropertyName, JobsEntity.JobEndedDateProperty.ap_PropertyName);
 
 					var updateArg = new AB_UpdateInputArgs<JobsEntity>(dataEntity);
+					updateArg.ap_TransactionObject = transactionObject;
 					returnArgs = am_Update(updateArg) as AB_UpdateReturnArgs<JobsEntity>;					
 					if (returnArgs.ap_IsSuccess)
 					{						
@@ -379,6 +380,7 @@ namespace NORSAVAN.JobsBusinessProcess
 					dataEntity.am_RecordAllChangedProperties();
 
 					var updateArg = new AB_UpdateInputArgs<JobsEntity>(dataEntity);
+					updateArg.ap_TransactionObject = transactionObject;
 					returnArgs = am_Update(updateArg) as AB_UpdateReturnArgs<JobsEntity>;
 					if (returnArgs.ap_IsSuccess)
 					{
@@ -444,6 +446,7 @@ namespace NORSAVAN.JobsBusinessProcess
 						JobsEntity.JobEndedDateProperty.ap_PropertyName);
 
 					var updateArg = new AB_UpdateInputArgs<JobsEntity>(dataEntity);
+					updateArg.ap_TransactionObject = transactionObject;
 					returnArgs = am_Update(updateArg) as AB_UpdateReturnArgs<JobsEntity>;
 					if (returnArgs.ap_IsSuccess)
 					{

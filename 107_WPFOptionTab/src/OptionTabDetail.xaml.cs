@@ -13,16 +13,11 @@ using System.Windows.Threading;
 using NORSAVAN.OptionTabDataMaps;
 using NORSAVAN.OptionTabViewModel;
 
-using OBMERA.Utilities;
-using OBMERA.Core.AcceleratorLogging;
 using OBMERA.Core.WPF.Base;
 
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.WPF.ViewModel;
-using OBMERA.Core.WPF.Facility;
-using OBMERA.Core.WPF.Utility;
 
 using System.Windows.Threading;
 using System.Windows.Forms;

@@ -7,16 +7,11 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using OBMERA.Utilities;
-using OBMERA.Core.AcceleratorLogging;
 using OBMERA.Core.WPF.Base;
 
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.WPF.Utility;
-using OBMERA.Core.WPF.ViewModel;
-using OBMERA.Core.WPF.Facility;
 using NORSAVAN.OptionTabViewModel;
 
 #pragma warning disable

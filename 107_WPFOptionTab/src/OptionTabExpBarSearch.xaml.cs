@@ -11,8 +11,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 
-using OBMERA.Utilities;
-using OBMERA.Core.AcceleratorLogging;
 using OBMERA.Core.WPF.Base;
 
 using OBMERA.Core.NORSAVAN.Base;

@@ -8,16 +8,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
-using OBMERA.Utilities;
-using OBMERA.Core.AcceleratorLogging;
 using OBMERA.Core.WPF.Base;
 
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.WPF.ViewModel;
-using OBMERA.Core.WPF.Facility;
-using OBMERA.Core.WPF.Utility;
 using NORSAVAN.OptionTabViewModel;
 using NORSAVAN.OptionTabDataMaps;
 

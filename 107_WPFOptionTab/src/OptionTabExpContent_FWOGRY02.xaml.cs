@@ -72,12 +72,12 @@ namespace WPF.OptionTab
 		
 		protected override void am_BeforeProcessCommand(AB_Command Command, RoutedEventArgs e)
 		{
-			short _CommandID = (short)Command.ap_CommandID;
+			string _CommandID = Command.ap_CommandID;
 		}	
 		
 		protected override void am_AfterProcessCommand(AB_Command Command, RoutedEventArgs e)
 		{
-			short _CommandID = (short)Command.ap_CommandID;
+			string _CommandID = Command.ap_CommandID;
 		}
 		
 		#endregion [ Overridable Methods ]

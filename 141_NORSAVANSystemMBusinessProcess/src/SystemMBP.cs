@@ -187,7 +187,7 @@ namespace NORSAVAN.SystemMBusinessProcess
                             SystemNumber = outputEntity.ExludeSystemReferenceSystemNumber
                         };
                         AB_PermDeleteReturnArgs result = excludeSystemBp.am_Delete(new AB_PermDeleteInputArgs<ExcludeSystemReferenceEntity>(deleteExcludeSystemEntity).am_InitializeWith(inputArgs));
-                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, result.ap_OutputEntity as AB_SystemEntity);
+                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, outputEntity);
                     }
                     catch (Exception ex)
                     {
@@ -212,7 +212,7 @@ namespace NORSAVAN.SystemMBusinessProcess
                             SystemID = outputEntity.ExludeSystemReferenceSystemID
                         };
                         AB_InsertReturnArgs result = new ExcludeSystemReferenceBP().am_Insert(new AB_InsertInputArgs<ExcludeSystemReferenceEntity>(insertExcludeSystemEntity).am_InitializeWith(inputArgs));
-                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, result.ap_OutputEntity as AB_SystemEntity);
+                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, outputEntity);
                     }
                     catch (Exception ex)
                     {
@@ -236,7 +236,7 @@ namespace NORSAVAN.SystemMBusinessProcess
                             SystemID = outputEntity.ExludeSystemReferenceSystemID
                         };
                         AB_InsertReturnArgs result = new ExcludeSystemReferenceBP().am_Insert(new AB_InsertInputArgs<ExcludeSystemReferenceEntity>(insertExcludeSystemEntity).am_InitializeWith(inputArgs));
-                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, result.ap_OutputEntity as AB_SystemEntity);
+                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, outputEntity);
                     }
                     catch (Exception ex)
                     {
@@ -261,7 +261,7 @@ namespace NORSAVAN.SystemMBusinessProcess
                             SystemID = outputEntity.ExludeSystemReferenceSystemID
                         };
                         AB_PermDeleteReturnArgs result = excludeSystemBp.am_Delete(new AB_PermDeleteInputArgs<ExcludeSystemReferenceEntity>(deleteExcludeSystemEntity).am_InitializeWith(inputArgs));
-                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, result.ap_OutputEntity as AB_SystemEntity);
+                        return new AB_ProcessRequestReturnArgs<AB_SystemEntity>(result.ap_ReturnCode, result.ap_Messages, outputEntity);
                     }
                     catch (Exception ex)
                     {

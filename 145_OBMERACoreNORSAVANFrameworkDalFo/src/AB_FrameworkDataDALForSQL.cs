@@ -2,7 +2,7 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.Base.Initialization;
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.NORSAVAN.FrameworkDalServiceContract;
+using AB_IFrameworkDALServiceContract = OBMERA.Core.NORSAVAN.FrameworkBusinessProcess.AB_FrameworkDalService.AB_IFrameworkDALServiceContract;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using NORSAVAN.AttachmentDataAccessLayer;

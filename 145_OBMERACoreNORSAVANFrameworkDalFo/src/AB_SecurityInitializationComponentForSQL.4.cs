@@ -6,15 +6,10 @@ using System.Linq;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.Base.Initialization;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.NORSAVAN.ExceptionHandling;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.ActiveDirectory;
-using NORSAVAN.AcceleratorMaintenanceEntities;
-using OBMERA.Core.NORSAVAN.FrameworkDalServiceContract;
-using NORSAVAN.AcceleratorMaintenanceDALs;
-using NORSAVAN.AcceleratorMaintenanceDALsForSQL;
-using OBMERA.Core.NORSAVAN.InitializationDataContracts;
+using AB_IFrameworkDALServiceContract = OBMERA.Core.NORSAVAN.FrameworkBusinessProcess.AB_FrameworkDalService.AB_IFrameworkDALServiceContract;
 using System.Collections.ObjectModel;
 using NORSAVAN.AcceleratorShared;
 using System.Data;
@@ -167,7 +162,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL {
 				foreach (AB_ModuleExplorerViewEntity moduleExplorerView in allModuleInfoReturnArgs.ap_ModuleReferenceViewsReturnArgs.ap_RecordSet) {
 					if ((moduleExplorerView.ReferenceExtension == inputArgs.ap_ParentSbInterfaceComponentForLoadingViews)
 								|| ((string.IsNullOrEmpty(moduleExplorerView.ReferenceExtension) && string.IsNullOrEmpty(inputArgs.ap_ParentSbInterfaceComponentForLoadingViews)) && moduleExplorerView.DefaultView)) {
-						AB_SelectViewColumnsReturnArgs selectViewColumnsReturnArgs = this.am_SelectViewColumns(new AB_SelectViewColumnsInputArgs(inputArgs.ap_ModuleEntity, null, includeDynamicFlag: "Y", retrieveExistingViewColumns: "Y", userID: inputArgs.ap_UserID) {
+						AB_SelectViewColumnsReturnArgs selectViewColumnsReturnArgs = this.am_SelectViewColumns(new AB_SelectViewColumnsInputArgs(inputArgs.ap_ModuleEntity, null, null, null, null, inputArgs.ap_UserID) {
 																																   ap_ViewName = moduleExplorerView.ViewName
 																															   });
 						if (selectViewColumnsReturnArgs.ap_RecordSet == null) {
@@ -186,19 +181,19 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL {
 			object[] objects = ((object[])(inObj));
 			AB_SelectAllModuleInfoInputArgs inputArgs = ((AB_SelectAllModuleInfoInputArgs)(objects[0]));
 			AB_SelectAllModuleInfoReturnArgs allModuleInfoReturnArgs = ((AB_SelectAllModuleInfoReturnArgs)(objects[1]));
-			allModuleInfoReturnArgs.ap_AssemblyExtensionReturnArgs = this.am_SelectAssemblyRecords(new AB_SelectAssemblyExtensionInputArgs(inputArgs.ap_ModuleNumber, "MODULE"));
+			allModuleInfoReturnArgs.ap_AssemblyExtensionReturnArgs = this.am_SelectAssemblyRecords(new AB_SelectAssemblyExtensionInputArgs(inputArgs.ap_ModuleNumber, "MODULE", inputArgs.ap_ModuleEntity));
 		}
 
 		private void _GetModinfo_SelectSbInterfaces(object inObj) {
 			object[] objects = ((object[])(inObj));
 			AB_SelectAllModuleInfoInputArgs inputArgs = ((AB_SelectAllModuleInfoInputArgs)(objects[0]));
 			AB_SelectAllModuleInfoReturnArgs allModuleInfoReturnArgs = ((AB_SelectAllModuleInfoReturnArgs)(objects[1]));
-			allModuleInfoReturnArgs.ap_SbInterfaceReturnArgs = this.am_SelectSbInterface(new AB_SelectSbInterfaceInputArgs(inputArgs.ap_SbInterfaceNameForLoadingSubBrowsers, inputArgs.ap_ReferenceExtension) {
+			allModuleInfoReturnArgs.ap_SbInterfaceReturnArgs = this.am_SelectSbInterface(new AB_SelectSbInterfaceInputArgs(inputArgs.ap_SbInterfaceNameForLoadingSubBrowsers, inputArgs.ap_ReferenceExtension, inputArgs.ap_ModuleEntity) {
 																															 ap_CultureInfoName = inputArgs.ap_CultureInfoName
 																														 });
 			if (inputArgs.ap_SelectDetailSbInterfaces
 						&& !String.IsNullOrEmpty(inputArgs.ap_DetailSbInterfaceName)) {
-				AB_SelectSbInterfaceReturnArgs sbInterfaceReturnArgs = this.am_SelectSbInterface(new AB_SelectSbInterfaceInputArgs(inputArgs.ap_DetailSbInterfaceName, inputArgs.ap_DetailReferenceExtension));
+				AB_SelectSbInterfaceReturnArgs sbInterfaceReturnArgs = this.am_SelectSbInterface(new AB_SelectSbInterfaceInputArgs(inputArgs.ap_DetailSbInterfaceName, inputArgs.ap_DetailReferenceExtension, inputArgs.ap_ModuleEntity));
 				if ((sbInterfaceReturnArgs != null)
 							&& (sbInterfaceReturnArgs.ap_RecordSet != null)) {
 					foreach (AB_StandardBaseInterfaceEntity sbe in sbInterfaceReturnArgs.ap_RecordSet) {

@@ -255,7 +255,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                         Console.WriteLine(ex);
                         return new AB_SelectViewColumnsReturnArgs(new List<AB_Message>() { new AB_Message(ex.Message) }, "ER", new ObservableCollection<AB_ViewColumnEntity>());
                     }
-                    var returnValue = ret.Values.OrderBy(c => c.ViewFieldOrder);
+                    var returnValue = ret.Values.OrderBy(c => c.DisplaySequence);
                     return new AB_SelectViewColumnsReturnArgs(new List<AB_Message>(), "OK", new ObservableCollection<AB_ViewColumnEntity>(returnValue));
                 }
                 #endregion

@@ -5,7 +5,6 @@ using System.Linq;
 
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.Base.Initialization;
-using OBMERA.Core.NORSAVAN.Base.PropertiesV2;
 using OBMERA.Core.NORSAVAN.Caching;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;

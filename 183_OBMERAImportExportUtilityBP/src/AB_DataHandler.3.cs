@@ -10,7 +10,7 @@ using NORSAVAN.StandardRemarkNotesDataEntity;
 using NORSAVAN.RemarkTypeDataEntity;
 using NORSAVAN.TypeReferenceDataEntity;
 using NORSAVAN.NextIDNumberDataEntity;
-using NORSAVAN.AcceleratorMaintenanceDALsForSQL;
+using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using NORSAVAN.NextIDNumberDataAccessLayer;
 using NORSAVAN.ObjectDataAccessLayer;
 using NORSAVAN.QueryDataAccessLayer;
@@ -27,7 +27,7 @@ using NORSAVAN.TypeReferenceDataAccessLayer;
 using NORSAVAN.RemarkTypeDataAccessLayer;
 using NORSAVAN.AcceleratorShared;
 using NORSAVAN.SecurityQuestionDataAccessLayer;
-using NORSAVAN.AcceleratorMaintenanceEntities;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using System.Windows;
 
 namespace OBMERA.ImportExportUtility.BP

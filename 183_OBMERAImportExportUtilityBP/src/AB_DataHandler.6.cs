@@ -7,7 +7,7 @@ using System.Windows;
 
 using NORSAVAN.PropTypeDataEntity;
 using NORSAVAN.TypeReferenceDataEntity;
-using NORSAVAN.AcceleratorMaintenanceEntities;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.ObjectDataEntity;
 using NORSAVAN.ListingDataEntity;
 using NORSAVAN.StandardRemarkDataEntity;

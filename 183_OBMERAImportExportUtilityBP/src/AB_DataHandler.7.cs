@@ -2,10 +2,10 @@ using System;
 using System.Linq;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using NORSAVAN.AcceleratorMaintenanceDALsForSQL;
+using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using NORSAVAN.LicensingDataAccessLayer;
 using NORSAVAN.QueryDataAccessLayer;
-using NORSAVAN.AcceleratorMaintenanceEntities;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 
 namespace OBMERA.ImportExportUtility.BP
 {

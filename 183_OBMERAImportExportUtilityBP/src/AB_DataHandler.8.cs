@@ -22,12 +22,12 @@ using NORSAVAN.ComponentDataEntity;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.AcceleratorShared.Properties;
-using NORSAVAN.AcceleratorMaintenanceDALs;
+using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 #if DEBUG
-using NORSAVAN.AcceleratorMaintenanceDALsForTesting;
+using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 #endif
-using NORSAVAN.AcceleratorMaintenanceDALsForSQL;
-using NORSAVAN.AcceleratorMaintenanceEntities;
+using OBMERA.Core.NORSAVAN.DALBaseForSQL;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using System.Reflection;
 using OBMERA.Core.NORSAVAN.DataController;
 namespace OBMERA.ImportExportUtility.BP

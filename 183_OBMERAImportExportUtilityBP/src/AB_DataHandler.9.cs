@@ -52,8 +52,8 @@ using NORSAVAN.AssignmentRefDataEntity;
 using NORSAVAN.InitSettingDataEntity;
 using NORSAVAN.ListingDataEntity;
 using NORSAVAN.NextIDNumberDataEntity;
-using NORSAVAN.OptionRefDataEntity;
-using NORSAVAN.OptionTabDataEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.PropCodeTableDataEntity;
 using NORSAVAN.PropCodeValueDataEntity;
 using NORSAVAN.PropTypeDataEntity;
@@ -67,30 +67,30 @@ using NORSAVAN.UserGroupsDataEntity;
 using NORSAVAN.ObjectDataEntity;
 using System.Windows;
 using NORSAVAN.AcceleratorShared;
-using NORSAVAN.PrimaryObjectDataEntity;
-using NORSAVAN.RefFlowDataEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.FrameworkAuthDataEntity;
 using NORSAVAN.GroupUsersDataEntity;
-using NORSAVAN.UserSecurityQuestionDataEntity;
-using NORSAVAN.PrimaryTableDataEntity;
-using NORSAVAN.UISettingDataEntity;
-using NORSAVAN.SecurityQuestionDataEntity;
-using NORSAVAN.HelpDataEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.ComponentDataEntity;
-using NORSAVAN.AssemblyExtensionDataEntity;
-using NORSAVAN.QueryDataEntity;
-using NORSAVAN.QueryConditionDataEntity;
-using NORSAVAN.QueryViewFieldDataEntity;
-using NORSAVAN.QueryGroupDataEntity;
-using NORSAVAN.DatalogDataEntity;
-using NORSAVAN.DataTableDataEntity;
-using NORSAVAN.TableManagerDataEntity;
-using NORSAVAN.TestPreferenceDataEntity;
-using NORSAVAN.TestGuideDataEntity;
-using NORSAVAN.UpgradeDataEntity;
-using NORSAVAN.ManifestMapDataEntity;
-using NORSAVAN.BarcodeMapDataEntity;
-using NORSAVAN.Version301DataEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 
 using OBMERA.Core.NORSAVAN.DataController;
 namespace OBMERA.ImportExportUtility.BP
@@ -98,7 +98,6 @@ namespace OBMERA.ImportExportUtility.BP
     public partial class AB_DataHandler
     {
         #region Private DALs
-        private AB_ImportDALs _importDals;
         #endregion Private DALs
 
         private void _makeNextIDTableEntries(string numberFieldName, string numberSubFieldName, int id)

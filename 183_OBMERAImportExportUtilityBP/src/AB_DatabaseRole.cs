@@ -6,6 +6,9 @@ namespace OBMERA.ImportExportUtility.BP
     public enum AB_DatabaseRole
     {
         Export,
-        Import
+        Import,
+        ExportSource = Export,
+        Source = Export,
+        Target = Import
     }
 }

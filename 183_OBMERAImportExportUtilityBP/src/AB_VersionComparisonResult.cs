@@ -6,6 +6,10 @@ namespace OBMERA.ImportExportUtility.BP
         NoMatch,
         NoVersionDataAtDestinationNoMatch,
         NoVersionDataAtSourceAndDestinationMatch,
-        NoVersionDataAtSourceNoMatch
+        NoVersionDataAtSourceNoMatch,
+        VersionMismatch = NoMatch,
+        NoVersionColAtDestination = NoVersionDataAtDestinationNoMatch,
+        NoVersionColtSource = NoVersionDataAtSourceNoMatch,
+        MasterDBAsSource = NoVersionDataAtSourceAndDestinationMatch
     }
 }

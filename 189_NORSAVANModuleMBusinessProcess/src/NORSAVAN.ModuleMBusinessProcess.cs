@@ -93,7 +93,7 @@ namespace NORSAVAN.ModuleMBusinessProcess
                         };
 
                         sysModEntity.am_AcceptChanges();
-                        foreach(KeyValuePair<string, string> prop in moduleEntity.ap_ChangedProperties)
+                        foreach(KeyValuePair<string, object> prop in moduleEntity.ap_ChangedProperties)
                         {
                             if(prop.Key == AB_ModuleEntity.AlternateModuleNameProperty.ap_PropertyName)
                             {

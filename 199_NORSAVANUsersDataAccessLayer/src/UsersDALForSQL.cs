@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+using OBMERA.Core.NORSAVAN.Base; // was OBMERA.Core.NORSAVAN.DALBaseForDALTAVO, declared nowhere: AB_BusinessObjectDALBaseForDALTAVO stands in OBMERA.Core.NORSAVAN.Base (257)
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using NORSAVAN.PasswordSecurity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
@@ -611,7 +611,7 @@ namespace NORSAVAN.UsersDataAccessLayer
             if (UsrRt.ap_OutputEntity != null)
             {
                 return new AB_RegisterUserReturnArgs(AB_ReturnCodes.ER.ToString(),
-                               new List<AB_Message>() { new AB_Message("UserID is in use", "ID_IN_USE", null) }, null);
+                               new List<AB_Message>() { new AB_Message("UserID is in use", "ID_IN_USE", null, null) }, null);
             }
 
             #endregion

@@ -28,13 +28,19 @@ namespace NORSAVAN.AcceleratorShared
             CommandGroups = 90000365,
             UserGroups = 90000074,
             CommandGroupCommands = 90000366,
+            MasterFile_SystemSecurity = 90000365,
+            CommandAttributeSubBrowser = 90000365,
+            EnableRowLevelSecurityRestrictionMgmt = 90000366,
             SecurityExcludedSystems = 90000367,
+            AdminConfiguration = 90000367,
             AdvancedQuery = 90000326,
             AdvancedQueryResults = 90000327,
             WebsiteExplorerDefault = 90000357,
             MediaLibraryDefault = 90000359,
             UsersExplorerDefault = 90000363,
-            Messages = 90000368
+            Messages = 90000368,
+            SecurityUserAdmin = 90000371,
+            SecurityGroupsEdit = 90000372
         }
     }
 }

@@ -2,7 +2,7 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using NORSAVAN.RemarkDataEntity;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+using OBMERA.Core.NORSAVAN.Base;
 
 using NORSAVAN.AcceleratorShared;
 using NORSAVAN.RemarkDataMaps;

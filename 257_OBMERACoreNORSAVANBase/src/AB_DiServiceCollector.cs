@@ -93,7 +93,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                     {
                         AB_IServiceAgentBase proxy = ph.CreateChannel();
                         proxy.Disconnect();
-                        proxy.Close();
+                        ((IClientChannel)proxy).Close();
                         logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector._killApp()", String.Format("Connection closed at address {0}", ph.ap_ChannelAddress));
                     }
                     catch (Exception)
@@ -200,9 +200,9 @@ namespace OBMERA.Core.NORSAVAN.Base
             lock (GetDiLockObject)
             {
                 AB_IServiceAgentBase proxy = _GetDiProxy();
-                proxy.OperationTimeout = OperationTimeoutLength;
+                ((IClientChannel)proxy).OperationTimeout = OperationTimeoutLength;
 
-                logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_GetDataInterfaceProxy()", String.Format("Proxy State: {0} | {1}", proxy.RemoteAddress.ToString(), proxy.State.ToString()));
+                logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_GetDataInterfaceProxy()", String.Format("Proxy State: {0} | {1}", ((IClientChannel)proxy).RemoteAddress.ToString(), ((IClientChannel)proxy).State.ToString()));
                 return proxy;
             }
         }
@@ -290,7 +290,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
             logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_ReleaseDataInterfaceProxy()", String.Format("Entering method with arguments: ErrorOccured {0}", ErrorOccurred.ToString()));
             AB_ProcessHolder phTouse;
-            _Proxies.TryGetValue(Proxy.RemoteAddress.ToString(), out phTouse);
+            _Proxies.TryGetValue(((IClientChannel)Proxy).RemoteAddress.ToString(), out phTouse);
             if (phTouse != null)
             {
                 if (ErrorOccurred)
@@ -302,7 +302,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                     }
                     lock (GetDiLockObject)
                     {
-                        _Proxies.Remove(Proxy.RemoteAddress.ToString());
+                        _Proxies.Remove(((IClientChannel)Proxy).RemoteAddress.ToString());
                     }
                 }
                 else
@@ -313,13 +313,13 @@ namespace OBMERA.Core.NORSAVAN.Base
 
             try
             {
-                Proxy.Close();
-                logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_ReleaseDataInterfaceProxy()", String.Format("Closing Proxy Connection: {0}", Proxy.State.ToString()));
+                ((IClientChannel)Proxy).Close();
+                logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_ReleaseDataInterfaceProxy()", String.Format("Closing Proxy Connection: {0}", ((IClientChannel)Proxy).State.ToString()));
                 
             }
             catch (Exception ex)
             {
-                logger.am_WriteLog("Unknown Module", AB_LogLevel.Error, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_ReleaseDataInterfaceProxy()", String.Format("Closing Proxy Connection: {0} | {1} | {2}", Proxy.State.ToString(), ex.Message, ex.StackTrace));
+                logger.am_WriteLog("Unknown Module", AB_LogLevel.Error, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_ReleaseDataInterfaceProxy()", String.Format("Closing Proxy Connection: {0} | {1} | {2}", ((IClientChannel)Proxy).State.ToString(), ex.Message, ex.StackTrace));
             }
         }
 
@@ -445,7 +445,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         public AB_IServiceAgentBase CreateChannel()
         {
             AB_IServiceAgentBase proxyChannel = ap_ChannelMethod.Invoke(ap_ChannelFactory, new Object[] { ap_ChannelAddress }) as AB_IServiceAgentBase;
-            proxyChannel.OperationTimeout = _LSATimeout;
+            ((IClientChannel)proxyChannel).OperationTimeout = _LSATimeout;
             logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_ProxyHolder.CreateChannel()", String.Format("Creating new Channel at {0} for Process {1}.", ap_ChannelAddress.ToString(), _HostProcess.Id.ToString()));
             int attempt = 0;
             while (true)
@@ -453,8 +453,8 @@ namespace OBMERA.Core.NORSAVAN.Base
                 try
                 {
                     attempt++;
-                    proxyChannel.Open(_LSATimeout);
-                    proxyChannel.Faulted += new EventHandler(AB_ProcessHolder_Faulted);
+                    ((IClientChannel)proxyChannel).Open(_LSATimeout);
+                    ((IClientChannel)proxyChannel).Faulted += new EventHandler(AB_ProcessHolder_Faulted);
                     if (proxyChannel.TestRemoteInterface())
                     {
                         break;
@@ -472,7 +472,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                         if (attempt < 5)
                         {
                             proxyChannel = ap_ChannelMethod.Invoke(ap_ChannelFactory, new Object[] { ap_ChannelAddress }) as AB_IServiceAgentBase;
-                            proxyChannel.OperationTimeout = _LSATimeout;
+                            ((IClientChannel)proxyChannel).OperationTimeout = _LSATimeout;
                             Thread.Sleep(100);
                             continue;
                         }

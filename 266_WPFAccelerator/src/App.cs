@@ -3,7 +3,7 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.WPF.Base.AB_SystemController;
+using static OBMERA.Core.WPF.Base.AB_SystemController;
 using OBMERA.Core.NORSAVAN.FrameworkBusinessProcess;
 
 using WPF.AcceleratorMain;

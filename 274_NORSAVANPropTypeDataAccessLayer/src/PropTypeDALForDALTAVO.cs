@@ -1,6 +1,6 @@
 namespace NORSAVAN.PropTypeDataAccessLayer{
 	using OBMERA.Core.NORSAVAN.Base;
-	using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+	using OBMERA.Core.NORSAVAN.Base;
 	using NORSAVAN.PropTypeDataEntity;
 	using NORSAVAN.PropTypeDataMaps;
   using System.ServiceModel.Activation;

@@ -81,23 +81,15 @@ namespace NORSAVAN.MSG_MessageRecipientDataMaps
             datamaps.am_AddDataMap("MessageId", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.MessageIdProperty);
             datamaps.am_AddDataMap("RecipientId", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.RecipientIdProperty);
             datamaps.am_AddDataMap("HasRead", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.HasReadProperty
-                                   , convertEmptyStringToNull : false
-                                   , removeLeadingZeros : false
-                                   , uppercaseValue : false
-                                   , valuesThatConvertToTrue: "Y"
-                                   , valuesThatConvertToFalse : "N"
-                                   , checkValuesCaseInsensitive: false);
+                                   , dbTrueEquivalent: "Y"
+                                   , dbFalseEquivalent : "N");
             datamaps.am_AddDataMap("CreateUser", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.CreateUserProperty);
             datamaps.am_AddDataMap("CreateDateTime", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.CreateDateTimeProperty);
             datamaps.am_AddDataMap("LastChangeUser", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.LastChangeUserProperty);
             datamaps.am_AddDataMap("LastChangeDateTime", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.LastChangeDateTimeProperty);
             datamaps.am_AddDataMap("IsDeleted", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.IsDeletedProperty
-                                   , convertEmptyStringToNull : false
-                                   , removeLeadingZeros : false
-                                   , uppercaseValue : false
-                                   , valuesThatConvertToTrue: "Y"
-                                   , valuesThatConvertToFalse : "N"
-                                   , checkValuesCaseInsensitive: false);
+                                   , dbTrueEquivalent: "Y"
+                                   , dbFalseEquivalent : "N");
             datamaps.am_AddDataMap("DeletedUser", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.DeletedUserProperty);
             datamaps.am_AddDataMap("DeletedDateTime", MSG_MessageRecipientDataEntity.MSG_MessageRecipientEntity.DeletedDateTimeProperty);
 

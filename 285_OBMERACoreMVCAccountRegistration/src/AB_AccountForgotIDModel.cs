@@ -8,7 +8,7 @@ using NORSAVAN.UsersDataEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.EntityDataContracts;
+//using OBMERA.Core.NORSAVAN.FrameworkEntity.EntityDataContracts; (declared nowhere, nothing used from it)
 using OBMERA.Core.MVC.Shared.Models;
 using OBMERA.Core.MVC.Shared;
 using OBMERA.Core.MVC.Shared.Infrastructure;
@@ -117,7 +117,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
             string                                                  l_ErrorInfo;
             OBMERA.Core.MVC.Shared.AB_ERRORLEVEL                      l_ErrorLevel;
 
-            ap_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out l_ErrorInfo, out l_ErrorLevel, ap_Email: Email);
+            ap_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out l_ErrorInfo, out l_ErrorLevel, emailAddress: Email);
 
             ap_ErrorMessage = l_ErrorInfo;
             ap_ErrorLevel   = l_ErrorLevel;

@@ -3,7 +3,7 @@ using NORSAVAN.UsersDataEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.EntityDataContracts;
+//using OBMERA.Core.NORSAVAN.FrameworkEntity.EntityDataContracts; (declared nowhere, nothing used from it)
 using OBMERA.Core.MVC.Shared;
 
 namespace OBMERA.Core.MVC.AccountRegistration
@@ -45,7 +45,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
         {
             string acctError;
             OBMERA.Core.MVC.Shared.AB_ERRORLEVEL acctErrorLevel;
-            ap_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, ap_UserID: userID);
+            ap_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, userID: userID);
 
             ap_AccountLookupErrorMessage = acctError;
             ap_AccountLookupErrorLevel = acctErrorLevel;

@@ -1,14 +1,14 @@
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 
-using NORSAVAN.AcceleratorMaintenanceEntities;
-using NORSAVAN.AcceleratorShared.Attributes;
+//using NORSAVAN.AcceleratorMaintenanceEntities; (declared nowhere, nothing used from it)
+//using NORSAVAN.AcceleratorShared.Attributes; (declared nowhere, nothing used from it)
 using NORSAVAN.AcceleratorShared.Properties;
 using NORSAVAN.UsersDataEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.EntityDataContracts;
+//using OBMERA.Core.NORSAVAN.FrameworkEntity.EntityDataContracts; (declared nowhere, nothing used from it)
 using OBMERA.Core.MVC.Shared;
 using OBMERA.Core.MVC.Shared.Models;
 using OBMERA.WF.NORSAVAN.ClientIntegration;
@@ -171,7 +171,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
         { 
             string acctError;
             OBMERA.Core.MVC.Shared.AB_ERRORLEVEL acctErrorLevel;
-            global::NORSAVAN.UsersDataEntity.UsersEntity l_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, ap_UserID: userID);
+            global::NORSAVAN.UsersDataEntity.UsersEntity l_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, userID: userID);
             
             // See if the Account has been loaded, otherwise this is not a Valid Maintenance Update
             if (l_UserEntity == null || acctErrorLevel != AB_ERRORLEVEL.OK)
@@ -282,7 +282,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
         {
             string acctError;
             OBMERA.Core.MVC.Shared.AB_ERRORLEVEL acctErrorLevel;
-            global::NORSAVAN.UsersDataEntity.UsersEntity l_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, ap_UserID: userID);
+            global::NORSAVAN.UsersDataEntity.UsersEntity l_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, userID: userID);
 
             // See if the Account has been loaded, otherwise this is not a Valid Maintenance Update
             if (l_UserEntity == null || acctErrorLevel != AB_ERRORLEVEL.OK)
@@ -361,7 +361,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
         {
             string acctError;
             OBMERA.Core.MVC.Shared.AB_ERRORLEVEL acctErrorLevel;
-            global::NORSAVAN.UsersDataEntity.UsersEntity l_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, ap_UserID: userID);
+            global::NORSAVAN.UsersDataEntity.UsersEntity l_UserEntity = AB_AccountRegistration.am_GetAcceleratorUserEntity(out acctError, out acctErrorLevel, userID: userID);
 
 
             // See if the Account has been loaded, otherwise this is not a Valid Maintenance Update

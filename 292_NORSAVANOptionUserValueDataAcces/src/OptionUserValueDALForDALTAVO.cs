@@ -1,7 +1,7 @@
 using System.ServiceModel;
 
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.OptionUserValueDataMaps;

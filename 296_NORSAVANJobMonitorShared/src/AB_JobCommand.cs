@@ -10,5 +10,9 @@ namespace NORSAVAN.JobMonitorShared
 		Pause,
 		Resume,
 		Cancel, // from Monitor
+
+		// Names the job monitor uses for the commands that mark a job runnable (start) or blocked (wait).
+		MarkRunnable = Start,
+		MarkBlocked = Wait,
 	}
 }

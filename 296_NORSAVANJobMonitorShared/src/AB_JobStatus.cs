@@ -23,5 +23,10 @@ namespace NORSAVAN.JobMonitorShared
 		Complete,
 		Canceled,
 		Error,
+
+		// Names the job monitor uses: runnable is the server's Ready, running its Executing, blocked its Waiting (held).
+		Runnable = Ready,
+		Running = Executing,
+		Blocked = Waiting,
 	}
 }

@@ -14,6 +14,12 @@ namespace NORSAVAN.JobMonitorShared
 
 		// Names the monitors BP uses (IDLEMONITOR, CLOSEMONITOR) for the finish-then-pause and finish-then-close commands.
 		Idle = FinishAndPause,
-		Close = FinishAndClose
+		Close = FinishAndClose,
+
+		// Names the job monitor core uses: start resumes, stop finishes then pauses, restart finishes then closes, abort cancels.
+		Start = Resume,
+		Stop = FinishAndPause,
+		Restart = FinishAndClose,
+		Abort = Cancel
 	}
 }

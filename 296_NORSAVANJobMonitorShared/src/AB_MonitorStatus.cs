@@ -13,5 +13,12 @@ namespace NORSAVAN.JobMonitorShared
 		Killing,
 
 		Closed,
+
+		// Names the job monitor core reports after each command: running is active, stopped is closing, aborted is cancelling, killed is killing, disposed is closed.
+		Running = Active,
+		Stopped = Closing,
+		Aborted = Cancelling,
+		Killed = Killing,
+		Disposed = Closed,
 	}
 }

@@ -187,7 +187,7 @@ namespace OBMERA.CF.MetaDataViewer
 
             ap_IsSearching = false;
 
-            AB_SystemController.ap_SystemPropertyMethods.am_SubmitMessagesToParentWindow(this, new AB_SubmitMessagesEventArgs(new List<AB_Message> { new AB_Message(string.Empty) }, clear:true, source:this));
+            AB_SystemController.ap_SystemPropertyMethods.am_SubmitMessagesToParentWindow(this, new AB_SubmitMessagesEventArgs(new List<AB_Message> { new AB_Message(string.Empty) }, ClearExistingMessages: true, Source: this));
 
             cbFiles.Focus();
         }
@@ -319,7 +319,7 @@ namespace OBMERA.CF.MetaDataViewer
         public void am_GetFiles()
         {
             SchemaReaderBP.am_GetFilesAsync(ap_Library, Guid.NewGuid(), null, SearchTypes.Exact, SearchTypes.Starting);
-            AB_SystemController.ap_SystemPropertyMethods.am_SubmitMessagesToParentWindow(this, new AB_SubmitMessagesEventArgs(new List<AB_Message> { new AB_Message("Loading") }, clear: true, source: this));
+            AB_SystemController.ap_SystemPropertyMethods.am_SubmitMessagesToParentWindow(this, new AB_SubmitMessagesEventArgs(new List<AB_Message> { new AB_Message("Loading") }, ClearExistingMessages: true, Source: this));
             ap_IsSearching = true;
             StartBusyIndicator();
         }

@@ -6,7 +6,7 @@ namespace NORSAVAN.ViewsDataAccessLayer
     using System.ServiceModel.Activation;
     using System.ServiceModel.Channels;
     using OBMERA.Core.NORSAVAN.DataController;
-    using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+    using OBMERA.Core.NORSAVAN.Base;
     using OBMERA.Core.NORSAVAN.FrameworkEntity;
     using OBMERA.Core.NORSAVAN.DALBaseForSQL;
     using NORSAVAN.ViewColumnsDataAccessLayer;

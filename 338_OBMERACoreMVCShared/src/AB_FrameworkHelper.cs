@@ -10,7 +10,7 @@ using OBMERA.Core.MVC.Shared.Infrastructure;
 using OBMERA.Core.MVC.Shared.Infrastructure.Extensions;
 using OBMERA.Core.MVC.Shared.Infrastructure.Helpers;
 using OBMERA.Core.MVC.Shared.Models;
-using OBMERA.Core.MVC.Shared.Resources;
+using Resources;
 using System;
 using NORSAVAN.PropCodeValueDataEntity;
 using NORSAVAN.PropCodeTableViewModel;
@@ -1171,7 +1171,7 @@ namespace OBMERA.Core.MVC.Shared
                 SystemNumber = AB_DataPropertyController.ap_SystemNumber,
                 UserName = isFavorite ? AB_DataPropertyController.ap_UserIdentityStore.ap_UserName.ToUpper() : "*PUBLIC"
             };
-            AB_InsertReturnArgs returnArgs = _fvm.am_InsertFoldersFavsService(new AB_InsertInputArgs<AB_FoldersFavoritesEntity>(foldersEntity));
+            var returnArgs = _fvm.am_InsertFoldersFavsService(new AB_InsertInputArgs<AB_FoldersFavoritesEntity>(foldersEntity));
             AB_FoldersModel rv = new AB_FoldersModel()
             {
                 ap_Messages = returnArgs.ap_Messages,
@@ -1200,7 +1200,7 @@ namespace OBMERA.Core.MVC.Shared
                 FolderType = "RECORD",
                 DetailType = _GetModuleDetailType(moduleNumber)
             };
-            AB_InsertReturnArgs returnArgs = _fvm.am_InsertFoldersFavsService(new AB_InsertInputArgs<AB_FoldersFavoritesEntity>(foldersEntity));
+            var returnArgs = _fvm.am_InsertFoldersFavsService(new AB_InsertInputArgs<AB_FoldersFavoritesEntity>(foldersEntity));
             AB_FoldersModel rv = new AB_FoldersModel()
             {
                 ap_Messages = returnArgs.ap_Messages,
@@ -1341,7 +1341,7 @@ namespace OBMERA.Core.MVC.Shared
             {
                 entity = expBarEntity;
             }
-            var inArgs = AB_SelectInputArgs.am_CreateGenericSelectInputArgs(viewToUse, searchMethod, entity);
+            var inArgs = AB_SelectInputArgs.am_CreateGenericSelectInputArgs(viewToUse, searchMethod, entity, query: null);
             inArgs.ap_Query = inArgs.ap_InputEntity.am_BuildDefaultQuery();
             inArgs.ap_Query.ap_Count = true;
             var selectReturnArgs = vm.am_Select(inArgs);

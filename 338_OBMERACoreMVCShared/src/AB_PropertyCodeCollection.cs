@@ -5,7 +5,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using OBMERA.Core.MVC.Widget;
+//using OBMERA.Core.MVC.Widget; (declared nowhere, nothing used from it)
 using NORSAVAN.PropCodeValueDataEntity;
 
 namespace OBMERA.Core.MVC.Shared

@@ -17,7 +17,7 @@ using OBMERA.Core.NORSAVAN.DataController;
 
 using OBMERA.Core.NORSAVAN.Office;
 
-using OBMERA.Core.MVC.Shared.Resources;
+using Resources;
 using System.Configuration;
 
 #endregion

@@ -6,7 +6,7 @@ using NORSAVAN.TypeReferenceDataMaps;
 
 using OBMERA.Core.NORSAVAN.Base;
 
-using OBMERA.Core.Lib.Extensions;
+// using OBMERA.Core.Lib.Extensions; -- no file declares this namespace and nothing here uses it
 
 
 namespace NORSAVAN.TypeReferenceDataAccessLayer

@@ -428,16 +428,13 @@ namespace OBMERA.Core.NORSAVAN.Base
         }
 
         /// <summary>
-        /// Records every data property as changed, so an update writes all of them.
+        /// Records the names of the properties changed since the last am_AcceptChanges in ap_PropertyNamesChangedOnClient,
+        /// so an update (here or through a service) writes just those (callers: patch entities of the job/monitor BPs,
+        /// ModuleMDetail after it drops a property from ap_ChangedProperties).
         /// </summary>
         public void am_RecordAllChangedProperties()
         {
-            foreach (AB_IPropertyMetadata meta in ap_PropertyMetaDataObjects.Values)
-            {
-                if (meta.ap_PropertyInfo == null || !meta.ap_PropertyInfo.CanRead) continue;
-                if (!ap_ChangedProperties.ContainsKey(meta.ap_PropertyName))
-                    ap_ChangedProperties.Add(meta.ap_PropertyName, meta.ap_PropertyInfo.GetValue(this, null));
-            }
+            ap_PropertyNamesChangedOnClient = ap_ChangedProperties.Keys.ToDictionary(name => name, name => name);
         }
 
         #endregion
@@ -1009,7 +1006,14 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// </summary>
         public T am_CreateDeepCopy<T>() where T : AB_BusinessObjectEntityBase
         {
-            return am_CreateDeepCopy() as T;
+            var copy = am_CreateDeepCopy();
+            if (copy is T || !GetType().IsAssignableFrom(typeof(T))) return copy as T;
+            // As a type derived from this one (AB_AdditionalInformationEntity from its module): a new T takes the copied fields.
+            var typed = (T)Activator.CreateInstance(typeof(T), true);
+            for (Type t = GetType(); t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    field.SetValue(typed, field.GetValue(copy));
+            return typed;
         }
 
         private static object _DeepCopy(object Source, Dictionary<object, object> Copied)

@@ -70,6 +70,17 @@ namespace OBMERA.Core.NORSAVAN.Base
             this.ap_PropertyMetaData = PropertyMetadata;
         }
 
+        public AB_DataSourcePropertyReference(string DBNameID, string PropertyNameID, AB_EntityFieldType FieldType, string TrueString = null, string FalseString = null)
+            : this(DBNameID, PropertyNameID, FieldType, TrueString, FalseString, null, null)
+        {
+        }
+
+        public AB_DataSourcePropertyReference(string DbName, string EntityPropertyName)
+        {
+            ap_DbName = DbName;
+            ap_EntityPropertyName = EntityPropertyName;
+        }
+
         public AB_DataSourcePropertyReference(string DbName, string EntityPropertyName, AB_EntityFieldType EntityDataType, List<string> DataCategories)
         {
             ap_DbName = DbName;

@@ -72,6 +72,11 @@ namespace OBMERA.Core.NORSAVAN.Base
         [DataMember]
         public string ap_Password { get; set; }
         /// <summary>
+        /// The caller's session identifier.
+        /// </summary>
+        [DataMember]
+        public string ap_SessionID { get; set; }
+        /// <summary>
         /// Security token for authentication purposes.
         /// </summary>
         [DataMember]

@@ -85,7 +85,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             ap_Operator = Operator;
         }
 
-        public AB_QueryWhereClause( AB_IPropertyMetadata propertyMetadata, string sqlOperator, object value, bool validateWhereClause )
+        public AB_QueryWhereClause( AB_IPropertyMetadata propertyMetadata, string sqlOperator, object value, bool validateWhereClause = true )
             : this( propertyMetadata.ap_PropertyName, sqlOperator, value )
         {
             ap_ValidateWhereClause = validateWhereClause;

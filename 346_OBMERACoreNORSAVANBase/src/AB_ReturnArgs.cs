@@ -154,7 +154,7 @@ namespace OBMERA.Core.NORSAVAN.Base
     [DataContract]
     public class AB_FetchReturnArgs<T> : AB_FetchReturnArgs where T : AB_BusinessObjectEntityBase
     {
-        public AB_FetchReturnArgs(string ReturnCode, List<AB_Message> Messages, T FetchedEntity)
+        public AB_FetchReturnArgs(string ReturnCode, List<AB_Message> Messages, T FetchedEntity = null)
             : base(ReturnCode, Messages)
         {
             this.ap_FetchedEntity = FetchedEntity;
@@ -388,7 +388,7 @@ namespace OBMERA.Core.NORSAVAN.Base
     [DataContract]
     public class AB_InsertReturnArgs<T> : AB_InsertReturnArgs where T : AB_BusinessObjectEntityBase
     {
-        public AB_InsertReturnArgs(string ReturnCode, List<AB_Message> Messages, T InsertedEntity)
+        public AB_InsertReturnArgs(string ReturnCode, List<AB_Message> Messages, T InsertedEntity = null)
             : base(ReturnCode, Messages)
         {
             this.ap_InsertedEntity = InsertedEntity;

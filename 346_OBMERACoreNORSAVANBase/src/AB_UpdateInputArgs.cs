@@ -14,7 +14,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <summary>
         /// Method to create Generic UpdateInputArgs based on the BOE Type
         /// </summary>
-        public static AB_UpdateInputArgs am_CreateGenericUpdateInputArgs(AB_BusinessObjectEntityBase EntityToUpdate, int ModuleNumber, int ApplicationNumber)
+        public static AB_UpdateInputArgs am_CreateGenericUpdateInputArgs(AB_BusinessObjectEntityBase EntityToUpdate, int ModuleNumber = 0, int ApplicationNumber = 0)
         {
             Type GenericType = typeof(AB_UpdateInputArgs<>).MakeGenericType(EntityToUpdate.GetType());
             return Activator.CreateInstance(GenericType, new object[] { EntityToUpdate, ModuleNumber, ApplicationNumber }) as AB_UpdateInputArgs;

@@ -362,9 +362,9 @@ namespace OBMERA.Core.NORSAVAN.Base
       set { ap_InputEntity = value; }
       }
 
-    public new AB_SelectInputArgs<T> am_InitializeWith(AB_InputArgsBase InputArgs)
+    public new AB_SelectInputArgs<T> am_InitializeWith(AB_InputArgsBase InputArgs, bool copyMiscParams = false)
       {
-      return am_InitializeWith<AB_SelectInputArgs<T>>(InputArgs);
+      return am_InitializeWith<AB_SelectInputArgs<T>>(InputArgs, copyMiscParams);
       }
     }
 
@@ -377,7 +377,7 @@ namespace OBMERA.Core.NORSAVAN.Base
   [DataContract]
   public class AB_FetchInputArgs : AB_InputArgsBase
     {
-    public static AB_FetchInputArgs am_CreateGenericFetchInputArgs(AB_BusinessObjectEntityBase EntityWithSearchParams, bool SelectChildRecords, int ModuleNumber, int ApplicationNumber)
+    public static AB_FetchInputArgs am_CreateGenericFetchInputArgs(AB_BusinessObjectEntityBase EntityWithSearchParams, bool SelectChildRecords = false, int ModuleNumber = 0, int ApplicationNumber = 0)
       {
       Type _FetchInputParams = EntityWithSearchParams.GetType();
       Type Type = typeof(AB_FetchInputArgs<>).MakeGenericType(_FetchInputParams);
@@ -471,7 +471,7 @@ namespace OBMERA.Core.NORSAVAN.Base
   [DataContract]
   public class AB_InsertInputArgs : AB_InputArgsBase
     {
-    public static AB_InsertInputArgs am_CreateGenericInsertInputArgs(AB_BusinessObjectEntityBase EntityToInsert, int ModuleNumber, int ApplicationNumber)
+    public static AB_InsertInputArgs am_CreateGenericInsertInputArgs(AB_BusinessObjectEntityBase EntityToInsert, int ModuleNumber = 0, int ApplicationNumber = 0)
       {
       Type _InsertInputParams = EntityToInsert.GetType();
       Type Type = typeof(AB_InsertInputArgs<>).MakeGenericType(_InsertInputParams);
@@ -612,7 +612,7 @@ namespace OBMERA.Core.NORSAVAN.Base
   [DataContract]
   public class AB_PermDeleteInputArgs : AB_InputArgsBase
     {
-    public static AB_PermDeleteInputArgs am_CreateGenericPermDeleteInputArgs(AB_BusinessObjectEntityBase EntityToDelete, int ModuleNumber, int ApplicationNumber)
+    public static AB_PermDeleteInputArgs am_CreateGenericPermDeleteInputArgs(AB_BusinessObjectEntityBase EntityToDelete, int ModuleNumber = 0, int ApplicationNumber = 0)
       {
       Type _PermDeleteInputParams = EntityToDelete.GetType();
       Type Type = typeof(AB_PermDeleteInputArgs<>).MakeGenericType(_PermDeleteInputParams);

@@ -67,7 +67,7 @@ namespace NORSAVAN.AssignmentRefBusinessProcess
             }
         }
 
-        public bool am_CopyCommandBars(string fromReferenceType, int fromRefNumber, string toReferenceType, int toRefNumber, bool createNewCommandBars)
+        public bool am_CopyCommandBars(string fromReferenceType, int fromRefNumber, string toReferenceType, int toRefNumber, bool createNewCommandBars = false)
         {
             AB_ProcessRequestInputArgs<AssignmentRefEntity> input_args = new AB_ProcessRequestInputArgs<AssignmentRefEntity>("COPY_CMD_BARS", new AssignmentRefEntity());
             input_args.ap_MiscellaneousInput = fromReferenceType + "<^>" + fromRefNumber + "<^>" + toReferenceType + "<^>" + toRefNumber + "<^>" + createNewCommandBars.ToString();

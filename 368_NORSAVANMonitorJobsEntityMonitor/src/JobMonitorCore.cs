@@ -116,7 +116,7 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 			//the polling events that get triggered.
 			if (this._JobListenerPauseTokenSource == null && this._JobListenerCancellationTokenSource == null)
 			{
-				var jobListenerTask = this.JobListener.AsPausableTask(ref this._JobListenerPauseTokenSource, ref this._JobListenerCancellationTokenSource);
+				var jobListenerTask = this.JobListener.AsPausableTask(out this._JobListenerPauseTokenSource, out this._JobListenerCancellationTokenSource);
 				this.JobListener.Update += this._JobListenerUpdate;
 				jobListenerTask.Start();
 			}
@@ -410,7 +410,7 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 			//the polling events that get triggered.
 			if (this._ConfigListenerPauseTokenSource == null && this._ConfigListenerCancellationTokenSource == null)
 			{
-				var configListenerTask = this.ConfigListener.AsPausableTask(ref this._ConfigListenerPauseTokenSource, ref this._ConfigListenerCancellationTokenSource);
+				var configListenerTask = this.ConfigListener.AsPausableTask(out this._ConfigListenerPauseTokenSource, out this._ConfigListenerCancellationTokenSource);
 				this.ConfigListener.Update += this._ConfigListenerUpdate;
 				this.ConfigListener.Update += this._ConfigListenerUpdateCleanup;
 				configListenerTask.Start();
@@ -454,12 +454,12 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 				if (this.MonitorMetadata != null)
 				{
 					configurationStagingEntity.MonitorName = this.MonitorMetadata.MonitorName;
-					configurationStagingEntity.InitializeWith(this.MonitorMetadata, keyPropertiesOnly: true);
+					configurationStagingEntity.InitializeWith(this.MonitorMetadata, copyMonitorID: true);
 				}
 
 				var masterConfigurationStagingEntity = new MonitorsEntity();
 				if (this.MasterMonitorMetadata != null)
-					masterConfigurationStagingEntity.InitializeWith(this.MasterMonitorMetadata, keyPropertiesOnly: true, shallow: false);
+					masterConfigurationStagingEntity.InitializeWith(this.MasterMonitorMetadata, copyMonitorID: true, setMasterMonitorName: false);
 
 				var personalEntity = default(MonitorsEntity);
 				var personalSettingsEnumerable = eventArgs.Items.Where(m => m.MonitorID == configurationStagingEntity.MonitorID);
@@ -485,8 +485,8 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 				if (personalEntity != null &&
 					masterEntity != null)
 				{
-					if (!configurationStagingEntity.HasIdenticalSettingsAs(personalEntity, keyPropertiesOnly: true))
-						configurationStagingEntity.CopySettingsFrom(personalEntity, keyPropertiesOnly: true);
+					if (!configurationStagingEntity.HasIdenticalSettingsAs(personalEntity, compareMasterMonitorName: true))
+						configurationStagingEntity.CopySettingsFrom(personalEntity, setMasterMonitorName: true);
 
 					if (string.IsNullOrWhiteSpace(configurationStagingEntity.MasterMonitorName))
 					{
@@ -494,15 +494,15 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 					}
 					else if (!masterConfigurationStagingEntity.HasIdenticalSettingsAs(masterEntity))
 					{
-						configurationStagingEntity.MergeChangesBetween(masterConfigurationStagingEntity, masterEntity, overwriteChangesInOriginal: false);
+						configurationStagingEntity.MergeChangesBetween(masterConfigurationStagingEntity, masterEntity, compareMasterMonitorName: false);
 						masterConfigurationStagingEntity.CopySettingsFrom(masterEntity);
 						echo = true;
 					}
 				}
 				else if (personalEntity != null)
 				{
-					if (!configurationStagingEntity.HasIdenticalSettingsAs(personalEntity, keyPropertiesOnly: true))
-						configurationStagingEntity.CopySettingsFrom(personalEntity, keyPropertiesOnly: true);
+					if (!configurationStagingEntity.HasIdenticalSettingsAs(personalEntity, compareMasterMonitorName: true))
+						configurationStagingEntity.CopySettingsFrom(personalEntity, setMasterMonitorName: true);
 					masterConfigurationStagingEntity = null;
 				}
 				else if (masterEntity != null)
@@ -597,7 +597,7 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 			}
 
 			var results = new List<AB_UpdateReturnArgs<JobsEntity>>();
-			foreach (var job in jobResults.ap_RecordSet)
+			foreach (var job in jobResults.ap_EntityCollection)
 			{
 				if (job.Status == AB_JobStatus.Paused.ToString() ||
 					 job.Status == AB_JobStatus.Running.ToString())
@@ -812,7 +812,7 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 			where U : AB_ViewModel<T>, new()
 		{
 			var vmProxy = new U();
-			var inputs = new AB_ProcessRequestInputArgs<T>(commandID: commandID, Username: this.DatabaseUsername, Password: this.DatabasePassword, dataContextEntity: dataContext);
+			var inputs = new AB_ProcessRequestInputArgs<T>(CommandID: commandID, UserID: this.DatabaseUsername, Password: this.DatabasePassword, EntityToProcess: dataContext);
 			inputs.ap_MiscellaneousInputParameters = new Dictionary<string, string>();
 			foreach (var param in miscParams)
 				inputs.ap_MiscellaneousInputParameters.Add(param.Key, param.Value);

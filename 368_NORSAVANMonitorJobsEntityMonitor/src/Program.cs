@@ -13,7 +13,9 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 	public enum JobsMonitorCoreStatus
 	{
 		Active,
-		Finished
+		Finished,
+		Running = Active,
+		Stopped = Finished
 	}
 
 	internal class Program

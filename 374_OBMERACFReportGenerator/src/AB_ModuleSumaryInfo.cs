@@ -1,9 +1,7 @@
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.WPF.Base.Controls;
 using OBMERA.Core.WPF.Base.Properties;
-using OBMERA.Core.WPF.Base.RestrictedNumeric;
 using System.Collections.Generic;
 using System.Windows;
 

@@ -27,6 +27,40 @@ namespace OBMERA.CF.FrameworkDataComposer
         /// Creating new Scope wizard.
         /// </summary>
         [EnumMember()]
-        Scope
+        Scope,
+        // The members below are the ones the wizards (012, 015, 017, 053, 194) and the XML helper (444) use.
+        [EnumMember()]
+        All,
+        [EnumMember()]
+        Init,
+        [EnumMember()]
+        Modify,
+        [EnumMember()]
+        Modularization,
+        [EnumMember()]
+        Copy,
+        [EnumMember()]
+        Program,
+        [EnumMember()]
+        Report,
+        [EnumMember()]
+        BuildPackage,
+        [EnumMember()]
+        StartFromSchema,
+        [EnumMember()]
+        AddModuleWizard,
+        [EnumMember()]
+        ScopeDocGeneratorWizard,
+        [EnumMember()]
+        PartializedItem,
+        [EnumMember()]
+        CustomizationWorkbench,
+        [EnumMember()]
+        NewXML,
+        [EnumMember()]
+        ModifyExistingXmlWithNewApplication,
+        // The module wizard (194) is the Module build; the summary part names the report build Reports.
+        ModuleWizard = Module,
+        Reports = Report
     }
 }

@@ -103,6 +103,12 @@ namespace OBMERA.Core.NORSAVAN.DataController
             this.MessageType = messageType;
         }
 
+        public AB_Message(string MsgText, string MsgReturnCode, string MsgUniqueKey) {
+            Text = MsgText;
+            ReturnCode = MsgReturnCode;
+            UniqueKey = MsgUniqueKey;
+        }
+
         public AB_Message() {
         }
 

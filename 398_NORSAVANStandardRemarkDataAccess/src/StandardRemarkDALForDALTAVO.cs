@@ -1,5 +1,5 @@
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+using OBMERA.Core.NORSAVAN.Base;
 using NORSAVAN.StandardRemarkDataEntity;
 using NORSAVAN.StandardRemarkDataMaps;
 

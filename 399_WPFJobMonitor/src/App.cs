@@ -1,5 +1,6 @@
 using OBMERA.Core.WPF.LogonBase;
 using OBMERA.Core.WPF.Base;
+using WPF.AcceleratorMain;
 
 using System;
 using System.Windows;

@@ -1,4 +1,5 @@
 using OBMERA.Core.WPF.Base;
+using WPF.AcceleratorMain;
 using System.Windows;
 using System.Windows.Threading;
 using System.Windows.Controls;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using OBMERA.Core.WPF.Base;
+using WPF.AcceleratorMain;
 
 namespace WPF.AcceleratorMessages
 {

@@ -1,6 +1,7 @@
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
+using WPF.AcceleratorMain;
 using System.Windows;
 using WPF.MSG_Message;
 

@@ -2,12 +2,12 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 
-using OBMERA.Core.Framework;
-using OBMERA.Core.Framework.Configuration;
+using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using NORSAVAN.OptionRefDataMaps;
-using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+using OBMERA.Core.NORSAVAN.Base;
 
 namespace NORSAVAN.OptionRefDataAccessLayer
 {

@@ -2,9 +2,7 @@ using System;
 
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.MetadataContracts;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationContracts;
 
 namespace WPF.AcceleratorMain
 {

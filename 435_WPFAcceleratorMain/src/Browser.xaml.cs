@@ -4,14 +4,9 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.MetadataContracts;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.NORSAVAN.ViewModel.ViewModelGenerator;
-using OBMERA.Core.NORSAVAN.ViewModel.CommandActionParameterContracts;
-using OBMERA.Core.NORSAVAN.Util;
 using OBMERA.Core.WPF.Base.Properties;
-using OBMERA.Core.NORSAVAN.FrameworkEntity.DataContracts;
 
 namespace WPF.AcceleratorMain
 {
@@ -57,7 +52,7 @@ namespace WPF.AcceleratorMain
 
         protected override void am_BeforeProcessCommand(AB_Command Command, RoutedEventArgs e)
         {
-            int CommandNumber;
+            String CommandNumber;
 
             CommandNumber = Command.ap_CommandID;
 
@@ -66,7 +61,7 @@ namespace WPF.AcceleratorMain
 
         protected override void am_AfterProcessCommand(AB_Command Command, RoutedEventArgs e)
         {
-            int CommandNumber;
+            String CommandNumber;
 
             CommandNumber = Command.ap_CommandID;
 

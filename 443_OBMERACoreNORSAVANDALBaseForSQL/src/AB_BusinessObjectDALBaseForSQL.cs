@@ -298,6 +298,11 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
             }
         }
 
+        private IEnumerable<string> _WhereClauseTables(List<AB_QueryWhereClause> WhereClauses)
+        {
+            return WhereClauses.SelectMany(w => w.ap_WhereList != null && w.ap_WhereList.Count > 0 ? _WhereClauseTables(w.ap_WhereList) : new[] { _GetDataMap(w.ap_Field)?.ap_TargetFile });
+        }
+
         private void _TranslateWhereClauses(List<AB_QueryWhereClause> WhereClauses)
         {
             foreach (AB_QueryWhereClause whereClause in WhereClauses)
@@ -343,7 +348,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         /// <summary>
         ///     Gives a query the primary table, the data maps, the joins of the relationship maps and the database names
         /// </summary>
-        private AB_Query _PrepareQuery(AB_Query Query, string View, SqlOpperation Operation)
+        private AB_Query _PrepareQuery(AB_Query Query, string View, SqlOpperation Operation, string Category = "*ALL")
         {
             if (string.IsNullOrEmpty(Query.ap_View))
             {
@@ -355,12 +360,20 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
             }
             if (Query.ap_FieldMaps == null)
             {
-                Query.ap_FieldMaps = ap_DataMaps;
+                // the fields of the data category of the request; a virtual field (no table) is no column of the tables
+                Query.ap_FieldMaps = ap_DataMaps.Where(m => (m.Value.ap_DataCategories == null || m.Value.ap_DataCategories.Contains(Category ?? "*ALL"))
+                    && (!string.IsNullOrEmpty(m.Value.ap_TargetFile) || !string.IsNullOrEmpty(m.Value.ap_FunctionExpression) || m.Value.ap_DbName.Contains(".")))
+                    .ToDictionary(m => m.Key, m => m.Value);
             }
             if (Query.ap_Joins == null && Operation != SqlOpperation.Update && Operation != SqlOpperation.Delete && ap_RelationshipMaps != null)
             {
+                List<string> usedTables = Query.ap_FieldMaps.Values.Select(m => m.ap_TargetFile).Concat(_WhereClauseTables(Query.ap_WhereClauses))
+                    .Concat(Query.ap_OrderBys.Select(o => _GetDataMap(o.Field)?.ap_TargetFile)).ToList();
                 foreach (AB_RelationshipMap relationshipMap in ap_RelationshipMaps.Values)
                 {
+                    // the table of fields of other data categories only, neither selected nor filtered or sorted on
+                    if (ap_DataMaps.Values.Any(m => m.ap_TargetFile == relationshipMap.ap_JoinedFile) && !usedTables.Contains(relationshipMap.ap_JoinedFile))
+                        continue;
                     string joinType = relationshipMap.ap_JoinType == JoinType.Inner ? "INNER" : relationshipMap.ap_JoinType == JoinType.LeftOuter ? "LEFT OUTER" : "RIGHT OUTER";
                     Query.am_AddJoin(relationshipMap.ap_JoinedFile, joinType, relationshipMap.ap_JoinConditions);
                 }
@@ -539,7 +552,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     : InputArgs.ap_InputEntity != null ? InputArgs.ap_InputEntity.am_BuildDefaultQuery() : new AB_Query();
 
                 InputArgs = am_OverRideView(InputArgs);
-                AB_Query query = _PrepareQuery(InputArgs.ap_Query, InputArgs.ap_View, SqlOpperation.Select);
+                AB_Query query = _PrepareQuery(InputArgs.ap_Query, InputArgs.ap_View, SqlOpperation.Select, InputArgs.ap_Category);
 
                 AB_SearchMethods method = InputArgs.ap_Method;
                 bool forward = method == AB_SearchMethods.NextSet || method == AB_SearchMethods.NextSetWithCurrent;
@@ -623,7 +636,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         {
             try
             {
-                AB_Query query = _PrepareQuery(InputArgs.ap_Query != null ? _CopyQuery(InputArgs.ap_Query) : _BuildKeyQuery(InputArgs.ap_InputEntity), ap_PrimaryTable, SqlOpperation.Select);
+                AB_Query query = _PrepareQuery(InputArgs.ap_Query != null ? _CopyQuery(InputArgs.ap_Query) : _BuildKeyQuery(InputArgs.ap_InputEntity), ap_PrimaryTable, SqlOpperation.Select, InputArgs.ap_Category);
                 query.ap_RecordLimt = 1;
 
                 AB_QueryReturnArgs result = am_GetInterpreter(InputArgs).am_ExecuteQuery(query, ap_DataMaps, typeof(T),

@@ -100,6 +100,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         {
             var item = e.OriginalSource as TreeListViewItem;
             if (item == null) return;
+            var levelSetting = ap_LevelSettings.FirstOrDefault(o => o.ap_Level == item.Level);
+            if (levelSetting != null && levelSetting.ap_HideExpander) { item.IsExpanded = false; return; }
 
             var eventArgs = new AB_ItemExpandedEventArgs(ItemExpandedEvent, this)
             {

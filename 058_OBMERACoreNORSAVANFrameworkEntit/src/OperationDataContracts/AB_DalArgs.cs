@@ -121,7 +121,9 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts
             /// <summary>
             /// authenticates against a username and password configured in Active Directory.
             /// </summary>
-            ActiveDirectory = 4
+            ActiveDirectory = 4,
+            // the names the MVC callers use: no particular kind (as configured), and a normal Accelerator user
+            None = Configured, NONE = Configured, NormalUser = Accelerator
         }
 
     }
@@ -577,7 +579,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts
         [DataMember]
         public string ap_SbInterfaceComponentName { get; set; }
 
-        public AB_SelectModExpViewsInputArgs(AB_ModuleExplorerEntity ModuleExplorerEntity, string ExplorerBarComponentName,string SbInterfaceComponentName) : base(0)
+        public AB_SelectModExpViewsInputArgs(AB_ModuleExplorerEntity ModuleExplorerEntity, string ExplorerBarComponentName,string SbInterfaceComponentName = null) : base(0)
         {
             ap_ModuleExplorerEntity = ModuleExplorerEntity;
             ap_ExplorerBarComponentName = ExplorerBarComponentName;
@@ -1019,7 +1021,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts
         [DataMember]
         public string ap_Password { get; set; }
 
-        public AB_ChangePasswordReturnArgs(List<AB_Message> Messages, string ReturnCode, string Password)
+        public AB_ChangePasswordReturnArgs(List<AB_Message> Messages, string ReturnCode, string Password = null)
         {
             this.ap_Password = Password;
             this.ap_Messages = Messages;

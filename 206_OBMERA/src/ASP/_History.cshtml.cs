@@ -41,8 +41,8 @@ namespace ASP
   
     dynamic modList = ViewBag.GroupBy;
     AB_FrameworkHelper a_FrameworkHelper = (
-        ((this.ViewContext.Controller is Controllers.AB_BaseController)
-        ? (this.ViewContext.Controller as Controllers.AB_BaseController).ap_FrameworkHelper
+        ((this.ViewContext.Controller is OBMERA.Core.MVC.Base.Controllers.AB_BaseController)
+        ? (this.ViewContext.Controller as OBMERA.Core.MVC.Base.Controllers.AB_BaseController).ap_FrameworkHelper
         : this.Session["FrameworkHelper"] as AB_FrameworkHelper)
     );
 

@@ -32,7 +32,7 @@ WriteLiteral(">\r\n    var obmera;\r\n    if (typeof obmera == \"undefined\") {\
 
             
             #line 1 "..\..\Areas\OBMERA_MVC2012_CSharp_Framework_MVC4\Views\Shared\_OBMERA_JS_NamespaceSetup.cshtml"
-                                   Write(OBMERA.Core.MVC.Base.Infrastructure.Helpers.AB_UrlHelpers.am_AbsoluteContent(Url, "~/"));
+                                   Write(OBMERA.Core.MVC.Shared.Infrastructure.Helpers.AB_UrlHelpers.am_AbsoluteContent(Url, "~/"));
 
             
             #line default

@@ -62,46 +62,46 @@ namespace NORSAVAN.FoldersDataAccessLayer
             switch (inputArgs.ap_View)
             {
                 case "FWFL":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
                 case "FWFLV01":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.SystemNumber, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.UserName, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.ParentFolderID, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderNameUppercase, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.SystemNumberProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.UserNameProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.ParentFolderIDProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderNameUppercaseProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
                 case "FWFLV02":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.ParentFolderID, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.ParentFolderIDProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
                 case "FWFLV03":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FileObjectName, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FileObjectKey, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FileObjectNameProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FileObjectKeyProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
 
                 case "FWFLV90":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.CreateUser, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.CreateDate, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.CreateTime, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.CreateUserProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.CreateDateProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.CreateTimeProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
                 case "FWFLV91":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.CreateDate, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.CreateTime, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.CreateDateProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.CreateTimeProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
                 case "FWFLV92":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.LastChangeUser, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.LastChangeDate, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.LastChangeTime, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.LastChangeUserProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.LastChangeDateProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.LastChangeTimeProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
                 case "FWFLV93":
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.LastChangeDate, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.LastChangeTime, Sequence.ASC);
-                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.AB_FoldersFavoritesPropertyNames.FolderID, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.LastChangeDateProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.LastChangeTimeProperty, Sequence.ASC);
+                    inputArgs.ap_Query.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty, Sequence.ASC);
                     break;
 
             }

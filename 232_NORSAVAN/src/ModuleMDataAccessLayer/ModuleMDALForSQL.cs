@@ -210,13 +210,13 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 if (iret > 1)
                 {
-                    messages.Add(new AB_Message("More than 1 Record Inserted", AB_Message.MessageType.Warning));
+                    messages.Add(new AB_Message("More than 1 Record Inserted", AB_MessageType.Error));
 
                     ret = new AB_InsertReturnArgs<AB_ModuleEntity>("ER", messages, entity);
                 }
                 else if (iret == 0)
                 {
-                    messages.Add(new AB_Message("0 Records Inserted", AB_Message.MessageType.Warning));
+                    messages.Add(new AB_Message("0 Records Inserted", AB_MessageType.Error));
                     ret = new AB_InsertReturnArgs<AB_ModuleEntity>("ER", messages, entity);
                 }
 
@@ -347,7 +347,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 else
                 {
-                    messages.Add(new AB_Message("0 Records Updated", AB_Message.MessageType.Warning));
+                    messages.Add(new AB_Message("0 Records Updated", AB_MessageType.Error));
                     return new AB_UpdateReturnArgs("ER", messages);
                 }
 
@@ -666,7 +666,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                                 new AB_ProcessRequestReturnArg("SequenceNumber",
                                     sRet.ap_RecordSet[0].DisplaySequence.ToString()));
                         }
-                        var ret = new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(sRet.ap_ReturnCode, sRet.ap_Messages, rDic );
+                        var ret = new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(sRet.ap_ReturnCode, sRet.ap_Messages, rDic, null);
 
                         return ret;
                     }
@@ -955,7 +955,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                     new AB_ProcessRequestReturnArg("SequenceNumber",
                         repReturn.ap_RecordSet[0].DisplaySequence.ToString()));
             }
-            var ret = new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(repReturn.ap_ReturnCode, repReturn.ap_Messages, rDic);
+            var ret = new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(repReturn.ap_ReturnCode, repReturn.ap_Messages, rDic, null);
                 
             return ret;
         }

@@ -128,7 +128,6 @@ namespace NORSAVAN.ApplicationMViewModel.ServiceProxy {
         }
     }
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ServiceProxy.IApplicationMBPServiceContract")]
     public interface IApplicationMBPServiceContract {

@@ -4,15 +4,16 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
+using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using OBMERA.Core.NORSAVAN.Office;
 using OBMERA.Core.MVC.Shared.Infrastructure;
-using OBMERA.Core.MVC.Shared.Infrastructure.ActionResults;
+using OBMERA.Core.MVC.Shared.Infrastructure.Extensions;
 using OBMERA.Core.MVC.Shared.Infrastructure.Helpers;
 using OBMERA.Core.MVC.Shared.Models;
-using OBMERA.Core.Resources;
+using Resources;
 namespace OBMERA.Core.MVC.Shared.Controllers
 {
 	/// <summary>	This class handles the account display form, login, registration, and password recovery. Any Application that needs 
@@ -25,6 +26,9 @@ namespace OBMERA.Core.MVC.Shared.Controllers
 		protected abstract AB_RegistrationModel am_GetEmptyRegistrationModel();
 		protected abstract AB_ForgotPasswordModel am_GetEmptyForgotPasswordModel();
 		protected abstract AB_ForgotIDModel am_GetEmptyForgotIDModel();
+		protected abstract Task<ActionResult> am_HandleSuccessfulRegistration(AB_RegistrationModel model);
+		protected abstract Task<ActionResult> am_HandleSuccessfulPasswordRecovery(AB_ForgotPasswordModel model);
+		protected abstract Task<ActionResult> am_HandleSuccessfulIDRecovery(AB_ForgotIDModel model);
 
 		protected void am_SetCulture(System.Globalization.CultureInfo cultureInfo)
 		{

@@ -121,7 +121,7 @@ namespace OBMERA.Core.MVC.Shared.Controllers {
                     searchEnt = module.am_CreateDataEntity();
                     AB_EntityProperties.SetProperties(searchEnt, expBarData);
                 }
-                return ap_FrameworkHelper.am_FetchRecordCount(module, searchEnt: searchEnt);
+                return ap_FrameworkHelper.am_FetchRecordCount(module, searchEntity: searchEnt);
             }
             else {
                 return ap_FrameworkHelper.am_FetchRecordCount(module, parentRecord);

@@ -24,7 +24,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure
 
     public static class AB_StagedFormModelExtensions
     {
-        public static void am_SaveModel<T>(T model, Controllers.AB_BaseController controller) where T : IAB_StagedFormModel
+        public static void am_SaveModel<T>(this T model, Controllers.AB_BaseController controller) where T : IAB_StagedFormModel
         {
             string tempDataKey = "__" + model.GetType().Name;
             controller.TempData[tempDataKey] = model;
@@ -39,7 +39,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure
             return (T)retValue;
         }
 
-        public static void am_ClearSavedModel<T>(T model, Controllers.AB_BaseController controller) where T : IAB_StagedFormModel
+        public static void am_ClearSavedModel<T>(this T model, Controllers.AB_BaseController controller) where T : IAB_StagedFormModel
         {
             string tempDataKey = "__" + model.GetType().Name;
             controller.TempData.Remove(tempDataKey);

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
-using OBMERA.Core.MVC.Shared.Resources;
+using Resources;
 using OBMERA.Core.NORSAVAN.DataController;
 using System.Globalization;
 #endregion

@@ -13,7 +13,7 @@ using OBMERA.Core.MVC.CMS.Infrastructure.Extensions;
 using OBMERA.Core.MVC.Base.Controllers;
 using OBMERA.Core.MVC.Base.Models;
 using OBMERA.Core.MVC.CMS.Models.Messages;
-using OBMERA.Core.MVC.CMS.ViewModels.Messages;
+using OBMERA.Core.MVC.CMS.Models.Messages;
 using NORSAVAN.MSG_MessageDataEntity;
 using NORSAVAN.MSG_MessageViewModel;
 using NORSAVAN.MSG_MessageRecipientDataEntity;

@@ -2,7 +2,7 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.MVC.Base;
 using OBMERA.Core.MVC.Base.Controllers;
 using OBMERA.Core.MVC.Base.Infrastructure.Attributes.Action;
-using OBMERA.Core.MVC.Base.Infrastructure.Attributes.EntityMapping;
+//using OBMERA.Core.MVC.Base.Infrastructure.Attributes.EntityMapping; (declared nowhere, nothing used from it)
 using OBMERA.Core.MVC.Base.Models;
 using OBMERA.Core.MVC.CMS.Models;
 using NORSAVAN.PropCodeValueDataEntity;

@@ -6,6 +6,6 @@ namespace OBMERA.Core.MVC.CMS.Infrastructure
     {
         string ap_View { get; set; }
 
-        IEnumerable<OBMERA.Core.MVC.Base.AB_ViewOption> am_GetViews();
+        IEnumerable<OBMERA.Core.MVC.Shared.AB_ViewOption> am_GetViews();
     }
 }

@@ -380,7 +380,7 @@ namespace OBMERA.Core.MVC.CMS.Infrastructure
 
 			if (searchWhereClause != null)
 			{
-				inArgs.ap_Query.am_AddWhereClause(searchWhereClause, reset: true);
+				inArgs.ap_Query.am_AddWhereClause(searchWhereClause, replaceExisting: true);
 			}
 
 			model._am_AddOrderByToInputArgs(inArgs);

@@ -5,7 +5,7 @@ using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using OBMERA.Core.MVC.Base;
 using OBMERA.Core.MVC.Base.Infrastructure.Helpers;
 using OBMERA.Core.MVC.Base.Models;
-using OBMERA.Core.MVC.Base.Routing;
+//using OBMERA.Core.MVC.Base.Routing; (declared nowhere, nothing used from it)
 using OBMERA.Core.MVC.CMS.Controllers;
 using OBMERA.Core.MVC.CMS.Infrastructure.Helpers;
 using OBMERA.WF.NORSAVAN.ClientIntegration;
@@ -149,18 +149,18 @@ namespace OBMERA.Core.MVC.CMS.Models
                     }
                     else
                     {
-                        NORSAVAN.PropCodeValueDataEntity.PropCodeValueEntity propertyEntity = null;
+                        global::NORSAVAN.PropCodeValueDataEntity.PropCodeValueEntity propertyEntity = null;
                         int propertyCodeTableNumber;
                         if(int.TryParse(dropdownOptions, out propertyCodeTableNumber))
                         {
-                            propertyEntity = new NORSAVAN.PropCodeValueDataEntity.PropCodeValueEntity
+                            propertyEntity = new global::NORSAVAN.PropCodeValueDataEntity.PropCodeValueEntity
                             {
                                 PropertyCodeTableID = propertyCodeTableNumber
                             };
                         }
                         else
                         {
-                            propertyEntity = new NORSAVAN.PropCodeValueDataEntity.PropCodeValueEntity { PropertyCodeTable = dropdownOptions };
+                            propertyEntity = new global::NORSAVAN.PropCodeValueDataEntity.PropCodeValueEntity { PropertyCodeTable = dropdownOptions };
                         }
                         _DropdownOptions[fieldName].AddRange(AB_HtmlHelpers.am_PropertyCodeSelectListItems(propertyEntity));
                     }
@@ -303,7 +303,7 @@ namespace OBMERA.Core.MVC.CMS.Models
         [WF_WorkflowField]
         public virtual String FullName { get; set; }
 
-        [Display(Name = "EMAIL", ResourceType = typeof(NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
+        [Display(Name = "EMAIL", ResourceType = typeof(global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
         [DataType(DataType.EmailAddress)]
         [StringLength(100)]
         [RegularExpression(@"^[^@ ]+@[^@ ]+\.[^@ ]+$", ErrorMessageResourceName = "EMAIL_FORMAT", ErrorMessageResourceType = typeof(DescriptionResource))]

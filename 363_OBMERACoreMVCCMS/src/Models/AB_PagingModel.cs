@@ -2,7 +2,8 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.MVC.Base;
-using OBMERA.Core.MVC.Base.Configuration;
+using OBMERA.Core.MVC.Base.Infrastructure.Configuration;
+using AB_ViewOption = OBMERA.Core.MVC.Shared.AB_ViewOption;
 using OBMERA.Core.MVC.Base.Infrastructure.Extensions;
 using OBMERA.Core.MVC.CMS.Infrastructure;
 using System;
@@ -102,7 +103,7 @@ namespace OBMERA.Core.MVC.CMS.Models
                     entity.am_ParseUniqueKeyIntoProperties();
                 }
 
-                AB_SelectInputArgs<Tentity> inArgs = this.am_CreateInArgsForSearch<Tentity>(entity, builder: updater);
+                AB_SelectInputArgs<Tentity> inArgs = this.am_CreateInArgsForSearch<Tentity>(entity, updater: updater);
 
                 
                 try
@@ -118,7 +119,7 @@ namespace OBMERA.Core.MVC.CMS.Models
                     #region Run count if required
                     if (outArgs.ap_IsSuccess && (outArgs.ap_PreviousRecord || outArgs.ap_MoreRecords))
                     {
-                        AB_SelectInputArgs<Tentity> countInArgs = this.am_CreateInArgsForCount<Tentity>(builder: updater);
+                        AB_SelectInputArgs<Tentity> countInArgs = this.am_CreateInArgsForCount<Tentity>(updater: updater);
                         AB_SelectReturnArgs countOutArgs = viewModel.am_Select(countInArgs);
 
                         if (countOutArgs.ap_IsSuccess)
@@ -134,7 +135,7 @@ namespace OBMERA.Core.MVC.CMS.Models
                 }
                 catch (Exception ex)
                 {
-                    AB_SelectReturnArgs outArgs = new AB_SelectReturnArgs(0, "ER", false, false);
+                    AB_SelectReturnArgs outArgs = new AB_SelectReturnArgs(0, "ER", false, false, "ER");
                     outArgs.ap_Messages = new List<NORSAVAN.DataController.AB_Message> { new NORSAVAN.DataController.AB_Message(ex.Message) };
                     this.LastSearchResponse = outArgs;
                 }

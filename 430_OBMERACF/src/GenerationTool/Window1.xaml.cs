@@ -740,7 +740,7 @@ namespace OBMERA.CF.GenerationTool
             SaveFileDialog aSaveFileDialog = new SaveFileDialog();
             aSaveFileDialog.Filter = @"XML Files (*.xml)|*.xml|All files (*.*)|*.*";
 
-            if (aSaveFileDialog.ShowDialog() == DialogResult.OK)
+            if (aSaveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 _GenerationController.am_SaveConfiguration(aSaveFileDialog.FileName);
             }
@@ -752,7 +752,7 @@ namespace OBMERA.CF.GenerationTool
             OpenFileDialog aOpenFileDialog = new OpenFileDialog();
             aOpenFileDialog.Filter = @"XML Files (*.xml)|*.xml|All files (*.*)|*.*";
 
-            if (aOpenFileDialog.ShowDialog() == DialogResult.OK)
+            if (aOpenFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 _GenerationController.am_LoadConfiguration(aOpenFileDialog.FileName);
             }

@@ -70,7 +70,7 @@ namespace WPF.RemarkType
 
         protected override void am_BeforeProcessCommand(AB_Command Command, RoutedEventArgs e)
         {
-            int _cmdID = Command.ap_CommandID;
+            string _cmdID = Command.ap_CommandID;
         }
 
         /// <summary>	OBMERA method for post-processing execution of any toolstrip command after the command is executed. </summary>

@@ -78,9 +78,9 @@ namespace WPF.StandardRemark
 		/// This code will be called by framework after all UI elements are loaded and view is initialized.
         /// Code generation will never overwrite this method.
         /// </summary> 
-        protected override void am_OnInitialized()
+        protected virtual void am_OnInitialized()
         {
-            base.am_OnInitialized();
+            // AB_DropDownBase (054) has no am_OnInitialized hook to call
         }
 
         /// <summary> 
@@ -89,9 +89,9 @@ namespace WPF.StandardRemark
         /// for listing and ready to be attached to the control. 
         /// Code generation will never overwrite this method.
         /// </summary> 
-        protected override void am_OnDataLoaded()
+        protected virtual void am_OnDataLoaded()
         {
-            base.am_OnDataLoaded();
+            // AB_DropDownBase (054) has no am_OnDataLoaded hook to call
         }
 
         /// <summary> 

@@ -9,7 +9,6 @@ namespace WPF.StandardRemark
     using NORSAVAN.StandardRemarkDataEntity;
     using NORSAVAN.StandardRemarkBusinessProcess;
     using NORSAVAN.RemarkDataEntity;
-    using NORSAVAN.BusinessConstants;
 
     using WPF.RemarkType;
 

@@ -9,7 +9,6 @@ namespace WPF.StandardRemark
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using WPF.RemarkType;
-    using NORSAVAN.BusinessConstants;
     using NORSAVAN.RemarkTypeDataEntity;
     
     
@@ -86,7 +85,7 @@ namespace WPF.StandardRemark
         /// <param name="e"> Attached clicked routed event arguments </param>
         protected override void am_BeforeProcessCommand(AB_Command Command, RoutedEventArgs e)
         {
-            int CommandID = Command.ap_CommandID;
+            string CommandID = Command.ap_CommandID;
         }
 
         /// <summary> 
@@ -97,7 +96,7 @@ namespace WPF.StandardRemark
         /// <param name="e"> Attached clicked routed event arguments </param>
         protected override void am_AfterProcessCommand(AB_Command Command, RoutedEventArgs e)
         {
-            int CommandID = Command.ap_CommandID;
+            string CommandID = Command.ap_CommandID;
         }
     }
 }

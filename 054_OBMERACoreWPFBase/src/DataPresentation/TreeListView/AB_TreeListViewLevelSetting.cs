@@ -15,5 +15,6 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.TreeListView
         public Type ap_DetailType { get; set; }
         public ImageSource ap_ImageSource { get; set; }
         public AB_TreeListView.ad_TreeListDataTransform ap_DataTransform { get; set; }
+        public bool ap_HideExpander { get; set; }
     }
 }

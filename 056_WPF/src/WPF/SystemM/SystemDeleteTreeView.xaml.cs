@@ -12,7 +12,6 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.WPF.Base.Base;
 using NORSAVAN.ApplicationMViewModel;
 using NORSAVAN.ModuleMViewModel;
 using NORSAVAN.SystemMViewModel;

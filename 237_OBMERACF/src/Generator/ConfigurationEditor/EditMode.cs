@@ -8,6 +8,8 @@ namespace OBMERA.CF.Generator.ConfigurationEditor
     /// </summary>
     public enum EditMode
     {
-        Standards, System
+        Standards, System,
+        // The generation tool opens the editor on a system's standards with the company standards beside them
+        Company = System
     }
 }

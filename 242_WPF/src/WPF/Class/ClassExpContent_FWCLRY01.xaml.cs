@@ -8,7 +8,7 @@ namespace WPF.Class
     using System.Windows.Controls;
     
     using OBMERA.Core.NORSAVAN.DataController;
-    using OBMERA.Core.NORSAVAN.FrameWorkEntity;
+    using OBMERA.Core.NORSAVAN.FrameworkEntity;
     using OBMERA.Core.WPF.Base;
    
     using NORSAVAN.AcceleratorShared;

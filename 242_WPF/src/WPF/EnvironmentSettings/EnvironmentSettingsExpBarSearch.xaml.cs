@@ -5,7 +5,7 @@ namespace WPF.EnvironmentSettings
     
     using OBMERA.Core.NORSAVAN.Base;
     using OBMERA.Core.NORSAVAN.DataController;
-    using OBMERA.Core.NORSAVAN.FrameWorkEntity;
+    using OBMERA.Core.NORSAVAN.FrameworkEntity;
     using OBMERA.Core.WPF.Base;
     using OBMERA.Core.NORSAVAN.ViewModel;
 

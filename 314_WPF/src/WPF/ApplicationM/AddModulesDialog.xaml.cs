@@ -43,8 +43,8 @@ namespace WPF.ApplicationM
             var returnArgs = _moduleVM.am_GetModulesForApplication(ApplicationNumber) as AB_ProcessRequestReturnArgs<AB_ModuleEntity> ;
             if (returnArgs.ap_ReturnCode == "OK")
             {
-                var listToRemove = returnArgs.ap_RecordSet.Where(mod => modulesInThisApp.Contains(mod.ModuleNumber)).ToList();
-                var observableList = returnArgs.ap_RecordSet;
+                var listToRemove = returnArgs.ap_EntityCollection.Where(mod => modulesInThisApp.Contains(mod.ModuleNumber)).ToList();
+                var observableList = returnArgs.ap_EntityCollection;
                 foreach (AB_ModuleEntity mod in listToRemove)
                 {
                     observableList.Remove(mod);
@@ -77,7 +77,7 @@ namespace WPF.ApplicationM
                 return;
             }
 
-            AB_ProcessRequestInputArgs<AB_ModuleEntity> reqArgs = new AB_ProcessRequestInputArgs<AB_ModuleEntity>("Add_Modules");
+            AB_ProcessRequestInputArgs<AB_ModuleEntity> reqArgs = new AB_ProcessRequestInputArgs<AB_ModuleEntity>("Add_Modules", null);
             reqArgs.ap_InputEntityCollection = mods;
 
             var retArgs = _moduleVM.am_ProcessRequest(reqArgs);

@@ -40,7 +40,7 @@ namespace WPF.ApplicationM
 
             this.ap_SubBrowserLoadID = "FFWAPD01";
 
-            ap_EntityType = typeof(NORSAVAN.FrameworkEntity.AB_ApplicationEntity);
+            ap_EntityType = typeof(OBMERA.Core.NORSAVAN.FrameworkEntity.AB_ApplicationEntity);
             _ViewModel = this.FindResource("ApplicationMViewModel") as NORSAVAN.ApplicationMViewModel.ApplicationMViewModel;
             this.ap_ViewModel = this._ViewModel;
         }

@@ -1,5 +1,4 @@
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.NORSAVAN.Misc.Values;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
 using System;
@@ -54,7 +53,7 @@ namespace WPF.ApplicationM
             this.ap_CurrentView = "FWAPV10"; // rewrite the current Zoom Type based on this SB Interface
 
             ap_ComboBoxDisplayMemberPath = AB_ApplicationEntity.ApplicationNameProperty.ap_PropertyName;
-            this.ap_EntityType = typeof(NORSAVAN.FrameworkEntity.AB_ApplicationEntity);
+            this.ap_EntityType = typeof(OBMERA.Core.NORSAVAN.FrameworkEntity.AB_ApplicationEntity);
             this.ap_MaxCount = 25;
             ap_KeyDependencyProperties = new DependencyProperty[] { ApplicationNumberProperty };
         }

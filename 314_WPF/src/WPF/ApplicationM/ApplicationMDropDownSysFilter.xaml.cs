@@ -2,12 +2,10 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.NORSAVAN.ListingViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using System.Linq.Expressions;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.NORSAVAN.Misc.Values;
 
 namespace WPF.ApplicationM
 {
@@ -58,7 +56,7 @@ namespace WPF.ApplicationM
             this.ap_CurrentView = "FWAPV01SY"; // rewrite the current Zoom Type based on this SB Interface
 
             ap_ComboBoxDisplayMemberPath = AB_ApplicationEntity.ApplicationNameProperty.ap_PropertyName;
-            this.ap_EntityType = typeof(NORSAVAN.FrameworkEntity.AB_ApplicationEntity);
+            this.ap_EntityType = typeof(OBMERA.Core.NORSAVAN.FrameworkEntity.AB_ApplicationEntity);
             this.ap_MaxCount = 25;
             ap_KeyDependencyProperties = new DependencyProperty[] { ApplicationNumberProperty, SystemNumberProperty };
             ap_FilterDependencyProperties = new DependencyProperty[] { SystemNumberProperty };

@@ -5,7 +5,6 @@ namespace WPF.ApplicationM
     using OBMERA.Core.NORSAVAN.FrameworkEntity;
     using OBMERA.Core.WPF.Base;
     using NORSAVAN.ApplicationMViewModel;
-    using NORSAVAN.FrameworkAccelerator.Properties;
     using System;
     using OBMERA.Core.NORSAVAN.Base;
     using OBMERA.Core.NORSAVAN.DataController;

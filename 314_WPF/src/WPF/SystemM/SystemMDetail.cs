@@ -68,7 +68,7 @@ namespace WPF.SystemM
 				e.Handled = true;
 				if (sdtv.DialogResult == true)
 				{
-					am_SignalRecordIo(AB_DetailIoType.Delete, this.ap_CurrentEntity);
+					am_SignalRecordIo(AB_DetailIoType.Delete, this.ap_CurrentEntity, null);
 					this.Close();
 				}
 			}

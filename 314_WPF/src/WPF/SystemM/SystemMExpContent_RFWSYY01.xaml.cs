@@ -1,5 +1,4 @@
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Base.DataPresentation;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
@@ -47,6 +46,9 @@ namespace WPF.SystemM
             public Int32? DisplaySequence { get; set; }
             public String Type { get; set; }
         }
+
+        // The tree levels: system -> application -> module -> view reference -> view -> view column
+        private enum Tabs { System, Application, Module, ViewRef, View, ViewColumn }
 
         #region Component Methods
         static SystemMExpContent_RFWSYY01()

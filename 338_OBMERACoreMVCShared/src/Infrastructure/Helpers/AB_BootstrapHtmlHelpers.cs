@@ -17,7 +17,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
     using System.Web.Routing;
     using OBMERA.Core.NORSAVAN.Base.ModuleExtensions;
     using OBMERA.Core.NORSAVAN.FrameworkEntity;
-    using OBMERA.Core.MVC.Shared.Infrastructure.Menu;
+    //using OBMERA.Core.MVC.Shared.Infrastructure.Menu; (declared nowhere, nothing used from it)
 
     #endregion
 

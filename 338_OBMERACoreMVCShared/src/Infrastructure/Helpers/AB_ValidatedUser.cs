@@ -71,7 +71,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
         public AB_UISettings ap_UISettings { get { return this._UISettings ?? (this._UISettings = new AB_UISettings()); } }
 
         #endregion
-        public AB_ValidatedUser(Int32 systemNumber, string username, string password, AB_ValidateUserInputArgs.AuthTypes authTypes, string ipaddr = null)
+        public AB_ValidatedUser(Int32 systemNumber, string username, string password, AB_ValidateUserInputArgs.AuthTypes authTypes = AB_ValidateUserInputArgs.AuthTypes.Configured, string ipaddr = null)
         {
             _systemNumber = systemNumber;
             _username = username;

@@ -12,7 +12,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
     {
         public static Func<ObservableCollection<AB_ApplicationEntity>, Dictionary<string, List<int>>> ap_HostnameRegistrationMethod { get; set; }
         internal static Dictionary<string, List<int>> ap_ModulesForHostname { get; set; }
-        internal static Dictionary<string, List<int>> ap_MediaLibraryModulesForHostname { get; set; }
+        public static Dictionary<string, List<int>> ap_MediaLibraryModulesForHostname { get; set; }
         
         Dictionary<string, AB_ModuleUrlMap> _Mappings = new Dictionary<string, AB_ModuleUrlMap>();
         Dictionary<int, List<string>> _ReverseMappings = new Dictionary<int, List<string>>();

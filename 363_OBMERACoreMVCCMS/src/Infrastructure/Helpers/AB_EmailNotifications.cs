@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using OBMERA.Core.MVC.Base.Infrastructure.Helpers;
+using AB_UrlHelpers = OBMERA.Core.MVC.Shared.Infrastructure.Helpers.AB_UrlHelpers;
 using Mandrill;
 using OBMERA.Core.NORSAVAN.Mandrill;
 

@@ -1,7 +1,8 @@
 using AngleSharp.Dom;
-using AngleSharp.Dom.Html;
+using AngleSharp.Html.Dom;
 using AngleSharp.Html;
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Parser;
+using AngleSharp;
 using System;
 using System.IO;
 using System.Linq;
@@ -48,7 +49,7 @@ namespace OBMERA.Core.MVC.CMS.Infrastructure.Helpers
             }
 
             var parser = new HtmlParser();
-            document = parser.Parse(content);
+            document = parser.ParseDocument(content);
             if (cache != null)
             {
                 cache.Add(
@@ -138,16 +139,16 @@ namespace OBMERA.Core.MVC.CMS.Infrastructure.Helpers
             spanString.InnerHtml = label;
 
             var imageStringNeither = new TagBuilder("img");
-            imageStringNeither.Attributes.Add("src", OBMERA.Core.MVC.Base.Infrastructure.Helpers.AB_UrlHelpers.am_MediaFile(url, "Icon_Sort_Neither.png"));
+            imageStringNeither.Attributes.Add("src", OBMERA.Core.MVC.Shared.Infrastructure.Helpers.AB_UrlHelpers.am_MediaFile(url, "Icon_Sort_Neither.png"));
             imageStringNeither.AddCssClass("x-sortdir-N");
 
             var imageStringAsc = new TagBuilder("img");
-            imageStringAsc.Attributes.Add("src", OBMERA.Core.MVC.Base.Infrastructure.Helpers.AB_UrlHelpers.am_MediaFile(url, "Icon_Sort_Up.png"));
+            imageStringAsc.Attributes.Add("src", OBMERA.Core.MVC.Shared.Infrastructure.Helpers.AB_UrlHelpers.am_MediaFile(url, "Icon_Sort_Up.png"));
             imageStringAsc.AddCssClass("x-sortdir-A");
 
             var imageStringDesc = new TagBuilder("img");
             imageStringDesc.AddCssClass("x-sortdir-D");
-            imageStringDesc.Attributes.Add("src", OBMERA.Core.MVC.Base.Infrastructure.Helpers.AB_UrlHelpers.am_MediaFile(url, "Icon_Sort_Down.png"));
+            imageStringDesc.Attributes.Add("src", OBMERA.Core.MVC.Shared.Infrastructure.Helpers.AB_UrlHelpers.am_MediaFile(url, "Icon_Sort_Down.png"));
 
             aTagString.MergeAttribute("href", "#");
             aTagString.InnerHtml = spanString + " " + imageStringNeither + imageStringAsc + imageStringDesc;

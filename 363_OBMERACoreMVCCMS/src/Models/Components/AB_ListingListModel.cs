@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.MVC.Base;
 using OBMERA.Core.MVC.Base.Infrastructure.Extensions;
 using ListingDataEntity = NORSAVAN.ListingDataEntity.ListingEntity;
 using ListingVM = NORSAVAN.ListingViewModel.ListingVM;

@@ -4,6 +4,7 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.MVC.CMS.Infrastructure;
 using OBMERA.Core.MVC.CMS.Infrastructure.Extensions;
 using NORSAVAN.MSG_MessageDataEntity;
+using NORSAVAN.MSG_MessageViewModel;
 
 namespace OBMERA.Core.MVC.CMS.Models.Messages
 {
@@ -30,6 +31,11 @@ namespace OBMERA.Core.MVC.CMS.Models.Messages
         public string ParentId { get; set; }
         public bool? NoMargin { get; set; }
         public string LabelFormat { get; set; }
+
+        public void UpdateSearchResults(System.Action<AB_SelectInputArgs<MSG_MessageEntity>> updater = null)
+        {
+            UpdateSearchResults<MSG_MessageVM>(updater);
+        }
 
         protected override MSG_MessageEntity am_CustomSearchEntity()
         {

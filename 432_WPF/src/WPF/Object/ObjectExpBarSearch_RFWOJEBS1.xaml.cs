@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.NORSAVAN.Shared;
 using NORSAVAN.ObjectDataEntity;
 using OBMERA.Core.WPF.Base;
 using WPF.Object.Properties;
@@ -34,7 +33,7 @@ namespace WPF.Object
         /// </summary>
         private static void RG_StaticInit()
         {
-            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(WPF.Object.ObjectExpBarSearch_RFWOJEBS1), Resources.Culture);
+            AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(typeof(WPF.Object.ObjectExpBarSearch_RFWOJEBS1), Properties.Resources.Culture);
         }
 
         /// <summary>

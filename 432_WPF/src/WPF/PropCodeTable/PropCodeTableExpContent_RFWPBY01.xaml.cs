@@ -70,10 +70,10 @@ namespace WPF.PropCodeTable
             string strCommand = Command.ap_CommandID;
             switch (strCommand)
             {
-                case AB_ViewModel.Command_Save:
+                case AB_CommonCommandIDs.Save:
                     break;
 
-                case AB_ViewModel.Command_Add:
+                case AB_CommonCommandIDs.Add:
                     break;
             }
         }
@@ -83,10 +83,10 @@ namespace WPF.PropCodeTable
             string strCommand = Command.ap_CommandID;
             switch (strCommand)
             {
-                case AB_ViewModel.Command_Save:
+                case AB_CommonCommandIDs.Save:
                     break;
 
-                case AB_ViewModel.Command_Add:
+                case AB_CommonCommandIDs.Add:
                     break;
             }
         }

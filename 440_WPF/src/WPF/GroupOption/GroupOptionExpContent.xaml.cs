@@ -4,7 +4,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.FunctionalReference;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;

@@ -4,18 +4,9 @@ namespace WPF.UserJobLog
   using System.Windows;
   using System.Windows.Controls;
   using NORSAVAN.UserJobLogViewModel;
-  using NORSAVAN.UserJobLogEntity;
   using OBMERA.Core.NORSAVAN.ViewModel;
-  using OBMERA.Core.NORSAVAN.Query;
   using OBMERA.Core.NORSAVAN.FrameworkEntity;
   using OBMERA.Core.WPF.Base;
-  using OBMERA.Core.WPF.Converters;
-  using OBMERA.Core.WPF.EventArgument;
-  using OBMERA.Core.WPF.Popup;
-  using OBMERA.Core.WPF.ViewHelper;
-  using OBMERA.System.Web;
-  using OBMERA.System.Media;
-  using OBMERA.Core.NORSAVAN.Security;
   
 	public partial class UserJobLogDetail : OBMERA.Core.WPF.Base.AB_DetailBase
 	{

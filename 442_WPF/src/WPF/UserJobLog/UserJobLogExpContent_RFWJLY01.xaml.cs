@@ -1,4 +1,3 @@
-using OBMERA.Core.NORSAVAN.DataMap;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.WPF.Base;
@@ -11,7 +10,6 @@ using System.Windows;
 using System.Windows.Controls;
 using WPF = WPF;
 using Entity = NORSAVAN;
-using OBMERA.Core.STL.Data.Attributes;
 
 
 namespace WPF.UserJobLog {

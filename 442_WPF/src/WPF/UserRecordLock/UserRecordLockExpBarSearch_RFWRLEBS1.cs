@@ -4,7 +4,6 @@ namespace WPF.UserRecordLock
   using System.Windows;
 	using OBMERA.Core.NORSAVAN.FrameworkEntity;
 	using System.Windows.Controls;
-  using NORSAVAN.UserRecordLockEntity;
 	
   public partial class UserRecordLockExpBarSearch_RFWRLEBS1 : OBMERA.Core.WPF.Base.AB_ExplorerBarBase
   {

@@ -225,7 +225,7 @@ namespace WPF.SpooledFileList
 
             // The location passed here is the same string as CommandBarLocation above, so this
             // tray loads that toolbar.
-            this.PART_ToolBarTray.am_LoadCommandBars(_CommandBars, "SpooledFileLocation");
+            this.PART_ToolBarTray.am_LoadCommandBars(_CommandBars, "SpooledFileLocation", false);
             this.PART_ToolBarTray.ae_CommandClicked += this.PART_ToolBarTray_ae_CommandClicked;
         }
 

@@ -11,9 +11,9 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.MVC.Shared.Models;
 using OBMERA.Core.MVC.Shared.Controllers;
 using AngleSharp.Dom;
-using AngleSharp.Dom.Html;
-using AngleSharp.Extensions;
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Dom;
+using AngleSharp;
+using AngleSharp.Html.Parser;
 using OBMERA.Core.MVC.Shared.Infrastructure.Helpers;
 using OBMERA.Core.NORSAVAN.ValidationAttributes;
 using OBMERA.Core.NORSAVAN.DataController;
@@ -334,7 +334,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
 
             string outerHtmlTagString = ((HtmlString)htmlHelper.EditorFor(expression)).ToHtmlString();
             HtmlParser parser = new HtmlParser();
-            IHtmlDocument document = parser.Parse(outerHtmlTagString);
+            IHtmlDocument document = parser.ParseDocument(outerHtmlTagString);
             IElement element = document.QuerySelector($"[name='{modelMetadata.PropertyName}']");
 
             if (fieldControlModel.ap_FieldHTMLTag == AB_FieldControlModel.AB_FieldHTMLTags.undefined)

@@ -5,9 +5,9 @@ using System.IO;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
-using OBMERA.Core.NORSAVAN.FrameworkDalServiceContract;
+using AB_IFrameworkDALServiceContract = OBMERA.Core.NORSAVAN.FrameworkBusinessProcess.AB_FrameworkDalService.AB_IFrameworkDALServiceContract;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.NORSAVAN.DALBaseForDALTAVO;
+using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DaltavoServiceAgents;
 
 namespace OBMERA.Core.NORSAVAN.FrameworkDAL

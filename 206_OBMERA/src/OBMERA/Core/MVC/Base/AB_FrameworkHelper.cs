@@ -883,7 +883,7 @@ namespace OBMERA.Core.MVC.Base
       histEntity.LastVisitedDate = date;
       histEntity.UserName = AB_DataPropertyController.ap_UserIdentityStore.ap_UserName.ToUpper();
       histEntity.SystemNumber = AB_DataPropertyController.ap_SystemNumber;
-      AB_ProcessRequestInputArgs<AB_HistoryEntity> argsRet = new AB_ProcessRequestInputArgs<AB_HistoryEntity>("CLEARHISTORY", histEntity, fastTrack: false, clearSSCache: false, executionCount: 0, retryCount: 0);
+      AB_ProcessRequestInputArgs<AB_HistoryEntity> argsRet = new AB_ProcessRequestInputArgs<AB_HistoryEntity>("CLEARHISTORY", histEntity);
       _fvm.am_ProcessRequestHistoryService(argsRet);
     }
     #endregion
@@ -1122,7 +1122,7 @@ namespace OBMERA.Core.MVC.Base
       if (expBarEntity == null)
       {
         var parentKeyGetter = new AB_ParentKeyGetter();
-        var keyValues = parentKeyGetter.am_GetParentKeys(searchEntity);
+        var keyValues = parentKeyGetter.am_GetParentKeys(searchEntity, AB_DataShouldBePassed.ParentOrSurrogateKey);
         var foreignKeySetter = new AB_ForeignKeySetter(entity.GetType());
         foreignKeySetter.am_SetParentKeys(keyValues, entity);
       }

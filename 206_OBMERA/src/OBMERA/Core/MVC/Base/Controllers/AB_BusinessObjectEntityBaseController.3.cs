@@ -94,7 +94,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
             ViewBag.IsSearchActive = true;
         }
 
-        ViewBag.DisplayColumns = am_DisplayColumns(dbView, isDisplayColumns: true, module: module.ModuleNumber);
+        ViewBag.DisplayColumns = am_DisplayColumns(dbView, allowAutoSort: true, moduleNumber: module.ModuleNumber);
 
         am_SetOverridablePropertiesInViewBag();
 

@@ -55,7 +55,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
         browseEntity = new Tentity();
         searchMethod = AB_SearchMethods.PAGING;
         var parentGetter = new AB_ParentKeyGetter();
-        var keys = parentGetter.am_GetParentKeys(searchEntity, AB_DataShouldBePassed.SHOULD_NOT_BE_PASSED, AB_TitleMode.PARENT_CUSTOMIZED);
+        var keys = parentGetter.am_GetParentKeys(searchEntity, AB_DataShouldBePassed.SHOULD_NOT_BE_PASSED, AB_TitleMode.PARENT_CUSTOMIZED, null);
         searchEntity.ap_TitleMode = AB_TitleMode.NO_TITLE;
         var fks = new AB_ForeignKeySetter(browseEntity.GetType());
         fks.am_SetParentKeys(keys, browseEntity);

@@ -185,7 +185,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
 					if(parentEntity != null)
 					{
 						AB_ParentKeyGetter keyGetter = new AB_ParentKeyGetter();					
-						List<AB_KeyValueHolder> keyHolders = keyGetter.am_GetParentKeys(parentEntity, titleMode:AB_TitleMode.Search);
+						List<AB_KeyValueHolder> keyHolders = keyGetter.am_GetParentKeys(parentEntity, AB_DataShouldBePassed.ParentOrSurrogateKey, AB_TitleMode.Search, null);
 						parentEntity.ap_TitleMode = AB_TitleMode.Default;
 						
 						AB_ForeignKeySetter keySetter = new AB_ForeignKeySetter(entity.GetType());

@@ -69,7 +69,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
 
 			ViewBag.SubBrowsers = subbrowsers;
 
-			if (AB_MvcApplication.am_GetDeviceType(this.HttpContext) == Infrastructure.Extensions.DisplayMode.Mobile)
+			if (AB_MvcApplication.am_GetDeviceType(this.HttpContext) == DisplayMode.Mobile)
 			{ 
 				var mobile_subbrowsercount_module = parentModuleNumber.HasValue ? ap_FrameworkHelper.ap_ViewModel.am_GetModuleEntity(parentModuleNumber.Value) : null;
 				if (mobile_subbrowsercount_module != null)

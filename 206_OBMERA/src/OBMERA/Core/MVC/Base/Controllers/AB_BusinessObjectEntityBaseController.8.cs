@@ -16,7 +16,7 @@ using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel_ThreadSafe;
 using OBMERA.Core.MVC.Base.Models; 
-using OBMERA.Core.MVC.Base.Infrastructure.Action;
+//using OBMERA.Core.MVC.Base.Infrastructure.Action; (declared nowhere, nothing used from it)
 using OBMERA.Core.MVC.Base.Infrastructure.Helpers;
 using OBMERA.Core.MVC.Base.Infrastructure.Extensions;
 using OBMERA.Core.MVC.Base.Infrastructure.Attributes.Action;

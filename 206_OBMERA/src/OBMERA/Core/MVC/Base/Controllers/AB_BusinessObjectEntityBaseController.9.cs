@@ -102,7 +102,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
                 // Add link headers for XHTMLRequest.js to detect
                 var returnDataModel = new { pageBack, pageForward };
 
-                return this.AB_JsonResult("OK", options: items.ToString(), returnData: returnDataModel);
+                return this.AB_JsonResult("OK", markup: items.ToString(), additionalData: returnDataModel);
             }
             catch (Exception e)
             {
@@ -137,7 +137,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
                 // We pass the dialogID back as a link so we can accommodate multiple search dialogs for multiple forms on one page (nested forms)
                 var returnData = new {dialogID=searchAndSelect.ap_DialogID}; 
 
-                return this.AB_JsonResult("OK", options: markup, returnData:returnData);
+                return this.AB_JsonResult("OK", markup: markup, additionalData:returnData);
             }
             catch (Exception e)
             {
@@ -160,7 +160,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
             model = new AB_SearchAndSelect(dialogID) { ap_Module = module, ap_Location = location, ap_CommandBars = am_CommandBars(module.ModuleNumber, location) };
 
             model.ap_Records = this._setupIndexDisplay(module, dbView, "*ALL", 25, pagingEntityKey, searchMethod, null, "GridList", null,
-                searchable: searchEntity, performAfterIndexSetup: false, ebsearch: true, dialogSearchID: model.ap_DialogID);
+                expBarSearchEntity: searchEntity, isSearchAndSelect: true, pagerSelectorContainerElementID: model.ap_DialogID);
 
             var markup = this.am_RenderView("_SearchAndSelectDialog", model);
             markup = Regex.Replace(markup, "id=.ExpBarSearchForm.", "class='ExpBarSearchForm'"); // Because it appears in a dialog and is added within a form, it must not be an ID

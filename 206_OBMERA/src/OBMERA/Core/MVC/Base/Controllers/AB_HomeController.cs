@@ -6,7 +6,7 @@ using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.MVC.Base.Infrastructure.Extensions;
-using OBMERA.Core.MVC.Base.Infrastructure.Resources;
+//using OBMERA.Core.MVC.Base.Infrastructure.Resources; (declared nowhere; the resources are Resources.DescriptionResource)
 using OBMERA.Core.MVC.Base.Models;
 
 namespace OBMERA.Core.MVC.Base.Controllers

@@ -172,7 +172,7 @@ namespace OBMERA.Core.MVC.Base.Models
 
     }
 
-    public abstract class AB_DataEntityDropDownModel<Tentity> : AB_DataEntityDropDownModel where Tentity : AB_BusinessObjectEntityBase, new()
+    public abstract partial class AB_DataEntityDropDownModel<Tentity> : AB_DataEntityDropDownModel where Tentity : AB_BusinessObjectEntityBase, new()
     {
         protected abstract AB_ViewModel<Tentity> ap_ViewModel { get; }
 

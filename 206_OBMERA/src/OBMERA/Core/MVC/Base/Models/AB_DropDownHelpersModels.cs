@@ -11,7 +11,7 @@ namespace OBMERA.Core.MVC.Base.Models
 	/// How much data needs to be returned on drop down calls?
 	/// None, Assigned value labels, status of some kind, the whole table?
 	/// </summary>
-	public enum AB_DropDownDataMode { ALL, ONE, PAGED, ONDEMAND }
+	public enum AB_DropDownDataMode { ALL, ONE, PAGED, ONDEMAND, NONE }
 
 
 	/// <summary>

@@ -1,3 +1,4 @@
+using OBMERA.Core.NORSAVAN.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -46,20 +46,20 @@ namespace OBMERA.Core.MVC.Base.Models
         }
 
         [AB_StagedWizard(0)]
-        [DisplayAttribute(Name = "USERID", ResourceType = typeof(NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
+        [DisplayAttribute(Name = "USERID", ResourceType = typeof(global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
         [RequiredAttribute(AllowEmptyStrings = false)]
         public string UserID { get; set; }
 
         [AB_StagedWizard(0)]
-        [DisplayAttribute(Name = "USERSECURITYQUESTION", ResourceType = typeof(NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
+        [DisplayAttribute(Name = "USERSECURITYQUESTION", ResourceType = typeof(global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
         public string UserSecurityQuestion { get; set; }
 
         [AB_StagedWizard(0)]
-        [RegularExpressionAttribute("^[^@ ]+@[^@ ]+\\.[^@ ]+$", ErrorMessageResourceName = "EMAIL_FORMAT", ErrorMessageResourceType = typeof(NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
+        [RegularExpressionAttribute("^[^@ ]+@[^@ ]+\\.[^@ ]+$", ErrorMessageResourceName = "EMAIL_FORMAT", ErrorMessageResourceType = typeof(global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
         public string Email { get; set; }
 
         [AB_StagedWizard(1)]
-        [DisplayAttribute(Name = "USERSECURITYANSWER", ResourceType = typeof(NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
+        [DisplayAttribute(Name = "USERSECURITYANSWER", ResourceType = typeof(global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
         [RequiredAttribute(AllowEmptyStrings = false)]
         public string UserSecurityAnswer { get; set; }
 
@@ -80,9 +80,9 @@ namespace OBMERA.Core.MVC.Base.Models
         public int PasswordStrength { get;  set; }
 
         [AB_StagedWizard(3)]
-        [Display(Name="ConfirmPassword", ResourceType=typeof(NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
+        [Display(Name="ConfirmPassword", ResourceType=typeof(global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
         [DataTypeAttribute(DataType.Password)]
-        [Compare("Password", ErrorMessageResourceName = "PASSWORD_MUST_MATCH", ErrorMessageResourceType = typeof(NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
+        [System.Web.Mvc.Compare("Password", ErrorMessageResourceName = "PASSWORD_MUST_MATCH", ErrorMessageResourceType = typeof(global::NORSAVAN.AcceleratorShared.Properties.DescriptionResource))]
         public string ConfirmPassword { get; set; }
         
         [AB_StagedWizard(0)]

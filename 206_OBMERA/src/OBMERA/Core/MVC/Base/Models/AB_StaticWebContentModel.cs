@@ -10,6 +10,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using AngleSharp;
+using AngleSharp.Dom;
+using AngleSharp.Html.Dom;
 
 namespace OBMERA.Core.MVC.Base.Models
 {
@@ -57,8 +60,8 @@ namespace OBMERA.Core.MVC.Base.Models
 		{
 			// parse <obmera-revolutionslider
 
-			var parser = new AngleSharp.Parser.Html.HtmlParser();
-			IHtmlDocument docment = parser.Parse(content);
+			var parser = new AngleSharp.Html.Parser.HtmlParser();
+			IHtmlDocument docment = parser.ParseDocument(content);
 
 			var rs = ((IParentNode)docment).QuerySelectorAll("obmera-revolutionslider");
 
@@ -202,8 +205,8 @@ namespace OBMERA.Core.MVC.Base.Models
 						new OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts
 								.AB_SelectStaticWebContentInputArgs(
 									webContentID.Value,
-									getMarkup:true,
-									maxVersionsPerWebContent:1));
+									true,
+									1));
 
 			// if not found, make an empty just return null which ends up just showing title only.
 			if (rs == null || rs.ap_ReturnCode != OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.SUCCESS.ToString() || rs.ap_RecordSet.Count == 0)

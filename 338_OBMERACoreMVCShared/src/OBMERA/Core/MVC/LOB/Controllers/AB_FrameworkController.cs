@@ -37,7 +37,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render ModuleExplorerNewTab View As HTML
             string html = this.am_RenderView<AB_ModuleExplorerNewTabModel>("_OBMERA_ModuleExplorerNewTab", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
 
         [HttpGet]
@@ -56,7 +56,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render ModuleExplorerNewTab View As HTML
             string html = this.am_RenderView<AB_ModuleExplorerNewTabModel>("_OBMERA_ModuleExplorerNewTabContent", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
         #endregion
         #region NavigatorFavorites
@@ -79,7 +79,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render NavigatorFavorites View As HTML
             string html = this.am_RenderView<AB_NavigatorFavoritesModel>(partialView, model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
 
         [HttpPost]
@@ -175,7 +175,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render NavigatorRecent View As HTML
             string html = this.am_RenderView<AB_NavigatorRecentModel>(partialView, model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
 
         [HttpPost]
@@ -240,7 +240,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render History View As HTML
             string html = this.am_RenderView<AB_HistoryModel>("_OBMERA_History", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
 
         [HttpGet()]
@@ -257,7 +257,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render History View As HTML
             string html = this.am_RenderView<AB_HistoryModel>("_OBMERA_HistoryListItems", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
 
         [HttpPost()]
@@ -287,10 +287,10 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             return this.AB_JsonResult(
                 model.ap_ReturnCode,
                 model.ap_MessageString,
-                data: new {
+                output: new {
                     historyDate = (model.ap_HistoryRecords[0].LastVisitedDate ?? DateTime.Now).ToShortDateString()
                 },
-                partialViewHtml: html);
+                markup: html);
         }
 
         [HttpPost()]
@@ -420,7 +420,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render FoldersHierarchy View As HTML
             string html = this.am_RenderView<AB_FoldersModel>("_OBMERA_Folders", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
 
         [HttpPost()]
@@ -438,7 +438,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render FavoriteFolders View As HTML
             string html = this.am_RenderView<AB_FoldersModel>("_OBMERA_FoldersListItems", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, data: new { folderID = model.ap_FoldersRecords[0].FolderID }, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, output: new { folderID = model.ap_FoldersRecords[0].FolderID }, markup: html);
         }
 
         [HttpPost()]
@@ -468,7 +468,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             }
 
             //Return Success Message Here!
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, data: new {parentFolderID = model.ap_FoldersRecords[0].ParentFolderID }, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, output: new {parentFolderID = model.ap_FoldersRecords[0].ParentFolderID }, markup: html);
         }
 
         [HttpPost()]
@@ -521,7 +521,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render HotList View As HTML
             string html = this.am_RenderView<AB_HotListModel>("_OBMERA_HotList", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
 
         [HttpPost()]
@@ -594,7 +594,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             }
 
             //Return Success Message Here!
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, partialViewHtml: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, markup: html);
         }
         #endregion
     }

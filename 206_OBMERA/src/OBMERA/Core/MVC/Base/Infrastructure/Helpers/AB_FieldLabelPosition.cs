@@ -11,6 +11,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
 	public enum AB_FieldLabelPosition
 	{
 		Top,
-		Left
+		Left,
+		TOP = Top, LEFT = Left
 	}
 }

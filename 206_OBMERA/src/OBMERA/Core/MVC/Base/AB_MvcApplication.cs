@@ -1,0 +1,54 @@
+using System;
+using System.Configuration;
+using System.Web;
+
+using OBMERA.Core.MVC.Shared.Infrastructure.Helpers;
+
+namespace OBMERA.Core.MVC.Base
+{
+    /// <summary>
+    /// The HttpApplication of a site built on OBMERA.Core.MVC.Base (the site's Global.asax derives from it). It is the
+    /// Shared one (validated user, temp files, module detail types, controller look-ups) with the framework helper of
+    /// this library; a validated user gets the helper of its session at once.
+    /// </summary>
+    public class AB_MvcApplication : OBMERA.Core.MVC.Shared.AB_MvcApplication
+    {
+        public new AB_FrameworkHelper ap_FrameworkHelper
+        {
+            get { var session = ap_CurrentSession; return session == null ? null : session[SESSION_FRAMEWORKHELPER] as AB_FrameworkHelper; }
+        }
+
+        public new AB_ValidatedUser ap_ValidatedUser
+        {
+            get { return base.ap_ValidatedUser; }
+            set
+            {
+                if (value != null && !ReferenceEquals(value, base.ap_ValidatedUser)) am_CreateFrameworkHelper(value);
+                else base.ap_ValidatedUser = value;
+            }
+        }
+
+        /// <summary>Keeps the validated user and a framework helper (this library's) for its session.</summary>
+        public override void am_CreateFrameworkHelper(AB_ValidatedUser validatedUser)
+        {
+            var session = ap_CurrentSession;
+            if (session == null || validatedUser == null) return;
+            int systemNumber = Convert.ToInt32(ConfigurationManager.AppSettings["SystemNumber"]);
+            base.ap_ValidatedUser = validatedUser;
+            var previous = session[SESSION_FRAMEWORKHELPER] as IDisposable;
+            session[SESSION_FRAMEWORKHELPER] = new AB_FrameworkHelper(systemNumber, validatedUser.ap_SecurityComponent);
+            if (previous != null) previous.Dispose();
+        }
+
+        /// <summary>Signs the user out and ends the session.</summary>
+        public void clearCurrentSession()
+        {
+            am_ClearCurrentSession();
+        }
+
+        public static new DisplayMode am_GetDeviceType(HttpContextBase context)
+        {
+            return (DisplayMode)(int)OBMERA.Core.MVC.Shared.AB_MvcApplication.am_GetDeviceType(context);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using OBMERA.Core.NORSAVAN.DALBaseForSQL;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.ImportExportUtility.BP;
+using SqlServerStandIn;
+using Xunit;
+
+namespace Tools.Tests
+{
+    public class ImportExportTests
+    {
+        private static TdsServer _database(string name)
+        {
+            var server = new TdsServer(0, Path.Combine(Path.GetTempPath(), name + Guid.NewGuid().ToString("N") + ".db"));
+            server.Start(Path.Combine(Path.GetDirectoryName(new Uri(typeof(ImportExportTests).Assembly.CodeBase).LocalPath), "Accelerator.sql"));
+            return server;
+        }
+
+        private static AB_ConnectionParms _parms(TdsServer server)
+        {
+            return new AB_ConnectionParms(ServerType.MSSQL, "127.0.0.1," + server.Port, "Accelerator", "sa", "x", "Accelerator");
+        }
+
+        private static object _scalar(TdsServer server, string sql)
+        {
+            using (var connection = new SqlConnection("Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                command.Parameters.AddWithValue("@no", 1);
+                command.Parameters.AddWithValue("@ds", "Copied by import/export");
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void TransferSystem_CopiesTheSystemFromTheExportToTheImportDatabase()
+        {
+            using (TdsServer source = _database("export"))
+            using (TdsServer target = _database("import"))
+            {
+                _scalar(source, "UPDATE FWSY SET FWSYDS = @ds WHERE FWSYNO = @no");
+                AB_DataController.ap_ExportConnectionParms = _parms(source);
+                AB_DataController.ap_ImportConnectionParms = _parms(target);
+
+                // As the window does it: test the source, list its systems, copy the selected one.
+                var handler = new AB_DataHandler();
+                Assert.Equal("OK", handler.am_TestConnection(AB_DatabaseRole.Source).ap_ReturnCode);
+                AB_SystemEntity system = handler.am_SelectSystemsForSummary(true).ap_RecordSet.Single(s => s.SystemNumber == 1);
+                handler.am_TransferSystemCollection(new ObservableCollection<AB_SystemEntity> { system });
+
+                Assert.Equal("Copied by import/export", _scalar(target, "SELECT FWSYDS FROM FWSY WHERE FWSYNO = @no"));
+                Assert.NotEqual(DBNull.Value, _scalar(target, "SELECT FWSYCRDT FROM FWSY WHERE FWSYNO = @no"));
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using OBMERA.CF.Generator.Core;
+using OBMERA.CF.RefactorTool;
+using OBMERA.Core.NORSAVAN.Base;
+using Xunit;
+
+namespace Tools.Tests
+{
+    public class RefactorToolTests
+    {
+        [Fact]
+        public void UpdateDetailXAMLForTabControl_RewritesTabsToTheFrameworkTabControl()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rt" + Guid.NewGuid().ToString("N") + "Detail.xaml");
+            File.WriteAllText(file,
+@"<UserControl x:Class=""WPF.Jobs.JobsDetail""
+    xmlns=""http://schemas.microsoft.com/winfx/2006/xaml/presentation""
+    xmlns:x=""http://schemas.microsoft.com/winfx/2006/xaml"">
+    <Grid>
+        <TabControl Name=""Tabs"">
+            <TabItem Header=""General""></TabItem>
+        </TabControl>
+    </Grid>
+</UserControl>");
+            var generationData = new AB_GenerationData();
+            generationData.GenerationStandards.TabControlType = AB_TabControlTypes.NonDragablz;
+
+            new RefactorToolVM().UpdateDetailXAMLForTabControl(file, generationData);
+
+            string xaml = File.ReadAllText(file);
+            Assert.Contains(@"xmlns:wpfBase=""clr-namespace:OBMERA.Core.WPF.Base;assembly=OBMERA.Core.WPF.Base""", xaml);
+            Assert.Contains("<wpfBase:AB_TabControl Name=\"Tabs\">", xaml);
+            Assert.Contains("<wpfBase:AB_TabItem Header=\"General\"></wpfBase:AB_TabItem>", xaml);
+            Assert.DoesNotContain("<TabControl", xaml);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using OBMERA.Core.MVC.Base.Controllers;
+using OBMERA.Core.MVC.Base.Models;
+using NORSAVAN.JobsDataEntity;
+using NORSAVAN.JobsDataMaps;
+using NORSAVAN.JobsViewModel;
+
+namespace Site.Controllers
+{
+    // The concrete controllers the abstract ones of OBMERA.Core.MVC.Base ask a site for.
+    public class MainController : AB_MainController { }
+
+    public class HomeController : AB_HomeController { }
+
+    public class NavigatorController : AB_NavigatorController { }
+
+    public class LoginController : AB_LoginController
+    {
+        protected override AB_ForgotIDModel am_GetEmptyForgotIDModel()
+        {
+            throw new NotSupportedException("User ID recovery is not offered by this site");
+        }
+
+        protected override AB_ForgotPasswordModel am_GetEmptyForgotPasswordModel()
+        {
+            throw new NotSupportedException("Password recovery is not offered by this site");
+        }
+    }
+
+    /// <summary>The Jobs module (namespace Jobs): browse, detail and edit through the generic module controller.</summary>
+    public class JobsController : AB_BusinessObjectEntityBaseController<JobsEntity, JobsVM, JobsMaps> { }
+}

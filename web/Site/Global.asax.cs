@@ -1,0 +1,19 @@
+using System.Web.Mvc;
+using System.Web.Routing;
+using OBMERA.Core.MVC.Base;
+using OBMERA.Core.MVC.Base.App_Start;
+
+namespace Site
+{
+    /// <summary>The host's part: the application class and the start-up hooks of OBMERA.Core.MVC.Base.</summary>
+    public class MvcApplication : AB_MvcApplication
+    {
+        protected void Application_Start()
+        {
+            AB_FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);
+            AB_RouteConfig.RegisterRoutes(RouteTable.Routes);
+            RazorGeneratorMvcStart.Start();
+            AB_StaticContentRazorEngineStart.Start();
+        }
+    }
+}
