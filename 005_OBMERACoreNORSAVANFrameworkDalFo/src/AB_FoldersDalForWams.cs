@@ -2,7 +2,7 @@ using OBMERA.Core.NORSAVAN.Base;
 
 using OBMERA.Core.NORSAVAN;
 
-using OBMERA.Core.NORSAVAN.FrameworkDalServiceContract;
+using AB_IFrameworkDALServiceContract = OBMERA.Core.NORSAVAN.FrameworkBusinessProcess.AB_FrameworkDalService.AB_IFrameworkDALServiceContract;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.DALBaseForWams;

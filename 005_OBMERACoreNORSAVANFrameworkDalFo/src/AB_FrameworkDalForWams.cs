@@ -12,7 +12,7 @@ using OBMERA.Core.NORSAVAN.DALBaseForWams;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
-using OBMERA.Core.NORSAVAN.FrameworkDalServiceContract;
+using AB_IFrameworkDALServiceContract = OBMERA.Core.NORSAVAN.FrameworkBusinessProcess.AB_FrameworkDalService.AB_IFrameworkDALServiceContract;
 
 namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
 {
@@ -178,7 +178,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             //  ValidateUserService
             AB_ValidateUserReturnArgs ReturnArgs = new AB_ValidateUserReturnArgs();
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -209,7 +209,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
                 Dictionary<string, AB_ParsedCollectionHolder> pchBucket = null;
                 am_ParseXmlIntoEntities(e.Result, ReturnArgs, null, null, null, typeof(AB_SystemEntity),
                     AB_FrameworkEntityDataMaps.ap_FrameworkEntityArgMaps[typeof(AB_SystemEntity).FullName].ap_Maps,
-                    ref oSystemEntity, ref pchBucket);
+                    out oSystemEntity, out pchBucket);
 
                 if (ReturnArgs.ap_ReturnCode == "OK")
                 {
@@ -442,7 +442,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             AB_SelectAppsAndModsReturnArgs ReturnArgs = new AB_SelectAppsAndModsReturnArgs();
 
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -509,7 +509,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
                 Dictionary<string, AB_ParsedCollectionHolder> pchBucket = null;
 
                 am_ParseXmlIntoEntities<AB_SystemEntity>(e.Result, ReturnArgs, CollMaps, typeof(ObservableCollection<AB_ApplicationEntity>), null,
-                    null, null, ref oSystemEntity, ref pchBucket);
+                    null, null, out oSystemEntity, out pchBucket);
 
                 //  iterate through each module who's explorerbarcomponent is "SB_EBS" and set it to "AB_ExplorerBarBase"
                 //  same with the explorer component, and the content window component
@@ -629,7 +629,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             AB_LogOnReturnArgs ReturnArgs = new AB_LogOnReturnArgs();
 
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -659,7 +659,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
                 Dictionary<string, AB_ParsedCollectionHolder> pchBucket = null;
                 am_ParseXmlIntoEntities(e.Result, ReturnArgs, null, null, null, typeof(AB_SystemEntity),
                     AB_FrameworkEntityDataMaps.ap_FrameworkEntityArgMaps[typeof(AB_SystemEntity).FullName].ap_Maps,
-                    ref rSystemEntity, ref pchBucket);
+                    out rSystemEntity, out pchBucket);
 
                 if (ReturnArgs.ap_ReturnCode == "OK")
                 {
@@ -748,7 +748,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             AB_LogOffReturnArgs ReturnArgs = new AB_LogOffReturnArgs();
 
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -777,7 +777,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
 
                 Dictionary<string, AB_ParsedCollectionHolder> pchBucket = null;
                 am_ParseXmlIntoEntities(e.Result, ReturnArgs, null, null, null, null, null,
-                    ref rSystemEntity, ref pchBucket);
+                    out rSystemEntity, out pchBucket);
 
                 if (string.IsNullOrWhiteSpace(ReturnArgs.ap_ReturnCode))
                 {
@@ -873,7 +873,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             AB_SelectModuleCommandBarsReturnArgs ReturnArgs = new AB_SelectModuleCommandBarsReturnArgs();
 
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -1227,7 +1227,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             AB_SelectModExpViewsReturnArgs ReturnArgs = new AB_SelectModExpViewsReturnArgs();
 
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -1412,7 +1412,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             AB_SelectViewColumnsReturnArgs ReturnArgs = new AB_SelectViewColumnsReturnArgs();
 
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -1573,7 +1573,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
             AB_SelectSbInterfaceReturnArgs ReturnArgs = new AB_SelectSbInterfaceReturnArgs();
 
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)
@@ -1739,7 +1739,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForWams
         {
             AB_SelectAllModuleInfoReturnArgs ReturnArgs = new AB_SelectAllModuleInfoReturnArgs();
             AB_WebClientUserStateObject WebClientUserState = null;
-            if (am_DetermineIfWebClientCallFailed(e, ref WebClientUserState))
+            if (am_DetermineIfWebClientCallFailed(e, out WebClientUserState))
             {
                 //  Retry service call
                 if (!WebClientUserState.ap_WebClientCallFailed)

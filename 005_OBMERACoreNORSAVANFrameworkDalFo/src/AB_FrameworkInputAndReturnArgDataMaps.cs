@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using OperationDC = OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
-using EntityDBInfoDC = OBMERA.Core.NORSAVAN.FrameworkEntity.EntityDBInfoDataContracts;
+using EntityDBInfoDC = OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DALBaseForWams;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;

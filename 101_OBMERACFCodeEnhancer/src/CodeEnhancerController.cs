@@ -3,6 +3,7 @@ using OBMERA.CF.Generator.Controller;
 using OBMERA.CF.Generator.Core;
 using OBMERA.CF.SchemaDataController;
 using OBMERA.CF.WizardShared;
+using AB_GenerationData = OBMERA.CF.Generator.Core.AB_GenerationData;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using OBMERA.Core.NORSAVAN.DataController;

@@ -3,7 +3,7 @@ using NORSAVAN.UsersDataEntity;
 using NORSAVAN.UsersViewModel;
 using System.Windows;
 using System.Windows.Controls;
-using static OBMERA.Core.NORSAVAN.Base.ModuleExtensions;
+using OBMERA.Core.NORSAVAN.Base.ModuleExtensions;
 
 namespace WPF.Users
 {

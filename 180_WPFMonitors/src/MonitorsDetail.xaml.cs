@@ -115,7 +115,7 @@ public partial class MonitorsDetail : AB_DetailBase
             // signal.
             var vp_RetArgs = command.ap_ReturnParam as AB_ProcessRequestReturnArgs;
             if(vp_RetArgs?.ap_OutputEntity != null)
-                am_SignalRecordIo(AB_DetailIoType.Update, vp_RetArgs.ap_OutputEntity);
+                am_SignalRecordIo(AB_DetailIoType.Update, vp_RetArgs.ap_OutputEntity, null);
         }
     }
     

@@ -1064,12 +1064,12 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForWams
             }
 
             if (Collections != null && Collections.Count > 0 && Collections.ContainsKey("L_RECORDS"))
-                ReturnArgs.ap_RecordSet = Collections["L_RECORDS"].ap_Entities as ObservableCollection<T>;
+                ReturnArgs.ap_EntityCollection = Collections["L_RECORDS"].ap_Entities as ObservableCollection<T>;
             else
-                ReturnArgs.ap_RecordSet = new ObservableCollection<T>();
+                ReturnArgs.ap_EntityCollection = new ObservableCollection<T>();
 
             if (ReturnedEntity != null)
-                ReturnArgs.ap_RecordSet.Insert(0, ReturnedEntity);
+                ReturnArgs.ap_EntityCollection.Insert(0, ReturnedEntity);
 
             am_SetCommonReturnArgsProperties(ReturnArgs);
 

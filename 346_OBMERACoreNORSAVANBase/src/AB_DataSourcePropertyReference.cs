@@ -75,6 +75,11 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
         }
 
+        public AB_DataSourcePropertyReference(string DbName, AB_IPropertyMetadata PropertyMetadata, AB_EntityFieldType EntityDataType, string DbTrueEquivalent = null, string DbFalseEquivalent = null)
+            : this(DbName, PropertyMetadata, EntityDataType, DbTrueEquivalent, DbFalseEquivalent, null, null)
+        {
+        }
+
         public AB_DataSourcePropertyReference(string DbName, string EntityPropertyName)
         {
             ap_DbName = DbName;

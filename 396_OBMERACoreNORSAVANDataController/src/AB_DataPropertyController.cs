@@ -2222,7 +2222,7 @@ namespace OBMERA.Core.NORSAVAN.DataController
             {
                 retVar.Security.Transport.ClientCredentialType = transportClientCredentialType;
             }
-            retVar.SendTimeout = TimeSpan.MaxValue;
+            retVar.SendTimeout = TimeSpan.FromMilliseconds(int.MaxValue); // Mono sets HttpWebRequest.Timeout from it (an int)
             retVar.ReceiveTimeout = TimeSpan.MaxValue;
             retVar.OpenTimeout = TimeSpan.MaxValue;
             retVar.CloseTimeout = TimeSpan.MaxValue;

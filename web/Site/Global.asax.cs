@@ -10,8 +10,9 @@ namespace Site
     {
         protected void Application_Start()
         {
-            AB_FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);
+            AB_FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters, new[] { typeof(Controllers.HomeController), typeof(Controllers.LoginController) });
             AB_RouteConfig.RegisterRoutes(RouteTable.Routes);
+            AB_RouteConfig.RegisterGenericRoutes(RouteTable.Routes);
             RazorGeneratorMvcStart.Start();
             AB_StaticContentRazorEngineStart.Start();
         }

@@ -9,7 +9,6 @@ using OBMERA.Core.NORSAVAN.Base;
 
 using NORSAVAN.MSG_MessageRecipientBusinessProcess;
 using NORSAVAN.MSG_MessageRecipientDataEntity;
-using NORSAVAN.System;
 using OBMERA.Core.NORSAVAN.ViewModel;
 
 namespace WPF.MSG_MessageRecipient

@@ -1,9 +1,6 @@
 using System;
 using OBMERA.Core.MVC.Base.Controllers;
 using OBMERA.Core.MVC.Base.Models;
-using NORSAVAN.JobsDataEntity;
-using NORSAVAN.JobsDataMaps;
-using NORSAVAN.JobsViewModel;
 
 namespace Site.Controllers
 {
@@ -26,7 +23,4 @@ namespace Site.Controllers
             throw new NotSupportedException("Password recovery is not offered by this site");
         }
     }
-
-    /// <summary>The Jobs module (namespace Jobs): browse, detail and edit through the generic module controller.</summary>
-    public class JobsController : AB_BusinessObjectEntityBaseController<JobsEntity, JobsVM, JobsMaps> { }
 }

@@ -5,7 +5,6 @@ using OBMERA.Core.WPF.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.Base;
 using NORSAVAN.CommandDataMaps;
-using NORSAVAN.CommandEntity;
 using NORSAVAN.CommandViewModel;
 using OBMERA.Core.NORSAVAN.ViewModel;
 namespace WPF.Command

@@ -1,8 +1,6 @@
 using NORSAVAN.ComponentDataMaps;
-using NORSAVAN.ComponentEntity;
 using NORSAVAN.ComponentViewModel;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.NORSAVAN.ViewModelEventArgs;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.WPF.Controls;
 using OBMERA.Core.WPF.Base;

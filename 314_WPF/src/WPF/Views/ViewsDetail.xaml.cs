@@ -155,7 +155,7 @@ namespace WPF.Views
                         data = ap_CopyOfEntityFetchedFromDB as AB_ModuleExplorerViewEntity;
                     }
 
-                    var copyArgs = new AB_ProcessRequestInputArgs<AB_ModuleExplorerViewEntity>("CopyViewColumns", data, false);
+                    var copyArgs = new AB_ProcessRequestInputArgs<AB_ModuleExplorerViewEntity>("CopyViewColumns", data, false, false);
                     copyArgs.ap_MiscellaneousInput = oldViewname.ToString();
 
                     viewModel.am_ProcessRequest(copyArgs);

@@ -728,7 +728,7 @@ namespace WPF.Query
                 if (q.QueryID == qCurrent.QueryID)
                 {
                     am_RefreshDetail();
-                    am_SignalRecordIo(AB_DetailIoType.Update, ap_CurrentEntity);
+                    am_SignalRecordIo(AB_DetailIoType.Update, ap_CurrentEntity, null);
                 }
 
             }

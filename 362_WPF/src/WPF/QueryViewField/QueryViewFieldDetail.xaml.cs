@@ -1,4 +1,5 @@
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
 using NORSAVAN.QueryViewFieldViewModel;
 using System.Windows;

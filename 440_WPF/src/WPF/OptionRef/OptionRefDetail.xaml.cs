@@ -66,7 +66,7 @@ namespace WPF.OptionRef
         {
             //Initialize all resurces of this module
             AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(
-                typeof(OptionRefDetail), Resources.Culture
+                typeof(OptionRefDetail), Properties.Resources.Culture
                 );
         }
         #endregion

@@ -41,7 +41,7 @@ namespace WPF.OptionRef
         {
             //Initialize all resurces of this module
             AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(
-                typeof(OptionRefExpBarSearch_FWORRES1), Resources.Culture
+                typeof(OptionRefExpBarSearch_FWORRES1), Properties.Resources.Culture
                 );
         }
 

@@ -51,7 +51,7 @@ namespace WPF.OptionRef
         {
             //Load all resurces of this module
             AB_SystemController.ap_SystemPropertyMethods.am_EnrollResourceCultureInfo(
-                typeof(OptionRefExpContent_FWORRY01), Resources.Culture
+                typeof(OptionRefExpContent_FWORRY01), Properties.Resources.Culture
                 );
         }
 

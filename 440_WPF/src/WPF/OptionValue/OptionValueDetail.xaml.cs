@@ -67,12 +67,12 @@ namespace WPF.OptionValue
 		
 		protected override void am_BeforeProcessCommand(AB_Command Command, RoutedEventArgs e)
 		{
-			int CommandID = Command.ap_CommandID;
+			string CommandID = Command.ap_CommandID;
 		}
 		
 		protected override void am_AfterProcessCommand(AB_Command Command, RoutedEventArgs e)
 		{
-			int CommandID = Command.ap_CommandID;		
+			string CommandID = Command.ap_CommandID;		
 		}
 	}
 }
