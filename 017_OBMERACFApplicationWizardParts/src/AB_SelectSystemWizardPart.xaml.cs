@@ -47,6 +47,8 @@ namespace OBMERA.CF.ApplicationWizardParts
         public AB_SelectSystemWizardPart(AB_WizardPartInitArgs InputArgs) : base(InputArgs)
         {
             InitializeComponent();
+            // Bound here, not on the root tag: the markup sets only AB_WizardPartBase's properties.
+            SetBinding(ap_PathToSystemConfigXmlProperty, new System.Windows.Data.Binding("ap_Path") { Source = fileChooser_SystemConfiguration });
 
             // The wizard type picks the radio and chooser labels; application wizards also hide
             // the application drop-down and its two fields, matching the Next check that requires
@@ -83,7 +85,7 @@ namespace OBMERA.CF.ApplicationWizardParts
         #region Dependency properties
 
         /// <summary>
-        /// Bound in the markup to the configuration chooser's ap_Path, so every path the user picks
+        /// Bound in the constructor to the configuration chooser's ap_Path, so every path the user picks
         /// runs _PathToSystemConfigXmlPropChanged.
         /// </summary>
         public static readonly DependencyProperty ap_PathToSystemConfigXmlProperty =

@@ -6,6 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.Text.RegularExpressions;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
@@ -25,12 +28,38 @@ namespace AcceleratorServices
                 foreach (Type contract in contracts.Where(c => !contracts.Any(o => o != c && c.IsAssignableFrom(o))))
                 {
                     bool isDal = contract.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(AB_IBusinessObjectDALBaseServiceContract<>));
-                    host.AddServiceEndpoint(contract, isDal ? AB_DataPropertyController.am_GetDALBindingByKey("A4DNDAL") : AB_DataPropertyController.am_GetBPBindingByKey("A4DNBP"), "");
+                    var endpoint = host.AddServiceEndpoint(contract, isDal ? AB_DataPropertyController.am_GetDALBindingByKey("A4DNDAL") : AB_DataPropertyController.am_GetBPBindingByKey("A4DNBP"), "");
+                    endpoint.Behaviors.Add(new AB_OperationByName());
                 }
                 host.Open();
                 hosts.Add(host);
             }
             return hosts;
+        }
+
+        // .NET names the operations of a generic contract X<T> after "XOf_T" (the program's generated proxies send those
+        // Actions); Mono names them after "X`1". Operation names are unique in a contract: dispatch by the name alone.
+        private class AB_OperationByName : IEndpointBehavior, IDispatchOperationSelector
+        {
+            private DispatchRuntime _Runtime;
+
+            public string SelectOperation(ref Message message)
+            {
+                string name = message.Headers.Action.Substring(message.Headers.Action.LastIndexOf('/') + 1);
+                message.Headers.Action = _Runtime.Operations[name].Action;
+                return name;
+            }
+
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            {
+                endpointDispatcher.ContractFilter = new MatchAllMessageFilter();
+                _Runtime = endpointDispatcher.DispatchRuntime;
+                _Runtime.OperationSelector = this;
+            }
+
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) { }
+            public void Validate(ServiceEndpoint endpoint) { }
         }
 
         // The .svc names the class only: IIS finds it in the site's bin folder.

@@ -8,6 +8,7 @@ namespace NORSAVAN.JobsViewModel.ServiceProxy {
     using NORSAVAN.JobsDataEntity;
     using OBMERA.Core.NORSAVAN.Base;
 
+#if OLD_SERVICE_ACTIONS // a repeat of IJobsBPServiceContract.cs, whose Actions are the ones the service answers
     [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [ServiceContractAttribute(ConfigurationName="ServiceProxy.IJobsBPServiceContract")]
     public interface IJobsBPServiceContract {
@@ -106,6 +107,7 @@ namespace NORSAVAN.JobsViewModel.ServiceProxy {
             "viceResponse")]
         System.Threading.Tasks.Task<OBMERA.Core.NORSAVAN.Base.AB_GetMessageForRecordReturnArgs> am_GetMessageTextForRecordServiceAsync(OBMERA.Core.NORSAVAN.Base.AB_GetMessageTextForRecordInputArgs InputArgs);
     }
+#endif
 
     [DebuggerStepThroughAttribute()]
     [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -99,7 +99,7 @@ namespace WPF.Jobs
                 if (ap_DetailMode == AB_DetailModes.AddMode)
 
                     (ap_CurrentEntity as JobsEntity).Status = Field_StartJobImmediately.IsChecked == true
-                        ? AB_JobStatus.Pending.ToString()
+                        ? AB_JobStatus.Ready.ToString()
                         : AB_JobStatus.Hold.ToString();
             }
         }
@@ -117,7 +117,7 @@ namespace WPF.Jobs
                 case "CLEARJOBCOMMAND":
                 case "RESETJOB":
                     if (ap_DetailMode == AB_DetailModes.EditMode || ap_DetailMode == AB_DetailModes.ViewMode) am_RefreshDetail();
-                    if (command.ap_ReturnParam is AB_ProcessRequestReturnArgs rtnArgs && rtnArgs.ap_OutputEntity != null) am_SignalRecordIo(AB_DetailIoType.RecordChanges, rtnArgs.ap_OutputEntity);
+                    if (command.ap_ReturnParam is AB_ProcessRequestReturnArgs rtnArgs && rtnArgs.ap_OutputEntity != null) am_SignalRecordIo(AB_DetailIoType.RecordChanges, rtnArgs.ap_OutputEntity, null);
                     break;
             }
         }
