@@ -47,7 +47,7 @@ namespace NORSAVAN.AcceleratorShared
                 AcceleratorBpBindingType = args[6],
                 UseProxyServer = bool.Parse(args[9]),
                 ProxyAddress = args[10],
-                ProxyPort = int.Parse(args[11]),
+                ProxyPort = string.IsNullOrEmpty(args[11]) ? (int?)null : int.Parse(args[11]),
                 ProxyUsername = args[12],
                 ProxyPassword = args[13],
                 AcceleratorConfigurationName = args[14]

@@ -218,5 +218,21 @@ namespace Core.Tests
             List<AB_ConnectionParam> other = AB_DataPropertyController.am_GetConnectionParams("other");
             Assert.Equal("127.0.0.1,14331", other.Single(p => p.ap_ParameterName == "DataSource").ap_Value);
         }
+
+        [Fact]
+        public void Maintenance_settings_without_a_proxy_come_back_from_the_wizard_command_line()
+        {
+            var settings = new NORSAVAN.AcceleratorShared.MaintenanceApplicationSettings
+            {
+                AcceleratorDalAddress = "http://127.0.0.1:8085/", SystemDalAddress = "http://127.0.0.1:8085/", Username = "ADMIN", Password = "admin",
+                SystemNumber = 1, AcceleratorBpBindingType = "BasicHttpBinding"
+            };
+
+            var loaded = NORSAVAN.AcceleratorShared.MaintenanceApplicationSettings.LoadFromArgs(settings.ToArgs().ToList());
+
+            Assert.Null(loaded.ProxyPort);
+            Assert.Equal(1, loaded.SystemNumber);
+            Assert.Equal("ADMIN", loaded.Username);
+        }
     }
 }
