@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using OBMERA.CF.WizardShared;
 using OBMERA.CF.FrameworkDataComposer;
-using OBMERA.Core.WPF.Base.AB_SystemController;
+using static OBMERA.Core.WPF.Base.AB_SystemController;
 
 namespace OBMERA.CF.SystemWizard
 {

@@ -1,5 +1,5 @@
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.WPF.Base.AB_SystemController;
+using static OBMERA.Core.WPF.Base.AB_SystemController;
 using OBMERA.Core.WPF.Base.WizardBase;
 using System.ComponentModel;
 using System.Windows;

@@ -1,6 +1,6 @@
 using OBMERA.Core.WPF.Base;
 using System.Windows;
-using OBMERA.Core.WPF.Base.AB_SystemController;
+using static OBMERA.Core.WPF.Base.AB_SystemController;
 
 namespace OBMERA.CF.SystemWizard
 {

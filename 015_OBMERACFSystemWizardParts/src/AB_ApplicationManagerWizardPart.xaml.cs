@@ -1,7 +1,7 @@
 using OBMERA.CF.WizardShared;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.WPF.Base.Events;
+using OBMERA.Core.WPF.Base;
 using OBMERA.Core.WPF.Base.WizardBase;
 using System;
 using System.Collections.Generic;

@@ -141,7 +141,7 @@ namespace OBMERA.CF.SystemWizardParts
             else if (rbCreate.IsChecked == true)
             {
                 ap_MessageConsole.am_ClearMessages();
-                _sharedObject.am_SetApplication(AB_GenerationWizardShared.AB_NavType.New, null, null, null);
+                _sharedObject.am_SetApplication(AB_GenerationWizardShared.AB_NavType.Create, null, null, null);
             }
             else if (rbModify.IsChecked == true)
             {
@@ -151,7 +151,7 @@ namespace OBMERA.CF.SystemWizardParts
                     return;
                 }
                 ap_MessageConsole.am_ClearMessages();
-                _sharedObject.am_SetApplication(AB_GenerationWizardShared.AB_NavType.Modify, (AB_GenerationApplicationEntity)cobExistingApplication.SelectedItem, null, null);
+                _sharedObject.am_SetApplication(AB_GenerationWizardShared.AB_NavType.ModifyExisting, (AB_GenerationApplicationEntity)cobExistingApplication.SelectedItem, null, null);
             }
             else if (rbCopy.IsChecked == true)
             {

@@ -115,10 +115,10 @@ namespace OBMERA.CF.SystemWizardParts
         {
             am_AddStep(new AB_WizardStep(
                 StepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.DropDown",
-                StepCaption: "Drop Down",
+                StepName: "Drop Down",
                 StepDescription: "Generate a Drop Down",
-                StepImageFilePath: "Module_Details.png",
-                NextStepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.Default"));
+                ImageName: "Module_Details.png",
+                ParentStepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.Default"));
         }
 
         #endregion // End of Methods

@@ -122,10 +122,10 @@ namespace OBMERA.CF.SystemWizardParts
         {
             am_AddStep(new AB_WizardStep(
                 StepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.ModuleDetails",
-                StepCaption: "Module Details",
+                StepName: "Module Details",
                 StepDescription: "Specify details for the Module",
-                StepImageFilePath: "Module_Details.png",
-                NextStepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.Default"));
+                ImageName: "Module_Details.png",
+                ParentStepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.Default"));
         }
 
         #endregion // End of Methods

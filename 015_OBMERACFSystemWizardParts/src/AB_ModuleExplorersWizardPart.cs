@@ -77,10 +77,10 @@ namespace OBMERA.CF.SystemWizardParts
         {
             am_AddStep(new AB_WizardStep(
                 StepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.ModuleExplorers",
-                StepCaption: "Module Explorers",
+                StepName: "Module Explorers",
                 StepDescription: "Module Explorers Information",
-                StepImageFilePath: "Module_Explorer.png",
-                NextStepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.Default"));
+                ImageName: "Module_Explorer.png",
+                ParentStepID: "OBMERA.CF.SystemWizardParts.AB_ModuleManagerWizardPart.Default"));
         }
         #endregion // End of Methods
 

@@ -11,7 +11,7 @@ using System.Windows.Input;
 using OBMERA.CF.FrameworkDataComposer;
 using OBMERA.CF.WizardShared;
 using OBMERA.CF.SystemWizardParts.Properties;
-using OBMERA.CF.GenerationTool.AppPropDictionary;
+using OBMERA.CF.GenerationTool;
 
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.WPF.Base.WizardBase;

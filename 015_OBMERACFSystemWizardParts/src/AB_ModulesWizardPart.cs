@@ -6,7 +6,7 @@ using System.Windows;
 using OBMERA.CF.FrameworkDataComposer;
 using OBMERA.CF.WizardShared;
 using OBMERA.CF.SystemWizardParts.Properties;
-using OBMERA.CF.GenerationTool.AppPropDictionary;
+using OBMERA.CF.GenerationTool;
 
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.DataController;
@@ -29,7 +29,7 @@ namespace OBMERA.CF.SystemWizardParts
         AB_GenerationWizardShared _sharedObject;
 
         AB_SystemEntity _systemEntity;
-        AB_ApplicationEntity _applicationEntity;
+        AB_GenerationApplicationEntity _applicationEntity;
 
         Int32 _SavingProgressMsgID;
 
@@ -180,7 +180,7 @@ namespace OBMERA.CF.SystemWizardParts
         {
             if (RatBut_NewMode.IsChecked == true)
                 {
-                    _sharedObject.am_SetModule(AB_GenerationWizardShared.AB_NavType.New, null);
+                    _sharedObject.am_SetModule(AB_GenerationWizardShared.AB_NavType.Create, null);
                 }
             else if (RatBut_Continue.IsChecked == true)
             {
@@ -207,7 +207,7 @@ namespace OBMERA.CF.SystemWizardParts
                         Args.Cancel = true;
                         return;
                     }
-                _sharedObject.am_SetModule(AB_GenerationWizardShared.AB_NavType.Modify, (AB_GenerationModuleEntity)cobModules.SelectedItem);
+                _sharedObject.am_SetModule(AB_GenerationWizardShared.AB_NavType.ModifyExisting, (AB_GenerationModuleEntity)cobModules.SelectedItem);
                 }
         }
         private void ButtonDelete_Click(object sender, RoutedEventArgs e)

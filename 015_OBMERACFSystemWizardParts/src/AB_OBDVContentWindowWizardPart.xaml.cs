@@ -1,9 +1,6 @@
-using OBMERA.Core.NORSAVAN.BaseEntity;
+using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.NORSAVAN.FrameworkEntityManager;
-using OBMERA.Core.WPF.Base.UXEntity;
 using OBMERA.Core.WPF.Base.WizardBase;
-using OBMERA.Core.WPF.TOC;
 using WPF.SystemM;
 using System;
 using System.Collections.Generic;

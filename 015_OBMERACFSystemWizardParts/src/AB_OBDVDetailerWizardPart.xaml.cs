@@ -302,7 +302,7 @@ namespace OBMERA.CF.SystemWizardParts
             
             _moduleEntity.DetailLabelPosition = cobLabelPosition.SelectedItem.ToString() == "Left"
                 ? AB_GenerationModuleEntity.AB_LabelPosition.Left
-                : AB_GenerationModuleEntity.AB_LabelPosition.Above;
+                : AB_GenerationModuleEntity.AB_LabelPosition.Top;
         }
 
         private void tabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -5,12 +5,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using OBMERA.CF.WizardShared;
-using OBMERA.Core.NORSAVAN.Base.ExceptionManager;
+using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.WPF.Base.WizardBase;
 using OBMERA.Core.WPF.Controls;
-using OBMERA.Core.WPF.WindowManager;
 using static OBMERA.CF.WizardShared.AB_GenerationWizardShared;
 
 namespace OBMERA.CF.SystemWizardParts

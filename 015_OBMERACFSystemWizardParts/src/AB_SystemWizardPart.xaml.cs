@@ -168,7 +168,7 @@ namespace OBMERA.CF.SystemWizardParts
         {
             if (rbCreate.IsChecked == true)
             {
-                _sharedObject.am_SetSystem(null);
+                _sharedObject.am_SetSystem(null, null, null);
                 _sharedObject.am_SetValueAdds(_apps);
             }
             else if (rbCopy.IsChecked == true)

@@ -1,6 +1,6 @@
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.CF.AB_SchemaEntities;
+using OBMERA.CF.SchemaEntities;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;

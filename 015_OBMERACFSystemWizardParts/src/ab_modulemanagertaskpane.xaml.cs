@@ -1,7 +1,5 @@
 using OBMERA.CF.FrameworkDataComposer;
 using OBMERA.CF.WizardShared;
-using OBMERA.Core.NORSAVAN.BusinessObjects;
-using OBMERA.Core.NORSAVAN.Enums;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.WPF.Controls;

@@ -4,6 +4,32 @@ using System.Windows.Data;
 
 namespace WPF.UserGroups.Security
 {
+    public class TreeListView : TreeView
+    {
+        public static readonly DependencyProperty ColumnsProperty =
+            DependencyProperty.Register("Columns", typeof(GridViewColumnCollection), typeof(TreeListView), new UIPropertyMetadata(null));
+
+        public TreeListView()
+        {
+            Columns = new GridViewColumnCollection();
+        }
+
+        public GridViewColumnCollection Columns
+        {
+            get { return (GridViewColumnCollection)GetValue(ColumnsProperty); }
+            set { SetValue(ColumnsProperty, value); }
+        }
+
+        protected override DependencyObject GetContainerForItemOverride()
+        {
+            return new TreeListViewItem();
+        }
+
+        protected override bool IsItemItsOwnContainerOverride(object item)
+        {
+            return item is TreeListViewItem;
+        }
+    }
     public class TreeListViewItem : TreeViewItem
     {
         private int _level = -1;

@@ -6,8 +6,6 @@
  * loaded sub-browser keys add no behaviour of their own.
  */
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.States;
-using OBMERA.Core.Utilities;
 using OBMERA.Core.WPF.Base;
 using NORSAVAN.MSG_MessageDataEntity;
 using NORSAVAN.MSG_MessageViewModel;

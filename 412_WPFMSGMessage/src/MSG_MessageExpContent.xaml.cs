@@ -7,13 +7,10 @@
  * selection into a NEW command that carries a reply, and lists whose view has no sort come back
  * newest first.
  */
-using OBMERA.Core.AQueries;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.States;
-using OBMERA.Core.SystemStore;
 using OBMERA.Core.WPF.Base;
 using NORSAVAN.MSG_AcceleratorMessagesShared;
 using NORSAVAN.MSG_MessageDataEntity;

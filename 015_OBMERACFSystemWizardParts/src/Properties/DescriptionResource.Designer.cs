@@ -3121,5 +3121,32 @@ namespace OBMERA.CF.SystemWizardParts.Properties {
                 return ResourceManager.GetString("WRKViews", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Create a System.
+        /// </summary>
+        public static string CreateASystem {
+            get {
+                return ResourceManager.GetString("CreateASystem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Scope.
+        /// </summary>
+        public static string Scope {
+            get {
+                return ResourceManager.GetString("Scope", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Scope Report.
+        /// </summary>
+        public static string ScopeReport {
+            get {
+                return ResourceManager.GetString("ScopeReport", resourceCulture);
+            }
+        }
     }
 }

@@ -72,7 +72,7 @@ namespace OBMERA.Core.WPF.Base.WizardBase
          set { SetValue(ap_NavigatorWidthProperty, value); }
       }
 
-      public enum AB_TreeViewIconsStyles { LargeIcons, SmallIcons }
+      public enum AB_TreeViewIconsStyles { LargeIcons, SmallIcons, WizardSkin, One }
       public AB_TreeViewIconsStyles ap_TreeViewIconsStyle { get; set; }
 
 

@@ -67,7 +67,7 @@ namespace WPF.CommandBar {
         //Raise the Record Changed Event
         AB_DetailController.am_SignalRecordIO(typeof(CommandBarDetail),
                                               AB_DetailIoType.Update,
-                                              curEntity);
+                                              curEntity, null);
                 
         }
 

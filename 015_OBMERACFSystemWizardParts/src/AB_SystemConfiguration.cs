@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+
+namespace OBMERA.CF.SystemWizardParts
+{
+    /// <summary>
+    /// Written for this build from its caller (AB_SystemDetailsWizardPart): a plain dialog that edits the system's generation configuration.
+    /// </summary>
+    public class AB_SystemConfiguration : Window
+    {
+        public AB_SystemConfiguration(AB_SystemConfigurationEntity Configuration)
+        {
+            Title = "System Configuration";
+            Width = 800;
+            Height = 200;
+            Content = new DataGrid { ItemsSource = new[] { Configuration }, CanUserAddRows = false };
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+
+namespace OBMERA.CF.SystemWizardParts
+{
+    /// <summary>
+    /// Written for this build from its caller (AB_SystemDetailsWizardPart): a plain dialog that edits the system-level project names.
+    /// </summary>
+    public class AB_SystemLevelProjectNames : Window
+    {
+        public AB_SystemLevelProjectNames(AB_SystemNamingStdEntity NamingStandards)
+        {
+            Title = "System Level Project Names";
+            Width = 800;
+            Height = 200;
+            Content = new DataGrid { ItemsSource = new[] { NamingStandards }, CanUserAddRows = false };
+        }
+    }
+}
