@@ -8,17 +8,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Base.ExplorerComponentExtensions;
 using OBMERA.Core.NORSAVAN.Base.ModuleExtensions;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.Core.WPF.Base;
-using OBMERA.Core.WPF.Base.ControlExtensions.PanelExtensions;
 using OBMERA.Core.WPF.Base.DataPresentation;
 using OBMERA.Core.WPF.Base.DataPresentation.TreeListView;
-using WPF.AcceleratorCore;
 using WPF.PropCodeValue;
 
 namespace WPF.ModuleM
@@ -26,7 +23,7 @@ namespace WPF.ModuleM
     /// <summary>
     /// Interaction logic for ModuleMExpContent_RFWMDY02.xaml
     /// </summary>
-	public partial class ModuleMExpContent_RFWMDY02 : MaintenanceContentWindowBase
+	public partial class ModuleMExpContent_RFWMDY02 : AB_ContentWindowBase
     {
         static ModuleMExpContent_RFWMDY02()
         {

@@ -37,8 +37,14 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.TreeListView
             set
             {
                 _Entity = value;
+                am_SetValuesForEntity();
                 OnPropertyChanged("ap_Entity");
             }
+        }
+
+        /// <summary>Derived tree entities fill their columns from ap_Entity here.</summary>
+        protected virtual void am_SetValuesForEntity()
+        {
         }
 
         public int ap_Level

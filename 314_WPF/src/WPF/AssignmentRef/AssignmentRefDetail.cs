@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.NORSAVAN.AcceleratorController;
 using OBMERA.Core.NORSAVAN.Base;
 using NORSAVAN.AssignmentRefDataEntity;
 using NORSAVAN.AssignmentRefDataMaps;

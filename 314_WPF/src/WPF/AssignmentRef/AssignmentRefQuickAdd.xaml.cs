@@ -171,7 +171,7 @@ namespace WPF.AssignmentRef
 			var sRefEntity = CurrentEntity as AssignmentRefEntity;
 			if(returnArgs.ap_OutputRecords.Count > 0)
 			{
-				sRefEntity.SequenceNumber = returnArgs.ap_OutputRecords[0].SequenceNumber + 5;
+				sRefEntity.SequenceNumber = returnArgs.ap_EntityCollection[0].SequenceNumber + 5;
 			}
 			else
 			{

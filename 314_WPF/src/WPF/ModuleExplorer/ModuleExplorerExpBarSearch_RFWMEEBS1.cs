@@ -4,15 +4,9 @@ using System.Windows.Controls;
 using OBMERA.Core;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.Core.NORSAVAN.AcceleratorCore;
-using OBMERA.Core.NORSAVAN.AcceleratorShared;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
-using OBMERA.Core.NORSAVAN.NextIDNumberDataEntity;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.WPF.Controls;
-using OBMERA.Core.NORSAVAN.ListingDataEntity;
-using OBMERA.Core.NORSAVAN.AssignmentRefDataEntity;
-using OBMERA.Core.NORSAVAN.ComponentDataEntity;
 namespace WPF.ModuleExplorer
 {
 	public partial class ModuleExplorerExpBarSearch_RFWMEEBS1 : OBMERA.Core.WPF.Base.AB_ExplorerBarBase

@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using OBMERA.Core;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.NORSAVAN.AcceleratorCore;
-using OBMERA.Core.NORSAVAN.AcceleratorShared;
 using OBMERA.Core.WPF.Base;
 using NORSAVAN.ModuleExplorerViewModel;
 using NORSAVAN.ModuleExplorerDataMaps;

@@ -19,7 +19,7 @@ using Microsoft.Win32;
 
 namespace WPF.ModuleM
 {
-    public partial class ModuleMExpContent_RFWMDY01 : WPF.AcceleratorCore.MaintenanceContentWindowBase
+    public partial class ModuleMExpContent_RFWMDY01 : AB_ContentWindowBase
     {
         static ModuleMExpContent_RFWMDY01()
         { RG_StaticInit(); }

@@ -1,18 +1,14 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
-using OBMERA.Core.Base;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.NORSAVAN.DataEntity;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.WPF.Controls;
 using OBMERA.Core.NORSAVAN.DataController;
 using System.Windows.Controls.Primitives;
 using NORSAVAN.ViewReferencesViewModel;
-using NORSAVAN.ViewReferencesDataEntity;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
-using OBMERA.Core.WPF.UI;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 
 namespace WPF.ViewReferences
@@ -87,7 +83,7 @@ namespace WPF.ViewReferences
 
         void ap_CurrentEntity_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == (AB_ViewReferenceEntity.DefaultViewFlagProperty as AB_BusinessObjectEntityProperty).ap_PropertyName)
+            if (e.PropertyName == (AB_ViewReferenceEntity.DefaultViewFlagProperty as AB_IPropertyMetadata).ap_PropertyName)
             {
                 (ap_ViewModel as ViewReferencesViewModel).IsDefaultUpdated = true;
             }

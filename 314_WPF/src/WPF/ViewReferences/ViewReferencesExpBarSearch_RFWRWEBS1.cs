@@ -1,17 +1,14 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
-using OBMERA.Core.Base;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
-using OBMERA.Core.NORSAVAN.DataEntity;
 using OBMERA.Core.WPF.Base;
 using OBMERA.Core.WPF.Controls;
 using OBMERA.Core.NORSAVAN.DataController;
 using System.Windows.Controls.Primitives;
 
 using NORSAVAN.ViewReferencesViewModel;
-using NORSAVAN.ViewReferencesDataEntity;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 namespace WPF.ViewReferences
