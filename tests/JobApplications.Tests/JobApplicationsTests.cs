@@ -4,25 +4,26 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.JA.NORSAVAN.JA_ApplicantBusinessProcess;
+using OBMERA.Core.NORSAVAN.ViewModel;
+using OBMERA.JA.NORSAVAN.JA_ApplicantViewModel;
 using OBMERA.JA.NORSAVAN.JA_ApplicantDataEntity;
-using OBMERA.JA.NORSAVAN.JA_ApplicantEducationBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_ApplicantEducationViewModel;
 using OBMERA.JA.NORSAVAN.JA_ApplicantEducationDataEntity;
-using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceViewModel;
 using OBMERA.JA.NORSAVAN.JA_ApplicantExperienceDataEntity;
-using OBMERA.JA.NORSAVAN.JA_ApplicantReferenceBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_ApplicantReferenceViewModel;
 using OBMERA.JA.NORSAVAN.JA_ApplicantReferenceDataEntity;
-using OBMERA.JA.NORSAVAN.JA_EEOLogBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_EEOLogViewModel;
 using OBMERA.JA.NORSAVAN.JA_EEOLogDataEntity;
-using OBMERA.JA.NORSAVAN.JA_JobApplicationBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobApplicationViewModel;
 using OBMERA.JA.NORSAVAN.JA_JobApplicationDataEntity;
-using OBMERA.JA.NORSAVAN.JA_JobBusinessProcess;
-using OBMERA.JA.NORSAVAN.JA_JobCategoryBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobViewModel;
+using OBMERA.JA.NORSAVAN.JA_JobCategoryViewModel;
 using OBMERA.JA.NORSAVAN.JA_JobCategoryDataEntity;
 using OBMERA.JA.NORSAVAN.JA_JobDataEntity;
-using OBMERA.JA.NORSAVAN.JA_JobPostBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobPostViewModel;
 using OBMERA.JA.NORSAVAN.JA_JobPostDataEntity;
-using OBMERA.JA.NORSAVAN.JA_JobPostLocationBusinessProcess;
+using OBMERA.JA.NORSAVAN.JA_JobPostLocationViewModel;
 using OBMERA.JA.NORSAVAN.JA_JobPostLocationDataEntity;
 using SqlServerStandIn;
 using Xunit;
@@ -66,23 +67,23 @@ namespace JobApplications.Tests
 
         private static JA_JobCategoryEntity _Fetch(Guid? id)
         {
-            var fetched = new JA_JobCategoryBP().am_Fetch(new AB_FetchInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id })) as AB_FetchReturnArgs<JA_JobCategoryEntity>;
+            var fetched = new JA_JobCategoryVM().am_Fetch(new AB_FetchInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id })) as AB_FetchReturnArgs<JA_JobCategoryEntity>;
             _AssertOK(fetched);
             return fetched.ap_FetchedEntity;
         }
 
         [Fact]
-        public void A_job_category_is_created_found_changed_and_deleted_through_its_BP()
+        public void A_job_category_is_created_found_changed_and_deleted_through_its_view_model()
         {
             // The key is AB_Key(ap_AutoGenerateNewGuid = true), but nothing in the framework fills it yet: the caller gives it.
             var category = new JA_JobCategoryEntity { JobCategoryId = Guid.NewGuid(), Category = "Nursing", Description = "Registered nurses" };
-            AB_InsertReturnArgs inserted = new JA_JobCategoryBP().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(category, "tester"));
+            AB_InsertReturnArgs inserted = new JA_JobCategoryVM().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(category, "tester"));
             _AssertOK(inserted);
             var created = (JA_JobCategoryEntity)inserted.ap_OutputEntity;
             Assert.NotNull(created.JobCategoryId);
 
             var query = new AB_Query().am_AddWhereClause(JA_JobCategoryEntity.CategoryProperty.ap_PropertyName, "=", "Nursing");
-            var found = new JA_JobCategoryBP().am_Select(new AB_SelectInputArgs<JA_JobCategoryEntity>(query)) as AB_SelectReturnArgs<JA_JobCategoryEntity>;
+            var found = new JA_JobCategoryVM().am_Select(new AB_SelectInputArgs<JA_JobCategoryEntity>(query)) as AB_SelectReturnArgs<JA_JobCategoryEntity>;
             _AssertOK(found);
             Assert.Equal(created.JobCategoryId, Assert.Single(found.ap_RecordSet).JobCategoryId);
 
@@ -90,11 +91,11 @@ namespace JobApplications.Tests
             Assert.Equal("Registered nurses", fetched.Description);
             Assert.Equal("tester", fetched.CreateUser);
             fetched.Description = "Registered and practical nurses";
-            AB_UpdateReturnArgs updated = new JA_JobCategoryBP().am_Update(new AB_UpdateInputArgs<JA_JobCategoryEntity>(fetched, "changer"));
+            AB_UpdateReturnArgs updated = new JA_JobCategoryVM().am_Update(new AB_UpdateInputArgs<JA_JobCategoryEntity>(fetched, "changer"));
             _AssertOK(updated);
             Assert.Equal("Registered and practical nurses", _Fetch(created.JobCategoryId).Description);
 
-            AB_PermDeleteReturnArgs deleted = new JA_JobCategoryBP().am_Delete(new AB_PermDeleteInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = created.JobCategoryId }));
+            AB_PermDeleteReturnArgs deleted = new JA_JobCategoryVM().am_Delete(new AB_PermDeleteInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = created.JobCategoryId }));
             _AssertOK(deleted);
             Assert.Null(_Fetch(created.JobCategoryId));
         }
@@ -103,101 +104,101 @@ namespace JobApplications.Tests
         public void A_second_job_category_with_the_same_key_comes_back_as_an_error()
         {
             var id = Guid.NewGuid();
-            _AssertOK(new JA_JobCategoryBP().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office" }, "tester")));
+            _AssertOK(new JA_JobCategoryVM().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office" }, "tester")));
 
-            AB_InsertReturnArgs again = new JA_JobCategoryBP().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office again" }, "tester"));
+            AB_InsertReturnArgs again = new JA_JobCategoryVM().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office again" }, "tester"));
 
             Assert.Equal("ER", again.ap_ReturnCode);
             Assert.Contains("PRIMARY KEY", Assert.Single(again.ap_Messages).Text);
             Assert.Equal("Office", _Fetch(id).Description);
         }
 
-        private static T _Create<T, TBP>(T entity) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        private static T _Create<T, TVM>(T entity) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
-            AB_InsertReturnArgs result = new TBP().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
+            AB_InsertReturnArgs result = new TVM().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
             _AssertOK(result);
             return (T)result.ap_OutputEntity;
         }
 
-        private static T _Read<T, TBP>(T keys) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        private static T _Read<T, TVM>(T keys) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
-            var result = new TBP().am_Fetch(new AB_FetchInputArgs<T>(keys)) as AB_FetchReturnArgs<T>;
+            var result = new TVM().am_Fetch(new AB_FetchInputArgs<T>(keys)) as AB_FetchReturnArgs<T>;
             _AssertOK(result);
             return result.ap_FetchedEntity;
         }
 
-        private static T _Change<T, TBP>(T entity, Action<T> change) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        private static T _Change<T, TVM>(T entity, Action<T> change) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
             change(entity);
-            _AssertOK(new TBP().am_Update(new AB_UpdateInputArgs<T>(entity, "changer")));
-            return _Read<T, TBP>(entity);
+            _AssertOK(new TVM().am_Update(new AB_UpdateInputArgs<T>(entity, "changer")));
+            return _Read<T, TVM>(entity);
         }
 
-        private static void _Delete<T, TBP>(T entity) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        private static void _Delete<T, TVM>(T entity) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
-            _AssertOK(new TBP().am_Delete(new AB_PermDeleteInputArgs<T>(entity)));
-            Assert.Null(_Read<T, TBP>(entity));
+            _AssertOK(new TVM().am_Delete(new AB_PermDeleteInputArgs<T>(entity)));
+            Assert.Null(_Read<T, TVM>(entity));
         }
 
         [Fact]
-        public void An_applicant_applies_to_a_posted_job_and_each_record_is_created_read_changed_and_deleted_through_its_BP()
+        public void An_applicant_applies_to_a_posted_job_and_each_record_is_created_read_changed_and_deleted_through_its_view_model()
         {
             // The job side: a category, a job in it, a location and a post of the job there.
-            var category = _Create<JA_JobCategoryEntity, JA_JobCategoryBP>(new JA_JobCategoryEntity { JobCategoryId = Guid.NewGuid(), Category = "Health", Description = "Care staff" });
-            var job = _Create<JA_JobEntity, JA_JobBP>(new JA_JobEntity { JobId = Guid.NewGuid(), JobCategoryId = category.JobCategoryId, Title = "Nurse", Department = "Ward 3" });
-            var location = _Create<JA_JobPostLocationEntity, JA_JobPostLocationBP>(new JA_JobPostLocationEntity { JobPostLocationId = Guid.NewGuid(), Location = "Denver", LocationAddress = "1 Main St" });
-            var post = _Create<JA_JobPostEntity, JA_JobPostBP>(new JA_JobPostEntity { JobPostId = Guid.NewGuid(), JobId = job.JobId, JobPostLocationId = location.JobPostLocationId, InternalPostDateTime = new DateTime(2024, 3, 1) });
+            var category = _Create<JA_JobCategoryEntity, JA_JobCategoryVM>(new JA_JobCategoryEntity { JobCategoryId = Guid.NewGuid(), Category = "Health", Description = "Care staff" });
+            var job = _Create<JA_JobEntity, JA_JobVM>(new JA_JobEntity { JobId = Guid.NewGuid(), JobCategoryId = category.JobCategoryId, Title = "Nurse", Department = "Ward 3" });
+            var location = _Create<JA_JobPostLocationEntity, JA_JobPostLocationVM>(new JA_JobPostLocationEntity { JobPostLocationId = Guid.NewGuid(), Location = "Denver", LocationAddress = "1 Main St" });
+            var post = _Create<JA_JobPostEntity, JA_JobPostVM>(new JA_JobPostEntity { JobPostId = Guid.NewGuid(), JobId = job.JobId, JobPostLocationId = location.JobPostLocationId, InternalPostDateTime = new DateTime(2024, 3, 1) });
 
             // The applicant side: the applicant, an education, an experience and a reference of theirs, their application and its EEO record.
-            var applicant = _Create<JA_ApplicantEntity, JA_ApplicantBP>(new JA_ApplicantEntity
+            var applicant = _Create<JA_ApplicantEntity, JA_ApplicantVM>(new JA_ApplicantEntity
             {
                 ApplicantId = Guid.NewGuid(), FirstName = "Ada", LastName = "Byron", AddressLine1 = "2 Elm St", City = "Denver", State = "CO", ZipCode = "80202",
                 PhoneNumber = "555-0100", EmailAddress = "ada@example.org", EmploymentType = "Full time", IsPreviousEmployee = false, IsAbleToTravel = true
             });
-            var education = _Create<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(new JA_ApplicantEducationEntity { ApplicantEducationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, EducationType = "College", Name = "State University", YearsCompleted = 4 });
-            var experience = _Create<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(new JA_ApplicantExperienceEntity { ApplicantExperienceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, Company = "General Hospital", JobTitle = "Aide", IsCurrentEmployer = true });
-            var reference = _Create<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(new JA_ApplicantReferenceEntity { ApplicantReferenceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, FullName = "Charles Babbage", Relationship = "Mentor" });
-            var application = _Create<JA_JobApplicationEntity, JA_JobApplicationBP>(new JA_JobApplicationEntity { ApplicationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, JobPostId = post.JobPostId, HasAppliedPreviously = false, Signature = "A. Byron", SignatureDate = new DateTime(2024, 3, 5) });
-            var eeo = _Create<JA_EEOLogEntity, JA_EEOLogBP>(new JA_EEOLogEntity { EEOLogId = Guid.NewGuid(), ApplicationId = application.ApplicationId, ApplicantId = applicant.ApplicantId, JobId = job.JobId, JobTitle = "Nurse", IsDisabledVeteran = false });
+            var education = _Create<JA_ApplicantEducationEntity, JA_ApplicantEducationVM>(new JA_ApplicantEducationEntity { ApplicantEducationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, EducationType = "College", Name = "State University", YearsCompleted = 4 });
+            var experience = _Create<JA_ApplicantExperienceEntity, JA_ApplicantExperienceVM>(new JA_ApplicantExperienceEntity { ApplicantExperienceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, Company = "General Hospital", JobTitle = "Aide", IsCurrentEmployer = true });
+            var reference = _Create<JA_ApplicantReferenceEntity, JA_ApplicantReferenceVM>(new JA_ApplicantReferenceEntity { ApplicantReferenceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, FullName = "Charles Babbage", Relationship = "Mentor" });
+            var application = _Create<JA_JobApplicationEntity, JA_JobApplicationVM>(new JA_JobApplicationEntity { ApplicationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, JobPostId = post.JobPostId, HasAppliedPreviously = false, Signature = "A. Byron", SignatureDate = new DateTime(2024, 3, 5) });
+            var eeo = _Create<JA_EEOLogEntity, JA_EEOLogVM>(new JA_EEOLogEntity { EEOLogId = Guid.NewGuid(), ApplicationId = application.ApplicationId, ApplicantId = applicant.ApplicantId, JobId = job.JobId, JobTitle = "Nurse", IsDisabledVeteran = false });
 
             // Read back, with the fields the maps join from the other tables.
-            Assert.Equal("Health", _Read<JA_JobEntity, JA_JobBP>(job).JobCategory);
-            JA_JobPostEntity readPost = _Read<JA_JobPostEntity, JA_JobPostBP>(post);
+            Assert.Equal("Health", _Read<JA_JobEntity, JA_JobVM>(job).JobCategory);
+            JA_JobPostEntity readPost = _Read<JA_JobPostEntity, JA_JobPostVM>(post);
             Assert.Equal(new[] { "Nurse", "Denver", "1 Main St" }, new[] { readPost.JobTitle, readPost.Location, readPost.LocationAddress });
-            Assert.Equal("ada@example.org", _Read<JA_ApplicantEntity, JA_ApplicantBP>(applicant).EmailAddress);
-            Assert.Equal(4, _Read<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(education).YearsCompleted);
-            Assert.Equal(true, _Read<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(experience).IsCurrentEmployer);
-            Assert.Equal("Mentor", _Read<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(reference).Relationship);
-            JA_JobApplicationEntity readApplication = _Read<JA_JobApplicationEntity, JA_JobApplicationBP>(application);
+            Assert.Equal("ada@example.org", _Read<JA_ApplicantEntity, JA_ApplicantVM>(applicant).EmailAddress);
+            Assert.Equal(4, _Read<JA_ApplicantEducationEntity, JA_ApplicantEducationVM>(education).YearsCompleted);
+            Assert.Equal(true, _Read<JA_ApplicantExperienceEntity, JA_ApplicantExperienceVM>(experience).IsCurrentEmployer);
+            Assert.Equal("Mentor", _Read<JA_ApplicantReferenceEntity, JA_ApplicantReferenceVM>(reference).Relationship);
+            JA_JobApplicationEntity readApplication = _Read<JA_JobApplicationEntity, JA_JobApplicationVM>(application);
             Assert.Equal(new[] { "Nurse", "Denver", "Byron" }, new[] { readApplication.JobTitle, readApplication.Location, readApplication.LastName });
             Assert.Equal(job.JobId, readApplication.JobId);
-            JA_EEOLogEntity readEeo = _Read<JA_EEOLogEntity, JA_EEOLogBP>(eeo);
+            JA_EEOLogEntity readEeo = _Read<JA_EEOLogEntity, JA_EEOLogVM>(eeo);
             Assert.Equal(false, readEeo.IsDisabledVeteran);
             Assert.Equal(post.JobPostId, readEeo.JobPostId);
 
             // Change one field of each.
-            Assert.Equal("Nursing", _Change<JA_JobCategoryEntity, JA_JobCategoryBP>(category, c => c.Category = "Nursing").Category);
-            Assert.Equal("Head nurse", _Change<JA_JobEntity, JA_JobBP>(job, j => j.Title = "Head nurse").Title);
-            Assert.Equal("Boulder", _Change<JA_JobPostLocationEntity, JA_JobPostLocationBP>(location, l => l.Location = "Boulder").Location);
-            Assert.Equal(new DateTime(2024, 4, 30), _Change<JA_JobPostEntity, JA_JobPostBP>(post, p => p.PostEndDateTime = new DateTime(2024, 4, 30)).PostEndDateTime);
-            Assert.Equal("Boulder", _Change<JA_ApplicantEntity, JA_ApplicantBP>(applicant, a => a.City = "Boulder").City);
-            Assert.Equal("BSN", _Change<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(education, e => e.Degree = "BSN").Degree);
-            Assert.Equal("Moved", _Change<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(experience, e => e.ReasonForLeaving = "Moved").ReasonForLeaving);
-            Assert.Equal("555-0199", _Change<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(reference, r => r.Phone = "555-0199").Phone);
-            Assert.Equal("60000", _Change<JA_JobApplicationEntity, JA_JobApplicationBP>(application, a => a.DesiredSalary = "60000").DesiredSalary);
-            Assert.Equal("F", _Change<JA_EEOLogEntity, JA_EEOLogBP>(eeo, e => e.Gender = "F").Gender);
+            Assert.Equal("Nursing", _Change<JA_JobCategoryEntity, JA_JobCategoryVM>(category, c => c.Category = "Nursing").Category);
+            Assert.Equal("Head nurse", _Change<JA_JobEntity, JA_JobVM>(job, j => j.Title = "Head nurse").Title);
+            Assert.Equal("Boulder", _Change<JA_JobPostLocationEntity, JA_JobPostLocationVM>(location, l => l.Location = "Boulder").Location);
+            Assert.Equal(new DateTime(2024, 4, 30), _Change<JA_JobPostEntity, JA_JobPostVM>(post, p => p.PostEndDateTime = new DateTime(2024, 4, 30)).PostEndDateTime);
+            Assert.Equal("Boulder", _Change<JA_ApplicantEntity, JA_ApplicantVM>(applicant, a => a.City = "Boulder").City);
+            Assert.Equal("BSN", _Change<JA_ApplicantEducationEntity, JA_ApplicantEducationVM>(education, e => e.Degree = "BSN").Degree);
+            Assert.Equal("Moved", _Change<JA_ApplicantExperienceEntity, JA_ApplicantExperienceVM>(experience, e => e.ReasonForLeaving = "Moved").ReasonForLeaving);
+            Assert.Equal("555-0199", _Change<JA_ApplicantReferenceEntity, JA_ApplicantReferenceVM>(reference, r => r.Phone = "555-0199").Phone);
+            Assert.Equal("60000", _Change<JA_JobApplicationEntity, JA_JobApplicationVM>(application, a => a.DesiredSalary = "60000").DesiredSalary);
+            Assert.Equal("F", _Change<JA_EEOLogEntity, JA_EEOLogVM>(eeo, e => e.Gender = "F").Gender);
 
             // And delete them, the dependent records first.
-            _Delete<JA_EEOLogEntity, JA_EEOLogBP>(eeo);
-            _Delete<JA_JobApplicationEntity, JA_JobApplicationBP>(application);
-            _Delete<JA_ApplicantReferenceEntity, JA_ApplicantReferenceBP>(reference);
-            _Delete<JA_ApplicantExperienceEntity, JA_ApplicantExperienceBP>(experience);
-            _Delete<JA_ApplicantEducationEntity, JA_ApplicantEducationBP>(education);
-            _Delete<JA_ApplicantEntity, JA_ApplicantBP>(applicant);
-            _Delete<JA_JobPostEntity, JA_JobPostBP>(post);
-            _Delete<JA_JobPostLocationEntity, JA_JobPostLocationBP>(location);
-            _Delete<JA_JobEntity, JA_JobBP>(job);
-            _Delete<JA_JobCategoryEntity, JA_JobCategoryBP>(category);
+            _Delete<JA_EEOLogEntity, JA_EEOLogVM>(eeo);
+            _Delete<JA_JobApplicationEntity, JA_JobApplicationVM>(application);
+            _Delete<JA_ApplicantReferenceEntity, JA_ApplicantReferenceVM>(reference);
+            _Delete<JA_ApplicantExperienceEntity, JA_ApplicantExperienceVM>(experience);
+            _Delete<JA_ApplicantEducationEntity, JA_ApplicantEducationVM>(education);
+            _Delete<JA_ApplicantEntity, JA_ApplicantVM>(applicant);
+            _Delete<JA_JobPostEntity, JA_JobPostVM>(post);
+            _Delete<JA_JobPostLocationEntity, JA_JobPostLocationVM>(location);
+            _Delete<JA_JobEntity, JA_JobVM>(job);
+            _Delete<JA_JobCategoryEntity, JA_JobCategoryVM>(category);
         }
     }
 }

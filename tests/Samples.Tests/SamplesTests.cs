@@ -3,19 +3,20 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using NORSAVAN.CustomerBusinessProcess;
+using NORSAVAN.CustomerViewModel;
 using NORSAVAN.CustomerDataEntity;
 using NORSAVAN.OrderBusinessProcess;
 using NORSAVAN.OrderDataEntity;
-using OBMERA.CF.NORSAVAN.CF_CustomFieldValuesBusinessProcess;
+using OBMERA.CF.NORSAVAN.CF_CustomFieldValuesViewModel;
 using OBMERA.CF.NORSAVAN.CF_CustomFieldValuesDataEntity;
-using OBMERA.CF.NORSAVAN.CF_CustomFieldsBusinessProcess;
+using OBMERA.CF.NORSAVAN.CF_CustomFieldsViewModel;
 using OBMERA.CF.NORSAVAN.CF_CustomFieldsDataEntity;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
-using OBMERA.WF.NORSAVAN.WF_WorkflowBusinessProcess;
+using OBMERA.Core.NORSAVAN.ViewModel;
+using OBMERA.WF.NORSAVAN.WF_WorkflowViewModel;
 using OBMERA.WF.NORSAVAN.WF_WorkflowDataEntity;
-using OBMERA.WF.NORSAVAN.WF_WorkflowInstanceBusinessProcess;
+using OBMERA.WF.NORSAVAN.WF_WorkflowInstanceViewModel;
 using OBMERA.WF.NORSAVAN.WF_WorkflowInstanceDataEntity;
 using SqlServerStandIn;
 using Xunit;
@@ -57,16 +58,16 @@ namespace Samples.Tests
             Assert.True(result.ap_ReturnCode == "OK", result.ap_ReturnCode + ": " + string.Join(Environment.NewLine, result.ap_Messages?.Select(m => m.Text) ?? new string[0]));
         }
 
-        private static T _Create<T, TBP>(T entity) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        private static T _Create<T, TVM>(T entity) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
-            AB_InsertReturnArgs result = new TBP().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
+            AB_InsertReturnArgs result = new TVM().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
             _AssertOK(result);
             return (T)result.ap_OutputEntity;
         }
 
-        private static T _Fetch<T, TBP>(T key) where T : AB_BusinessObjectEntityBase where TBP : AB_FrameworkBusinessObjectProcessBase<T>, new()
+        private static T _Fetch<T, TVM>(T key) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
-            var fetched = (AB_FetchReturnArgs<T>)new TBP().am_Fetch(new AB_FetchInputArgs<T>(key));
+            var fetched = (AB_FetchReturnArgs<T>)new TVM().am_Fetch(new AB_FetchInputArgs<T>(key));
             _AssertOK(fetched);
             return fetched.ap_FetchedEntity;
         }
@@ -74,19 +75,19 @@ namespace Samples.Tests
         [Fact]
         public void A_workflow_and_an_instance_of_it_are_created_read_changed_and_deleted()
         {
-            WF_WorkflowEntity workflow = _Create<WF_WorkflowEntity, WF_WorkflowBP>(new WF_WorkflowEntity
+            WF_WorkflowEntity workflow = _Create<WF_WorkflowEntity, WF_WorkflowVM>(new WF_WorkflowEntity
             {
                 WorkflowId = Guid.NewGuid(), WorkflowArea = "Support", Workflow = "Ticket", Description = "Customer support ticket",
                 DefaultPriority = 3, DefaultStatus = "Open", Namespace = "Support.Ticket"
             });
-            WF_WorkflowInstanceEntity instance = _Create<WF_WorkflowInstanceEntity, WF_WorkflowInstanceBP>(new WF_WorkflowInstanceEntity
+            WF_WorkflowInstanceEntity instance = _Create<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity
             {
                 WorkflowInstanceId = Guid.NewGuid(), WorkflowId = workflow.WorkflowId, InstanceName = "Printer jams",
                 Initiator = "tester", InitiatedDateTime = new DateTime(2024, 5, 1, 9, 30, 0), Status = "Open", Priority = 3
             });
 
             // the instance reads the workflow's name, area and namespace through the join of its maps
-            WF_WorkflowInstanceEntity read = _Fetch<WF_WorkflowInstanceEntity, WF_WorkflowInstanceBP>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = instance.WorkflowInstanceId });
+            WF_WorkflowInstanceEntity read = _Fetch<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = instance.WorkflowInstanceId });
             Assert.Equal("Printer jams", read.InstanceName);
             Assert.Equal("Ticket", read.Workflow);
             Assert.Equal("Support", read.WorkflowArea);
@@ -95,17 +96,17 @@ namespace Samples.Tests
 
             read.Status = "Assigned";
             read.AssignedTo = "helpdesk";
-            _AssertOK(new WF_WorkflowInstanceBP().am_Update(new AB_UpdateInputArgs<WF_WorkflowInstanceEntity>(read, "changer")));
-            var found = (AB_SelectReturnArgs<WF_WorkflowInstanceEntity>)new WF_WorkflowInstanceBP().am_Select(new AB_SelectInputArgs<WF_WorkflowInstanceEntity>(
+            _AssertOK(new WF_WorkflowInstanceVM().am_Update(new AB_UpdateInputArgs<WF_WorkflowInstanceEntity>(read, "changer")));
+            var found = (AB_SelectReturnArgs<WF_WorkflowInstanceEntity>)new WF_WorkflowInstanceVM().am_Select(new AB_SelectInputArgs<WF_WorkflowInstanceEntity>(
                 new AB_Query().am_AddWhereClause(WF_WorkflowInstanceEntity.WorkflowIdProperty.ap_PropertyName, "=", workflow.WorkflowId.ToString())));
             _AssertOK(found);
             Assert.Equal("Assigned", Assert.Single(found.ap_RecordSet).Status);
 
-            _AssertOK(new WF_WorkflowInstanceBP().am_Delete(new AB_PermDeleteInputArgs<WF_WorkflowInstanceEntity>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = instance.WorkflowInstanceId })));
-            Assert.Null(_Fetch<WF_WorkflowInstanceEntity, WF_WorkflowInstanceBP>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = instance.WorkflowInstanceId }));
+            _AssertOK(new WF_WorkflowInstanceVM().am_Delete(new AB_PermDeleteInputArgs<WF_WorkflowInstanceEntity>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = instance.WorkflowInstanceId })));
+            Assert.Null(_Fetch<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = instance.WorkflowInstanceId }));
 
-            // WF_WorkflowBP serves a fetch from its "WorkflowCache" (on unless Feature.WorkflowCache.IsDisabled), filled by one select of all workflows
-            var cached = (AB_FetchReturnArgs<WF_WorkflowEntity>)new WF_WorkflowBP().am_Fetch(new AB_FetchInputArgs<WF_WorkflowEntity>(new WF_WorkflowEntity { WorkflowId = workflow.WorkflowId }));
+            // WF_WorkflowBP, under its view model, serves a fetch from its "WorkflowCache" (on unless Feature.WorkflowCache.IsDisabled), filled by one select of all workflows
+            var cached = (AB_FetchReturnArgs<WF_WorkflowEntity>)new WF_WorkflowVM().am_Fetch(new AB_FetchInputArgs<WF_WorkflowEntity>(new WF_WorkflowEntity { WorkflowId = workflow.WorkflowId }));
             Assert.Equal("Customer support ticket", cached.ap_FetchedEntity.Description);
         }
 
@@ -113,16 +114,16 @@ namespace Samples.Tests
         public void Custom_field_values_are_stored_for_a_record_and_read_back_with_the_fields_it_lacks()
         {
             string referenceNamespace = "WF_WorkflowInstance.Claims." + Guid.NewGuid().ToString("N").Substring(0, 8);
-            _Create<CF_CustomFieldsEntity, CF_CustomFieldsBP>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = referenceNamespace, FieldName = "Region", FieldLabel = "Sales region", DataType = "String", Length = 20, Sequence = 2 });
-            _Create<CF_CustomFieldsEntity, CF_CustomFieldsBP>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = referenceNamespace, FieldName = "Amount", FieldLabel = "Claimed amount", DataType = "Decimal", Length = 9, Decimals = 2, Sequence = 1 });
+            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = referenceNamespace, FieldName = "Region", FieldLabel = "Sales region", DataType = "String", Length = 20, Sequence = 2 });
+            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = referenceNamespace, FieldName = "Amount", FieldLabel = "Claimed amount", DataType = "Decimal", Length = 9, Decimals = 2, Sequence = 1 });
 
             string recordKey = Guid.NewGuid().ToString();
-            _Create<CF_CustomFieldValuesEntity, CF_CustomFieldValuesBP>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region", Value = "North" });
+            _Create<CF_CustomFieldValuesEntity, CF_CustomFieldValuesVM>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region", Value = "North" });
 
             // the sub-browser view gives the stored value with its label, plus an empty value for each field defined but not stored
             var args = new AB_SelectInputArgs<CF_CustomFieldValuesEntity>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey }) { ap_View = "CF_CustomFieldValues_Subbrowser" };
             args.ap_Query = args.ap_InputEntity.am_BuildDefaultQuery();
-            var values = (AB_SelectReturnArgs<CF_CustomFieldValuesEntity>)new CF_CustomFieldValuesBP().am_Select(args);
+            var values = (AB_SelectReturnArgs<CF_CustomFieldValuesEntity>)new CF_CustomFieldValuesVM().am_Select(args);
             _AssertOK(values);
             Assert.Equal(2, values.ap_RecordCount);
             CF_CustomFieldValuesEntity region = values.ap_RecordSet.Single(v => v.FieldName == "Region");
@@ -134,29 +135,29 @@ namespace Samples.Tests
             Assert.Equal(recordKey, amount.ReferenceKey);
 
             region.Value = "South";
-            _AssertOK(new CF_CustomFieldValuesBP().am_Update(new AB_UpdateInputArgs<CF_CustomFieldValuesEntity>(region, "changer")));
-            Assert.Equal("South", _Fetch<CF_CustomFieldValuesEntity, CF_CustomFieldValuesBP>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region" }).Value);
+            _AssertOK(new CF_CustomFieldValuesVM().am_Update(new AB_UpdateInputArgs<CF_CustomFieldValuesEntity>(region, "changer")));
+            Assert.Equal("South", _Fetch<CF_CustomFieldValuesEntity, CF_CustomFieldValuesVM>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region" }).Value);
 
-            _AssertOK(new CF_CustomFieldValuesBP().am_Delete(new AB_PermDeleteInputArgs<CF_CustomFieldValuesEntity>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region" })));
-            Assert.Null(_Fetch<CF_CustomFieldValuesEntity, CF_CustomFieldValuesBP>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region" }));
+            _AssertOK(new CF_CustomFieldValuesVM().am_Delete(new AB_PermDeleteInputArgs<CF_CustomFieldValuesEntity>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region" })));
+            Assert.Null(_Fetch<CF_CustomFieldValuesEntity, CF_CustomFieldValuesVM>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region" }));
         }
 
         [Fact]
         public void Workflow_instances_are_found_by_their_custom_field_values_and_come_with_them()
         {
             string workflowNamespace = "Claims." + Guid.NewGuid().ToString("N").Substring(0, 8);
-            WF_WorkflowEntity workflow = _Create<WF_WorkflowEntity, WF_WorkflowBP>(new WF_WorkflowEntity { WorkflowId = Guid.NewGuid(), Workflow = "Claim", Description = "Expense claim", DefaultPriority = 1, DefaultStatus = "New", Namespace = workflowNamespace });
-            _Create<CF_CustomFieldsEntity, CF_CustomFieldsBP>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = "WF_WorkflowInstance." + workflowNamespace, FieldName = "Region", FieldLabel = "Region", Sequence = 1 });
+            WF_WorkflowEntity workflow = _Create<WF_WorkflowEntity, WF_WorkflowVM>(new WF_WorkflowEntity { WorkflowId = Guid.NewGuid(), Workflow = "Claim", Description = "Expense claim", DefaultPriority = 1, DefaultStatus = "New", Namespace = workflowNamespace });
+            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = "WF_WorkflowInstance." + workflowNamespace, FieldName = "Region", FieldLabel = "Region", Sequence = 1 });
             WF_WorkflowInstanceEntity north = null;
             foreach (string region in new[] { "North", "South" })
             {
-                var instance = _Create<WF_WorkflowInstanceEntity, WF_WorkflowInstanceBP>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = Guid.NewGuid(), WorkflowId = workflow.WorkflowId, InstanceName = region + " claim", Status = "New" });
-                _Create<CF_CustomFieldValuesEntity, CF_CustomFieldValuesBP>(new CF_CustomFieldValuesEntity { ReferenceNamespace = "WF_WorkflowInstance." + workflowNamespace, ReferenceKey = instance.WorkflowInstanceId.ToString(), FieldName = "Region", Value = region });
+                var instance = _Create<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = Guid.NewGuid(), WorkflowId = workflow.WorkflowId, InstanceName = region + " claim", Status = "New" });
+                _Create<CF_CustomFieldValuesEntity, CF_CustomFieldValuesVM>(new CF_CustomFieldValuesEntity { ReferenceNamespace = "WF_WorkflowInstance." + workflowNamespace, ReferenceKey = instance.WorkflowInstanceId.ToString(), FieldName = "Region", Value = region });
                 north = north ?? instance;
             }
 
             var search = new WF_WorkflowInstanceEntity { WorkflowNamespace = workflowNamespace, CustomFieldSearchEntities = new[] { new CustomFieldSearchEntity("Region", "Region") { FieldValue = "North" } } };
-            var found = (AB_SelectReturnArgs<WF_WorkflowInstanceEntity>)new WF_WorkflowInstanceBP().am_Select(new AB_SelectInputArgs<WF_WorkflowInstanceEntity>(search));
+            var found = (AB_SelectReturnArgs<WF_WorkflowInstanceEntity>)new WF_WorkflowInstanceVM().am_Select(new AB_SelectInputArgs<WF_WorkflowInstanceEntity>(search));
 
             _AssertOK(found);
             WF_WorkflowInstanceEntity only = Assert.Single(found.ap_RecordSet);
@@ -167,12 +168,15 @@ namespace Samples.Tests
         [Fact]
         public void A_customer_with_an_order_is_created_and_fetched_with_its_orders()
         {
-            CustomerEntity customer = _Create<CustomerEntity, CustomerBP>(new CustomerEntity { Name = "Acme Tools", ContactLastName = "Berg", BillingCountry = "Norway", PurchasePoints = 10 });
+            CustomerEntity customer = _Create<CustomerEntity, CustomerVM>(new CustomerEntity { Name = "Acme Tools", ContactLastName = "Berg", BillingCountry = "Norway", PurchasePoints = 10 });
             Assert.True(customer.InternalID > 0);
-            OrderEntity order = _Create<OrderEntity, OrderBP>(new OrderEntity { CustomerInternalID = customer.InternalID, OrderDate = new DateTime(2024, 6, 3), PurchaseOrderNumberID = "PO-77", Status = "OPEN" });
+            // the order has no view model in the program: its BP is called directly
+            AB_InsertReturnArgs insertedOrder = new OrderBP().am_Insert(new AB_InsertInputArgs<OrderEntity>(new OrderEntity { CustomerInternalID = customer.InternalID, OrderDate = new DateTime(2024, 6, 3), PurchaseOrderNumberID = "PO-77", Status = "OPEN" }, "tester"));
+            _AssertOK(insertedOrder);
+            var order = (OrderEntity)insertedOrder.ap_OutputEntity;
             Assert.True(order.InternalID > 0);
 
-            var fetched = (AB_FetchReturnArgs<CustomerEntity>)new CustomerBP().am_Fetch(new AB_FetchInputArgs<CustomerEntity>(new CustomerEntity { InternalID = customer.InternalID }) { ap_SelectChildRecords = true });
+            var fetched = (AB_FetchReturnArgs<CustomerEntity>)new CustomerVM().am_Fetch(new AB_FetchInputArgs<CustomerEntity>(new CustomerEntity { InternalID = customer.InternalID }) { ap_SelectChildRecords = true });
             _AssertOK(fetched);
             Assert.Equal("Acme Tools", fetched.ap_FetchedEntity.Name);
             OrderEntity childOrder = Assert.Single(fetched.ap_FetchedEntity.OrderEntityCollection);
@@ -181,11 +185,11 @@ namespace Samples.Tests
 
             childOrder.Status = "SHIPPED";
             _AssertOK(new OrderBP().am_Update(new AB_UpdateInputArgs<OrderEntity>(childOrder, "changer")));
-            Assert.Equal("SHIPPED", _Fetch<OrderEntity, OrderBP>(new OrderEntity { InternalID = order.InternalID }).Status);
+            Assert.Equal("SHIPPED", ((AB_FetchReturnArgs<OrderEntity>)new OrderBP().am_Fetch(new AB_FetchInputArgs<OrderEntity>(new OrderEntity { InternalID = order.InternalID }))).ap_FetchedEntity.Status);
 
             _AssertOK(new OrderBP().am_Delete(new AB_PermDeleteInputArgs<OrderEntity>(new OrderEntity { InternalID = order.InternalID })));
-            _AssertOK(new CustomerBP().am_Delete(new AB_PermDeleteInputArgs<CustomerEntity>(new CustomerEntity { InternalID = customer.InternalID })));
-            Assert.Null(_Fetch<CustomerEntity, CustomerBP>(new CustomerEntity { InternalID = customer.InternalID }));
+            _AssertOK(new CustomerVM().am_Delete(new AB_PermDeleteInputArgs<CustomerEntity>(new CustomerEntity { InternalID = customer.InternalID })));
+            Assert.Null(_Fetch<CustomerEntity, CustomerVM>(new CustomerEntity { InternalID = customer.InternalID }));
         }
     }
 }
