@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Microsoft.Practices.RecipeFramework.VisualStudio.Library.Templates;
 using OBMERA.CF.Generator.Controller;
@@ -25,9 +26,12 @@ namespace CodeFactory.Tests
             settings.GetProperty("MSBuildPath").SetValue(instance, Path.Combine(_Bin, "MSBuild.exe"));
         }
 
-        private static string _NewFolder()
+        /// <summary>A new folder for a test's output: CODEFACTORY_OUTPUT/test name when that variable names a folder, else a temporary one.</summary>
+        private static string _NewFolder([CallerMemberName] string test = null)
         {
-            var folder = Path.Combine(Path.GetTempPath(), "codefactory-" + Guid.NewGuid().ToString("N"));
+            var output = Environment.GetEnvironmentVariable("CODEFACTORY_OUTPUT");
+            var folder = string.IsNullOrEmpty(output) ? Path.Combine(Path.GetTempPath(), "codefactory-" + Guid.NewGuid().ToString("N")) : Path.Combine(Path.GetFullPath(output), test);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
             return folder;
         }
@@ -88,10 +92,10 @@ namespace CodeFactory.Tests
             Assert.Contains("UnknownValue", result);
         }
 
-        [Fact]
-        public void GenerationController_GeneratesTheNORSAVANLayersOfAModuleFromTheExport()
+        /// <summary>The controller of the generation tool, loaded with the company standards and a system configuration
+        /// (the export of the Sales system, output under folder/Sales) with the Customer module checked.</summary>
+        private static AB_GenerationController _LoadSalesModule(string folder, params XElement[] standards)
         {
-            var folder = _NewFolder();
             var systemConfiguration = Path.Combine(folder, "SalesConfiguration.xml");
             Directory.CreateDirectory(Path.Combine(folder, "Sales"));
             new XDocument(new XElement("GenerationStandards",
@@ -100,7 +104,7 @@ namespace CodeFactory.Tests
                 new XElement("SystemBuildPath", Path.Combine(folder, "Sales", "bin")),
                 new XElement("AcceleratorTemplatePath", _Templates),
                 new XElement("AcceleratorMSPracticesPath", _Templates),
-                new XElement("AcceleratorMaintenancePath", Path.Combine(folder, "Maintenance")))).Save(systemConfiguration);
+                new XElement("AcceleratorMaintenancePath", Path.Combine(folder, "Maintenance")), standards)).Save(systemConfiguration);
 
             var controller = new AB_GenerationController();
             controller.am_LoadConfigurationAndXmlData(Path.Combine(_Bin, "DefaultStandardsConfiguration.xml"), systemConfiguration);
@@ -110,6 +114,14 @@ namespace CodeFactory.Tests
             module.IsChecked = true;
             controller.am_ModuleCheckBoxClick(module);
             Assert.True(controller.GenerationData.EnableRun);
+            return controller;
+        }
+
+        [Fact]
+        public void GenerationController_GeneratesTheNORSAVANLayersOfAModuleFromTheExport()
+        {
+            var folder = _NewFolder();
+            var controller = _LoadSalesModule(folder);
 
             var steps = controller.am_LoadGenerationSteps();
             Assert.Contains(steps, step => step.StepDescription == "Generating NORSAVAN Projects for Customer");
@@ -159,6 +171,30 @@ namespace CodeFactory.Tests
             var application = new AB_PureTextCodeGenerator().am_OpenSolution(Path.Combine(folder, "Sales", "Applications"), "Orders.sln");
             Assert.True(application.ap_Projects.ContainsKey("NORSAVAN.CustomerViewModel"));
             Assert.True(application.ap_SolutionFolders.ContainsKey("Customer"));
+        }
+
+        [Fact]
+        public void GenerationController_GeneratesTheWPFAndMVCProjectsOfTheSystemAndTheModule()
+        {
+            var folder = _NewFolder();
+            Directory.CreateDirectory(Path.Combine(folder, "Images"));
+            var controller = _LoadSalesModule(folder, new XElement("GenerateNORSAVAN", false), new XElement("GenerateWPF", true),
+                new XElement("GenerateMVC", true), new XElement("ImagesPathToCopy", Path.Combine(folder, "Images")));
+            Assert.Empty(controller.am_ValidateData());
+            var steps = controller.am_LoadGenerationSteps();
+            Assert.Contains(steps, step => step.StepDescription == "Generating WPF Project for Customer");
+            Assert.Contains(steps, step => step.StepDescription == "Generating MVC Project Items for Customer");
+
+            controller.am_Generate(new BackgroundWorker { WorkerReportsProgress = true });
+
+            var detail = File.ReadAllText(Path.Combine(folder, "Sales", "Modules", "Customer", "WPF.Customer", "CustomerDetail.xaml"));
+            Assert.Contains("<ab:AB_DetailBase x:Class=\"WPF.Customer.CustomerDetail\"", detail);
+            Assert.Contains("<vm:CustomerViewModel x:Key=\"CustomerViewModel\"/>", detail);
+            Assert.Contains("<ab:AB_FieldWithLabel x:Name=\"Field_CreditLimit\" ap_PropertyMetaData=\"{x:Static entity:CustomerEntity.CreditLimitProperty}\"", detail);
+            Assert.Contains("<ab:AB_DateTimePickerWithLabel x:Name=\"Field_OpenedOn\"", detail);
+
+            Assert.Contains("public class CustomerController : AB_ModuleController<NORSAVAN.CustomerDataEntity.CustomerEntity, NORSAVAN.CustomerViewModel.CustomerViewModel, NORSAVAN.CustomerDataMaps.CustomerMaps>",
+                File.ReadAllText(Path.Combine(folder, "Sales", "System", "MVC.Sales", "Controllers", "CustomerController.cs")));
         }
     }
 }
