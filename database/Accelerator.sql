@@ -78,13 +78,13 @@ CREATE TABLE [dbo].[FWAS] (
     [FWASNMSPC] nvarchar(128) NULL,
     [FWASPKTN] nvarchar(128) NULL,
     [FWASCLTR] nvarchar(128) NULL,
-    [FWASCRDT] datetime NULL,
+    [FWASCRDT] decimal(8,0) NULL,
     [FWASCRJB] nvarchar(10) NULL,
     [FWASCRJN] nvarchar(6) NULL,
     [FWASCRSU] nvarchar(10) NULL,
     [FWASCRTM] time NULL,
     [FWASCRUS] nvarchar(128) NULL,
-    [FWASLCDT] datetime NULL,
+    [FWASLCDT] decimal(8,0) NULL,
     [FWASLCJB] nvarchar(10) NULL,
     [FWASLCJN] nvarchar(6) NULL,
     [FWASLCSU] nvarchar(10) NULL,
@@ -837,6 +837,13 @@ CREATE TABLE [dbo].[FWMW] (
     CONSTRAINT [PK_FWMW] PRIMARY KEY ([FWMWMDNO])
 );
 
+-- FWMX: multilingual references (type, keys)
+-- named only by the join of ViewReferencesMaps (314_WPF/src/NORSAVAN/ViewReferencesDataMaps/ViewReferencesMaps.cs: FWRWVWNM = FWMXRFKS, FWMXRFTY = 'VIEW')
+CREATE TABLE [dbo].[FWMX] (
+    [FWMXRFTY] nvarchar(60) NULL,
+    [FWMXRFKS] nvarchar(128) NULL
+);
+
 -- FWNF: navigator favourites / recent
 -- named only by the hand-written SQL of 145 AB_FrameworkDataDALForSQL (no DataMaps, no entity, no key)
 CREATE TABLE [dbo].[FWNF] (
@@ -1174,7 +1181,7 @@ CREATE TABLE [dbo].[FWQF] (
     [FWQFCRUS] nvarchar(128) NULL,
     [FWQFCRDT] datetime NULL,
     [FWQFLCUS] nvarchar(128) NULL,
-    [FWQFLCDT] time NULL,
+    [FWQFLCDT] datetime NULL,
     [FWQFCHN] nvarchar(max) NULL,
     CONSTRAINT [PK_FWQF] PRIMARY KEY ([FWQFID])
 );

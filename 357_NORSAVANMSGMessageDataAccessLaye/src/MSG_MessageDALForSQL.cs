@@ -148,7 +148,7 @@ namespace NORSAVAN.MSG_MessageDataAccessLayer
                             }
                         }
 
-                        var goodRetCode = AB_ReturnCodes.GD.ToString();
+                        var goodRetCode = AB_ReturnCodes.OK.ToString();
                         return new AB_ProcessRequestReturnArgs<MSG_MessageEntity>(goodRetCode, new List<AB_Message>(), null)
                         {
                             ap_MiscellaneousOutputParameters = new Dictionary<string, string>
@@ -192,7 +192,7 @@ namespace NORSAVAN.MSG_MessageDataAccessLayer
                             }
                         }
 
-                        var goodRetCode = AB_ReturnCodes.GD.ToString();
+                        var goodRetCode = AB_ReturnCodes.OK.ToString();
                         return new AB_ProcessRequestReturnArgs<MSG_MessageEntity>(goodRetCode, new List<AB_Message>(), null)
                         {
                             ap_MiscellaneousOutputParameters = new Dictionary<string, string>

@@ -371,8 +371,9 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     .Concat(Query.ap_OrderBys.Select(o => _GetDataMap(o.Field)?.ap_TargetFile)).ToList();
                 foreach (AB_RelationshipMap relationshipMap in ap_RelationshipMaps.Values)
                 {
-                    // the table of fields of other data categories only, neither selected nor filtered or sorted on
-                    if (ap_DataMaps.Values.Any(m => m.ap_TargetFile == relationshipMap.ap_JoinedFile) && !usedTables.Contains(relationshipMap.ap_JoinedFile))
+                    // the table (or its alias) of fields of other data categories only, neither selected nor filtered or sorted on
+                    string joinedTable = string.IsNullOrEmpty(relationshipMap.ap_JoinedFileAlias) ? relationshipMap.ap_JoinedFile : relationshipMap.ap_JoinedFileAlias;
+                    if (ap_DataMaps.Values.Any(m => m.ap_TargetFile == joinedTable) && !usedTables.Contains(joinedTable))
                         continue;
                     string joinType = relationshipMap.ap_JoinType == JoinType.Inner ? "INNER" : relationshipMap.ap_JoinType == JoinType.LeftOuter ? "LEFT OUTER" : "RIGHT OUTER";
                     Query.am_AddJoin(relationshipMap.ap_JoinedFile, joinType, relationshipMap.ap_JoinConditions);

@@ -16,7 +16,7 @@ namespace NORSAVAN.StandardRemarkNotesBusinessProcess
 		private void RG_SetParentProperties()
 		{
 			this.ap_ServiceDalTypeFullName = "NORSAVAN.StandardRemarkNotesBusinessProcess.ServiceProxy.StandardRemarkNotesDALServiceContractClient";
-			this.ap_DirectAccessDalType = typeof(StandardRemarkNotesDALForDALTAVO);
+			this.ap_DirectAccessDalType = typeof(StandardRemarkNotesDALForSQL);
 			this.ap_SvcName = "StandardRemarkNotesDAL.svc";
 		}
 

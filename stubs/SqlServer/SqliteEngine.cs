@@ -53,9 +53,10 @@ namespace SqlServerStandIn
                 case "datetime": case "smalldatetime": return new SqlType(DateTimeN, 8);
                 case "date": return new SqlType(DateN, 3);
                 case "datetime2": return new SqlType(DateTime2N, 8, 0, 7);
+                case "time": return new SqlType(TimeN, 5, 0, 7);
                 case "uniqueidentifier": return new SqlType(Guid, 16);
-                case "nvarchar": case "nchar": case "sysname": case "time": case "datetimeoffset":
-                    int nl = n == "sysname" ? 128 : n.StartsWith("date") || n == "time" ? 64 : len == 0 ? 1 : len;
+                case "nvarchar": case "nchar": case "sysname": case "datetimeoffset":
+                    int nl = n == "sysname" ? 128 : n.StartsWith("date") ? 64 : len == 0 ? 1 : len;
                     return new SqlType(NVarChar, nl < 0 || nl > 4000 ? -1 : nl * 2);
                 case "ntext": case "xml": return new SqlType(NVarChar, -1);
                 case "varchar": case "char": return new SqlType(VarChar, len < 0 || len > 8000 ? -1 : Math.Max(len, 1));
@@ -85,6 +86,7 @@ namespace SqlServerStandIn
                 case DateTimeN: case DateN: case DateTime2N:
                     if (!(v is string ds)) throw new FormatException();
                     return DateTime.Parse(ds, inv, DateTimeStyles.AllowWhiteSpaces);
+                case TimeN: return TimeSpan.Parse((string)v, inv);
                 case Guid: return v is byte[] g ? new Guid(g) : System.Guid.Parse((string)v);
                 case VarBinary: return v is byte[] ? v : v is string bs ? System.Text.Encoding.UTF8.GetBytes(bs) : BitConverter.GetBytes(Convert.ToInt64(v));
                 default:

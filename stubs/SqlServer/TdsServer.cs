@@ -537,6 +537,7 @@ namespace SqlServerStandIn
                     WriteByte(8); WriteInt(days); WriteInt(ticks);
                     break;
                 case SqlType.DateN: WriteByte(3); WriteDate((DateTime)v); break;
+                case SqlType.TimeN: WriteByte(5); Write(BitConverter.GetBytes(((TimeSpan)v).Ticks), 0, 5); break;
                 case SqlType.DateTime2N:
                     var dt2 = (DateTime)v;
                     WriteByte(8);

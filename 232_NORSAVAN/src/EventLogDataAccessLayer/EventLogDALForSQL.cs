@@ -142,7 +142,7 @@ namespace NORSAVAN.EventLogDataAccessLayer
 
         private void _MSSQLInsertWithoutLogging(AB_EventLogEntity entityToInsert, string userName, string password)
         {
-            using (DbConnection con = ap_SQLHandler.am_Connect(userName, password))
+            DbConnection con = ap_SQLHandler.am_Connect(userName, password); // the interpreter's own connection: not disposed here
             {
                 using (SqlCommand cmd = new SqlCommand(@"INSERT INTO FWJE (FWJEID ,FWJEJLUSID ,FWJEJLJBNO ,FWJEJLJBNM ,FWJEJLONDT ,FWJEJLONTM ,FWJEMD ,FWJELVL ,FWJELOC ,FWJEMSG ,FWJEEID ,FWJECAT ,FWJECRUS ,FWJECRDT)  VAlUES (@FWJEID ,@FWJEJLUSID ,@FWJEJLJBNO ,@FWJEJLJBNM ,@FWJEJLONDT ,@FWJEJLONTM ,@FWJEMD ,@FWJELVL ,@FWJELOC ,@FWJEMSG ,@FWJEEID ,@FWJECAT ,@FWJECRUS ,@FWJECRDT)", con as SqlConnection))
                 {

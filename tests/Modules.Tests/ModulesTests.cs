@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.DataController;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.ViewModel;
+using SqlServerStandIn;
+using Xunit;
+
+namespace Modules.Tests
+{
+    /// <summary>
+    /// The SQL Server stand-in in-process on a free port with the project's schema; the ConnectionParms.config
+    /// beside the assemblies is pointed at that port.
+    /// </summary>
+    public class SqlServerFixture : IDisposable
+    {
+        public TdsServer Server { get; }
+        public static int Port { get; private set; }
+
+        public SqlServerFixture()
+        {
+            string binDirectory = Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location);
+            Server = new TdsServer(0, Path.Combine(Path.GetTempPath(), "ModulesTests-" + Guid.NewGuid().ToString("N") + ".db"));
+            Server.Start(Path.Combine(binDirectory, "Accelerator.sql"));
+            Port = Server.Port;
+
+            string config = Path.Combine(binDirectory, "ConnectionParms.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), @"(key=""DataSource"" value=""[^,""]+),\d+", "${1}," + Server.Port));
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Each business module through its own view model in process (Local): XVM -> XBP -> XDALForSQL -> the stand-in.
+    /// A record with values in its keys and required fields is inserted, then fetched back by its keys.
+    /// </summary>
+    public class ModulesTests : IClassFixture<SqlServerFixture>
+    {
+        public ModulesTests(SqlServerFixture fixture)
+        {
+        }
+
+        // Issue 6. No view model: ApplicationWinExt, CommandExtension, Folders.
+        public static IEnumerable<object[]> Issue6Modules => _Rows(
+            typeof(NORSAVAN.ApplicationMViewModel.ApplicationMViewModel),
+            typeof(NORSAVAN.AssemblyExtensionViewModel.AssemblyExtensionVM),
+            typeof(NORSAVAN.AssignmentRefViewModel.AssignmentRefViewModel),
+            typeof(NORSAVAN.AttachmentViewModel.AttachmentVM),
+            typeof(NORSAVAN.ClassViewModel.ClassViewModel),
+            typeof(NORSAVAN.CommandViewModel.CommandViewModel),
+            typeof(NORSAVAN.CommandBarViewModel.CommandBarViewModel),
+            typeof(NORSAVAN.CommandBarElementsViewModel.CommandBarElementsViewModel),
+            typeof(NORSAVAN.ComponentViewModel.ComponentViewModel),
+            typeof(NORSAVAN.EnvironmentSettingsViewModel.EnvironmentSettingsViewModel),
+            typeof(NORSAVAN.EventLogViewModel.EventLogVM),
+            typeof(NORSAVAN.ExcludeSystemReferenceViewModel.ExcludeSystemReferenceVM),
+            typeof(NORSAVAN.FrameworkAuthViewModel.FrameworkAuthViewModel));
+
+        // Issue 7. No view model: GroupUsers, History, HotList, InitSetting, Licensing, ModuleWindowsExt, NetAssemblyExt.
+        public static IEnumerable<object[]> Issue7Modules => _Rows(
+            typeof(NORSAVAN.GroupOptionViewModel.GroupOptionVM),
+            typeof(NORSAVAN.JobsViewModel.JobsVM),
+            typeof(NORSAVAN.ListingViewModel.ListingVM),
+            typeof(NORSAVAN.MExtViewModel.MExtViewModel),
+            typeof(NORSAVAN.MSG_MessageViewModel.MSG_MessageVM),
+            typeof(NORSAVAN.MSG_MessageRecipientViewModel.MSG_MessageRecipientVM),
+            typeof(NORSAVAN.ModuleExplorerViewModel.ModuleExplorerViewModel),
+            typeof(NORSAVAN.ModuleMViewModel.ModuleMViewModel),
+            typeof(NORSAVAN.MonitorsViewModel.MonitorsVM),
+            typeof(NORSAVAN.NextIDNumberViewModel.NextIDNumberViewModel),
+            typeof(NORSAVAN.ObjectViewModel.ObjectViewModel),
+            typeof(NORSAVAN.OptionViewModel.OptionViewModel),
+            typeof(NORSAVAN.OptionRefViewModel.OptionRefViewModel),
+            typeof(NORSAVAN.OptionTabViewModel.OptionTabViewModel),
+            typeof(NORSAVAN.OptionUserValueViewModel.OptionUserValueViewModel),
+            typeof(NORSAVAN.OptionValueViewModel.OptionValueViewModel));
+
+        // Issue 8. No view model: PasswordSecurity, SystemAppMod, SystemApplication, SystemWinExt.
+        public static IEnumerable<object[]> Issue8Modules => _Rows(
+            typeof(NORSAVAN.PropCodeTableViewModel.PropCodeTableViewModel),
+            typeof(NORSAVAN.PropCodeValueViewModel.PropCodeValueViewModel),
+            typeof(NORSAVAN.PropTypeViewModel.PropTypeViewModel),
+            typeof(NORSAVAN.QueryViewModel.QueryVM),
+            typeof(NORSAVAN.QueryConditionViewModel.QueryConditionVM),
+            typeof(NORSAVAN.QueryGroupViewModel.QueryGroupVM),
+            typeof(NORSAVAN.QueryViewFieldViewModel.QueryViewFieldVM),
+            typeof(NORSAVAN.RemarkViewModel.RemarkViewModel),
+            typeof(NORSAVAN.RemarkNotesViewModel.RemarkNotesVM),
+            typeof(NORSAVAN.RemarkTypeViewModel.RemarkTypeViewModel),
+            typeof(NORSAVAN.SBInterfaceViewModel.SBInterfaceViewModel),
+            typeof(NORSAVAN.SecurityQuestionViewModel.SecurityQuestionVM),
+            typeof(NORSAVAN.SpooledFileDetailViewModel.SpooledFileDetailVM),
+            typeof(NORSAVAN.SpooledFileListViewModel.SpooledFileListVM),
+            typeof(NORSAVAN.StandardRemarkViewModel.StandardRemarkViewModel),
+            typeof(NORSAVAN.StandardRemarkNotesViewModel.StandardRemarkNotesVM),
+            typeof(NORSAVAN.StaticWebContentViewModel.StaticWebContentVM),
+            typeof(NORSAVAN.SystemMViewModel.SystemMViewModel),
+            typeof(NORSAVAN.TypeReferenceViewModel.TypeReferenceViewModel),
+            typeof(NORSAVAN.UserGroupsViewModel.UserGroupsViewModel),
+            typeof(NORSAVAN.UserJobLogViewModel.UserJobLogViewModel),
+            typeof(NORSAVAN.UserRecordLockViewModel.UserRecordLockViewModel),
+            typeof(NORSAVAN.UserSecurityQuestionViewModel.UserSecurityQuestionVM),
+            typeof(NORSAVAN.UsersViewModel.UsersViewModel),
+            typeof(NORSAVAN.ViewColumnsViewModel.ViewColumnsViewModel),
+            typeof(NORSAVAN.ViewReferencesViewModel.ViewReferencesViewModel),
+            typeof(NORSAVAN.ViewsViewModel.ViewsViewModel));
+
+        private static IEnumerable<object[]> _Rows(params Type[] viewModels) => viewModels.Select(vm => new object[] { vm });
+
+        [Theory, MemberData(nameof(Issue6Modules))]
+        public void Issue6_module_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
+
+        [Theory, MemberData(nameof(Issue7Modules))]
+        public void Issue7_module_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
+
+        [Theory, MemberData(nameof(Issue8Modules))]
+        public void Issue8_module_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
+
+        /// <summary>The records a module's record joins to: inserted first through their own view models, their keys copied to its same-named fields.</summary>
+        private static readonly Dictionary<Type, Type[]> _Parents = new Dictionary<Type, Type[]>
+        {
+            [typeof(NORSAVAN.GroupOptionViewModel.GroupOptionVM)] = new[] { typeof(NORSAVAN.OptionTabViewModel.OptionTabViewModel), typeof(NORSAVAN.OptionViewModel.OptionViewModel) },
+            [typeof(NORSAVAN.OptionRefViewModel.OptionRefViewModel)] = new[] { typeof(NORSAVAN.OptionTabViewModel.OptionTabViewModel) },
+            [typeof(NORSAVAN.OptionValueViewModel.OptionValueViewModel)] = new[] { typeof(NORSAVAN.OptionViewModel.OptionViewModel) },
+            [typeof(NORSAVAN.PropCodeValueViewModel.PropCodeValueViewModel)] = new[] { typeof(NORSAVAN.PropCodeTableViewModel.PropCodeTableViewModel) },
+            [typeof(NORSAVAN.TypeReferenceViewModel.TypeReferenceViewModel)] = new[] { typeof(NORSAVAN.RemarkTypeViewModel.RemarkTypeViewModel) },
+            [typeof(NORSAVAN.ViewReferencesViewModel.ViewReferencesViewModel)] = new[] { typeof(NORSAVAN.ViewsViewModel.ViewsViewModel) },
+        };
+
+        /// <summary>Rows a module's record joins to in tables no module writes.</summary>
+        private static readonly Dictionary<Type, Action<AB_BusinessObjectEntityBase>> _Seeds = new Dictionary<Type, Action<AB_BusinessObjectEntityBase>>
+        {
+            [typeof(NORSAVAN.ViewReferencesViewModel.ViewReferencesViewModel)] = e => _Execute("INSERT INTO FWMX (FWMXRFTY, FWMXRFKS) VALUES ('VIEW', @p0)", ((AB_ViewReferenceEntity)e).ViewName),
+        };
+
+        /// <summary>Values a module's program needs beyond keys and required fields.</summary>
+        private static readonly Dictionary<Type, Dictionary<string, object>> _Values = new Dictionary<Type, Dictionary<string, object>>
+        {
+            [typeof(NORSAVAN.MSG_MessageViewModel.MSG_MessageVM)] = new Dictionary<string, object> { ["RecipientUsernames"] = new List<string> { "ADMIN" } },
+            [typeof(NORSAVAN.QueryViewModel.QueryVM)] = new Dictionary<string, object>
+            {
+                ["QueryConditions"] = new ObservableCollection<AB_QueryConditionEntity>(), ["ViewFields"] = new ObservableCollection<AB_QueryViewFieldEntity>()
+            },
+            [typeof(NORSAVAN.QueryConditionViewModel.QueryConditionVM)] = new Dictionary<string, object> { ["QueryGroups"] = new ObservableCollection<AB_QueryGroupEntity>() },
+            [typeof(NORSAVAN.UsersViewModel.UsersViewModel)] = new Dictionary<string, object>
+            {
+                ["HashType"] = "A1", ["UserGuid"] = Guid.NewGuid(), ["UserSecurityQuestion"] = "First pet?", ["UserSecurityAnswer"] = "Rex"
+            },
+            [typeof(NORSAVAN.RemarkViewModel.RemarkViewModel)] = new Dictionary<string, object> { ["RemarkNotesRaw"] = "Called the applicant." },
+            [typeof(NORSAVAN.StandardRemarkViewModel.StandardRemarkViewModel)] = new Dictionary<string, object> { ["RemarkNotesRaw"] = "Thank you for applying." },
+        };
+
+        private static int _Next = 101;
+
+        private static void _RoundTrip(Type viewModel)
+        {
+            var vm = (AB_ViewModel)Activator.CreateInstance(viewModel);
+            AB_BusinessObjectEntityBase inserted = _Insert(vm);
+
+            AB_FetchReturnArgs fetched = vm.am_Fetch((AB_FetchInputArgs)Activator.CreateInstance(typeof(AB_FetchInputArgs<>).MakeGenericType(inserted.GetType()), inserted));
+            _AssertOK(fetched);
+            Assert.NotNull(fetched.ap_OutputEntity);
+            foreach (AB_PropertyInfoHolder key in inserted.am_GetPrimaryKeys())
+            {
+                Assert.Equal(key.ap_PropertyInfo.GetValue(inserted), key.ap_PropertyInfo.GetValue(fetched.ap_OutputEntity));
+            }
+        }
+
+        private static AB_BusinessObjectEntityBase _Insert(AB_ViewModel vm)
+        {
+            var entity = _Fill((AB_BusinessObjectEntityBase)Activator.CreateInstance(vm.GetType().BaseType.GetGenericArguments()[0]));
+            foreach (Type parentViewModel in _Parents.TryGetValue(vm.GetType(), out Type[] parents) ? parents : Type.EmptyTypes)
+            {
+                AB_BusinessObjectEntityBase parent = _Insert((AB_ViewModel)Activator.CreateInstance(parentViewModel));
+                foreach (AB_PropertyInfoHolder key in parent.am_GetPrimaryKeys())
+                {
+                    entity.GetType().GetProperty(key.ap_PropertyInfo.Name)?.SetValue(entity, key.ap_PropertyInfo.GetValue(parent));
+                }
+            }
+            if (_Seeds.TryGetValue(vm.GetType(), out var seed)) seed(entity);
+            foreach (KeyValuePair<string, object> value in _Values.TryGetValue(vm.GetType(), out var values) ? values : new Dictionary<string, object>())
+            {
+                entity.GetType().GetProperty(value.Key).SetValue(entity, value.Value);
+            }
+
+            // as the user the schema seeds (a message's sender must be a user)
+            AB_InsertReturnArgs inserted = vm.am_Insert((AB_InsertInputArgs)Activator.CreateInstance(typeof(AB_InsertInputArgs<>).MakeGenericType(entity.GetType()), entity, "ADMIN", "", ""));
+            _AssertOK(inserted);
+            return inserted.ap_OutputEntity ?? entity; // EventLog's DAL inserts without giving the record back
+        }
+
+        /// <summary>A value of its type and length in each key and required field of the entity.</summary>
+        private static AB_BusinessObjectEntityBase _Fill(AB_BusinessObjectEntityBase entity)
+        {
+            foreach (PropertyInfo property in entity.am_GetPrimaryKeys().Select(k => k.ap_PropertyInfo).Union(entity.ap_EntityInfo.ap_AllProperties.Values.Where(p =>
+                p.IsDefined(typeof(AB_RequiredField), true) || p.IsDefined(typeof(AB_FieldInErrorForMessage), true))).Where(p => p.CanWrite))
+            {
+                int length = property.GetCustomAttribute<AB_Length>()?.ap_MaxLength ?? 9;
+                int number = _Next++ % (int)Math.Pow(10, Math.Min(length, 9));
+                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                object value = type == typeof(string) ? ("T" + number).Substring(0, Math.Min(length, ("T" + number).Length))
+                    : type == typeof(Guid) ? Guid.NewGuid()
+                    : type == typeof(bool) ? true
+                    : type == typeof(DateTime) ? new DateTime(2024, 3, 1)
+                    : type == typeof(TimeSpan) ? new TimeSpan(10, 30, 0)
+                    : type.IsPrimitive || type == typeof(decimal) ? Convert.ChangeType(number, type)
+                    : null;
+                if (value != null)
+                {
+                    property.SetValue(entity, value);
+                }
+            }
+            return entity;
+        }
+
+        private static void _Execute(string sql, object p0)
+        {
+            using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                command.Parameters.AddWithValue("@p0", p0);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static void _AssertOK(AB_ReturnArgsBase result)
+        {
+            Assert.True(result.ap_ReturnCode == "OK", string.Join(Environment.NewLine, result.ap_Messages?.Select(m => m.Text) ?? new string[0]));
+        }
+    }
+}
