@@ -129,8 +129,8 @@ namespace OBMERA.Core.MVC.Shared {
                 AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => {
                     try { return a.GetTypes(); }
                     catch (System.Reflection.ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null).ToArray(); }
-                }).Any(t => typeof(IController).IsAssignableFrom(t) && !t.IsAbstract
-                            && String.Equals(t.Name, _name, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)));
+                }).Any(t => String.Equals(t.Name, _name, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)
+                            && !t.IsAbstract && typeof(IController).IsAssignableFrom(t)));
         }
 
         public static bool am_HasModuleDetailType(int moduleNumber) {

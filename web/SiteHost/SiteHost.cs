@@ -119,6 +119,8 @@ namespace SiteHost
         }
         public override void SendResponseFromFile(IntPtr handle, long offset, long length) { throw new NotSupportedException(); }
         public override void FlushResponse(bool finalFlush) { }
+        // System.Web ends a request that fails before the application starts with CloseConnection, not EndOfRequest.
+        public override void CloseConnection() { EndOfRequest(); }
         public override void EndOfRequest()
         {
             _context.Response.ContentLength64 = _body.Length;

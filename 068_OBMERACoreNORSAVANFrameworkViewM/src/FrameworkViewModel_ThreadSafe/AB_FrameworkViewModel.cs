@@ -119,14 +119,15 @@ namespace OBMERA.Core.NORSAVAN.FrameworkViewModel_ThreadSafe
         #endregion Log-on, users and job log
 
         #region Applications and modules
-        /// <summary>The applications and modules of the navigator; with CacheResults they become the session's system entity's.</summary>
+        /// <summary>The applications and modules of the navigator; they become the session's system entity's (the web helper's
+        /// module look-ups read them there, whichever CacheResults it passes).</summary>
         public AB_SelectAppsAndModsReturnArgs am_SelectApplicationAndModulesforNav(AB_SelectAppsAndModsInputArgs InputArgs, bool CacheResults)
         {
             if (!ap_ClearCache && ap_SystemEntity != null && ap_SystemEntity.Applications != null && ap_SystemEntity.Applications.Count > 0)
                 return new AB_SelectAppsAndModsReturnArgs(new List<AB_Message>(), AB_ReturnCodes.OK.ToString(), ap_SystemEntity.Applications);
 
             AB_SelectAppsAndModsReturnArgs returnArgs = ap_FrameworkBP.am_SelectApplicationAndModulesforNavService(_Stamp(InputArgs));
-            if (CacheResults && returnArgs != null && returnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && ap_SystemEntity != null)
+            if (returnArgs != null && returnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && ap_SystemEntity != null)
             {
                 ap_SystemEntity.Applications = returnArgs.ap_RecordSet;
                 ap_SystemEntity.ModuleCollection = null;

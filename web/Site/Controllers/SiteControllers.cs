@@ -1,6 +1,9 @@
 using System;
 using OBMERA.Core.MVC.Base.Controllers;
 using OBMERA.Core.MVC.Base.Models;
+using NORSAVAN.JobsDataEntity;
+using NORSAVAN.JobsDataMaps;
+using NORSAVAN.JobsViewModel;
 
 namespace Site.Controllers
 {
@@ -10,6 +13,9 @@ namespace Site.Controllers
     public class HomeController : AB_HomeController { }
 
     public class NavigatorController : AB_NavigatorController { }
+
+    // Module 1 (namespace Jobs): the framework finds a module's controller by the name NAMESPACEController.
+    public class JobsController : AB_BusinessObjectEntityBaseController<JobsEntity, JobsVM, JobsMaps> { }
 
     public class LoginController : AB_LoginController
     {

@@ -508,6 +508,14 @@ namespace OBMERA.Core.MVC.Base
       var viewArgs = new AB_SelectModExpViewsInputArgs(explorer, explorer.ExplorerBarComponent) { };
 
       var viewsReturn = _fvm.am_SelectModuleExplorerViews(viewArgs);
+      if (viewsReturn.ap_ReturnCode == "OK")
+      {
+        lock (explorer)
+        {
+          foreach (AB_ModuleExplorerViewEntity view in viewsReturn.ap_RecordSet)
+            explorer.ModuleExplorerViews.Add(view);
+        }
+      }
     }
 
     public AB_StaticWebContentEntity am_GetStaticWebContentForModuleName(string moduleName)
