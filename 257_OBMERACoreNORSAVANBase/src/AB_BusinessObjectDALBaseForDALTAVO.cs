@@ -843,64 +843,22 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// </summary>
         public override AB_BatchInsertReturnArgs am_BatchInsert(AB_BatchInsertInputArgs InputArgs)
         {
-            List<AB_Message> messages = new List<AB_Message>();
-            ObservableCollection<T> inserted = new ObservableCollection<T>();
-            string returnCode = AB_ReturnCodes.OK.ToString();
-            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
-            {
-                AB_InsertReturnArgs result = am_Insert(new AB_InsertInputArgs<T>(entity).am_InitializeWith(InputArgs));
-                messages.AddRange(result.ap_Messages);
-                if (result.ap_IsSuccess)
-                    inserted.Add(result.ap_OutputEntity as T);
-                else
-                    returnCode = result.ap_ReturnCode;
-            }
-            return am_SetCommonReturnArgsProperties(new AB_BatchInsertReturnArgs<T>(returnCode, messages, inserted) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchInsertReturnArgs;
+            return am_InsertEach<T>(InputArgs);
         }
 
         public override AB_BatchUpdateReturnArgs am_BatchUpdate(AB_BatchUpdateInputArgs InputArgs)
         {
-            List<AB_Message> messages = new List<AB_Message>();
-            ObservableCollection<T> updated = new ObservableCollection<T>();
-            string returnCode = AB_ReturnCodes.OK.ToString();
-            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
-            {
-                AB_UpdateReturnArgs result = am_Update(new AB_UpdateInputArgs<T>(entity).am_InitializeWith(InputArgs));
-                messages.AddRange(result.ap_Messages);
-                if (result.ap_IsSuccess)
-                    updated.Add(result.ap_OutputEntity as T);
-                else
-                    returnCode = result.ap_ReturnCode;
-            }
-            return am_SetCommonReturnArgsProperties(new AB_BatchUpdateReturnArgs<T>(returnCode, messages, updated) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchUpdateReturnArgs;
+            return am_UpdateEach<T>(InputArgs);
         }
 
         public override AB_BatchSoftDeleteReturnArgs am_BatchSoftDeleteEntity(AB_BatchSoftDeleteInputArgs InputArgs)
         {
-            List<AB_Message> messages = new List<AB_Message>();
-            string returnCode = AB_ReturnCodes.OK.ToString();
-            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
-            {
-                AB_SoftDeleteReturnArgs result = am_SoftDeleteEntity(new AB_SoftDeleteInputArgs<T>(entity).am_InitializeWith(InputArgs));
-                messages.AddRange(result.ap_Messages);
-                if (!result.ap_IsSuccess)
-                    returnCode = result.ap_ReturnCode;
-            }
-            return am_SetCommonReturnArgsProperties(new AB_BatchSoftDeleteReturnArgs(returnCode, messages) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchSoftDeleteReturnArgs;
+            return am_SoftDeleteEach<T>(InputArgs);
         }
 
         public override AB_BatchPermDeleteReturnArgs am_BatchPermDeleteEntity(AB_BatchPermDeleteInputArgs InputArgs)
         {
-            List<AB_Message> messages = new List<AB_Message>();
-            string returnCode = AB_ReturnCodes.OK.ToString();
-            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
-            {
-                AB_PermDeleteReturnArgs result = am_PermDeleteEntity(new AB_PermDeleteInputArgs<T>(entity).am_InitializeWith(InputArgs));
-                messages.AddRange(result.ap_Messages);
-                if (!result.ap_IsSuccess)
-                    returnCode = result.ap_ReturnCode;
-            }
-            return am_SetCommonReturnArgsProperties(new AB_BatchPermDeleteReturnArgs(returnCode, messages) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchPermDeleteReturnArgs;
+            return am_PermDeleteEach<T>(InputArgs);
         }
 
         /// <summary>

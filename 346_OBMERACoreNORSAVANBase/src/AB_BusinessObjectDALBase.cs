@@ -204,6 +204,70 @@ namespace OBMERA.Core.NORSAVAN.Base
         public abstract DateTime am_GetCurrentDbDateAndTime();
         public abstract AB_GetTitleReturnArgs am_GetTitle(AB_GetTitleInputArgs InputArgs);
 
+        // The batch operations of a DAL whose store takes one entity a call: each entity of the collection goes through
+        // the single operation; the batch keeps the failing return code and every message.
+        protected AB_BatchInsertReturnArgs am_InsertEach<T>(AB_BatchInsertInputArgs InputArgs) where T : AB_BusinessObjectEntityBase
+        {
+            List<AB_Message> messages = new List<AB_Message>();
+            System.Collections.ObjectModel.ObservableCollection<T> inserted = new System.Collections.ObjectModel.ObservableCollection<T>();
+            string returnCode = AB_ReturnCodes.OK.ToString();
+            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
+            {
+                AB_InsertReturnArgs result = am_Insert(new AB_InsertInputArgs<T>(entity).am_InitializeWith(InputArgs));
+                messages.AddRange(result.ap_Messages);
+                if (result.ap_IsSuccess)
+                    inserted.Add(result.ap_OutputEntity as T);
+                else
+                    returnCode = result.ap_ReturnCode;
+            }
+            return am_SetCommonReturnArgsProperties(new AB_BatchInsertReturnArgs<T>(returnCode, messages, inserted) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchInsertReturnArgs;
+        }
+
+        protected AB_BatchUpdateReturnArgs am_UpdateEach<T>(AB_BatchUpdateInputArgs InputArgs) where T : AB_BusinessObjectEntityBase
+        {
+            List<AB_Message> messages = new List<AB_Message>();
+            System.Collections.ObjectModel.ObservableCollection<T> updated = new System.Collections.ObjectModel.ObservableCollection<T>();
+            string returnCode = AB_ReturnCodes.OK.ToString();
+            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
+            {
+                AB_UpdateReturnArgs result = am_Update(new AB_UpdateInputArgs<T>(entity).am_InitializeWith(InputArgs));
+                messages.AddRange(result.ap_Messages);
+                if (result.ap_IsSuccess)
+                    updated.Add(result.ap_OutputEntity as T);
+                else
+                    returnCode = result.ap_ReturnCode;
+            }
+            return am_SetCommonReturnArgsProperties(new AB_BatchUpdateReturnArgs<T>(returnCode, messages, updated) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchUpdateReturnArgs;
+        }
+
+        protected AB_BatchPermDeleteReturnArgs am_PermDeleteEach<T>(AB_BatchPermDeleteInputArgs InputArgs) where T : AB_BusinessObjectEntityBase
+        {
+            List<AB_Message> messages = new List<AB_Message>();
+            string returnCode = AB_ReturnCodes.OK.ToString();
+            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
+            {
+                AB_PermDeleteReturnArgs result = am_PermDeleteEntity(new AB_PermDeleteInputArgs<T>(entity).am_InitializeWith(InputArgs));
+                messages.AddRange(result.ap_Messages);
+                if (!result.ap_IsSuccess)
+                    returnCode = result.ap_ReturnCode;
+            }
+            return am_SetCommonReturnArgsProperties(new AB_BatchPermDeleteReturnArgs(returnCode, messages) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchPermDeleteReturnArgs;
+        }
+
+        protected AB_BatchSoftDeleteReturnArgs am_SoftDeleteEach<T>(AB_BatchSoftDeleteInputArgs InputArgs) where T : AB_BusinessObjectEntityBase
+        {
+            List<AB_Message> messages = new List<AB_Message>();
+            string returnCode = AB_ReturnCodes.OK.ToString();
+            foreach (T entity in InputArgs.ap_InputCollection ?? new List<T>())
+            {
+                AB_SoftDeleteReturnArgs result = am_SoftDeleteEntity(new AB_SoftDeleteInputArgs<T>(entity).am_InitializeWith(InputArgs));
+                messages.AddRange(result.ap_Messages);
+                if (!result.ap_IsSuccess)
+                    returnCode = result.ap_ReturnCode;
+            }
+            return am_SetCommonReturnArgsProperties(new AB_BatchSoftDeleteReturnArgs(returnCode, messages) { ap_UserState = InputArgs.ap_UserState }) as AB_BatchSoftDeleteReturnArgs;
+        }
+
         public abstract AB_GetMessageForRecordReturnArgs am_GetMessageTextForRecord(AB_GetMessageTextForRecordInputArgs InputArgs);
 
         /// <summary>
