@@ -480,7 +480,7 @@ CREATE TABLE [dbo].[FWGR] (
 );
 
 -- FWGU: group -> user links -- GroupUsersMaps (277_NORSAVANGroupUsersDataMaps/src/GroupUsersMaps.cs)
--- GroupUsersEntity is not in the repo: column types inferred from the virtual FWGU fields of UserGroupsMaps/UsersMaps and the group table FWUG
+-- Column types from GroupUsersEntity (277_NORSAVANGroupUsersDataMaps/src/GroupUsersDataEntity/GroupUsersEntity.cs)
 -- primary key inferred: group ID + user ID
 CREATE TABLE [dbo].[FWGU] (
     [FWGUUGID] int NOT NULL,
@@ -489,14 +489,14 @@ CREATE TABLE [dbo].[FWGU] (
     [FWGUPRSQ] int NULL,
     [FWGUSC] nvarchar(1) NULL,
     [FWGUSYFL] nvarchar(1) NULL,
-    [FWGUCRDT] decimal(8,0) NULL,
-    [FWGUCRTM] decimal(6,0) NULL,
+    [FWGUCRDT] datetime NULL,
+    [FWGUCRTM] time NULL,
     [FWGUCRUS] nvarchar(128) NULL,
     [FWGUCRSU] nvarchar(10) NULL,
     [FWGUCRJB] nvarchar(10) NULL,
     [FWGUCRJN] nvarchar(6) NULL,
-    [FWGULCDT] decimal(8,0) NULL,
-    [FWGULCTM] decimal(6,0) NULL,
+    [FWGULCDT] datetime NULL,
+    [FWGULCTM] time NULL,
     [FWGULCUS] nvarchar(128) NULL,
     [FWGULCSU] nvarchar(10) NULL,
     [FWGULCJB] nvarchar(10) NULL,
@@ -1745,7 +1745,7 @@ CREATE TABLE [dbo].[FWUQ] (
 
 -- FWUS: users -- UsersMaps (242_WPF/src/NORSAVAN/UsersDataMaps/UsersMaps.cs)
 CREATE TABLE [dbo].[FWUS] (
-    [FWUSID] int NOT NULL,
+    [FWUSID] int IDENTITY(1,1) NOT NULL,
     [FWUSUS] nvarchar(128) NULL,
     [FWUSUSC] nvarchar(128) NULL,
     [FWUSDS] nvarchar(60) NULL,
@@ -2408,6 +2408,32 @@ INSERT INTO [dbo].[FWUG] ([FWUGID], [FWUGNM], [FWUGDS], [FWUGACFL], [FWUGDLFL]) 
 
 INSERT INTO [dbo].[FWGU] ([FWGUUGID], [FWGUUSID]) VALUES (90000000, 1);
 
+-- Self-registered web users (web/Site Web.config Registration.UserGroupID). Their passwords have no HashType, so
+-- 224 AB_PasswordSecurity.am_EncryptNewPassword hashes them with the HashAlgorithm type named by environment setting "Password Hash".
+INSERT INTO [dbo].[FWUG] ([FWUGID], [FWUGNM], [FWUGDS], [FWUGACFL], [FWUGTYPE], [FWUGDLFL]) VALUES (90000001, N'REGISTERED', N'Registered web users', N'A', N'SYSTEM', N'A');
+
+-- 145 _CheckSystemSecurity: the group may log on to system 1 (level 2 = SecurityAccessLevelEnum.System).
+INSERT INTO [dbo].[FWFA] ([FWFAID], [FWFAUGID], [FWFALV], [FWFAPID], [FWFAOBTY], [FWFAFWKY], [FWFAINEX], [FWFADLFL]) VALUES (1, 90000001, 2, 0, N'System', N'1', N'Include', N'A');
+
+INSERT INTO [dbo].[FWEN] ([FWENNAME], [FWENVL]) VALUES (N'Password Hash', N'System.Security.Cryptography.SHA512Managed');
+
 -- One job monitor (JobsMaps inner-joins FWJM to FWJC on MonitorID); MonitorID is the identity, so it becomes 1.
 INSERT INTO [dbo].[FWJC] ([MonitorName], [MasterMonitorName], [Status], [MaximumJobs], [JobPollingInterval], [ConfigurationPollingInterval], [HeartbeatInterval])
 VALUES (N'LOCAL', N'LOCAL', N'Stopped', 1, 60, 300, 60);
+
+-- The Jobs module's default view and its columns. 145 am_SelectModuleExplorerViews reads the views of the module's
+-- explorer bar component (FWMEBCM JobsExpBarSearch) from FWRW, inner-joined to FWMX (type VIEW) and FWVW; a view with
+-- no reference extension and FWRWDFVW 'Y' is the default. am_SelectViewColumns reads its shared columns (blank user)
+-- from FWSV; FWSVFDNM names the entity property, FWSVVBLE is TRUE/FALSE.
+INSERT INTO [dbo].[FWVW] ([FWVWNM], [FWVWDS], [FWVWIVFL], [FWVWISFL], [FWVWICFL], [FWVWACFL]) VALUES (N'JOBS', N'All jobs', N'N', N'N', N'N', N'A');
+
+INSERT INTO [dbo].[FWMX] ([FWMXRFTY], [FWMXRFKS]) VALUES (N'VIEW', N'JOBS');
+
+INSERT INTO [dbo].[FWRW] ([FWRWRFID], [FWRWRFEX], [FWRWVWNM], [FWRWSQNO], [FWRWDFVW], [FWRWAULD], [FWRWMXCT], [FWRWSHCP], [FWRWACFL], [FWRWLWIN], [FWRWLWEB], [FWRWWPF], [FWRWSILV])
+VALUES (N'JobsExpBarSearch', N'', N'JOBS', 1, N'Y', N'Y', 25, N'N', N'A', N'Y', N'Y', N'Y', N'Y');
+
+INSERT INTO [dbo].[FWSV] ([FWSVVWNM], [FWSVFDNM], [FWSVUS], [FWSVDPOS], [FWSVVBLE], [FWSVACFL])
+VALUES (N'JOBS', N'Name', N'', 1, N'TRUE', N'A'),
+       (N'JOBS', N'Description', N'', 2, N'TRUE', N'A'),
+       (N'JOBS', N'Status', N'', 3, N'TRUE', N'A'),
+       (N'JOBS', N'MonitorName', N'', 4, N'TRUE', N'A');

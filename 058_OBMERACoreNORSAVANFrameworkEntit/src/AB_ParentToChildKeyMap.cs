@@ -73,6 +73,22 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
             }
         }
 
+        /// <summary>
+        /// The parent key column's entity property: the export's ForeignKeyMapRecord MapFromElementName.
+        /// </summary>
+        public string MapFromElementName
+        {
+            get { return this.ParentKeyColumn != null ? this.ParentKeyColumn.EntityPropertyName : null; }
+        }
+
+        /// <summary>
+        /// The child column's entity property that receives the parent key: the export's ForeignKeyMapRecord MapToElementName.
+        /// </summary>
+        public string MapToElementName
+        {
+            get { return this.SelectedForeignKeyViewColumn != null ? this.SelectedForeignKeyViewColumn.EntityPropertyName : null; }
+        }
+
         public AB_ParentToChildKeyMap()
         {
         }

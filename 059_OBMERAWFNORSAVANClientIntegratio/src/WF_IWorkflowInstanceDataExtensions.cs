@@ -220,7 +220,7 @@ namespace OBMERA.WF.NORSAVAN.ClientIntegration
             var returnArgs = vm.am_Select(args);
             AB_ServiceMethodException.ThrowIfError(returnArgs);
 
-            if (returnArgs.ap_ReturnCode == AB_ReturnCodes.NoError.ToString())
+            if (returnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
             {
                 if (returnArgs.ap_RecordCount > 0)
                 {
@@ -271,7 +271,7 @@ namespace OBMERA.WF.NORSAVAN.ClientIntegration
             var vm = new WF_WorkflowInstanceVM();
             var args = new AB_InsertInputArgs<WF_WorkflowInstanceEntity>(qent);
             var returnArgs = vm.am_Insert(args);
-            if (returnArgs.ap_ReturnCode != AB_ReturnCodes.NoError.ToString())
+            if (returnArgs.ap_ReturnCode != AB_ReturnCodes.OK.ToString())
             {
                 onError("WorkflowInstance am_Insert error: " + string.Join("; ", returnArgs.ap_Messages.Select(m => m.Text)));
                 return;
@@ -282,7 +282,7 @@ namespace OBMERA.WF.NORSAVAN.ClientIntegration
             {
                 var cfvArgs = new AB_InsertInputArgs<CF_CustomFieldValuesEntity>(fieldEnt);
                 var rCfvArgs = cfVm.am_Insert(cfvArgs);
-                if (rCfvArgs.ap_ReturnCode != AB_ReturnCodes.NoError.ToString())
+                if (rCfvArgs.ap_ReturnCode != AB_ReturnCodes.OK.ToString())
                 {
                     onError("CustomFieldValues am_Insert error for " + fieldEnt.FieldName + "=" + fieldEnt.Value + ": " + string.Join("; ", rCfvArgs.ap_Messages.Select(m => m.Text)));
                     return;

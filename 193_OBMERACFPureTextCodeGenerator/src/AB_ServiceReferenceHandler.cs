@@ -194,10 +194,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
             {
                 var process = new Process();
                 var versionList =
-                Registry.CurrentUser.OpenSubKey("Software")
-                        .OpenSubKey("Microsoft")
-                        .OpenSubKey("VisualStudio")
-                        .GetSubKeyNames()
+                (Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\VisualStudio")?.GetSubKeyNames() ?? new string[0])
                         .Where(key => Regex.IsMatch(key, @"\d+\.\d+$"))
                         .Select(decimal.Parse)
                         .OrderByDescending(num => num)

@@ -20,7 +20,7 @@ namespace NORSAVAN.QueryResultsDataAccessLayer
 
         protected override IList _ConvertToEntities(iDB2DataReader dr, string baseView, AB_Query Query, Type TypeOfEntity, List<AB_SqlChildRelationshipInfo> ChildRelationships)
         {
-            Type realType = (Type)TypeOfEntity.BaseType.GetField("HistoricalType").GetValue(null);
+            Type realType = TypeOfEntity;
             IList list = Activator.CreateInstance(typeof(ObservableCollection<>).MakeGenericType(realType)) as IList;
             var fieldMaps = Query.ap_FieldMaps;
             if (dr.HasRows)

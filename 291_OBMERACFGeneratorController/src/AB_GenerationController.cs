@@ -458,6 +458,11 @@ namespace OBMERA.CF.Generator.Controller
                 AB_WPFSystemCodeGenerator wpfcodeWpfSystemCodeGenerator = new AB_WPFSystemCodeGenerator();
                 wpfcodeWpfSystemCodeGenerator.am_EnrollSteps(GenerationData, GenerationSteps.GenerationStepsCollection);
             }
+            // Generate our Silverlight System Projects.
+            if (GenerationData.GenerationStandards.GenerateSilverlight && !GenerationData.SLSystemProjectsExists)
+            {
+                new AB_SilverlightSystemCodeGenerator().am_EnrollSteps(GenerationData, GenerationSteps.GenerationStepsCollection);
+            }
 
             // Generate our MVC System project
             if(GenerationData.GenerationStandards.GenerateMVC)
@@ -480,6 +485,11 @@ namespace OBMERA.CF.Generator.Controller
             {
                 AB_WPFCodeGenerator wpfcodeWpfCodeGenerator2 = new AB_WPFCodeGenerator();
                 wpfcodeWpfCodeGenerator2.am_EnrollSteps(GenerationData, GenerationSteps.GenerationStepsCollection);
+            }
+            // Generate Silverlight Code
+            if (GenerationData.GenerationStandards.GenerateSilverlight)
+            {
+                new AB_SilverlightCodeGenerator().am_EnrollSteps(GenerationData, GenerationSteps.GenerationStepsCollection);
             }
 
             foreach (

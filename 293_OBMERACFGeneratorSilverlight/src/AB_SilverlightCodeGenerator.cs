@@ -234,13 +234,13 @@ namespace OBMERA.CF.Generator.Silverlight
                                                  generationDataEntity.AssemblyName,
                                                  generationDataEntity.EntityProjectName, generationDataEntity.EntityItemClassName + ".cs");
             silverLightEnityDataProject.am_AddProjectItem(generationDataEntity.EntityItemClassName + ".cs",
-                                                          entityItemPath);
+                                                          entityItemPath, null, AB_BuildAction.Compile, link: true);
             string validationItemPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath,
                                                      AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.ModulesSolutionFolderNameStd,
                                                      generationDataEntity.AssemblyName,
                                                      generationDataEntity.EntityProjectName, generationDataEntity.ValidationItemClassName + ".cs");
             silverLightEnityDataProject.am_AddProjectItem(generationDataEntity.ValidationItemClassName + ".cs",
-                                                          validationItemPath);
+                                                          validationItemPath, null, AB_BuildAction.Compile, link: true);
             // Resource Wrapper File and Resoucres
             properties.Clear();
             properties.Add("TargetNamespace",
@@ -259,7 +259,7 @@ namespace OBMERA.CF.Generator.Silverlight
                                                               "Properties\\DescriptionResource.resx");
             silverLightEnityDataProject.am_AddProjectItem("DescriptionResource.resx",
                                                           descriptionResourceItemPath, "Properties",
-                                                          AB_BuildAction.EmbeddedResource);
+                                                          AB_BuildAction.EmbeddedResource, link: true);
             string descriptionResourceDesignerItemPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath,
                                                                       AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.ModulesSolutionFolderNameStd,
                                                                       generationDataEntity.AssemblyName,
@@ -267,7 +267,7 @@ namespace OBMERA.CF.Generator.Silverlight
                                                                       "Properties\\DescriptionResource.Designer.cs");
             silverLightEnityDataProject.am_AddProjectItem("DescriptionResource.Designer.cs",
                                                           descriptionResourceDesignerItemPath, "Properties",
-                                                          AB_BuildAction.PageCodeCompileItem);
+                                                          AB_BuildAction.PageCodeCompileItem, link: true);
             string messageResourceItemPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath,
                                                           AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.ModulesSolutionFolderNameStd,
                                                           generationDataEntity.AssemblyName,
@@ -275,7 +275,7 @@ namespace OBMERA.CF.Generator.Silverlight
                                                           "Properties\\MessageResource.resx");
             silverLightEnityDataProject.am_AddProjectItem("MessageResource.resx",
                                                           messageResourceItemPath, "Properties",
-                                                          AB_BuildAction.EmbeddedResource);
+                                                          AB_BuildAction.EmbeddedResource, link: true);
             string messageResourceDesignerItemPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath,
                                                                   AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.ModulesSolutionFolderNameStd,
                                                                   generationDataEntity.AssemblyName,
@@ -283,7 +283,7 @@ namespace OBMERA.CF.Generator.Silverlight
                                                                   "Properties\\MessageResource.Designer.cs");
             silverLightEnityDataProject.am_AddProjectItem("MessageResource.Designer.cs",
                                                           messageResourceDesignerItemPath, "Properties",
-                                                          AB_BuildAction.PageCodeCompileItem);
+                                                          AB_BuildAction.PageCodeCompileItem, link: true);
 			_stepProgressInfo.ap_ErrorDescription += silverLightEnityDataProject.am_Build();
 
 			string svmprojectPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath,
@@ -324,12 +324,12 @@ namespace OBMERA.CF.Generator.Silverlight
                                                    generationDataEntity.AssemblyName,
                                                    generationDataEntity.DataMapsProjectName, generationDataEntity.DataMapsItemClassName + ".cs");
             sLViewModelProject.am_AddProjectItem(generationDataEntity.DataMapsItemClassName + ".cs",
-                                                 dataMapsItemPath);
+                                                 dataMapsItemPath, null, AB_BuildAction.Compile, link: true);
             string viewModelItemPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath,
                                                     AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.ModulesSolutionFolderNameStd,
                                                     generationDataEntity.AssemblyName,
                                                     generationDataEntity.ViewModelProjectName, generationDataEntity.ViewModelItemName + ".cs");
-            sLViewModelProject.am_AddProjectItem(generationDataEntity.ViewModelItemName + ".cs", viewModelItemPath);
+            sLViewModelProject.am_AddProjectItem(generationDataEntity.ViewModelItemName + ".cs", viewModelItemPath, null, AB_BuildAction.Compile, link: true);
 			_stepProgressInfo.ap_ErrorDescription += sLViewModelProject.am_Build();
 
 			string moduleProjectPath = Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemGenerationPath,
@@ -369,7 +369,7 @@ namespace OBMERA.CF.Generator.Silverlight
                 AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SLSystemBuildPath,
                 AB_GenerationDataHolder.ap_GenerationData.SLProjectSystemCoreName + ".dll"));
             _generator.am_CreateProjectItem(sLModuleProject, generationDataEntity.AssemblyName + "ResourceDictionary.xaml",
-                                            "Silverlight.Module.ResourceDictionary.xaml.t4", properties2, "Resources");
+                                            "Silverlight.Module.ResourceDictionary.xaml.t4", properties2, "Resources", AB_BuildAction.Page);
             string detailFields = string.Empty;
             foreach (
                 var el in generationDataEntity.XMLElement.Descendants("FieldInformation")
@@ -411,7 +411,7 @@ namespace OBMERA.CF.Generator.Silverlight
                             new Microsoft.Practices.RecipeFramework.VisualStudio.Library.Templates.PropertyData(
                                 generationDataEntity.SLViewModelProjectName, typeof(string)));
             _generator.am_CreateProjectItem(sLModuleProject, generationDataEntity.SLDetailItemName + ".xaml",
-                                            "Silverlight.Module.Detail.xaml.t4", properties2);
+                                            "Silverlight.Module.Detail.xaml.t4", properties2, string.Empty, AB_BuildAction.Page);
             string detailName = string.Empty;
             foreach (
                 var el in generationDataEntity.XMLElement.Descendants("AdditionalModuleInformation"))
@@ -527,7 +527,7 @@ namespace OBMERA.CF.Generator.Silverlight
                                     new Microsoft.Practices.RecipeFramework.VisualStudio.Library.Templates.PropertyData(
                                         generationDataEntity.AssemblyName + "ResourceDictionary", typeof(string)));
                     _generator.am_CreateProjectItem(sLModuleProject, generationDataEntity.SLExpBarSearchItemName + ".xaml",
-                                                    "Silverlight.Module.ExplorerBar.Search.xaml.t4", properties2);
+                                                    "Silverlight.Module.ExplorerBar.Search.xaml.t4", properties2, string.Empty, AB_BuildAction.Page);
                     viewReferencesSearch = string.Empty;
                     foreach (
                         var referenceElement in generationDataEntity.XMLElement.Descendants("ViewReferences")
@@ -586,7 +586,7 @@ namespace OBMERA.CF.Generator.Silverlight
                                     new Microsoft.Practices.RecipeFramework.VisualStudio.Library.Templates.PropertyData(
                                         generationDataEntity.SLViewModelProjectName, typeof(string)));
                     _generator.am_CreateProjectItem(sLModuleProject, explFWMECWCM + ".xaml",
-                                                    "Silverlight.Module.ContentWindow.xaml.t4", properties2);
+                                                    "Silverlight.Module.ContentWindow.xaml.t4", properties2, string.Empty, AB_BuildAction.Page);
 
                     properties2.Clear();
                     properties2.Add("TargetNamespace",
@@ -657,7 +657,7 @@ namespace OBMERA.CF.Generator.Silverlight
                                     new Microsoft.Practices.RecipeFramework.VisualStudio.Library.Templates.PropertyData(
                                         AB_GenerationDataHolder.ap_GenerationData.SLProjectSystemSharedName, typeof(string)));
                     _generator.am_CreateProjectItem(sLModuleProject, generationDataEntity.SLDropDownItemName + ".xaml",
-                                                    "Silverlight.Module.DropDown.xaml.t4", properties2);
+                                                    "Silverlight.Module.DropDown.xaml.t4", properties2, string.Empty, AB_BuildAction.Page);
 
                     properties2.Clear();
                     properties2.Add("TargetNamespace",

@@ -161,7 +161,7 @@ namespace OBMERA.CF.Generator.Silverlight
             properties.Add("Port", new PropertyData(new Random().Next(2000, 6500).ToString(), typeof(string)));
             properties.Add("SLApplicationName", new PropertyData(AB_GenerationDataHolder.ap_GenerationData.SLProjectSystemName, typeof(string)));
             properties.Add("AppProjectGUID", new PropertyData(_slSystemProject.ap_ProjectGUID, typeof(string)));
-            properties.Add("AppProjectRelativePath", new PropertyData(AB_PureTextCodeGenerator.am_GetRelativePath(AB_GenerationDataHolder.ap_GenerationData.SLProjectSystemWebProjectDirectory, AB_GenerationDataHolder.ap_GenerationData.SLProjectSystemProjectPath), typeof(string)));
+            properties.Add("AppProjectRelativePath", new PropertyData(AB_PureTextCodeGenerator.am_GetRelativePath(AB_GenerationDataHolder.ap_GenerationData.SLProjectSystemWebProjectDirectory + "\\", AB_GenerationDataHolder.ap_GenerationData.SLProjectSystemProjectPath), typeof(string)));
             //Creating project
             _slServiceHostProject = _generator.am_CreateProject(solution, AB_ProjectType.SLServiceHostWAM, properties, null, Path.Combine(generationData.GenerationStandards.SystemRootPath, generationData.SLProjectSystemWebName), generationData.SLProjectSystemWebName, null);
             properties.Clear();

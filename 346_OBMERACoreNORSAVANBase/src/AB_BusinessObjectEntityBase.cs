@@ -911,7 +911,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                     }
                     continue;
                 }
-                if (Nullable.GetUnderlyingType(type) == null && type.IsValueType && object.Equals(value, meta.ap_DefaultValueAsObject))
+                if (Nullable.GetUnderlyingType(type) == null && type.IsValueType && (object.Equals(value, meta.ap_DefaultValueAsObject) || !_Values.ContainsKey(meta.ap_PropertyName)))
                     continue;
                 query.am_AddWhereClause(prop.Name, "=", value);
             }

@@ -205,6 +205,14 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                         ap_ConnectionParms = ap_ConnectionParms,
                         ap_DataMaps = ap_DataMaps
                     };
+                case ServerType.DB2:
+                    return new AB_InterpreterForDB2(ap_ConnectionParms.am_GetConnectionString())
+                    {
+                        ap_ConnectionParmsOverridden = ap_ConnectionParmsOverridden,
+                        ap_InitialConnectionParms = ap_ConnectionParms,
+                        ap_ConnectionParms = ap_ConnectionParms,
+                        ap_DataMaps = ap_DataMaps
+                    };
                 default:
                     throw new NotImplementedException(ap_ConnectionParms.DataBaseType + " interpreter not implemented.");
             }

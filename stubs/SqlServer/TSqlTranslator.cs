@@ -295,7 +295,7 @@ namespace SqlServerStandIn
 
         // ---------- SQL Server's catalogue, answered from SQLite's (sqlite_master, pragma table_info) ----------
         // What a schema reader (144 AB_MSSQLSchemaReader) asks: INFORMATION_SCHEMA.TABLES, COLUMNS, TABLE_CONSTRAINTS and
-        // KEY_COLUMN_USAGE (primary keys only), COLUMNPROPERTY(OBJECT_ID(...), column, property) and fn_listextendedproperty
+        // KEY_COLUMN_USAGE (primary keys only), the sys views of foreign keys below, COLUMNPROPERTY(OBJECT_ID(...), column, property) and fn_listextendedproperty
         // (SQLite keeps no extended properties: no rows). Every table is in schema dbo; the declared types are SQL Server's.
         private const string UserTables = "FROM sqlite_master m WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!'";
         private static readonly Dictionary<string, string> CatalogueViews = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
@@ -312,6 +312,26 @@ namespace SqlServerStandIn
                                    "'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.pk AS ORDINAL_POSITION " +
                                    UserTables.Replace("FROM sqlite_master m", "FROM sqlite_master m JOIN pragma_table_info(m.name) p") + " AND p.pk > 0)",
         };
+        // sys.tables, columns, foreign_keys, foreign_key_columns, indexes and index_columns (what 144's relationship query joins),
+        // from pragma table_info, foreign_key_list, index_list and index_info; an object's id is its row id in sqlite_master.
+        private const string ForeignKeys = "FROM sqlite_master m JOIN pragma_foreign_key_list(m.name) f JOIN sqlite_master r ON r.type = 'table' AND r.name = f.\"table\" COLLATE NOCASE " +
+                                           "WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!'";
+        private static readonly Dictionary<string, string> SysViews = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["tables"] = "(SELECT m.rowid AS object_id, m.name AS name, 1 AS schema_id " + UserTables + ")",
+            ["columns"] = "(SELECT m.rowid AS object_id, p.cid + 1 AS column_id, p.name AS name " +
+                          UserTables.Replace("FROM sqlite_master m", "FROM sqlite_master m JOIN pragma_table_info(m.name) p") + ")",
+            ["foreign_keys"] = "(SELECT -(m.rowid * 1000 + f.id + 1) AS object_id, 'FK_' || m.name || '_' || r.name || CASE f.id WHEN 0 THEN '' ELSE '_' || f.id END AS name, " +
+                               "m.rowid AS parent_object_id, r.rowid AS referenced_object_id " + ForeignKeys + " AND f.seq = 0)",
+            ["foreign_key_columns"] = "(SELECT -(m.rowid * 1000 + f.id + 1) AS constraint_object_id, f.seq + 1 AS constraint_column_id, m.rowid AS parent_object_id, " +
+                                      "pc.cid + 1 AS parent_column_id, r.rowid AS referenced_object_id, rc.cid + 1 AS referenced_column_id " +
+                                      ForeignKeys.Replace(" WHERE", " JOIN pragma_table_info(m.name) pc ON pc.name = f.\"from\" COLLATE NOCASE JOIN pragma_table_info(r.name) rc " +
+                                                          "ON rc.name = f.\"to\" COLLATE NOCASE OR (f.\"to\" IS NULL AND rc.pk = f.seq + 1) WHERE") + ")",
+            ["indexes"] = "(SELECT m.rowid AS object_id, l.seq + 1 AS index_id, l.name AS name, l.\"unique\" AS is_unique, l.origin = 'pk' AS is_primary_key " +
+                          UserTables.Replace("FROM sqlite_master m", "FROM sqlite_master m JOIN pragma_index_list(m.name) l") + ")",
+            ["index_columns"] = "(SELECT m.rowid AS object_id, l.seq + 1 AS index_id, i.seqno + 1 AS key_ordinal, i.cid + 1 AS column_id " +
+                                UserTables.Replace("FROM sqlite_master m", "FROM sqlite_master m JOIN pragma_index_list(m.name) l JOIN pragma_index_info(l.name) i") + ")",
+        };
         private static readonly Dictionary<string, string> ColumnProperties = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             ["Precision"] = "CASE WHEN instr(x.type, '(') THEN CAST(substr(x.type, instr(x.type, '(') + 1) AS INTEGER) ELSE CASE lower(x.type) WHEN 'int' THEN 10 " +
@@ -326,10 +346,34 @@ namespace SqlServerStandIn
 
         private static List<Tok> Catalogue(List<Tok> t)
         {
-            if (!t.Any(x => x.Is("INFORMATION_SCHEMA") || x.Is("fn_listextendedproperty") || x.Is("COLUMNPROPERTY"))) return t;
+            if (!t.Any(x => x.Is("INFORMATION_SCHEMA") || x.Is("fn_listextendedproperty") || x.Is("COLUMNPROPERTY") || x.Is("sys"))) return t;
+            // SELECT alias = expression: expression AS alias
+            for (int i = 1; i + 1 < t.Count; i++)
+            {
+                if (!(t[i - 1].Is("SELECT") || t[i - 1].IsSym(",")) || !(t[i].Kind == TokKind.Word || t[i].Kind == TokKind.Ident) || !t[i + 1].IsSym("=")) continue;
+                int end = i + 2;
+                for (int depth = 0; end < t.Count && (depth > 0 || !(t[end].IsSym(",") || t[end].IsSym(")") || t[end].Is("FROM"))); end++)
+                    depth += t[end].IsSym("(") ? 1 : t[end].IsSym(")") ? -1 : 0;
+                Tok alias = t[i];
+                t.RemoveRange(i, 2);
+                t.InsertRange(end - 2, new[] { W("AS"), alias });
+            }
             var o = new List<Tok>();
             for (int i = 0; i < t.Count; i++)
             {
+                if (t[i].Is("sys") && At(t, i + 1, ".") && i + 2 < t.Count && SysViews.TryGetValue(t[i + 2].Text, out string sysView))
+                {
+                    o.Add(W(sysView.Insert(sysView.Length - 1, " LIMIT -1"))); // not flattened: SQLite (3.40) loses rows when it flattens these pragma joins into the query's joins
+                    i += 2;
+                    continue;
+                }
+                if ((t[i].Is("OBJECT_NAME") || t[i].Is("OBJECT_SCHEMA_NAME")) && At(t, i + 1, "("))
+                {
+                    int c = Close(t, i + 1);
+                    o.Add(W(t[i].Is("OBJECT_NAME") ? $"(SELECT name FROM sqlite_master WHERE rowid = {Render(t.Skip(i + 2).Take(c - i - 2))})" : "'dbo'"));
+                    i = c;
+                    continue;
+                }
                 if (t[i].Is("INFORMATION_SCHEMA") && At(t, i + 1, ".") && i + 2 < t.Count && CatalogueViews.TryGetValue(t[i + 2].Text, out string view))
                 {
                     o.Add(W(view));

@@ -196,5 +196,37 @@ namespace CodeFactory.Tests
             Assert.Contains("public class CustomerController : AB_ModuleController<NORSAVAN.CustomerDataEntity.CustomerEntity, NORSAVAN.CustomerViewModel.CustomerViewModel, NORSAVAN.CustomerDataMaps.CustomerMaps>",
                 File.ReadAllText(Path.Combine(folder, "Sales", "System", "MVC.Sales", "Controllers", "CustomerController.cs")));
         }
+
+        [Fact]
+        public void GenerationController_GeneratesTheSilverlightProjectsOfTheSystemAndTheModule()
+        {
+            var folder = _NewFolder();
+            Directory.CreateDirectory(Path.Combine(folder, "Images"));
+            var controller = _LoadSalesModule(folder, new XElement("GenerateSilverlight", true), new XElement("SLSystemBuildPath", Path.Combine(folder, "Sales", "SLbin")),
+                new XElement("ImagesPathToCopy", Path.Combine(folder, "Images")), new XElement("AcceleratorImagesPath", Path.Combine(folder, "Images")));
+            var steps = controller.am_LoadGenerationSteps();
+            Assert.Contains(steps, step => step.StepDescription == "Generating System Silverlight Projects for Sales");
+            Assert.Contains(steps, step => step.StepDescription == "Generating Silverlight Projects for Customer");
+
+            controller.am_Generate(new BackgroundWorker { WorkerReportsProgress = true });
+
+            var system = Path.Combine(folder, "Sales", "System");
+            Assert.Contains("ap_MainWindowType = typeof(SalesBrowser);", File.ReadAllText(Path.Combine(system, "SL.Sales", "App.xaml.cs")));
+            Assert.Contains("<param name=\"source\" value=\"ClientBin/SL.Sales.xap\"", File.ReadAllText(Path.Combine(system, "SL.SalesWeb", "Sales.html")));
+            Assert.Contains(@"|..\SL.Sales\SL.Sales.csproj|ClientBin|", File.ReadAllText(Path.Combine(system, "SL.SalesWeb", "SL.SalesWeb.csproj")));
+
+            // The module's entity and view model projects link the NORSAVAN files; its views compile as pages.
+            var module = Path.Combine(folder, "Sales", "Modules", "Customer");
+            Assert.Contains(@"<Compile Include=""..\NORSAVAN.CustomerDataEntity\CustomerEntity.cs"">",
+                File.ReadAllText(Path.Combine(module, "SL.CustomerDataEntity", "SL.CustomerDataEntity.csproj")));
+            Assert.Contains(@"<Page Include=""CustomerDetail.xaml"">", File.ReadAllText(Path.Combine(module, "SL.Customer", "SL.Customer.csproj")));
+
+            var detail = File.ReadAllText(Path.Combine(module, "SL.Customer", "CustomerDetail.xaml"));
+            Assert.Contains("<ab:AB_DetailBase x:Class=\"SL.Customer.CustomerDetail\"", detail);
+            Assert.Contains("xmlns:vm=\"clr-namespace:NORSAVAN.CustomerViewModel;assembly=SL.CustomerViewModel\"", detail);
+            Assert.Contains("Path=DescriptionResource.CREDITLIMIT}\"/><TextBox x:Name=\"Field_CreditLimit\"", detail);
+            Assert.Contains("ap_EntityType = typeof(CustomerEntity);", File.ReadAllText(Path.Combine(module, "SL.Customer", "CustomerDetail.xaml.cs")));
+            Assert.Contains("ap_MainDetailType = typeof(CustomerDetail);", File.ReadAllText(Path.Combine(module, "SL.Customer", "CustomerExpContent.xaml.cs")));
+        }
     }
 }

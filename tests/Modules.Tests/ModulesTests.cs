@@ -45,7 +45,8 @@ namespace Modules.Tests
     /// Each business module through its own view model in process (Local): XVM -> XBP -> XDALForSQL -> the stand-in.
     /// A record with values in its keys and required fields is inserted, then fetched back by its keys.
     /// </summary>
-    public class ModulesTests : IClassFixture<SqlServerFixture>
+    [Collection(nameof(SqlServerFixture))] // one stand-in (one port, one ConnectionParms.config) for every test class here
+    public class ModulesTests
     {
         public ModulesTests(SqlServerFixture fixture)
         {

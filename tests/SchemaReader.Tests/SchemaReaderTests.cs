@@ -98,6 +98,31 @@ namespace SchemaReader.Tests
         }
 
         [Fact]
+        public void MSSQLReader_ReadsTheForeignKeysOfTheDatabaseAsRelationships()
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(_standIn.ConnectionString))
+            using (var command = new System.Data.SqlClient.SqlCommand(
+                "CREATE TABLE [dbo].[RelParent] ([ParentId] int IDENTITY(1,1) NOT NULL, [Name] nvarchar(30) NULL, CONSTRAINT [PK_RelParent] PRIMARY KEY ([ParentId]));" +
+                "CREATE TABLE [dbo].[RelChild] ([ChildId] int IDENTITY(1,1) NOT NULL, [ParentId] int NOT NULL, CONSTRAINT [PK_RelChild] PRIMARY KEY ([ChildId]), " +
+                "CONSTRAINT [FK_RelChild_RelParent] FOREIGN KEY ([ParentId]) REFERENCES [dbo].[RelParent] ([ParentId]));" +
+                "CREATE TABLE [dbo].[RelProfile] ([ProfileId] int NOT NULL PRIMARY KEY, [ParentId] int NOT NULL UNIQUE REFERENCES [dbo].[RelParent] ([ParentId]))", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+
+            var relationships = AB_SchemaReaderBP.ap_CurrentInstance.am_GetDatabaseRelationships();
+
+            var child = relationships.Single(r => r.ForeignTable == "[dbo].[RelChild]");
+            Assert.Equal("[dbo].[RelParent]", child.PrimaryTable);
+            Assert.Equal("ParentId", child.PrimaryKeyColumn);
+            Assert.Equal("ParentId", child.ForeignKeyColumn);
+            Assert.Equal(SchemaRelationshipType.SINGLE_TO_MULTIPLE, child.RelationshipType);
+            // a unique foreign key: one to one
+            Assert.Equal(SchemaRelationshipType.SINGLE_TO_SINGLE, relationships.Single(r => r.ForeignTable == "[dbo].[RelProfile]").RelationshipType);
+        }
+
+        [Fact]
         public void XHarvestReader_ReadsFilesFieldsKeysAndRelationshipsOfTheExport()
         {
             var reader = new AB_SchemaReaderForXHarvest();

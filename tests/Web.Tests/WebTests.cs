@@ -25,7 +25,10 @@ namespace Web.Tests
 
         public Uri BaseAddress { get; }
 
-        public SiteFixture()
+        public SiteFixture() : this(null) { }
+
+        /// <param name="prepareCopy">Called with the copy's root before the host starts (e.g. to point a setting elsewhere).</param>
+        protected SiteFixture(Action<string> prepareCopy)
         {
             string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
             _server = new TdsServer(0, Path.Combine(Path.GetTempPath(), "WebTests-" + Guid.NewGuid().ToString("N") + ".db"));
@@ -39,6 +42,7 @@ namespace Web.Tests
             _Copy(site, _root);
             string config = Path.Combine(_root, "bin", "ConnectionParms.config");
             File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), @"(key=""DataSource"" value=""[^,""]+),\d+", "${1}," + _server.Port));
+            prepareCopy?.Invoke(_root);
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

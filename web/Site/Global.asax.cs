@@ -15,6 +15,7 @@ namespace Site
             AB_RouteConfig.RegisterGenericRoutes(RouteTable.Routes);
             RazorGeneratorMvcStart.Start();
             AB_StaticContentRazorEngineStart.Start();
+            RazorEngine.Razor.SetTemplateService(new RazorEngine.Templating.TemplateService(new RazorEngine.Configuration.TemplateServiceConfiguration { CompilerServiceFactory = new MonoRazorCompilerServiceFactory() }));
         }
     }
 }

@@ -191,7 +191,7 @@ namespace OBMERA.Core.MVC.Shared.Controllers
 		protected virtual void am_ValidateRegistration(AB_RegistrationModel model)
 		{
 			var returnargs = AB_FrameworkHelper.ap_AdminFrameworkHelper.ap_ViewModel.am_SelectUser(new AB_SelectUserInputArgs(new global::NORSAVAN.UsersDataEntity.UsersEntity { UserID = model.UserID }, true));
-			if (returnargs.ap_ReturnCode != ((int)AB_ReturnCodes.SUCCESS).ToString())
+			if (returnargs.ap_ReturnCode != AB_ReturnCodes.OK.ToString())
 			{
 				ModelState.AddModelError("UserID", returnargs.ap_Messages.Any() ? string.Join("; ", returnargs.ap_Messages.Select(m => m.Text)) : DescriptionResource.CannotDetermineIfUserIDIsAlreadyInUse);
 				return;

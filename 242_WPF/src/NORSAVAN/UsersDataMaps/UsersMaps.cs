@@ -57,7 +57,7 @@ namespace NORSAVAN.UsersDataMaps
             DataMaps.am_AddDataMap(@"Question", UsersEntity.UserSecurityQuestionProperty, UserSecurityQuestionTableName, UserSecurityQuestionDataCategories);
             DataMaps.am_AddDataMap(@"Answer", UsersEntity.UserSecurityAnswerProperty, UserSecurityQuestionTableName, UserSecurityQuestionDataCategories);
 
-            DataMaps.am_AddDataMap(@"FWUSID", UsersEntity.UserIDIDProperty);
+            DataMaps.am_AddDataMap(@"FWUSID", UsersEntity.UserIDIDProperty, isIdentityField: true);
             DataMaps.am_AddDataMap(@"FWUSUS", UsersEntity.UserIDProperty);
             DataMaps.am_AddDataMap(@"FWUSUSC", UsersEntity.UserIDAllCapProperty);
             DataMaps.am_AddDataMap(@"FWUSDS", UsersEntity.DescriptionProperty);

@@ -95,8 +95,8 @@ namespace WPF.QueryResults
 
             base.ap_SummaryContent.ap_IsSwitchViewButtonVisible = false;
             base.ap_SummaryContent.ap_IsViewSettingsButtonVisible = false;
-            base.ap_DataPresenter.ap_FilterTextBoxVisibility = Visibility.Collapsed;
-            base.ap_DataPresenter.ap_FilterSettingsControl.Visibility = Visibility.Collapsed;
+            ((AB_DataPresenter)base.ap_DataPresenter).ap_FilterTextBoxVisibility = Visibility.Collapsed;
+            ((AB_DataPresenter)base.ap_DataPresenter).ap_FilterSettingsControl.Visibility = Visibility.Collapsed;
         }
         #endregion
 

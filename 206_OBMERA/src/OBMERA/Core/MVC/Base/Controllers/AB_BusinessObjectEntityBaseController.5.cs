@@ -201,7 +201,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
                     objAction = new
                     {
                         modulenum = strModuleNum,
-                        ap_UniqueKey = ret.ap_OutputEntity.ap_UniqueKey.Trim(),
+                        record_unique_key = ret.ap_OutputEntity.ap_UniqueKey.Trim(),
                         ap_Context = collection["ap_Context"],
                         ap_ReturnUrl = collection["ap_ReturnUrl"]
                     };
@@ -292,7 +292,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
                 return RedirectToAction(strRedirectAction, "Main", new
                 {
                     modulenum = strModuleNum,
-                    ap_UniqueKey = searchEntity.ap_UniqueKey,
+                    record_unique_key = searchEntity.ap_UniqueKey,
                     ap_Context = collection["ap_Context"],
                     ap_ReturnUrl = collection["ap_ReturnUrl"]
                 });

@@ -208,7 +208,7 @@ namespace OBMERA.Core.MVC.Base.Models
             ap_ErrorMessageList = results.ap_Messages ?? (new List<AB_Message>());
             ap_ErrorMessage = ap_ErrorMessageList.Count == 0 ? null : ap_ErrorMessageList.First().Text;
 
-            if (results.ap_ReturnCode != OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.SUCCESS.ToString()) return false;
+            if (results.ap_ReturnCode != OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.OK.ToString()) return false;
 
             return am_PostRegister(results.ap_UsersEntity);
 

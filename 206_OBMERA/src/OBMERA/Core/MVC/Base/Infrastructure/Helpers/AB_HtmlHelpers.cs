@@ -1752,7 +1752,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
             {
                 //retrieve default
                 var urlHelper = new UrlHelper(html.ViewContext.RequestContext);
-                url = urlHelper.Action("Index", "Main", new { moduleNumber = module.ModuleNumber });
+                url = urlHelper.Action("Index", "Main", new { modulenum = module.ModuleNumber });
             }
 
             return new Tuple<string, string>(target, url);

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// The example site as SiteFixture starts it, its mail (system.net/mailSettings in the copy's Web.config) pointed at an
+    /// SMTP sink on a free port: Debian's aiosmtpd, whose default handler prints each message.
+    /// </summary>
+    public class RegistrationSiteFixture : SiteFixture, IDisposable
+    {
+        private static Process _sink;
+        private static readonly StringBuilder _mail = new StringBuilder();
+
+        public RegistrationSiteFixture() : base(_StartSink) { }
+
+        private static void _StartSink(string root)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            string config = Path.Combine(root, "Web.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), @"(<network host=""127.0.0.1"" port="")\d+", "${1}" + port));
+
+            _sink = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + port)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            _sink.OutputDataReceived += (s, e) => { lock (_mail) _mail.AppendLine(e.Data); };
+            _sink.ErrorDataReceived += (s, e) => { };
+            _sink.BeginOutputReadLine();
+            _sink.BeginErrorReadLine();
+            for (int i = 0; ; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) when (i < 50 && !_sink.HasExited) { Thread.Sleep(200); }
+            }
+        }
+
+        /// <summary>The message (headers and body) that contains the text, once the sink has printed it.</summary>
+        public string WaitForMail(string text)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                lock (_mail)
+                {
+                    foreach (string message in _mail.ToString().Split(new[] { "---------- MESSAGE FOLLOWS ----------" }, StringSplitOptions.None))
+                        if (message.Contains(text) && message.Contains("------------ END MESSAGE ------------")) return message;
+                }
+                Thread.Sleep(200);
+            }
+            throw new TimeoutException("No mail with \"" + text + "\" reached the sink:\n" + _mail);
+        }
+
+        public new void Dispose()
+        {
+            base.Dispose();
+            if (!_sink.HasExited) _sink.Kill();
+            _sink.WaitForExit();
+        }
+    }
+
+    public class RegistrationTests : IClassFixture<RegistrationSiteFixture>
+    {
+        private readonly RegistrationSiteFixture _site;
+
+        public RegistrationTests(RegistrationSiteFixture site)
+        {
+            _site = site;
+        }
+
+        private static FormUrlEncodedContent _Form(params string[] nameValues)
+        {
+            var fields = new List<KeyValuePair<string, string>>();
+            for (int i = 0; i < nameValues.Length; i += 2) fields.Add(new KeyValuePair<string, string>(nameValues[i], nameValues[i + 1]));
+            return new FormUrlEncodedContent(fields);
+        }
+
+        [Fact]
+        public void Registration_mails_the_code_and_the_new_user_logs_on()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                Assert.Equal(HttpStatusCode.OK, client.GetAsync("Account/Register").Result.StatusCode);
+
+                HttpResponseMessage response = client.PostAsync("Account/Register", _Form("ap_StageNumber", "0", "UserID", "jdoe",
+                    "FullName", "John Doe", "CompanyName", "Acme", "Phone", "555-1234", "Email", "jdoe@example.com",
+                    "ConfirmEmail", "jdoe@example.com")).Result;
+                Assert.Contains("name=\"ap_UserSuppliedCode\"", response.Content.ReadAsStringAsync().Result);
+
+                string verification = _site.WaitForMail("Subject: Your registration code");
+                Assert.Contains("To: \"John Doe\" <jdoe@example.com>", verification);
+                Assert.Contains("registration of user jdoe", verification);
+                string code = Regex.Match(verification, @"Your registration code: <b>(\w{6})</b>").Groups[1].Value;
+                Assert.Contains(_site.BaseAddress + "Account/Registration?code=" + code, verification);
+
+                // The mailed link fills the code in; the second stage creates the account.
+                Assert.Contains("value=\"" + code + "\"", client.GetAsync("Account/Registration?code=" + code).Result.Content.ReadAsStringAsync().Result);
+                response = client.PostAsync("Account/Register", _Form("ap_StageNumber", "1", "ap_UserSuppliedCode", code,
+                    "Password", "Secret123", "ConfirmPassword", "Secret123", "SecurityQuestion", "Pet?", "SecurityAnswer", "Rex")).Result;
+                Assert.Equal("/Home/Index", response.RequestMessage.RequestUri.AbsolutePath);
+
+                string confirmation = _site.WaitForMail("Subject: John Doe @ Acme User Registration Complete");
+                Assert.Contains("Your user jdoe is registered.", confirmation);
+
+                response = client.PostAsync("Home/Index", _Form("UserName", "jdoe", "Password", "Secret123")).Result;
+                Assert.Equal("/Main", response.RequestMessage.RequestUri.AbsolutePath);
+            }
+        }
+    }
+}
