@@ -2398,10 +2398,12 @@ VALUES (1, 1, 1, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A');
 -- User ADMIN, password "admin". 145 _AcceleratorAuthentication: with UserGuid and HashType set, FWUSPSE must equal
 -- AB_PasswordSecurity.am_HashPassword(UserGuid, password, "A1") = Base64(HMACSHA512(key: UserGuid.ToByteArray(),
 -- data: UTF-16LE password)). The user is found by FWUSUSC (upper-case user ID) with FWUSACFL = 'A' and FWUSDLFL = 'A'.
+SET IDENTITY_INSERT [dbo].[FWUS] ON;
 INSERT INTO [dbo].[FWUS] ([FWUSID], [FWUSUS], [FWUSUSC], [FWUSDS], [FWUSACFL], [FWUSFNM], [FWUSLNM], [FWUSDLFL], [FWUSILC], [FWUSCLG], [FWUSPSE], [UserGuid], [HashType])
 VALUES (1, N'ADMIN', N'ADMIN', N'Administrator', N'A', N'System', N'Administrator', N'A', 0, 0,
         N'u4UnmpkRwb5u40xz9WN3xu8S1QsID4Ir62RPFdLGKttnC9VxZ09hkkJFYxJs54JNeNOmpH5knmEzFY06Y0ltew==',
         'A4D0C0DE-0000-4000-8000-000000000001', N'A1');
+SET IDENTITY_INSERT [dbo].[FWUS] OFF;
 
 -- Group 90000000 is the administrators group (145 am_SelectFrameworkAuthorizationData: all access); ADMIN is in it.
 INSERT INTO [dbo].[FWUG] ([FWUGID], [FWUGNM], [FWUGDS], [FWUGACFL], [FWUGDLFL]) VALUES (90000000, N'ADMINISTRATORS', N'Administrators', N'A', N'A');
