@@ -120,5 +120,33 @@ namespace Web.Tests
                 Assert.Equal("/Main", response.RequestMessage.RequestUri.AbsolutePath);
             }
         }
+
+        [Fact]
+        public void Login_forgot_password_mails_the_code_and_the_new_password_logs_on()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                client.GetAsync("Account/Register").Wait();
+                client.PostAsync("Account/Register", _Form("ap_StageNumber", "0", "UserID", "jroe", "FullName", "Jane Roe", "CompanyName", "Acme",
+                    "Phone", "555-1234", "Email", "jroe@example.com", "ConfirmEmail", "jroe@example.com")).Wait();
+                string code = Regex.Match(_site.WaitForMail("registration of user jroe"), @"Your registration code: <b>(\w{6})</b>").Groups[1].Value;
+                client.PostAsync("Account/Register", _Form("ap_StageNumber", "1", "ap_UserSuppliedCode", code,
+                    "Password", "Secret123", "ConfirmPassword", "Secret123", "SecurityQuestion", "Pet?", "SecurityAnswer", "Rex")).Wait();
+
+                Assert.Contains("Pet?", client.PostAsync("Login/ForgotPassword", _Form("ap_Stage", "0", "UserID", "jroe")).Result.Content.ReadAsStringAsync().Result);
+                Assert.Contains("name=\"UserSuppliedCode\"", client.PostAsync("Login/ForgotPassword", _Form("ap_Stage", "1", "UserSecurityAnswer", "Rex")).Result.Content.ReadAsStringAsync().Result);
+                string mail = _site.WaitForMail("password recovery for user jroe");
+                Assert.Contains("To: \"Jane Roe\" <jroe@example.com>", mail);
+                code = Regex.Match(mail, @"Your password recovery code: <b>(\w{6})</b>").Groups[1].Value;
+                Assert.Contains(_site.BaseAddress + "Login/ForgotPassword?code=" + code, mail);
+
+                // The mailed link takes the code; then the new password.
+                Assert.Contains("name=\"ConfirmPassword\"", client.GetAsync("Login/ForgotPassword?code=" + code).Result.Content.ReadAsStringAsync().Result);
+                Assert.Contains("Your password is changed.", client.PostAsync("Login/ForgotPassword", _Form("ap_Stage", "3", "Password", "Newer1234", "ConfirmPassword", "Newer1234")).Result.Content.ReadAsStringAsync().Result);
+
+                HttpResponseMessage response = client.PostAsync("Home/Index", _Form("UserName", "jroe", "Password", "Newer1234")).Result;
+                Assert.Equal("/Main", response.RequestMessage.RequestUri.AbsolutePath);
+            }
+        }
     }
 }

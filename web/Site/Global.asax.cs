@@ -12,6 +12,8 @@ namespace Site
         {
             AB_FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters, new[] { typeof(Controllers.HomeController), typeof(Controllers.LoginController) });
             AB_RouteConfig.RegisterRoutes(RouteTable.Routes);
+            ModelBinders.Binders.Add(typeof(OBMERA.Core.MVC.Base.Models.AB_ForgotIDModel), new Models.ForgotModelBinder());
+            ModelBinders.Binders.Add(typeof(OBMERA.Core.MVC.Base.Models.AB_ForgotPasswordModel), new Models.ForgotModelBinder());
             AB_RouteConfig.RegisterGenericRoutes(RouteTable.Routes);
             RazorGeneratorMvcStart.Start();
             AB_StaticContentRazorEngineStart.Start();

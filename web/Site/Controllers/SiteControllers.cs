@@ -21,12 +21,12 @@ namespace Site.Controllers
     {
         protected override AB_ForgotIDModel am_GetEmptyForgotIDModel()
         {
-            throw new NotSupportedException("User ID recovery is not offered by this site");
+            return new Models.ForgotIDModel();
         }
 
         protected override AB_ForgotPasswordModel am_GetEmptyForgotPasswordModel()
         {
-            throw new NotSupportedException("Password recovery is not offered by this site");
+            return new Models.ForgotPasswordModel();
         }
     }
 }

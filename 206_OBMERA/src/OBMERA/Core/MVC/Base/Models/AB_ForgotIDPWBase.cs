@@ -37,12 +37,20 @@ namespace OBMERA.Core.MVC.Base.Models
 
 		#region utility functions
 
+		// Who forgot the ID or password is not logged on: no framework helper in the session, then the framework admin user's, as OBMERA.Core.MVC.Shared's account pages.
+		protected static AB_FrameworkViewModel ap_FrameworkViewModel
+		{
+			get
+			{
+				AB_FrameworkHelper fh = HttpContext.Current.ApplicationInstance.ap_FrameworkHelper();
+				return fh != null ? fh.ap_ViewModel : OBMERA.Core.MVC.Shared.AB_FrameworkHelper.ap_AdminFrameworkHelper.ap_ViewModel;
+			}
+		}
+
 		protected UsersEntity am_GetAcceleratorUserEntity(string emailAddress = null, Guid? userGuid = null, string userID = null)
 		{
 			if (String.IsNullOrWhiteSpace(emailAddress) && userGuid == null && String.IsNullOrWhiteSpace(userID))
 				throw new ArgumentException("emailAddress, userGuid, or userID are required");
-
-			AB_FrameworkHelper fh = HttpContext.Current.ApplicationInstance.ap_FrameworkHelper();
 
 			// translate email into ID
 			UsersEntity ue = new UsersEntity()
@@ -52,9 +60,9 @@ namespace OBMERA.Core.MVC.Base.Models
 				UserID = userID
 			};
 
-			AB_SelectUserReturnArgs r = fh.ap_ViewModel.am_SelectUser(new AB_SelectUserInputArgs(ue));
+			AB_SelectUserReturnArgs r = ap_FrameworkViewModel.am_SelectUser(new AB_SelectUserInputArgs(ue));
 
-			if (r.ap_ReturnCode != AB_ReturnCodes.SUCCESS.ToString())
+			if (r.ap_ReturnCode != AB_ReturnCodes.OK.ToString())
 			{
 				ap_ErrorMessage = r.ap_Messages.Count == 0
 					? Resources.DescriptionResource.ERROR_USER_ACCOUNT_LOOKUP
@@ -85,12 +93,10 @@ namespace OBMERA.Core.MVC.Base.Models
 
 		protected virtual bool am_IsSecurityAnswerValid(Guid? userGuid, string userSecurityAnswer)
 		{
-			AB_FrameworkHelper fh = HttpContext.Current.ApplicationInstance.ap_FrameworkHelper();
-
-			AB_CanRecoverUserAccountReturnArgs r = fh.ap_ViewModel.am_CanRecoverUserAccount(
+			AB_CanRecoverUserAccountReturnArgs r = ap_FrameworkViewModel.am_CanRecoverUserAccount(
 				new AB_CanRecoverUserAccountInputArgs(null, null, userGuid, userSecurityAnswer));
 
-			bool outcome = r.ap_ReturnCode == AB_ReturnCodes.SUCCESS.ToString() && r.ap_IsRecoverable;
+			bool outcome = r.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && r.ap_IsRecoverable;
 			return outcome;
 		}
 

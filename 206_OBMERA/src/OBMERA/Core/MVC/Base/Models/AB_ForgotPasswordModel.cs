@@ -220,10 +220,9 @@ namespace OBMERA.Core.MVC.Base.Models
 
         protected virtual bool am_UpdatePassword()
         {
-            var helper = HttpContext.Current.ApplicationInstance.ap_FrameworkHelper();
-            int systemNo = helper.ap_SystemEntity.SystemNumber;
-            var returnArgs = helper.ap_ViewModel.am_ChangePassword(new AB_ChangePasswordInputArgs(systemNo, UserID, UserSecurityAnswer, Password));
-            var success = returnArgs.ap_ReturnCode == AB_ReturnCodes.SUCCESS.ToString();
+            int systemNo = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SystemNumber"]);
+            var returnArgs = ap_FrameworkViewModel.am_ChangePassword(new AB_ChangePasswordInputArgs(systemNo, UserID, UserSecurityAnswer, Password));
+            var success = returnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString();
 
             return success;
         }
