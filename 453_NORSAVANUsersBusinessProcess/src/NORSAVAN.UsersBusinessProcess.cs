@@ -69,7 +69,7 @@ namespace NORSAVAN.UsersBusinessProcess
 
             AB_InsertReturnArgs result= base.am_Insert(inputArgs);
 
-            if (result.ap_ReturnCode == AB_ReturnCodes.ok.ToString() && copyFromUserID.HasValue && copyFromUserID != 0)
+            if (result.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && copyFromUserID.HasValue && copyFromUserID != 0)
             {
                 if (result.ap_OutputEntity is UsersEntity usersEntity)
                 {

@@ -225,6 +225,27 @@ namespace Modules.Tests
             return entity;
         }
 
+        [Fact]
+        public void User_inserted_as_a_copy_gets_the_groups_of_the_user_it_copies()
+        {
+            var entity = (NORSAVAN.UsersDataEntity.UsersEntity)_Fill(new NORSAVAN.UsersDataEntity.UsersEntity());
+            foreach (KeyValuePair<string, object> value in _Values[typeof(NORSAVAN.UsersViewModel.UsersViewModel)])
+            {
+                entity.GetType().GetProperty(value.Key).SetValue(entity, value.Value);
+            }
+            entity.CopyFromUserIDID = 1; // ADMIN, in the administrators group
+
+            AB_InsertReturnArgs inserted = new NORSAVAN.UsersViewModel.UsersViewModel().am_Insert(new AB_InsertInputArgs<NORSAVAN.UsersDataEntity.UsersEntity>(entity, "ADMIN", "", ""));
+            _AssertOK(inserted);
+            using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
+            using (var command = new SqlCommand("SELECT FWGUUGID FROM FWGU WHERE FWGUUSID = @p0", connection))
+            {
+                command.Parameters.AddWithValue("@p0", ((NORSAVAN.UsersDataEntity.UsersEntity)inserted.ap_OutputEntity).UserIDID);
+                connection.Open();
+                Assert.Equal(90000000, Convert.ToInt32(command.ExecuteScalar()));
+            }
+        }
+
         private static void _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
