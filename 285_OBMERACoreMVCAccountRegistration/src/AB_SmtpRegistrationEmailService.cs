@@ -131,7 +131,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
       return SendEmail(model, new MailAddress(fromAddr, fromName), new MailAddress(model.ap_UserEntity.Email, model.ap_UserEntity.FullName), null, subject, tmpl, "Username Recovery", "ForgotID", viewData);
     }
 
-    private string SendEmail<T>(T model, MailAddress from, MailAddress to, MailAddress bcc, string subject, string templateName, string emailTypeMessage, string webPage, IDictionary viewData)
+    public string SendEmail<T>(T model, MailAddress from, MailAddress to, MailAddress bcc, string subject, string templateName, string emailTypeMessage, string webPage, IDictionary viewData)
     {
       var tmplPath = HttpContext.Current.Server.MapPath(VirtualPathUtility.ToAbsolute(templateName));
       string template;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.IO;
 using System.Net.Mail;
 using System.Web;
 using System.Web.Configuration;
@@ -9,12 +8,11 @@ using System.Web.Mvc;
 using NORSAVAN.UsersDataEntity;
 using OBMERA.Core.MVC.AccountRegistration;
 using OBMERA.Core.MVC.Base.Models;
-using OBMERA.Core.NORSAVAN.SMTP;
 
 namespace Site.Models
 {
     // The concrete forgot-ID / forgot-password models OBMERA.Core.MVC.Base's login controller asks a site for:
-    // they mail through the recovery templates and Registration.* settings of the account pages.
+    // they mail through the account pages' mail service, recovery templates and Registration.* settings.
     public class ForgotIDModel : AB_ForgotIDModel
     {
         protected override void am_SendRecoveryEmail()
@@ -55,12 +53,10 @@ namespace Site.Models
             viewData["DATETIME"] = DateTime.Now.ToString();
             viewData["TIMEOUT"] = AB_TimeSpanFormatter.am_GetReadableTimespan(((SessionStateSection)WebConfigurationManager.GetSection("system.web/sessionState")).Timeout);
 
-            var msg = new AB_HtmlMailMessage(new MailAddress(ConfigurationManager.AppSettings["Registration." + kind + "EmailTemplate.FromAddress"], ConfigurationManager.AppSettings["Registration." + kind + "EmailTemplate.FromName"]), new MailAddress(user.Email, user.FullName));
-            msg.Subject = ConfigurationManager.AppSettings["Registration." + kind + "EmailTemplate.Subject"];
-            var template = File.ReadAllText(HttpContext.Current.Server.MapPath(ConfigurationManager.AppSettings["Registration." + kind + "EmailTemplateName"]));
-            var templateErr = msg.CreateBodyAndReturnError(viewData, template, true, viewData);
-            if (templateErr != null) throw new InvalidOperationException(templateErr.Message);
-            using (var mailClient = new AB_SmtpClient()) mailClient.SendEmail(msg);
+            string setting = "Registration." + kind + "EmailTemplate";
+            string error = new AB_SmtpRegistrationEmailService().SendEmail(user, new MailAddress(ConfigurationManager.AppSettings[setting + ".FromAddress"], ConfigurationManager.AppSettings[setting + ".FromName"]),
+                new MailAddress(user.Email, user.FullName), null, ConfigurationManager.AppSettings[setting + ".Subject"], ConfigurationManager.AppSettings[setting + "Name"], kind + " e-mail", "Login", viewData);
+            if (error != null) throw new InvalidOperationException(error);
         }
     }
 }
