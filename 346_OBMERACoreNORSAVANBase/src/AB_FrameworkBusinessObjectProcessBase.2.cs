@@ -818,6 +818,9 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
 
             am_BeforeInsertUpdateDelete(InputArgs);
+            // a key marked AB_Key(ap_AutoGenerateNewGuid = true) that has not been assigned gets a new GUID
+            foreach (AB_PropertyModel key in InputArgs.ap_InputEntity.ap_PropertyDataModels.Values.Where(m => m.ap_AutoGenerateNewGuidKey && m.ap_PropertyInfo.GetValue(InputArgs.ap_InputEntity, null) == null))
+                key.ap_PropertyInfo.SetValue(InputArgs.ap_InputEntity, key.ap_PropertyInfo.PropertyType == typeof(string) ? (object)Guid.NewGuid().ToString() : Guid.NewGuid(), null);
             List<AB_Message> childMessages = null;
             var childIOStatus = true;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -75,11 +76,8 @@ namespace JobApplications.Tests
         [Fact]
         public void A_job_category_is_created_found_changed_and_deleted_through_its_view_model()
         {
-            // The key is AB_Key(ap_AutoGenerateNewGuid = true), but nothing in the framework fills it yet: the caller gives it.
-            var category = new JA_JobCategoryEntity { JobCategoryId = Guid.NewGuid(), Category = "Nursing", Description = "Registered nurses" };
-            AB_InsertReturnArgs inserted = new JA_JobCategoryVM().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(category, "tester"));
-            _AssertOK(inserted);
-            var created = (JA_JobCategoryEntity)inserted.ap_OutputEntity;
+            // The key is AB_Key(ap_AutoGenerateNewGuid = true): left empty, the insert gives it a new GUID.
+            var created = _Create<JA_JobCategoryEntity, JA_JobCategoryVM>(new JA_JobCategoryEntity { Category = "Nursing", Description = "Registered nurses" });
             Assert.NotNull(created.JobCategoryId);
 
             var query = new AB_Query().am_AddWhereClause(JA_JobCategoryEntity.CategoryProperty.ap_PropertyName, "=", "Nursing");
@@ -103,8 +101,7 @@ namespace JobApplications.Tests
         [Fact]
         public void A_second_job_category_with_the_same_key_comes_back_as_an_error()
         {
-            var id = Guid.NewGuid();
-            _AssertOK(new JA_JobCategoryVM().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office" }, "tester")));
+            Guid? id = _Create<JA_JobCategoryEntity, JA_JobCategoryVM>(new JA_JobCategoryEntity { Category = "Clerical", Description = "Office" }).JobCategoryId;
 
             AB_InsertReturnArgs again = new JA_JobCategoryVM().am_Insert(new AB_InsertInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id, Category = "Clerical", Description = "Office again" }, "tester"));
 
@@ -113,8 +110,11 @@ namespace JobApplications.Tests
             Assert.Equal("Office", _Fetch(id).Description);
         }
 
+        // As a detail screen saves a new record: the entity is validated, then inserted with its key left empty.
         private static T _Create<T, TVM>(T entity) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
+            ObservableCollection<AB_Message> messages;
+            Assert.True(entity.am_ValidateEntity(out messages), string.Join(Environment.NewLine, messages.Select(m => m.Text)));
             AB_InsertReturnArgs result = new TVM().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
             _AssertOK(result);
             return (T)result.ap_OutputEntity;
@@ -143,23 +143,25 @@ namespace JobApplications.Tests
         [Fact]
         public void An_applicant_applies_to_a_posted_job_and_each_record_is_created_read_changed_and_deleted_through_its_view_model()
         {
-            // The job side: a category, a job in it, a location and a post of the job there.
-            var category = _Create<JA_JobCategoryEntity, JA_JobCategoryVM>(new JA_JobCategoryEntity { JobCategoryId = Guid.NewGuid(), Category = "Health", Description = "Care staff" });
-            var job = _Create<JA_JobEntity, JA_JobVM>(new JA_JobEntity { JobId = Guid.NewGuid(), JobCategoryId = category.JobCategoryId, Title = "Nurse", Department = "Ward 3" });
-            var location = _Create<JA_JobPostLocationEntity, JA_JobPostLocationVM>(new JA_JobPostLocationEntity { JobPostLocationId = Guid.NewGuid(), Location = "Denver", LocationAddress = "1 Main St" });
-            var post = _Create<JA_JobPostEntity, JA_JobPostVM>(new JA_JobPostEntity { JobPostId = Guid.NewGuid(), JobId = job.JobId, JobPostLocationId = location.JobPostLocationId, InternalPostDateTime = new DateTime(2024, 3, 1) });
+            // The job side, each key left empty: a category, two jobs in it, a location and a post of the job there.
+            var category = _Create<JA_JobCategoryEntity, JA_JobCategoryVM>(new JA_JobCategoryEntity { Category = "Health", Description = "Care staff" });
+            var job = _Create<JA_JobEntity, JA_JobVM>(new JA_JobEntity { JobCategoryId = category.JobCategoryId, Title = "Nurse", Department = "Ward 3" });
+            var porter = _Create<JA_JobEntity, JA_JobVM>(new JA_JobEntity { JobCategoryId = category.JobCategoryId, Title = "Porter", Department = "Ward 3" });
+            Assert.NotEqual(job.JobId, porter.JobId);
+            var location = _Create<JA_JobPostLocationEntity, JA_JobPostLocationVM>(new JA_JobPostLocationEntity { Location = "Denver", LocationAddress = "1 Main St" });
+            var post = _Create<JA_JobPostEntity, JA_JobPostVM>(new JA_JobPostEntity { JobId = job.JobId, JobPostLocationId = location.JobPostLocationId, InternalPostDateTime = new DateTime(2024, 3, 1), ExternalPostDateTime = new DateTime(2024, 3, 2) });
 
             // The applicant side: the applicant, an education, an experience and a reference of theirs, their application and its EEO record.
             var applicant = _Create<JA_ApplicantEntity, JA_ApplicantVM>(new JA_ApplicantEntity
             {
-                ApplicantId = Guid.NewGuid(), FirstName = "Ada", LastName = "Byron", AddressLine1 = "2 Elm St", City = "Denver", State = "CO", ZipCode = "80202",
+                FirstName = "Ada", LastName = "Byron", AddressLine1 = "2 Elm St", City = "Denver", State = "CO", ZipCode = "80202",
                 PhoneNumber = "555-0100", EmailAddress = "ada@example.org", EmploymentType = "Full time", IsPreviousEmployee = false, IsAbleToTravel = true
             });
-            var education = _Create<JA_ApplicantEducationEntity, JA_ApplicantEducationVM>(new JA_ApplicantEducationEntity { ApplicantEducationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, EducationType = "College", Name = "State University", YearsCompleted = 4 });
-            var experience = _Create<JA_ApplicantExperienceEntity, JA_ApplicantExperienceVM>(new JA_ApplicantExperienceEntity { ApplicantExperienceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, Company = "General Hospital", JobTitle = "Aide", IsCurrentEmployer = true });
-            var reference = _Create<JA_ApplicantReferenceEntity, JA_ApplicantReferenceVM>(new JA_ApplicantReferenceEntity { ApplicantReferenceId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, FullName = "Charles Babbage", Relationship = "Mentor" });
-            var application = _Create<JA_JobApplicationEntity, JA_JobApplicationVM>(new JA_JobApplicationEntity { ApplicationId = Guid.NewGuid(), ApplicantId = applicant.ApplicantId, JobPostId = post.JobPostId, HasAppliedPreviously = false, Signature = "A. Byron", SignatureDate = new DateTime(2024, 3, 5) });
-            var eeo = _Create<JA_EEOLogEntity, JA_EEOLogVM>(new JA_EEOLogEntity { EEOLogId = Guid.NewGuid(), ApplicationId = application.ApplicationId, ApplicantId = applicant.ApplicantId, JobId = job.JobId, JobTitle = "Nurse", IsDisabledVeteran = false });
+            var education = _Create<JA_ApplicantEducationEntity, JA_ApplicantEducationVM>(new JA_ApplicantEducationEntity { ApplicantId = applicant.ApplicantId, EducationType = "College", Name = "State University", Location = "Denver", YearsCompleted = 4 });
+            var experience = _Create<JA_ApplicantExperienceEntity, JA_ApplicantExperienceVM>(new JA_ApplicantExperienceEntity { ApplicantId = applicant.ApplicantId, Company = "General Hospital", JobTitle = "Aide", IsCurrentEmployer = true });
+            var reference = _Create<JA_ApplicantReferenceEntity, JA_ApplicantReferenceVM>(new JA_ApplicantReferenceEntity { ApplicantId = applicant.ApplicantId, FullName = "Charles Babbage", Relationship = "Mentor" });
+            var application = _Create<JA_JobApplicationEntity, JA_JobApplicationVM>(new JA_JobApplicationEntity { ApplicantId = applicant.ApplicantId, JobPostId = post.JobPostId, HasAppliedPreviously = false, Signature = "A. Byron", SignatureDate = new DateTime(2024, 3, 5) });
+            var eeo = _Create<JA_EEOLogEntity, JA_EEOLogVM>(new JA_EEOLogEntity { ApplicationId = application.ApplicationId, ApplicantId = applicant.ApplicantId, JobId = job.JobId, JobTitle = "Nurse", IsDisabledVeteran = false });
 
             // Read back, with the fields the maps join from the other tables.
             Assert.Equal("Health", _Read<JA_JobEntity, JA_JobVM>(job).JobCategory);
@@ -198,6 +200,7 @@ namespace JobApplications.Tests
             _Delete<JA_JobPostEntity, JA_JobPostVM>(post);
             _Delete<JA_JobPostLocationEntity, JA_JobPostLocationVM>(location);
             _Delete<JA_JobEntity, JA_JobVM>(job);
+            _Delete<JA_JobEntity, JA_JobVM>(porter);
             _Delete<JA_JobCategoryEntity, JA_JobCategoryVM>(category);
         }
     }
