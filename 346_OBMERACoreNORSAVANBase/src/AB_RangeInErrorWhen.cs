@@ -6,6 +6,6 @@ namespace OBMERA.Core.NORSAVAN.Base
         InErrorWhenInRange,
         InErrorWhenOutOfRange = InErrorWhenOutsideRange,
 
-        InRange = InErrorWhenInRange,
+        InRange = InErrorWhenOutsideRange,
     }
 }
