@@ -24,6 +24,13 @@ namespace NORSAVAN.OrderDataEntity
             get { return _EntityInfo; }
         }
 
+        /// <summary>
+        /// The BP that inserts and updates an order as a child of its customer (ap_ProcessChildren).
+        /// </summary>
+        public static string ap_BPAssemblyFullName { get { return "NORSAVAN.OrderBusinessProcess"; } }
+
+        public static string ap_BPTypeFullName { get { return "NORSAVAN.OrderBusinessProcess.OrderBP"; } }
+
         public static AB_PropertyMetadata<int?> InternalIDProperty;
 
         public static AB_PropertyMetadata<int?> CustomerInternalIDProperty;
@@ -156,7 +163,6 @@ namespace NORSAVAN.OrderDataEntity
         /// that has no key yet.
         /// </summary>
         [ScaffoldColumn(false)]
-        [AB_ReceivedBroadcastDataMember("InternalID")]
         [Key]
         [AB_Key]
         [AB_AutoIncrement]
@@ -175,6 +181,7 @@ namespace NORSAVAN.OrderDataEntity
         /// screens.
         /// </summary>
         [ScaffoldColumn(false)]
+        [AB_ReceivedBroadcastDataMember("InternalID")]
         [Display(Name = "CUSTOMERINTERNALID", ResourceType = typeof(IBMBootstrapDemoShared.Properties.DescriptionResource))]
         [AB_Length(8)]
         [DataMember]

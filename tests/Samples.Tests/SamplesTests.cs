@@ -58,9 +58,14 @@ namespace Samples.Tests
             Assert.True(result.ap_ReturnCode == "OK", result.ap_ReturnCode + ": " + string.Join(Environment.NewLine, result.ap_Messages?.Select(m => m.Text) ?? new string[0]));
         }
 
-        private static T _Create<T, TVM>(T entity) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
+        // As a detail screen saves a new record: the entity is validated, then inserted with its key left empty.
+        private static T _Create<T, TVM>(T entity, bool processChildren = false) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
-            AB_InsertReturnArgs result = new TVM().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
+            ObservableCollection<AB_Message> messages;
+            Assert.True(entity.am_ValidateEntity(out messages), string.Join(Environment.NewLine, messages.Select(m => m.Text)));
+            var args = new AB_InsertInputArgs<T>(entity, "tester");
+            args.ap_AdvancedParameters.ap_ProcessChildren = processChildren;
+            AB_InsertReturnArgs result = new TVM().am_Insert(args);
             _AssertOK(result);
             return (T)result.ap_OutputEntity;
         }
@@ -77,14 +82,19 @@ namespace Samples.Tests
         {
             WF_WorkflowEntity workflow = _Create<WF_WorkflowEntity, WF_WorkflowVM>(new WF_WorkflowEntity
             {
-                WorkflowId = Guid.NewGuid(), WorkflowArea = "Support", Workflow = "Ticket", Description = "Customer support ticket",
+                WorkflowArea = "Support", Workflow = "Ticket", Description = "Customer support ticket",
                 DefaultPriority = 3, DefaultStatus = "Open", Namespace = "Support.Ticket"
             });
             WF_WorkflowInstanceEntity instance = _Create<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity
             {
-                WorkflowInstanceId = Guid.NewGuid(), WorkflowId = workflow.WorkflowId, InstanceName = "Printer jams",
-                Initiator = "tester", InitiatedDateTime = new DateTime(2024, 5, 1, 9, 30, 0), Status = "Open", Priority = 3
+                WorkflowId = workflow.WorkflowId, InstanceName = "Printer jams",
+                Initiator = "tester", InitiatedDateTime = new DateTime(2024, 5, 1, 9, 30, 0), Status = "Open", Priority = 2
             });
+
+            // an instance without a name is refused by the entity's own check before any insert
+            ObservableCollection<AB_Message> refused;
+            Assert.False(new WF_WorkflowInstanceEntity { WorkflowId = workflow.WorkflowId, InstanceName = "", Status = "Open", Priority = 2 }.am_ValidateEntity(out refused));
+            Assert.Equal("InstanceName", Assert.Single(refused).PropertyName);
 
             // the instance reads the workflow's name, area and namespace through the join of its maps
             WF_WorkflowInstanceEntity read = _Fetch<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = instance.WorkflowInstanceId });
@@ -114,8 +124,8 @@ namespace Samples.Tests
         public void Custom_field_values_are_stored_for_a_record_and_read_back_with_the_fields_it_lacks()
         {
             string referenceNamespace = "WF_WorkflowInstance.Claims." + Guid.NewGuid().ToString("N").Substring(0, 8);
-            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = referenceNamespace, FieldName = "Region", FieldLabel = "Sales region", DataType = "String", Length = 20, Sequence = 2 });
-            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = referenceNamespace, FieldName = "Amount", FieldLabel = "Claimed amount", DataType = "Decimal", Length = 9, Decimals = 2, Sequence = 1 });
+            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { ReferenceNamespace = referenceNamespace, FieldName = "Region", FieldLabel = "Sales region", DataType = "String", Length = 20, Sequence = 2 });
+            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { ReferenceNamespace = referenceNamespace, FieldName = "Amount", FieldLabel = "Claimed amount", DataType = "Decimal", Length = 9, Decimals = 2, Sequence = 1 });
 
             string recordKey = Guid.NewGuid().ToString();
             _Create<CF_CustomFieldValuesEntity, CF_CustomFieldValuesVM>(new CF_CustomFieldValuesEntity { ReferenceNamespace = referenceNamespace, ReferenceKey = recordKey, FieldName = "Region", Value = "North" });
@@ -146,12 +156,12 @@ namespace Samples.Tests
         public void Workflow_instances_are_found_by_their_custom_field_values_and_come_with_them()
         {
             string workflowNamespace = "Claims." + Guid.NewGuid().ToString("N").Substring(0, 8);
-            WF_WorkflowEntity workflow = _Create<WF_WorkflowEntity, WF_WorkflowVM>(new WF_WorkflowEntity { WorkflowId = Guid.NewGuid(), Workflow = "Claim", Description = "Expense claim", DefaultPriority = 1, DefaultStatus = "New", Namespace = workflowNamespace });
-            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { CustomFieldId = Guid.NewGuid(), ReferenceNamespace = "WF_WorkflowInstance." + workflowNamespace, FieldName = "Region", FieldLabel = "Region", Sequence = 1 });
+            WF_WorkflowEntity workflow = _Create<WF_WorkflowEntity, WF_WorkflowVM>(new WF_WorkflowEntity { Workflow = "Claim", Description = "Expense claim", DefaultPriority = 1, DefaultStatus = "New", Namespace = workflowNamespace });
+            _Create<CF_CustomFieldsEntity, CF_CustomFieldsVM>(new CF_CustomFieldsEntity { ReferenceNamespace = "WF_WorkflowInstance." + workflowNamespace, FieldName = "Region", FieldLabel = "Region", Sequence = 1 });
             WF_WorkflowInstanceEntity north = null;
             foreach (string region in new[] { "North", "South" })
             {
-                var instance = _Create<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity { WorkflowInstanceId = Guid.NewGuid(), WorkflowId = workflow.WorkflowId, InstanceName = region + " claim", Status = "New" });
+                var instance = _Create<WF_WorkflowInstanceEntity, WF_WorkflowInstanceVM>(new WF_WorkflowInstanceEntity { WorkflowId = workflow.WorkflowId, InstanceName = region + " claim", Status = "New", Priority = 1 });
                 _Create<CF_CustomFieldValuesEntity, CF_CustomFieldValuesVM>(new CF_CustomFieldValuesEntity { ReferenceNamespace = "WF_WorkflowInstance." + workflowNamespace, ReferenceKey = instance.WorkflowInstanceId.ToString(), FieldName = "Region", Value = region });
                 north = north ?? instance;
             }
@@ -166,28 +176,30 @@ namespace Samples.Tests
         }
 
         [Fact]
-        public void A_customer_with_an_order_is_created_and_fetched_with_its_orders()
+        public void A_customer_with_two_orders_is_saved_through_its_children_and_fetched_with_them()
         {
-            CustomerEntity customer = _Create<CustomerEntity, CustomerVM>(new CustomerEntity { Name = "Acme Tools", ContactLastName = "Berg", BillingCountry = "Norway", PurchasePoints = 10 });
+            var orders = new ObservableCollection<OrderEntity>
+            {
+                new OrderEntity { OrderDate = new DateTime(2024, 6, 3), PurchaseOrderNumberID = "PO-77", Status = "OPEN" },
+                new OrderEntity { OrderDate = new DateTime(2024, 6, 4), PurchaseOrderNumberID = "PO-78", Status = "OPEN" }
+            };
+            // the customer's BP inserts each order through the order's BP (ap_BPAssemblyFullName/ap_BPTypeFullName), keyed to the new customer
+            CustomerEntity customer = _Create<CustomerEntity, CustomerVM>(new CustomerEntity { Name = "Acme Tools", ContactLastName = "Berg", Email = "orders@acme.example", BillingCountry = "Norway", PurchasePoints = 10, OrderEntityCollection = orders }, true);
             Assert.True(customer.InternalID > 0);
-            // the order has no view model in the program: its BP is called directly
-            AB_InsertReturnArgs insertedOrder = new OrderBP().am_Insert(new AB_InsertInputArgs<OrderEntity>(new OrderEntity { CustomerInternalID = customer.InternalID, OrderDate = new DateTime(2024, 6, 3), PurchaseOrderNumberID = "PO-77", Status = "OPEN" }, "tester"));
-            _AssertOK(insertedOrder);
-            var order = (OrderEntity)insertedOrder.ap_OutputEntity;
-            Assert.True(order.InternalID > 0);
 
             var fetched = (AB_FetchReturnArgs<CustomerEntity>)new CustomerVM().am_Fetch(new AB_FetchInputArgs<CustomerEntity>(new CustomerEntity { InternalID = customer.InternalID }) { ap_SelectChildRecords = true });
             _AssertOK(fetched);
             Assert.Equal("Acme Tools", fetched.ap_FetchedEntity.Name);
-            OrderEntity childOrder = Assert.Single(fetched.ap_FetchedEntity.OrderEntityCollection);
-            Assert.Equal("PO-77", childOrder.PurchaseOrderNumberID);
+            Assert.Equal(new[] { "PO-77", "PO-78" }, fetched.ap_FetchedEntity.OrderEntityCollection.Select(o => o.PurchaseOrderNumberID).OrderBy(n => n));
+            OrderEntity childOrder = fetched.ap_FetchedEntity.OrderEntityCollection.Single(o => o.PurchaseOrderNumberID == "PO-77");
             Assert.Equal(new DateTime(2024, 6, 3), childOrder.OrderDate);
 
             childOrder.Status = "SHIPPED";
             _AssertOK(new OrderBP().am_Update(new AB_UpdateInputArgs<OrderEntity>(childOrder, "changer")));
-            Assert.Equal("SHIPPED", ((AB_FetchReturnArgs<OrderEntity>)new OrderBP().am_Fetch(new AB_FetchInputArgs<OrderEntity>(new OrderEntity { InternalID = order.InternalID }))).ap_FetchedEntity.Status);
+            Assert.Equal("SHIPPED", ((AB_FetchReturnArgs<OrderEntity>)new OrderBP().am_Fetch(new AB_FetchInputArgs<OrderEntity>(new OrderEntity { InternalID = childOrder.InternalID }))).ap_FetchedEntity.Status);
 
-            _AssertOK(new OrderBP().am_Delete(new AB_PermDeleteInputArgs<OrderEntity>(new OrderEntity { InternalID = order.InternalID })));
+            foreach (OrderEntity each in fetched.ap_FetchedEntity.OrderEntityCollection)
+                _AssertOK(new OrderBP().am_Delete(new AB_PermDeleteInputArgs<OrderEntity>(new OrderEntity { InternalID = each.InternalID })));
             _AssertOK(new CustomerVM().am_Delete(new AB_PermDeleteInputArgs<CustomerEntity>(new CustomerEntity { InternalID = customer.InternalID })));
             Assert.Null(_Fetch<CustomerEntity, CustomerVM>(new CustomerEntity { InternalID = customer.InternalID }));
         }
