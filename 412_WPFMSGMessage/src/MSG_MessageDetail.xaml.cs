@@ -236,6 +236,7 @@ namespace WPF.MSG_Message
                         return;
                     }
                     AB_MessagingHelper.CreateReplyMessage(messageToReplyTo);
+                    e.Handled = true;
                     break;
             }
         }

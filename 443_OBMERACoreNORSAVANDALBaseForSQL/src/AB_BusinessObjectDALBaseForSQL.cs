@@ -373,15 +373,18 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     && (!string.IsNullOrEmpty(m.Value.ap_TargetFile) || !string.IsNullOrEmpty(m.Value.ap_FunctionExpression) || m.Value.ap_DbName.Contains(".")))
                     .ToDictionary(m => m.Key, m => m.Value);
             }
-            if (Query.ap_Joins == null && Operation != SqlOpperation.Update && Operation != SqlOpperation.Delete && ap_RelationshipMaps != null)
+            if (Operation != SqlOpperation.Update && Operation != SqlOpperation.Delete && ap_RelationshipMaps != null)
             {
                 List<string> usedTables = Query.ap_FieldMaps.Values.Select(m => m.ap_TargetFile).Concat(_WhereClauseTables(Query.ap_WhereClauses))
                     .Concat(Query.ap_OrderBys.Select(o => _GetDataMap(o.Field)?.ap_TargetFile)).ToList();
+                List<AB_Join> callersJoins = Query.ap_Joins?.ToList();
                 foreach (AB_RelationshipMap relationshipMap in ap_RelationshipMaps.Values)
                 {
-                    // the table (or its alias) of fields of other data categories only, neither selected nor filtered or sorted on
+                    // the table (or its alias) of fields of other data categories only, neither selected nor filtered or sorted on;
+                    // beside the caller's own joins, only the tables the query uses that the caller has not joined
                     string joinedTable = string.IsNullOrEmpty(relationshipMap.ap_JoinedFileAlias) ? relationshipMap.ap_JoinedFile : relationshipMap.ap_JoinedFileAlias;
-                    if (ap_DataMaps.Values.Any(m => m.ap_TargetFile == joinedTable) && !usedTables.Contains(joinedTable))
+                    if ((ap_DataMaps.Values.Any(m => m.ap_TargetFile == joinedTable) || callersJoins != null) && !usedTables.Contains(joinedTable)
+                        || callersJoins != null && callersJoins.Any(j => j.ap_JoinFile == relationshipMap.ap_JoinedFile))
                         continue;
                     string joinType = relationshipMap.ap_JoinType == JoinType.Inner ? "INNER" : relationshipMap.ap_JoinType == JoinType.LeftOuter ? "LEFT OUTER" : "RIGHT OUTER";
                     Query.am_AddJoin(relationshipMap.ap_JoinedFile, joinType, relationshipMap.ap_JoinConditions);

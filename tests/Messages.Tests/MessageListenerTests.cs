@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using NORSAVAN.MSG_AcceleratorMessagesShared;
 using NORSAVAN.MSG_MessageDataAccessLayer;
 using NORSAVAN.MSG_MessageDataEntity;
+using NORSAVAN.MSG_MessageRecipientDataEntity;
+using NORSAVAN.MSG_MessageViewModel;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 using SqlServerStandIn;
@@ -68,8 +71,76 @@ namespace Messages.Tests
     {
         private readonly string _Subject = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
+        private readonly SqlServerFixture _Fixture;
+
         public MessageListenerTests(SqlServerFixture fixture)
         {
+            _Fixture = fixture;
+        }
+
+        /// <summary>A user of its own for the test (an FWUS row).</summary>
+        private string _NewUser(string prefix)
+        {
+            string user = prefix + _Subject;
+            using (var connection = new SqlConnection("Data Source=127.0.0.1," + _Fixture.Server.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
+            using (var command = new SqlCommand("INSERT INTO FWUS (FWUSUS, FWUSUSC, FWUSACFL, FWUSDLFL) VALUES (@p0, @p0, 'A', 'A')", connection))
+            {
+                command.Parameters.AddWithValue("@p0", user);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            return user;
+        }
+
+        /// <summary>Sends a message through the view model as 412's detail does (recipients by user name).</summary>
+        private MSG_MessageEntity _Send(string from, MSG_MessageEntity message)
+        {
+            AB_InsertReturnArgs inserted = new MSG_MessageVM().am_Insert(new AB_InsertInputArgs<MSG_MessageEntity>(message, from));
+            Assert.True(inserted.ap_IsSuccess, string.Join("\n", inserted.ap_Messages.Select(m => m.Text)));
+            return (MSG_MessageEntity)inserted.ap_OutputEntity;
+        }
+
+        private MSG_MessageEntity _Send(string from, string to, string body)
+        {
+            var message = new MSG_MessageEntity { Subject = _Subject, Body = body };
+            message.Recipients.Add(new MSG_MessageRecipientEntity { RecipientUsername = to });
+            return _Send(from, message);
+        }
+
+        /// <summary>The user's inbox as 412's list selects it: view MESSAGEINBOX_ALL, category INBOX.</summary>
+        private List<MSG_MessageEntity> _Inbox(string user)
+        {
+            var args = new AB_SelectInputArgs<MSG_MessageEntity>("MESSAGEINBOX_ALL", AB_SearchMethods.InitialSearch, new MSG_MessageEntity(), null, 100) { ap_Category = "INBOX", ap_UserID = user };
+            var result = (AB_SelectReturnArgs<MSG_MessageEntity>)new MSG_MessageVM().am_Select(args);
+            Assert.True(result.ap_IsSuccess, string.Join("\n", result.ap_Messages.Select(m => m.Text)));
+            return result.ap_RecordSet.Where(m => m.Subject?.EndsWith(_Subject) == true).ToList();
+        }
+
+        [Fact]
+        public void Messages_sent_to_a_user_are_listed_by_that_users_inbox_and_not_by_another()
+        {
+            string to = _NewUser("TO"), other = _NewUser("OT");
+            _Send("ADMIN", to, "first");
+            _Send("ADMIN", to, "second");
+
+            Assert.Equal(new[] { "first", "second" }, _Inbox(to).Select(m => m.Body).OrderBy(b => b));
+            Assert.Empty(_Inbox(other));
+        }
+
+        [Fact]
+        public void A_reply_is_stored_and_addressed_to_the_sender()
+        {
+            string to = _NewUser("RE");
+            MSG_MessageEntity message = _Send("ADMIN", to, "question");
+
+            // 412's MESSAGE_REPLY: the reply built from the received message by the replying user, then saved
+            MSG_MessageEntity received = Assert.Single(_Inbox(to));
+            _Send(to, received.CreateReplyMessage(to));
+
+            MSG_MessageEntity reply = Assert.Single(_Inbox("ADMIN"), m => m.InReplyToMessageId == message.MessageId);
+            Assert.Equal("RE: " + _Subject, reply.Subject);
+            Assert.Equal(to, reply.SenderUserName);
+            Assert.Equal("ADMIN", Assert.Single(reply.Recipients).RecipientUsername);
         }
 
         private MessageListener _Listener(List<AB_ListenerPollEventArgs<MSG_MessageEntity>> updates)
