@@ -21,6 +21,7 @@ namespace NORSAVAN.JobMonitor.JobClasses
         public void Cancel()
         {
             CancellationTokenSource.Cancel();
+            PauseTokenSource.Resume(); // a task waiting while paused wakes to see the cancellation
         }
 
         public virtual Task Task { get; set; }
@@ -77,6 +78,7 @@ namespace NORSAVAN.JobMonitor.JobClasses
         public void Cancel()
         {
             CancellationTokenSource.Cancel();
+            PauseTokenSource.Resume(); // a task waiting while paused wakes to see the cancellation
         }
 
         public virtual Task<U> Task { get; set; }

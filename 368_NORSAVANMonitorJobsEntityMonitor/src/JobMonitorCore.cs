@@ -324,6 +324,7 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 
 			var task = this.JobManager.Add(job);
 			task.Value.Finished += this._JobFinished;
+			this._UpdateJobStatus(job, AB_JobStatus.Running);
 			this.JobManager.RunJob(task.Key);
 			return true;
 		}

@@ -41,13 +41,13 @@ namespace NORSAVAN.JobsViewModel
 					if(selectedRecord != null)
 					{
 						am_SetCommandState(new AB_CommandState("CLEARJOBCOMMAND", true, null, !string.IsNullOrWhiteSpace(selectedRecord.CurrentCommand)));
-						am_SetCommandState(new AB_CommandState("STARTJOB", true, null, selectedRecord.Status == AB_JobStatus.Queued.ToString()));
-						am_SetCommandState(new AB_CommandState("HOLDJOB", true, null, selectedRecord.Status == AB_JobStatus.Run.ToString()));
-						am_SetCommandState(new AB_CommandState("PAUSEJOB", true, null, selectedRecord.Status == AB_JobStatus.Paused.ToString()));
-						am_SetCommandState(new AB_CommandState("RESUMEJOB", true, null, selectedRecord.Status == AB_JobStatus.Hold.ToString()));
-						am_SetCommandState(new AB_CommandState("CANCELJOB", true, null, selectedRecord.Status == AB_JobStatus.Run.ToString() || selectedRecord.Status == AB_JobStatus.Queued.ToString() || selectedRecord.Status == AB_JobStatus.Paused.ToString() ||  selectedRecord.Status == AB_JobStatus.Hold.ToString()));
-						am_SetCommandState(new AB_CommandState("PERMDELETE", true, null, selectedRecord.Status == AB_JobStatus.Completed.ToString() || selectedRecord.Status == AB_JobStatus.Canceled.ToString() || selectedRecord.Status == AB_JobStatus.Error.ToString() || selectedRecord.Status == AB_JobStatus.Run.ToString() ||  selectedRecord.Status == AB_JobStatus.Queued.ToString()));
-						am_SetCommandState(new AB_CommandState("RESETJOB", true, null, selectedRecord.Status == AB_JobStatus.Completed.ToString() || selectedRecord.Status == AB_JobStatus.Canceled.ToString() ||  selectedRecord.Status == AB_JobStatus.Error.ToString()));
+						am_SetCommandState(new AB_CommandState("STARTJOB", true, null, selectedRecord.Status == AB_JobStatus.Waiting.ToString()));
+						am_SetCommandState(new AB_CommandState("HOLDJOB", true, null, selectedRecord.Status == AB_JobStatus.Ready.ToString()));
+						am_SetCommandState(new AB_CommandState("PAUSEJOB", true, null, selectedRecord.Status == AB_JobStatus.Running.ToString()));
+						am_SetCommandState(new AB_CommandState("RESUMEJOB", true, null, selectedRecord.Status == AB_JobStatus.Paused.ToString()));
+						am_SetCommandState(new AB_CommandState("CANCELJOB", true, null, selectedRecord.Status == AB_JobStatus.Ready.ToString() || selectedRecord.Status == AB_JobStatus.Waiting.ToString() || selectedRecord.Status == AB_JobStatus.Running.ToString() ||  selectedRecord.Status == AB_JobStatus.Paused.ToString()));
+						am_SetCommandState(new AB_CommandState("PERMDELETE", true, null, selectedRecord.Status == AB_JobStatus.Completed.ToString() || selectedRecord.Status == AB_JobStatus.Cancelled.ToString() || selectedRecord.Status == AB_JobStatus.Error.ToString() || selectedRecord.Status == AB_JobStatus.Ready.ToString() ||  selectedRecord.Status == AB_JobStatus.Waiting.ToString()));
+						am_SetCommandState(new AB_CommandState("RESETJOB", true, null, selectedRecord.Status == AB_JobStatus.Completed.ToString() || selectedRecord.Status == AB_JobStatus.Cancelled.ToString() ||  selectedRecord.Status == AB_JobStatus.Error.ToString()));
 					}
 					break;
 				case AB_SelectionState.MultiSelected:
@@ -55,12 +55,12 @@ namespace NORSAVAN.JobsViewModel
 					if(selectedRecords != null && selectedRecords.Count() > 0)
 					{
 						am_SetCommandState(new AB_CommandState("CLEARJOBCOMMAND", true, null, selectedRecords.All(item => !string.IsNullOrWhiteSpace(item.CurrentCommand))));
-						am_SetCommandState(new AB_CommandState("STARTJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Queued.ToString())));
-						am_SetCommandState(new AB_CommandState("HOLDJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Run.ToString())));
-						am_SetCommandState(new AB_CommandState("PAUSEJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Paused.ToString())));
-						am_SetCommandState(new AB_CommandState("RESUMEJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Hold.ToString())));
-						am_SetCommandState(new AB_CommandState("CANCELJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Queued.ToString() || item.Status == AB_JobStatus.Run.ToString() || item.Status == AB_JobStatus.Paused.ToString() ||  item.Status == AB_JobStatus.Hold.ToString())));
-						am_SetCommandState(new AB_CommandState("PERMDELETE", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Completed.ToString() || item.Status == AB_JobStatus.Canceled.ToString() || item.Status == AB_JobStatus.Error.ToString() || item.Status == AB_JobStatus.Run.ToString() ||  item.Status == AB_JobStatus.Queued.ToString())));
+						am_SetCommandState(new AB_CommandState("STARTJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Waiting.ToString())));
+						am_SetCommandState(new AB_CommandState("HOLDJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Ready.ToString())));
+						am_SetCommandState(new AB_CommandState("PAUSEJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Running.ToString())));
+						am_SetCommandState(new AB_CommandState("RESUMEJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Paused.ToString())));
+						am_SetCommandState(new AB_CommandState("CANCELJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Waiting.ToString() || item.Status == AB_JobStatus.Ready.ToString() || item.Status == AB_JobStatus.Running.ToString() ||  item.Status == AB_JobStatus.Paused.ToString())));
+						am_SetCommandState(new AB_CommandState("PERMDELETE", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Completed.ToString() || item.Status == AB_JobStatus.Cancelled.ToString() || item.Status == AB_JobStatus.Error.ToString() || item.Status == AB_JobStatus.Ready.ToString() ||  item.Status == AB_JobStatus.Waiting.ToString())));
 						am_SetCommandState(new AB_CommandState("RESETJOB", true, null, true));
 					}
 					break;

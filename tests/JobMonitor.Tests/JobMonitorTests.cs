@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -6,9 +7,11 @@ using NORSAVAN.JobMonitor.JobClasses;
 using NORSAVAN.JobMonitorShared;
 using NORSAVAN.JobsBusinessProcess;
 using NORSAVAN.JobsDataEntity;
+using NORSAVAN.JobsViewModel;
 using NORSAVAN.Monitor.JobsEntityMonitor;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
+using OBMERA.Core.NORSAVAN.ViewModel;
 using SqlServerStandIn;
 using Xunit;
 
@@ -22,6 +25,22 @@ namespace JobMonitor.Tests
         public AB_TaskReturnArgs<string> Process(JobsEntity job, CancellationToken cancellationToken)
         {
             return new AB_TaskReturnArgs<string>("Echo: " + job.Parameters);
+        }
+    }
+
+    /// <summary>A job that works until cancelled, waiting while paused.</summary>
+    public class WaitJob : AB_IPausableJobRunner
+    {
+        public string JobRunnerName { get { return "WaitJob"; } }
+
+        public AB_TaskReturnArgs<string> Process(JobsEntity job, AB_PauseToken pauseToken, CancellationToken cancellationToken)
+        {
+            while (!cancellationToken.IsCancellationRequested)
+            {
+                pauseToken.WaitWhilePaused();
+                Thread.Sleep(100);
+            }
+            return new AB_TaskReturnArgs<string>("Stopped: " + job.Parameters);
         }
     }
 
@@ -60,15 +79,18 @@ namespace JobMonitor.Tests
 
     public class JobMonitorTests : IClassFixture<MonitorFixture>
     {
+        private readonly MonitorFixture _Fixture;
+
         public JobMonitorTests(MonitorFixture fixture)
         {
+            _Fixture = fixture;
         }
 
-        private static JobsEntity _AddJob(string name, string assemblyClass)
+        private static JobsEntity _AddJob(string name, string assemblyClass, AB_JobStatus status = AB_JobStatus.Runnable)
         {
             var job = new JobsEntity
             {
-                Name = name, Status = AB_JobStatus.Runnable.ToString(), Parameters = name, AssemblyURI = typeof(EchoJob).Assembly.Location,
+                Name = name, Status = status.ToString(), Parameters = name, AssemblyURI = typeof(EchoJob).Assembly.Location,
                 AssemblyClass = assemblyClass, AssemblyCulture = "neutral", AssemblyVersion = "1.0.0.0"
             };
             AB_InsertReturnArgs inserted = new JobsBP().am_Insert(new AB_InsertInputArgs<JobsEntity>(job, "tester"));
@@ -79,13 +101,37 @@ namespace JobMonitor.Tests
         /// <summary>Reads the job row until the monitor has finished it (or a minute passes).</summary>
         private static JobsEntity _WaitForEnd(JobsEntity job)
         {
+            return _WaitFor(job, fetched => fetched.JobEndedDate.HasValue);
+        }
+
+        private static JobsEntity _WaitFor(JobsEntity job, Func<JobsEntity, bool> reached)
+        {
             for (int i = 0; i < 120; i++)
             {
                 var fetched = ((AB_FetchReturnArgs<JobsEntity>)new JobsBP().am_Fetch(new AB_FetchInputArgs<JobsEntity>(new JobsEntity { JobID = job.JobID }))).ap_FetchedEntity;
-                if (fetched.JobEndedDate.HasValue) return fetched;
+                if (reached(fetched)) return fetched;
                 Thread.Sleep(500);
             }
-            throw new TimeoutException("The monitor did not finish job " + job.JobID);
+            throw new TimeoutException("The monitor did not bring job " + job.JobID + " on");
+        }
+
+        /// <summary>A job command through the jobs view model, as the Jobs screens send it.</summary>
+        private static void _Command(string commandID, JobsEntity job)
+        {
+            var result = new JobsVM().am_ProcessRequest(new AB_ProcessRequestInputArgs<JobsEntity>(CommandID: commandID, UserID: "sa", Password: "x", EntityToProcess: job));
+            Assert.Equal("OK", result.ap_ReturnCode);
+        }
+
+        /// <summary>The job commands the jobs view model enables for the job selected alone in the list.</summary>
+        private static List<string> _EnabledCommands(JobsEntity job)
+        {
+            var vm = new JobsVM();
+            var enabled = new List<string>();
+            vm.ae_RequestCommandStateChange += (sender, e) => { if (e.ap_CommandState.ap_IsEnabled == true) enabled.Add(e.ap_CommandState.ap_CommandID); };
+            ((AB_IVisualStateManager)vm).am_CallSetUpVisualModelForSelection(
+                new AB_VisualModelInitArgs(AB_ComponentRole.Browser, AB_ComponentLocation.MainBrowser, AB_RecordMode.View, null, AB_SelectionState.One), new List<JobsEntity> { job }, job);
+            enabled.Sort();
+            return enabled;
         }
 
         [Fact]
@@ -107,6 +153,32 @@ namespace JobMonitor.Tests
 
             Assert.Equal(AB_JobStatus.Error.ToString(), job.Status);
             Assert.Contains("System.ArgumentNullException", job.JobOutput);
+        }
+
+        [Fact]
+        public void A_held_job_started_paused_and_cancelled_through_JobsVM_ends_Cancelled_with_the_commands_of_each_status()
+        {
+            // a new job held, as the Jobs detail adds it without "start immediately"
+            JobsEntity job = _AddJob("wait-me", typeof(WaitJob).FullName, AB_JobStatus.Waiting);
+            Assert.Equal(new[] { "CANCELJOB", "PERMDELETE", "STARTJOB" }, _EnabledCommands(job));
+
+            _Command("STARTJOB", job);
+            job = _WaitFor(job, j => j.Status == AB_JobStatus.Running.ToString());
+            Assert.Equal(new[] { "CANCELJOB", "PAUSEJOB" }, _EnabledCommands(job));
+
+            _Command("PAUSEJOB", job);
+            job = _WaitFor(job, j => j.Status == AB_JobStatus.Paused.ToString());
+            Assert.Equal(new[] { "CANCELJOB", "RESUMEJOB" }, _EnabledCommands(job));
+
+            _Command("CANCELJOB", job);
+            job = _WaitForEnd(job);
+            Assert.Equal(AB_JobStatus.Cancelled.ToString(), job.Status);
+            Assert.Equal("Stopped: wait-me", job.JobOutput);
+            Assert.Contains("RESETJOB", _EnabledCommands(job));
+
+            // the monitor holds no task, so CLOSEMONITOR (its listeners suspended) lets the program end
+            for (int i = 0; i < 20 && _Fixture.Monitor.JobManager.Tasks.Count > 0; i++) Thread.Sleep(250);
+            Assert.Empty(_Fixture.Monitor.JobManager.Tasks);
         }
     }
 }

@@ -100,7 +100,7 @@ namespace WPF.Jobs
 
                     (ap_CurrentEntity as JobsEntity).Status = Field_StartJobImmediately.IsChecked == true
                         ? AB_JobStatus.Ready.ToString()
-                        : AB_JobStatus.Hold.ToString();
+                        : AB_JobStatus.Waiting.ToString();
             }
         }
 
