@@ -154,9 +154,9 @@ namespace NORSAVAN.JobsBusinessProcess
 			}
 			else if (inputArgs.ap_View == "FWJM_COMPLETE")
 			{
-				inputArgs.ap_Query.am_AddWhereGroup("OR", new AB_QueryWhereClause(JobsEntity.StatusProperty.ap_PropertyName, "=", AB_JobStatus.Complete.ToString()),
+				inputArgs.ap_Query.am_AddWhereGroup("OR", new AB_QueryWhereClause(JobsEntity.StatusProperty.ap_PropertyName, "=", AB_JobStatus.Completed.ToString()),
 					new AB_QueryWhereClause(JobsEntity.StatusProperty.ap_PropertyName, "=", AB_JobStatus.Cancelled.ToString()),
-					new AB_QueryWhereClause(JobsEntity.StatusProperty.ap_PropertyName, "=", AB_JobStatus.Failed.ToString()));
+					new AB_QueryWhereClause(JobsEntity.StatusProperty.ap_PropertyName, "=", AB_JobStatus.Error.ToString()));
 			}
 
 			return base.am_Select(inputArgs);

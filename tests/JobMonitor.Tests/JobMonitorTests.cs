@@ -153,6 +153,10 @@ namespace JobMonitor.Tests
 
             Assert.Equal(AB_JobStatus.Error.ToString(), job.Status);
             Assert.Contains("System.ArgumentNullException", job.JobOutput);
+
+            // the Jobs screens' list of finished jobs holds it
+            var finished = (AB_SelectReturnArgs<JobsEntity>)new JobsVM().am_Select(new AB_SelectInputArgs<JobsEntity>("FWJM", AB_SearchMethods.InitialSearch, new JobsEntity(), new AB_Query(), 100) { ap_View = "FWJM_COMPLETE" });
+            Assert.Contains(finished.ap_RecordSet, j => j.JobID == job.JobID);
         }
 
         [Fact]
