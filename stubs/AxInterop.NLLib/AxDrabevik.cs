@@ -1,7 +1,7 @@
 // Stand-in for AxNLLib.AxDrabevik (the ActiveX host of the Drabevik 5250 terminal emulator, a Windows COM control that
 // is not installed here): a plain WinForms control. It keeps the values set through SetValue and the settings, answers
-// GetValue from them (an empty string for a value never set, as the control does for an unknown item), and raises no
-// terminal events since there is no host session behind it.
+// GetValue from them (an empty string for a value never set, as the control does for an unknown item). With no host
+// session behind it nothing fires the terminal events; 091's AxDrabevikEventMulticaster raises them through RaiseOn...
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,6 +19,12 @@ namespace AxNLLib
         public event EventHandler OnClick;
         public event EventHandler Received;
         public event EventHandler Refreshed;
+        public event EventHandler TitleChanged;
+        public event EventHandler ViewChanged;
+        public event EventHandler StatusChanged;
+        public event EventHandler Sent;
+        public event EventHandler Opened;
+        public event EventHandler Closed;
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public AxHost.State OcxState { get; set; }
@@ -46,6 +52,19 @@ namespace AxNLLib
         public void RunMacro(string strMacro)
         {
         }
+
+        internal void RaiseOnConnectStateChanged(object sender, EventArgs e) { ConnectStateChanged?.Invoke(sender, e); }
+        internal void RaiseOnTitleChanged(object sender, EventArgs e) { TitleChanged?.Invoke(sender, e); }
+        internal void RaiseOnViewChanged(object sender, EventArgs e) { ViewChanged?.Invoke(sender, e); }
+        internal void RaiseOnStatusChanged(object sender, EventArgs e) { StatusChanged?.Invoke(sender, e); }
+        internal void RaiseOnFunctionKeyChanged(object sender, EventArgs e) { FunctionKeyChanged?.Invoke(sender, e); }
+        internal void RaiseOnControlChanged(object sender, EventArgs e) { ControlChanged?.Invoke(sender, e); }
+        internal void RaiseOnOnClick(object sender, EventArgs e) { OnClick?.Invoke(sender, e); }
+        internal void RaiseOnSent(object sender, EventArgs e) { Sent?.Invoke(sender, e); }
+        internal void RaiseOnReceived(object sender, EventArgs e) { Received?.Invoke(sender, e); }
+        internal void RaiseOnRefreshed(object sender, EventArgs e) { Refreshed?.Invoke(sender, e); }
+        internal void RaiseOnOpened(object sender, EventArgs e) { Opened?.Invoke(sender, e); }
+        internal void RaiseOnClosed(object sender, EventArgs e) { Closed?.Invoke(sender, e); }
 
         public void BeginInit()
         {
