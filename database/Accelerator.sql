@@ -2439,3 +2439,14 @@ VALUES (N'JOBS', N'Name', N'', 1, N'TRUE', N'A'),
        (N'JOBS', N'Description', N'', 2, N'TRUE', N'A'),
        (N'JOBS', N'Status', N'', 3, N'TRUE', N'A'),
        (N'JOBS', N'MonitorName', N'', 4, N'TRUE', N'A');
+
+-- MVC example site (issue 30): the version row 206 AB_FrameworkHelper.am_FetchAcceleratorVersions reads (145 am_FetchAcceleratorVersion,
+-- FWLC: database and data version, as the assemblies' file version 1.0.0.0), and the workflows 059 am_AddToWorkQueue finds by the
+-- Namespace of each [WF_WorkflowInstance] (285 registration, password and ID recovery; 267 website errors).
+INSERT INTO [dbo].[FWLC] ([FWLCVRMJ], [FWLCVRMN], [FWLCVRRV], [FWLCVRBD], [FWLCDTMJ], [FWLCDTMN], [FWLCDTRV], [FWLCDTBD]) VALUES (1, 0, 0, 0, 1, 0, 0, 0);
+
+INSERT INTO [dbo].[WF_Workflow] ([WorkflowId], [WorkflowArea], [Workflow], [Description], [DefaultPriority], [DefaultStatus], [Namespace], [IsDeleted])
+VALUES ('3A0C1F10-0001-4000-8000-000000000030', N'Website', N'Registration', N'Self-registration of a web user', 3, N'Info', N'Registration', N'N'),
+       ('3A0C1F10-0002-4000-8000-000000000030', N'Website', N'Password Recovery', N'Password recovery of a web user', 3, N'Info', N'ForgotPassword', N'N'),
+       ('3A0C1F10-0003-4000-8000-000000000030', N'Website', N'ID Recovery', N'User ID recovery of a web user', 3, N'Info', N'ForgotID', N'N'),
+       ('3A0C1F10-0004-4000-8000-000000000030', N'Website', N'Website Error', N'An error of the website', 2, N'Open', N'WebSiteError', N'N');

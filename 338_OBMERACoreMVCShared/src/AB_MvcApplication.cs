@@ -20,14 +20,15 @@ using OBMERA.Core.MVC.Shared.Infrastructure.Helpers;
 namespace OBMERA.Core.MVC.Shared {
     /// <summary>
     /// The HttpApplication of a site built on OBMERA.Core.MVC.Shared (the site's Global.asax derives from it).
-    /// The validated user and the framework helper belong to the session ("User", "FrameworkHelper");
+    /// The validated user and the framework helper belong to the session ("User", "Shared.FrameworkHelper": a site on
+    /// OBMERA.Core.MVC.Base keeps Base's helper under "FrameworkHelper" beside it);
     /// the module detail types and the controller look-ups belong to the application.
     /// </summary>
     public class AB_MvcApplication : HttpApplication {
         #region Session keys
 
         protected const string SESSION_USER = "User";
-        protected const string SESSION_FRAMEWORKHELPER = "FrameworkHelper";
+        protected const string SESSION_FRAMEWORKHELPER = "Shared.FrameworkHelper";
         protected const string SESSION_TEMPFILES = "AB_MvcApplication.TempFiles";
 
         #endregion

@@ -11,6 +11,8 @@ namespace Site
         protected void Application_Start()
         {
             AB_FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters, new[] { typeof(Controllers.HomeController), typeof(Controllers.LoginController) });
+            // AB_ContentController and AB_BaseController stand in Base and in Shared: the controllers of Base answer their names.
+            ControllerBuilder.Current.DefaultNamespaces.Add("OBMERA.Core.MVC.Base.Controllers");
             AB_RouteConfig.RegisterRoutes(RouteTable.Routes);
             ModelBinders.Binders.Add(typeof(OBMERA.Core.MVC.Base.Models.AB_ForgotIDModel), new Models.ForgotModelBinder());
             ModelBinders.Binders.Add(typeof(OBMERA.Core.MVC.Base.Models.AB_ForgotPasswordModel), new Models.ForgotModelBinder());

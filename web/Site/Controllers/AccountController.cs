@@ -22,15 +22,18 @@ namespace Site.Controllers
 
         protected override Task<ActionResult> am_HandleSuccessfulPasswordRecovery(AB_ForgotPasswordModel model) { return Task.FromResult<ActionResult>(RedirectToAction("Index", "Home")); }
 
-        protected override Task<ActionResult> am_HandleSuccessfulIDRecovery(AB_ForgotIDModel model) { return Task.FromResult<ActionResult>(RedirectToAction("Index", "Home")); }
+        protected override Task<ActionResult> am_HandleSuccessfulIDRecovery(AB_ForgotIDModel model) { return Task.FromResult<ActionResult>(View("ForgotID", model)); }
 
         private T _Saved<T>() where T : IAB_StagedFormModel { return AB_StagedFormModelExtensions.am_RetrieveSavedModel<T>(this); }
+
+        // A POST validates the fields it brings: the saved errors are for the form's display (GET) only, so the saved model without them.
+        private T _SavedForPost<T>() where T : IAB_StagedFormModel { return (T)TempData["__" + typeof(T).Name]; }
 
         [HttpGet]
         public ActionResult Register() { return am_Register(_Saved<AB_AccountRegistrationModel>()); }
 
         [HttpPost]
-        public Task<ActionResult> Register(AB_AccountRegistrationModel model) { return am_Register(model, _Saved<AB_AccountRegistrationModel>()); }
+        public Task<ActionResult> Register(AB_AccountRegistrationModel model) { return am_Register(model, _SavedForPost<AB_AccountRegistrationModel>()); }
 
         [HttpGet]
         public ActionResult Registration(string code) { return am_Registration(_Saved<AB_AccountRegistrationModel>(), code); }
@@ -42,13 +45,13 @@ namespace Site.Controllers
         }
 
         [HttpPost]
-        public Task<ActionResult> ForgotPassword(AB_AccountForgotPasswordModel model) { return am_ForgotPassword(model, _Saved<AB_AccountForgotPasswordModel>()); }
+        public Task<ActionResult> ForgotPassword(AB_AccountForgotPasswordModel model) { return am_ForgotPassword(model, _SavedForPost<AB_AccountForgotPasswordModel>()); }
 
         [HttpGet]
         public ActionResult ForgotID() { return am_ForgotID(_Saved<AB_AccountForgotIDModel>()); }
 
         [HttpPost]
-        public Task<ActionResult> ForgotID(AB_AccountForgotIDModel model) { return am_ForgotID(model, _Saved<AB_AccountForgotIDModel>()); }
+        public Task<ActionResult> ForgotID(AB_AccountForgotIDModel model) { return am_ForgotID(model, _SavedForPost<AB_AccountForgotIDModel>()); }
 
         [HttpGet]
         public ActionResult RecoverID(string code) { return am_ForgotID(_Saved<AB_AccountForgotIDModel>(), code); }

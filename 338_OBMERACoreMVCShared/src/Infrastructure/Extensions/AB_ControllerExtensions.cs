@@ -71,7 +71,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
             AB_FrameworkHelper fh;
 
             if (controller is AB_BaseController) fh = (controller as AB_BaseController).ap_FrameworkHelper;
-            else fh = controller.Session["FrameworkHelper"] as AB_FrameworkHelper;
+            else fh = controller.HttpContext.ApplicationInstance.ap_FrameworkHelper();
             
             if (string.IsNullOrWhiteSpace(modulenum))
             {
@@ -157,7 +157,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
             AB_FrameworkHelper fh;
 
             if (controller is AB_BaseController) fh = (controller as AB_BaseController).ap_FrameworkHelper;
-            else fh = controller.Session["FrameworkHelper"] as AB_FrameworkHelper;
+            else fh = controller.HttpContext.ApplicationInstance.ap_FrameworkHelper();
             
             if (string.IsNullOrWhiteSpace(modulenum))
             {

@@ -9,13 +9,16 @@ namespace OBMERA.Core.MVC.Base
     /// <summary>
     /// The HttpApplication of a site built on OBMERA.Core.MVC.Base (the site's Global.asax derives from it). It is the
     /// Shared one (validated user, temp files, module detail types, controller look-ups) with the framework helper of
-    /// this library; a validated user gets the helper of its session at once.
+    /// this library; a validated user gets the helper of its session at once. The session holds both helpers: this
+    /// library's under "FrameworkHelper" (its controllers and views read it so), Shared's under Shared's key (LOB, CMS).
     /// </summary>
     public class AB_MvcApplication : OBMERA.Core.MVC.Shared.AB_MvcApplication
     {
+        protected const string SESSION_BASEFRAMEWORKHELPER = "FrameworkHelper";
+
         public new AB_FrameworkHelper ap_FrameworkHelper
         {
-            get { var session = ap_CurrentSession; return session == null ? null : session[SESSION_FRAMEWORKHELPER] as AB_FrameworkHelper; }
+            get { var session = ap_CurrentSession; return session == null ? null : session[SESSION_BASEFRAMEWORKHELPER] as AB_FrameworkHelper; }
         }
 
         public new AB_ValidatedUser ap_ValidatedUser
@@ -34,10 +37,18 @@ namespace OBMERA.Core.MVC.Base
             var session = ap_CurrentSession;
             if (session == null || validatedUser == null) return;
             int systemNumber = Convert.ToInt32(ConfigurationManager.AppSettings["SystemNumber"]);
-            base.ap_ValidatedUser = validatedUser;
-            var previous = session[SESSION_FRAMEWORKHELPER] as IDisposable;
-            session[SESSION_FRAMEWORKHELPER] = new AB_FrameworkHelper(systemNumber, validatedUser.ap_SecurityComponent);
+            base.am_CreateFrameworkHelper(validatedUser);
+            var previous = session[SESSION_BASEFRAMEWORKHELPER] as IDisposable;
+            session[SESSION_BASEFRAMEWORKHELPER] = new AB_FrameworkHelper(systemNumber, validatedUser.ap_SecurityComponent);
             if (previous != null) previous.Dispose();
+        }
+
+        /// <summary>Ends the session as Shared does, and disposes this library's helper too.</summary>
+        public override void am_ClearCurrentSession()
+        {
+            var helper = ap_FrameworkHelper;
+            base.am_ClearCurrentSession();
+            if (helper != null) helper.Dispose();
         }
 
         /// <summary>Signs the user out and ends the session.</summary>
