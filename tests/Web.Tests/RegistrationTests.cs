@@ -101,7 +101,8 @@ namespace Web.Tests
                     "ConfirmEmail", "jdoe@example.com")).Result;
                 Assert.Contains("name=\"ap_UserSuppliedCode\"", response.Content.ReadAsStringAsync().Result);
 
-                string verification = _site.WaitForMail("Subject: Your registration code");
+                string verification = _site.WaitForMail("registration of user jdoe");
+                Assert.Contains("Subject: Your registration code", verification);
                 Assert.Contains("To: \"John Doe\" <jdoe@example.com>", verification);
                 Assert.Contains("registration of user jdoe", verification);
                 string code = Regex.Match(verification, @"Your registration code: <b>(\w{6})</b>").Groups[1].Value;
@@ -146,6 +147,44 @@ namespace Web.Tests
 
                 HttpResponseMessage response = client.PostAsync("Home/Index", _Form("UserName", "jroe", "Password", "Newer1234")).Result;
                 Assert.Equal("/Main", response.RequestMessage.RequestUri.AbsolutePath);
+            }
+        }
+
+        [Fact]
+        public void Registration_goes_on_once_the_mistake_is_corrected()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                client.GetAsync("Account/Register").Wait();
+                string page = client.PostAsync("Account/Register", _Form("ap_StageNumber", "0", "UserID", "rfix", "FullName", "Rita Fix", "CompanyName", "",
+                    "Phone", "555-1234", "Email", "rfix@example.com", "ConfirmEmail", "rfix@example.com")).Result.Content.ReadAsStringAsync().Result;
+                Assert.Contains("<li>Company Name is required</li>", page);
+
+                page = client.PostAsync("Account/Register", _Form("ap_StageNumber", "0", "UserID", "rfix", "FullName", "Rita Fix", "CompanyName", "Acme",
+                    "Phone", "555-1234", "Email", "rfix@example.com", "ConfirmEmail", "rfix@example.com")).Result.Content.ReadAsStringAsync().Result;
+                Assert.DoesNotContain("Company Name is required", page);
+                Assert.Contains("name=\"ap_UserSuppliedCode\"", page);
+                _site.WaitForMail("registration of user rfix");
+            }
+        }
+
+        [Fact]
+        public void Account_forgot_ID_gives_the_user_ID_after_the_mailed_code()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                client.GetAsync("Account/Register").Wait();
+                client.PostAsync("Account/Register", _Form("ap_StageNumber", "0", "UserID", "kidd", "FullName", "Kim Idd", "CompanyName", "Acme",
+                    "Phone", "555-1234", "Email", "kidd@example.com", "ConfirmEmail", "kidd@example.com")).Wait();
+                string code = Regex.Match(_site.WaitForMail("registration of user kidd"), @"Your registration code: <b>(\w{6})</b>").Groups[1].Value;
+                client.PostAsync("Account/Register", _Form("ap_StageNumber", "1", "ap_UserSuppliedCode", code,
+                    "Password", "Secret123", "ConfirmPassword", "Secret123", "SecurityQuestion", "Pet?", "SecurityAnswer", "Rex")).Wait();
+
+                client.GetAsync("Account/ForgotID").Wait();
+                client.PostAsync("Account/ForgotID", _Form("ap_StageNumber", "0", "Email", "kidd@example.com")).Wait();
+                code = Regex.Match(_site.WaitForMail("user ID recovery for Kim Idd"), @"Your user ID recovery code: <b>(\w{6})</b>").Groups[1].Value;
+                string page = client.PostAsync("Account/ForgotID", _Form("ap_StageNumber", "1", "ap_UserSuppliedCode", code)).Result.Content.ReadAsStringAsync().Result;
+                Assert.Contains("Your user ID is kidd.", page);
             }
         }
     }

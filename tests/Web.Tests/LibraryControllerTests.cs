@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>The controllers of the CMS and LOB libraries as the site joins them, and the Base controllers they share names with.</summary>
+    public class LibraryControllerTests : IClassFixture<SiteFixture>
+    {
+        private readonly SiteFixture _site;
+
+        public LibraryControllerTests(SiteFixture site)
+        {
+            _site = site;
+        }
+
+        private static string _Page(HttpResponseMessage response)
+        {
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return response.Content.ReadAsStringAsync().Result;
+        }
+
+        private static FormUrlEncodedContent _Form(params string[] pairs)
+        {
+            var fields = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2) fields.Add(pairs[i], pairs[i + 1]);
+            return new FormUrlEncodedContent(fields);
+        }
+
+        [Fact]
+        public void The_CMS_components_controller_adds_a_comment_and_answers_the_comments()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string json = _Page(client.PostAsync("AB_Components/Comments", _Form("author", "Tess", "text", "A third comment")).Result);
+                Assert.Contains("\"ResultCode\":\"OK\"", json);
+                Assert.Contains("{\"id\":3,\"author\":\"Tess\",\"text\":\"A third comment\"}", json);
+            }
+        }
+
+        [Fact]
+        public void The_LOB_framework_controller_keeps_a_navigator_favourite_which_Base_lists_too()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                Assert.Contains("\"ResultCode\":\"OK\"", _Page(client.PostAsync("AB_Framework/am_AddNavigatorFavorite", _Form("pAppNo", "1", "pModNo", "1")).Result));
+
+                string json = _Page(client.GetAsync("AB_Framework/am_GetNavigatorFavorites?partialView=_NavigatorFavorites").Result);
+                Assert.Contains("\\u003cli data-modulenum=\\\"1\\\"\\u003e\\u003ca href=\\\"/Main?modulenum=1\\\"\\u003eJobs\\u003c/a\\u003e", json);
+                Assert.Contains("<li data-modulenum=\"1\"><a href=\"/Main?modulenum=1\">Jobs</a></li>", _Page(client.GetAsync("AB_NavigatorItems/Favorites").Result));
+            }
+        }
+
+        [Fact]
+        public void Content_links_and_the_about_page_answer_through_the_Base_controllers()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                _Page(client.GetAsync("AB_Content/img/AcceleratorCore/Navigator.png").Result);
+                Assert.Contains("<tr class=\"\"><th>Database</th><td>1.0.0.0</td></tr>", _Page(client.GetAsync("About").Result));
+            }
+        }
+    }
+}
