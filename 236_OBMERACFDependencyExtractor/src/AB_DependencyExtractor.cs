@@ -218,7 +218,7 @@ namespace OBMERA.CF.DependencyExtractor
                         ap_CircularReferenceChains.Add(newRefList_1);
                     }
                 }
-                else
+                else if (!referenceChain.Contains(dependency.ap_AssemblyName))
                 {
                     _FindCircularReference(dependency, newRefList_2, loopCount, maxDepth);
                 }

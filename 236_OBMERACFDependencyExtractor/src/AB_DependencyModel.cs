@@ -84,7 +84,7 @@ namespace OBMERA.CF.DependencyExtractor
                         }
                     }
 
-                    if (assembly.DependsOnAssemblyPath.ToUpper().Contains(@"\OBJ\"))
+                    if (assembly.DependsOnAssemblyPath.ToUpper().Contains(@"\OBJ\".Replace('\\', System.IO.Path.DirectorySeparatorChar)))
                     {
                         var msg = $@"Incorrect DLL reference: Project Assembly Name {project.ap_AssemblyName} is referencing the DLL {assembly.DependsOnAssemblyPath} in the obj folder instead of the bin folder.";
 
@@ -99,7 +99,7 @@ namespace OBMERA.CF.DependencyExtractor
 
                     AB_ProjectModel dependsOnProject = null;
 
-                        if (assemblyPath.IndexOf(@"\") < 0)            // points to a dll that isn't a whole path like is in most cases (they usually point to a full 
+                        if (assemblyPath.IndexOf(System.IO.Path.DirectorySeparatorChar) < 0)            // points to a dll that isn't a whole path like is in most cases (they usually point to a full 
                                                                        // path) so we need to search the dependent projects output for the dll name and match that
                                                                        // with the dll name that is output for each project in the model
                         {

@@ -184,7 +184,7 @@ namespace OBMERA.CF.DependencyExtractor
                         if (outputPathElement != null)
                         {
                             // Get the output path and append the relative path if needed
-                            var outPath = Path.Combine(outputPathElement.Value, projectModel.ap_AssemblyName + outputFileExtension);
+                            var outPath = Path.Combine(outputPathElement.Value.Replace('\\', Path.DirectorySeparatorChar), projectModel.ap_AssemblyName + outputFileExtension);
                             if (outPath.StartsWith("."))
                             {
                                 outPath = Path.GetFullPath(Path.Combine(projectModel.ap_FolderPath, outPath));
@@ -212,6 +212,7 @@ namespace OBMERA.CF.DependencyExtractor
                         {
                             resolvedPath = Regex.Replace(resolvedPath, @"\$\((.+?)\)", new MatchEvaluator(fromDictionary));
                         }
+                        resolvedPath = resolvedPath.Replace('\\', Path.DirectorySeparatorChar);
                         if (resolvedPath.StartsWith("."))
                         {
                             resolvedPath = Path.GetFullPath(Path.Combine(projectModel.ap_FolderPath, resolvedPath));

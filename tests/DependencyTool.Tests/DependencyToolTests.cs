@@ -38,7 +38,10 @@ namespace DependencyTool.Tests
             var msbuild = File.ReadAllText(Path.Combine(output, "Sample_gen.msbuild"));
             Assert.Contains("<Layer0_0 Include=\"..\\Core/Core.csproj\" />", msbuild);
             Assert.Contains("<Layer1_0 Include=\"..\\App/App.csproj\" />", msbuild);
-            Assert.Contains("\"Sample.App\" -> \"Sample.Core\"", File.ReadAllText(Path.Combine(output, "Sample_DependencyGraph.txt")));
+            Assert.Matches("<Layer1_\\d Include=\"\\.\\.\\\\Tool/Tool.csproj\" />", msbuild); // by HintPath to Core's output
+            var graph = File.ReadAllText(Path.Combine(output, "Sample_DependencyGraph.txt"));
+            Assert.Contains("\"Sample.App\" -> \"Sample.Core\"", graph);
+            Assert.Contains("\"Sample.Tool\" -> \"Sample.Core\"", graph);
             Assert.True(File.Exists(Path.Combine(output, "Sample_BuildLayerGraph.txt")));
             Assert.Contains("Sample_gen.msbuild", File.ReadAllText(Path.Combine(output, "Sample_msbuild.bat")));
             Assert.True(File.Exists(Path.Combine(output, "Folders.ignore")));
@@ -47,7 +50,7 @@ namespace DependencyTool.Tests
         [Fact]
         public void Reports_a_circular_reference()
         {
-            var output = Run("Circular");
+            var output = Run("Circular"); // Dependent references Left without being in the cycle
 
             Assert.Contains("2 circular references found", File.ReadAllText(Path.Combine(output, "Circular_WARNINGS.txt")));
             Assert.True(File.Exists(Path.Combine(output, "Circular_CircularReferenceGraph.txt")));
