@@ -12,11 +12,11 @@ namespace OBMERA.CF.RefactorTool
         public List<CodeWarningEntity> ap_Warnings { get; set; }
 
         /// <summary>
-        /// Default Constructor: return code set to SUCCESS by default
+        /// Default Constructor: return code set to OK by default
         /// </summary>
         public AB_RefactorReturnArgs()
         {
-            ap_ReturnCode = AB_ReturnCodes.SUCCESS.ToString();
+            ap_ReturnCode = AB_ReturnCodes.OK.ToString();
 
         }
 
