@@ -895,7 +895,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                 if (typeof(AB_BusinessObjectEntityBase).IsAssignableFrom(type)) continue;
 
                 object value = prop.GetValue(this, null);
-                if (value == null) continue;
+                if (value == null || !_Values.ContainsKey(meta.ap_PropertyName)) continue;
                 if (value is string)
                 {
                     if (string.IsNullOrEmpty((string)value)) continue;
@@ -911,7 +911,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                     }
                     continue;
                 }
-                if (Nullable.GetUnderlyingType(type) == null && type.IsValueType && (object.Equals(value, meta.ap_DefaultValueAsObject) || !_Values.ContainsKey(meta.ap_PropertyName)))
+                if (Nullable.GetUnderlyingType(type) == null && type.IsValueType && object.Equals(value, meta.ap_DefaultValueAsObject))
                     continue;
                 query.am_AddWhereClause(prop.Name, "=", value);
             }

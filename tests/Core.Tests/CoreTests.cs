@@ -180,7 +180,7 @@ namespace Core.Tests
             var search = new TestOrderEntity { Customer = "AC" };
             AB_Query query = search.am_BuildDefaultQuery(AB_BuildQueryOptions.UseEqualsOperatorForStrings);
             Assert.Contains(query.ap_WhereClauses, w => w.ap_Field == "Customer" && (string)w.ap_Value == "AC");
-            Assert.Contains(query.ap_WhereClauses, w => w.ap_Field == "Status" && (string)w.ap_Value == "OPEN");
+            Assert.DoesNotContain(query.ap_WhereClauses, w => w.ap_Field == "Status"); // left at its declared default "OPEN"
             Assert.DoesNotContain(query.ap_WhereClauses, w => w.ap_Field == "OrderID");
         }
     }

@@ -44,6 +44,8 @@ namespace Tools.Tests
             using (TdsServer target = _database("import"))
             {
                 _scalar(source, "UPDATE FWSY SET FWSYDS = @ds WHERE FWSYNO = @no");
+                _scalar(source, "UPDATE FWSM SET FWSMDPSQ = 7 WHERE FWSMSYNO = @no");
+                _scalar(target, "DELETE FROM FWSM WHERE FWSMSYNO = @no"); // the target's system has no module yet
                 AB_DataController.ap_ExportConnectionParms = _parms(source);
                 AB_DataController.ap_ImportConnectionParms = _parms(target);
 
@@ -51,10 +53,16 @@ namespace Tools.Tests
                 var handler = new AB_DataHandler();
                 Assert.Equal("OK", handler.am_TestConnection(AB_DatabaseRole.Source).ap_ReturnCode);
                 AB_SystemEntity system = handler.am_SelectSystemsForSummary(true).ap_RecordSet.Single(s => s.SystemNumber == 1);
+                foreach (var application in system.Applications) // checking the system in the window checks its applications and modules
+                {
+                    application.IsSelected = true;
+                    application.Modules.ToList().ForEach(module => module.IsSelected = true);
+                }
                 handler.am_TransferSystemCollection(new ObservableCollection<AB_SystemEntity> { system });
 
                 Assert.Equal("Copied by import/export", _scalar(target, "SELECT FWSYDS FROM FWSY WHERE FWSYNO = @no"));
                 Assert.NotEqual(DBNull.Value, _scalar(target, "SELECT FWSYCRDT FROM FWSY WHERE FWSYNO = @no"));
+                Assert.Equal(7, Convert.ToInt32(_scalar(target, "SELECT FWSMDPSQ FROM FWSM WHERE FWSMSYNO = @no"))); // the system's module link came too
             }
         }
     }
