@@ -26,7 +26,9 @@ namespace WPF.AcceleratorMessages
             {
                 case "MESSAGE_INBOX":
                     {
-                        AB_SystemController.am_SetAppAndModule(1, 1, true);
+                        // the MSG_Message module (AB_FrameworkModules.Messages) in the application of the system that holds it
+                        var v_Inbox = OBMERA.Core.NORSAVAN.FrameworkViewModel.AB_FrameworkViewModel.am_GetModuleEntity(AB_FrameworkModules.Messages);
+                        AB_SystemController.am_SetAppAndModule(v_Inbox.ApplicationNumber, v_Inbox.ModuleNumber, true);
                     }
                     break;
 
