@@ -657,10 +657,11 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 }
 
                 T entity = result.ap_ResultSet != null && result.ap_ResultSet.Count > 0 ? (T)result.ap_ResultSet[0] : null;
-                if (entity != null)
+                if (entity == null)
                 {
-                    entity.am_AcceptChanges();
+                    return am_SetCommonReturnArgsProperties(AB_FetchReturnArgs<T>.am_CreateErrorReturnArgs(new List<AB_Message> { new AB_Message(string.Format(Base.Properties.DescriptionResource.RECORDNOTFOUND, ap_PrimaryTable)) })) as AB_FetchReturnArgs;
                 }
+                entity.am_AcceptChanges();
 
                 AB_FetchReturnArgs<T> returnArgs = new AB_FetchReturnArgs<T>(AB_ReturnCodes.OK.ToString(), new List<AB_Message>(), entity)
                 {

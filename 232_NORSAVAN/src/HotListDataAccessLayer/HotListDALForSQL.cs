@@ -127,7 +127,7 @@ namespace NORSAVAN.HotListDataAccessLayer
         {
             var fvl_entity = (AB_HotListEntity)InputArgs.ap_InputEntity;
             var fvl_sqlHandler = ap_SQLHandler;
-            var fvl_query = new AB_Query("FWHL",SqlOpperation.Unknown);
+            var fvl_query = new AB_Query("FWHL",SqlOpperation.Select);
             fvl_query.am_AddOrderBy(AB_HotListEntity.HotListIDProperty.ap_PropertyName,Sequence.Descending);
             fvl_query.ap_FieldMaps = ap_DataMaps;
             fvl_query.ap_RecordLimt = 1;
@@ -148,7 +148,7 @@ namespace NORSAVAN.HotListDataAccessLayer
             }
             catch(Exception ex)
             {
-                return new AB_InsertReturnArgs("ER",new List<AB_Message>(){new AB_Message(ex.Message)});
+                return new AB_InsertReturnArgs<AB_HotListEntity>("ER",new List<AB_Message>(){new AB_Message(ex.Message)}, fvl_entity);
             }
         }
     }
