@@ -487,6 +487,9 @@ namespace OBMERA.Core.WPF.LogonBase
 
             ap_RadioButtonLocal.Checked += ap_RadioButtonLocal_Checked;
             ap_RadioButtonLocal.Unchecked += ap_RadioButtonLocal_Unchecked;
+            // the option of the framework's connection (Services.config), which am_Connect requires one of
+            ap_RadioButtonLocal.IsChecked = AB_DataPropertyController.ap_AcceleratorBpConnectionType == AB_ConnectionType.Local;
+            ap_RadioButtonWebServices.IsChecked = !ap_RadioButtonLocal.IsChecked;
 
             if (_LogonTemplateVersion == 1)
             {
