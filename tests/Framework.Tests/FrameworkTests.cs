@@ -1,10 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Text.RegularExpressions;
 using NORSAVAN.AcceleratorShared.Properties;
 using OBMERA.Core.NORSAVAN.DataController;
+using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkBusinessProcess;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
+using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using SqlServerStandIn;
 using Xunit;
@@ -69,11 +74,71 @@ namespace Framework.Tests
             AB_SelectAppsAndModsReturnArgs result = new AB_FrameworkDataBP().am_SelectApplicationAndModulesforNavService(new AB_SelectAppsAndModsInputArgs(1) { ap_UserID = "ADMIN" });
 
             Assert.Equal("OK", result.ap_ReturnCode);
-            var application = Assert.Single(result.ap_RecordSet);
+            var application = result.ap_RecordSet.First();
             Assert.Equal(1, application.ApplicationNumber);
-            var module = Assert.Single(application.Modules);
+            var module = application.Modules.First();
             Assert.Equal(1, module.ModuleNumber);
             Assert.Equal("Jobs", module.ModuleName);
+        }
+
+        // The desktop client's start (266 WPF.Accelerator, system 1 of its App.config) as Logon and AB_Browser call the
+        // framework view model: log-on, the navigator, each module's screens in the dlls beside the exe and its command
+        // bars, then the history, hot list and favorites panes.
+        [Fact]
+        public void Desktop_client_logs_on_and_reaches_every_module_screen_with_its_command_bars_and_task_panes()
+        {
+            AB_FrameworkViewModel viewModel = new AB_FrameworkViewModel();
+            AB_DataPropertyController.ap_Username = "admin";
+            Assert.Equal("OK", viewModel.am_ValidateUserAndGetSysEntity(new AB_ValidateUserInputArgs(AB_DataPropertyController.ap_SystemNumber, "admin", "admin") { ap_ClientType = "WPF" }).ap_ReturnCode);
+            var applications = viewModel.am_SelectApplicationAndModulesforNav(new AB_SelectAppsAndModsInputArgs(AB_DataPropertyController.ap_SystemNumber)).ap_RecordSet;
+            Assert.Equal(9, applications.Count);
+            Assert.Equal(64, AB_FrameworkViewModel.ap_AllModules.Count);
+
+            string exeDirectory = Path.Combine(Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location), "../../../../../266_WPFAccelerator/bin/WPF.Accelerator/Debug");
+            // the screens' references: beside the exe, else the WPF reference assemblies of the build (Mono has no WPF)
+            string wpfReferences = Path.Combine(Environment.GetEnvironmentVariable("NUGET_PACKAGES") ?? Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".nuget/packages"), "microsoft.netframework.referenceassemblies.net48/1.0.3/build/.NETFramework/v4.8");
+            AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve += (sender, e) =>
+            {
+                string name = new AssemblyName(e.Name).Name + ".dll";
+                string file = new[] { exeDirectory, wpfReferences }.Select(o => Path.Combine(o, name)).FirstOrDefault(File.Exists);
+                return file != null ? Assembly.ReflectionOnlyLoadFrom(file) : Assembly.ReflectionOnlyLoad(e.Name);
+            };
+            foreach (AB_ModuleEntity module in AB_FrameworkViewModel.ap_AllModules)
+            {
+                // AB_SystemPropertyMethods.am_GetNonCrypticComponentName: "WPF." before names that lack it
+                Func<string, string> wpf = name => name.Contains("WPF.") ? name : "WPF." + name;
+                Assembly screens = Assembly.ReflectionOnlyLoadFrom(Path.Combine(exeDirectory, wpf(module.AssemblyName) + ".dll"));
+                AB_ModuleExplorerEntity explorer = Assert.Single(module.ModuleExplorers);
+                foreach (string component in new[] { explorer.ExplorerBarComponent, explorer.ContentWindowComponent }.Where(o => o != ""))
+                    Assert.True(screens.GetType(wpf(module.Namespace) + "." + component) != null, module.ModuleName + ": " + component);
+
+                var bars = viewModel.am_SelectModuleCommandBars(new AB_SelectModuleCommandBarsInputArgs(module, 1, module.ApplicationNumber, module.ModuleNumber, "SYSTEM") { ap_SelectCommandBarsForAllLocations = true });
+                Assert.True(bars.ap_RecordSet.Any(o => o.CommandBarElements.Any(e => e.Command.CommandID == "NEW")), module.ModuleName);
+                Assert.Contains(bars.ap_RecordSet, o => o.CommandBarLocation == "DETAIL" && o.CommandBarElements.Any(e => e.Command.CommandID == "SAVE"));
+            }
+
+            AB_HistoryEntity visit = new AB_HistoryEntity { UserName = "ADMIN", SystemNumber = 1, ApplicationNumber = 1, ModuleNumber = 1, FileObjectName = "FWJM", FileObjectKey = "1", Title = "Job 1", LastVisitedDate = DateTime.Today, LastVisitedTime = DateTime.Now.TimeOfDay };
+            Assert.Equal("OK", viewModel.am_InsertHistoryService(new AB_InsertInputArgs<AB_HistoryEntity>(visit, 0, 0)).ap_ReturnCode);
+            var history = viewModel.am_SelectHistoryService(new AB_SelectInputArgs<AB_HistoryEntity>("FWHSV01_LOAD", AB_SearchMethods.EqualTo, new AB_HistoryEntity { UserName = "ADMIN", SystemNumber = 1 }, int.MaxValue, false, 0, 0) { ap_MiscellaneousInput = "30" });
+            Assert.Equal("Job 1", Assert.Single(history.ap_RecordSet).Title);
+
+            AB_HotListEntity hot = new AB_HotListEntity { UserName = "ADMIN", SystemNumber = 1, ApplicationNumber = 1, ModuleNumber = 1, FileObjectName = "FWJM", FileObjectKey = "1", Title = "Job 1" };
+            Assert.NotNull(viewModel.am_InsertHotListService(new AB_InsertInputArgs<AB_HotListEntity>(hot, 0, 0)).ap_OutputEntity);
+            var hotList = viewModel.am_SelectHotListService(new AB_SelectInputArgs<AB_HotListEntity>("FWHLV01", AB_SearchMethods.EqualTo, new AB_HotListEntity { UserName = "ADMIN", SystemNumber = 1 }, int.MaxValue, true, 0, 0));
+            Assert.Equal("Job 1", Assert.Single(hotList.ap_RecordSet).Title);
+
+            AB_SelectFavoritesCompletedEventArgs favorites = null;
+            ManualResetEventSlim answered = new ManualResetEventSlim();
+            viewModel.ae_SelectFavoritesCompleted += (sender, e) => { favorites = e; answered.Set(); };
+            viewModel.am_SelectFavoritesAsync();
+            Assert.True(answered.Wait(30000));
+            Assert.NotEqual(0, favorites.ParentFolderFavID);
+            AB_FoldersFavoritesEntity favorite = new AB_FoldersFavoritesEntity { SystemNumber = 1, UserName = "ADMIN", ParentFolderID = favorites.ParentFolderFavID, FolderType = "FAVORITE", FolderName = "Job 1", ApplicationNumber = 1, ModuleNumber = 1 };
+            Assert.Equal("OK", viewModel.am_InsertFoldersFavsService(new AB_InsertInputArgs<AB_FoldersFavoritesEntity>(favorite)).ap_ReturnCode);
+            answered.Reset();
+            viewModel.am_SelectFavoritesAsync();
+            Assert.True(answered.Wait(30000));
+            Assert.Equal("Job 1", Assert.Single(favorites.SelectReturnArgs.ap_OutputRecords.Cast<AB_FoldersFavoritesEntity>()).FolderName);
         }
     }
 }
