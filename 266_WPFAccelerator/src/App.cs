@@ -37,9 +37,9 @@ namespace WPF.Accelerator
                 AB_DataPropertyController.ap_PassWord = cap[4];
                 AB_DataPropertyController.ap_SystemNumber = Convert.ToInt32(cap[5]);
                 AB_DataPropertyController.ap_UseProxyServer = false;
-                AB_DataPropertyController.am_SystemDalConnectionType(AB_ConnectionType.Web);
+                AB_DataPropertyController.am_SystemDalConnectionType(AB_ConnectionType.Service);
                 AB_DataPropertyController.am_SystemBpConnectionType(AB_ConnectionType.Local);
-                AB_DataPropertyController.am_AcceleratorDalConnectionType(AB_ConnectionType.Web);
+                AB_DataPropertyController.am_AcceleratorDalConnectionType(AB_ConnectionType.Service);
                 AB_DataPropertyController.am_AcceleratorBpConnectionType(AB_ConnectionType.Local);
 
                 AB_FrameworkDataBP.ap_ClearCache = Boolean.Parse(cap[6]);

@@ -36,11 +36,11 @@ namespace OBMERA.Core.NORSAVAN.DataController {
         Direct,
         WebServices,
         WamServices,
+        Web,
         Local = Direct,
         Service = WebServices,
         WCFNetBinding = WebServices,
         WCFWSHttpBinding = WebServices,
-        Web = WebServices,
         Rest = Web
     }
     #endregion
