@@ -68,7 +68,8 @@ namespace JobApplications.Tests
         private static JA_JobCategoryEntity _Fetch(Guid? id)
         {
             var fetched = new JA_JobCategoryVM().am_Fetch(new AB_FetchInputArgs<JA_JobCategoryEntity>(new JA_JobCategoryEntity { JobCategoryId = id })) as AB_FetchReturnArgs<JA_JobCategoryEntity>;
-            _AssertOK(fetched);
+            // a record that does not exist answers ER (record not found) with no entity
+            if (fetched.ap_FetchedEntity != null || fetched.ap_ReturnCode != "ER") _AssertOK(fetched);
             return fetched.ap_FetchedEntity;
         }
 
@@ -123,7 +124,7 @@ namespace JobApplications.Tests
         private static T _Read<T, TVM>(T keys) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
             var result = new TVM().am_Fetch(new AB_FetchInputArgs<T>(keys)) as AB_FetchReturnArgs<T>;
-            _AssertOK(result);
+            if (result.ap_FetchedEntity != null || result.ap_ReturnCode != "ER") _AssertOK(result);
             return result.ap_FetchedEntity;
         }
 

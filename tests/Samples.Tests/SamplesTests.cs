@@ -68,7 +68,8 @@ namespace Samples.Tests
         private static T _Fetch<T, TVM>(T key) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
             var fetched = (AB_FetchReturnArgs<T>)new TVM().am_Fetch(new AB_FetchInputArgs<T>(key));
-            _AssertOK(fetched);
+            // a record that does not exist answers ER (record not found) with no entity
+            if (fetched.ap_FetchedEntity != null || fetched.ap_ReturnCode != "ER") _AssertOK(fetched);
             return fetched.ap_FetchedEntity;
         }
 
