@@ -10,6 +10,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Text.RegularExpressions;
+using System.Threading;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
 
@@ -20,7 +21,12 @@ namespace AcceleratorServices
         public static List<ServiceHost> am_Open(string siteFolder, string address)
         {
             var hosts = new List<ServiceHost>();
-            foreach (string svc in Directory.GetFiles(siteFolder, "*.svc"))
+            string[] svcFiles = Directory.GetFiles(siteFolder, "*.svc");
+            // Mono's listeners keep pool threads waiting for each ServiceHost's requests, and its HttpListener reads requests on
+            // pool threads too: with the pool's default limits (and its slow growth past the minimum) no request is read.
+            ThreadPool.SetMaxThreads(16 * svcFiles.Length + 800, 16 * svcFiles.Length + 200);
+            ThreadPool.SetMinThreads(8 * svcFiles.Length, 8 * svcFiles.Length);
+            foreach (string svc in svcFiles)
             {
                 Type service = _FindType(Regex.Match(File.ReadAllText(svc), @"Service\s*=\s*""([^""]+)""").Groups[1].Value);
                 var host = new ServiceHost(service, new Uri(address + Path.GetFileName(svc)));
@@ -31,6 +37,7 @@ namespace AcceleratorServices
                     var endpoint = host.AddServiceEndpoint(contract, isDal ? AB_DataPropertyController.am_GetDALBindingByKey("A4DNDAL") : AB_DataPropertyController.am_GetBPBindingByKey("A4DNBP"), "");
                     endpoint.Behaviors.Add(new AB_OperationByName());
                 }
+                host.Description.Behaviors.Add(new ServiceThrottlingBehavior { MaxConcurrentSessions = 1 });
                 host.Open();
                 hosts.Add(host);
             }
