@@ -15,6 +15,7 @@ namespace NORSAVAN.OptionBusinessProcess
 
         private void RG_SetParentProperties()
         {
+            ap_ServiceDalTypeFullName = "NORSAVAN.OptionBusinessProcess.ServiceProxy.OptionDALServiceContractClient";
             ap_DirectAccessDalType = typeof (NORSAVAN.OptionDataAccessLayer.OptionDALForSQL);
             ap_SvcName = "OptionDAL.svc";
         }

@@ -21,6 +21,7 @@ namespace NORSAVAN.MExtBusinessProcess
         #region << Converted properties, methods >>
         private void RG_SetParentProperties()
         {
+            this.ap_ServiceDalTypeFullName = "NORSAVAN.MExtBusinessProcess.ServiceProxy.MExtDALServiceContractClient";
             this.ap_DirectAccessDalType = typeof(MExtDALForSQL);
             this.ap_SvcName = "MExtDAL.svc";
         }
