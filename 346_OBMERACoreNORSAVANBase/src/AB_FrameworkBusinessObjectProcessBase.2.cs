@@ -1431,6 +1431,8 @@ namespace OBMERA.Core.NORSAVAN.Base
         #region BeginTransaction
         public AB_Transaction am_BeginTransaction(IsolationLevel? isolationLevel = null)
         {
+            if (ap_DALisService)
+                return new AB_Transaction(); // a service DAL opens its own connection per call: nothing to begin here
             var transaction = am_CallMethod("am_BeginTransaction", new List<object>() { isolationLevel }, false, null) as AB_Transaction;
 
             return transaction;
