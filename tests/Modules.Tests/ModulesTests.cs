@@ -246,6 +246,14 @@ namespace Modules.Tests
             }
         }
 
+        [Fact]
+        public void User_without_a_security_question_is_fetched()
+        {
+            AB_FetchReturnArgs fetched = new NORSAVAN.UsersViewModel.UsersViewModel().am_Fetch(new AB_FetchInputArgs<NORSAVAN.UsersDataEntity.UsersEntity>(new NORSAVAN.UsersDataEntity.UsersEntity { UserIDID = 1 }));
+            _AssertOK(fetched);
+            Assert.Equal("ADMIN", ((NORSAVAN.UsersDataEntity.UsersEntity)fetched.ap_OutputEntity).UserID); // the seeded ADMIN has no FWUQ row
+        }
+
         private static void _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))

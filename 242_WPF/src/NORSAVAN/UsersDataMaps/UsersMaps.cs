@@ -31,7 +31,7 @@ namespace NORSAVAN.UsersDataMaps
         {
             AB_RelationshipMapsDictionary RelationshipMaps = new AB_RelationshipMapsDictionary(ap_PrimaryTable);
 
-            RelationshipMaps.am_AddRelationshipMap(UserSecurityQuestionTableName, JoinType.ab_Inner, true, null, null, null).am_JoinWhere(@"FWUSID", @"UserId", @"=");
+            RelationshipMaps.am_AddRelationshipMap(UserSecurityQuestionTableName, JoinType.LeftOuter, true, null, null, null).am_JoinWhere(@"FWUSID", @"UserId", @"=");
             RelationshipMaps.am_AddRelationshipMap(GroupUserTableName, JoinType.ab_Inner, true, null, null, null).am_JoinWhere(@"FWUSID", @"FWGUUSID", @"=");
 
             return RelationshipMaps;
