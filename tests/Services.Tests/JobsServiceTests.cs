@@ -1,30 +1,31 @@
 using System;
-using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
-using AcceleratorServices;
 using NORSAVAN.JobsDataEntity;
 using NORSAVAN.JobsViewModel;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
+using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
+using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using SqlServerStandIn;
 using Xunit;
 
 namespace Services.Tests
 {
     /// <summary>
-    /// The services site (services/Site: JobsBP.svc, JobsDAL.svc) served by the host program's AB_ServiceSite on a free
-    /// port, over the SQL Server stand-in; Services.config beside the assemblies says "Service" for every BP and DAL, so the
-    /// view model reaches JobsBP.svc, and the BP reaches JobsDAL.svc.
+    /// The services site (services/Site) served by the host program as README starts it (mono ServiceHost.exe Site address),
+    /// on a free port, over the SQL Server stand-in; Services.config beside the assemblies says "Service" for every BP and DAL,
+    /// so the view models reach the BP .svc files, and the BPs reach the DAL .svc files.
     /// </summary>
     public class ServicesSiteFixture : IDisposable
     {
         public TdsServer Server { get; }
-        public List<System.ServiceModel.ServiceHost> Hosts { get; }
+        public Process Host { get; }
 
         public ServicesSiteFixture()
         {
@@ -40,12 +41,19 @@ namespace Services.Tests
             listener.Stop();
             string services = Path.Combine(binDirectory, "Services.config");
             File.WriteAllText(services, Regex.Replace(File.ReadAllText(services), @"127\.0\.0\.1:\d+", "127.0.0.1:" + port));
-            Hosts = AB_ServiceSite.am_Open(Path.Combine(binDirectory, "Site"), "http://127.0.0.1:" + port + "/");
+
+            var start = new ProcessStartInfo("mono", "ServiceHost.exe Site http://127.0.0.1:" + port + "/")
+            {
+                WorkingDirectory = binDirectory, UseShellExecute = false, RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Host = Process.Start(start);
+            Host.StandardOutput.ReadLine(); // the host writes its services once all are open
         }
 
         public void Dispose()
         {
-            foreach (var host in Hosts) host.Abort();
+            Host.Kill();
             Server.Dispose();
         }
     }
@@ -66,6 +74,16 @@ namespace Services.Tests
             var selected = new JobsVM().am_Select(new AB_SelectInputArgs<JobsEntity>(new JobsEntity()) { ap_MaxCount = 100 });
             Assert.True(selected.ap_IsSuccess, string.Join("\n", selected.ap_Messages.Select(m => m.Text)));
             Assert.Contains(selected.ap_OutputRecords.Cast<JobsEntity>(), j => j.Name == "REMOTE1");
+        }
+
+        [Fact]
+        public void FrameworkViewModelLogsOnThroughTheServices()
+        {
+            var result = new AB_FrameworkViewModel().am_ValidateUserAndGetSysEntity(new AB_ValidateUserInputArgs(1, "ADMIN", "admin"));
+
+            Assert.True(result.ap_ReturnCode == "OK", string.Join("\n", result.ap_Messages.Select(m => m.Text)));
+            Assert.Equal("ADMIN", result.ap_UserEntity.UserID);
+            Assert.Equal(1, result.ap_SystemEntity.SystemNumber);
         }
     }
 }
