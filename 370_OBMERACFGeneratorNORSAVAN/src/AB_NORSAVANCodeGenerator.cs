@@ -717,7 +717,7 @@ namespace OBMERA.CF.Generator.NORSAVAN
             viewModelProject.am_AddReference("System.ServiceModel", AB_ReferenceKind.Assembly, lcoType: AB_CoreDllType.System);
             viewModelProject.am_AddReference("WindowsBase", AB_ReferenceKind.Assembly, lcoType: AB_CoreDllType.System);
             viewModelProject.am_AddReference("OBMERA.Core.NORSAVAN.FrameworkEntity, Version=$(OBMERAVersion), Culture=neutral, PublicKeyToken=a051f91c03e970af, processorArchitecture=MSIL", AB_ReferenceKind.Assembly, lcoType: AB_CoreDllType.Lib);
-            viewModelProject.am_AddReference("OBMERA.Core.NORSAVAN.ViewModel, Version=$(OBMERAVersion), Culture=neutral, PublicKeyToken=a051f91c03e970af, processorArchitecture=MSI", AB_ReferenceKind.Assembly, lcoType: AB_CoreDllType.Lib);
+            viewModelProject.am_AddReference("OBMERA.Core.NORSAVAN.ViewModel, Version=$(OBMERAVersion), Culture=neutral, PublicKeyToken=a051f91c03e970af, processorArchitecture=MSIL", AB_ReferenceKind.Assembly, lcoType: AB_CoreDllType.Lib);
             viewModelProject.am_AddReference(Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath, AB_GenerationDataHolder.ap_GenerationData.ProjectSystemSharedResourcesName + ".dll"), AB_ReferenceKind.TwoPartName);
             viewModelProject.am_AddReference(Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath, generationDataEntity.EntityProjectName + ".dll"), AB_ReferenceKind.TwoPartName);
             viewModelProject.am_AddReference(Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath, generationDataEntity.BPProjectName + ".dll"), AB_ReferenceKind.TwoPartName);
