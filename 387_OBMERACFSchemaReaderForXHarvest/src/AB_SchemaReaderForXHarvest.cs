@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.Diagnostics;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.CF.SchemaEntities;
+using OBMERA.CF.SchemaDataController;
 
 
 namespace OBMERA.CF.SchemaReaderForXHarvest
@@ -66,7 +67,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
             {
                 if (this._XHarvestEntities == null || connectionString != null)
                 {
-                    this._XHarvestEntities = new AB_XHarvestEntities(connectionString ?? "C:\\2EXMLReportNew.xml");
+                    this._XHarvestEntities = new AB_XHarvestEntities(connectionString ?? AB_SchemaDataController.DataSource);
                 }
 
                 return true;
