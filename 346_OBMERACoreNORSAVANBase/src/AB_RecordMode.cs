@@ -75,8 +75,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 		INSERT = New,
 		I_Insert = New,
 		Inquire = Display,
-		[EnumMember]
-		Insert = 9,
+		Insert = New,
 		InsertMode = New,
 		[EnumMember]
 		InsertNewMode = 10,

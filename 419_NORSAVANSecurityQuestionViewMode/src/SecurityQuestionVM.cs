@@ -57,7 +57,6 @@ namespace NORSAVAN.SecurityQuestionViewModel
 					currentDataContext.am_AcceptChanges();
 					break;
 				}
-				case AB_RecordMode.Insert:
 				case AB_RecordMode.Edit:
 				case AB_RecordMode.Copy:
 				{
