@@ -1,8 +1,12 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Xml.Linq;
 using OBMERA.CF.FrameworkDataComposer;
 using OBMERA.CF.Generator.Controller;
@@ -32,7 +36,7 @@ namespace CodeFactory.Tests
         private static AB_GenerationModuleEntity _Module(AB_SchemaReaderBP bp, string table, int number)
         {
             var module = new AB_GenerationModuleEntity { SystemNumber = 7, ApplicationNumber = 1, ModuleNumber = number, ModuleName = table, ModuleDescription = table,
-                AssemblyName = table, TableName = "[dbo].[" + table + "]", TableLibrary = "dbo", GeneratingForMSSQL = true, ap_IsLoaded = true };
+                AssemblyName = table, TableName = "[dbo].[" + table + "]", TableLibrary = "dbo", GeneratingForMSSQL = true, ap_IsLoaded = true, ap_RecordMode = AB_RecordMode.New };
             module.AllColumns = bp.am_GetColumns(module.TableName, "dbo");
             foreach (var column in module.AllColumns) column.EntityPropertyName = column.ColumnDescription.Replace(" ", "");
             var explorer = new AB_GenerationModuleExplorerEntity { ModuleNumber = number, ModuleExplorerCommandID = "SEARCH", ModuleExplorerName = "SEARCH",
@@ -108,6 +112,66 @@ namespace CodeFactory.Tests
             var maps = File.ReadAllText(Path.Combine(modules, "NORSAVAN.ProductDataMaps", "ProductMaps.cs"));
             Assert.Contains("ap_PrimaryTable = \"[dbo].[Product]\";", maps);
             Assert.Contains("new AB_DataSourcePropertyReference(\"VendorId\", NORSAVAN.ProductDataEntity.ProductEntity.VendorIdProperty", maps);
+            // the view model project names the framework assemblies it compiles against by names that resolve
+            var viewModel = XDocument.Load(Path.Combine(modules, "NORSAVAN.ProductViewModel", "NORSAVAN.ProductViewModel.csproj"));
+            Assert.All(viewModel.Descendants().Where(e => e.Name.LocalName == "Reference" && ((string)e.Attribute("Include")).StartsWith("OBMERA.")),
+                reference => Assert.Equal(ProcessorArchitecture.MSIL, new AssemblyName(((string)reference.Attribute("Include")).Replace("$(OBMERAVersion)", "1.0.0.0")).ProcessorArchitecture));
+        }
+
+        /// <summary>The System Wizard's summary hands its system to the framework data composer, which writes it into the FW*
+        /// tables of the Accelerator database (here the stand-in, through the framework view models in process).</summary>
+        [Fact]
+        public void Composer_WritesTheSystemApplicationAndModulesOfTheExportIntoTheFrameworkTables()
+        {
+            using (var server = new SqlServerStandIn.TdsServer(0, Path.Combine(Path.GetTempPath(), "composer-" + Guid.NewGuid().ToString("N") + ".db")))
+            {
+                server.Start(Path.Combine(_Bin, "Accelerator.sql"));
+                var connection = new SqlConnection("Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x");
+                connection.Open();
+                new SqlCommand("CREATE TABLE [dbo].[Author] ([AuthorId] int IDENTITY(1,1) NOT NULL, [AuthorName] nvarchar(40) NULL, CONSTRAINT [PK_Author] PRIMARY KEY ([AuthorId]));" +
+                    "CREATE TABLE [dbo].[Book] ([BookId] int IDENTITY(1,1) NOT NULL, [Title] nvarchar(60) NULL, CONSTRAINT [PK_Book] PRIMARY KEY ([BookId]))", connection).ExecuteNonQuery();
+                var config = Path.Combine(_Bin, "ConnectionParms.config");
+                File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), @"(key=""DataSource"" value=""[^,""]+),\d+", "${1}," + server.Port));
+                AB_SchemaDataController.ServerType = AB_ServerTypes.MSSQL;
+                AB_SchemaDataController.DataSource = "127.0.0.1," + server.Port;
+                AB_SchemaDataController.Collection = "Accelerator";
+                var bp = new AB_SchemaReaderBP();
+
+                string Compose()
+                {
+                    var application = new AB_GenerationApplicationEntity { ApplicationNumber = 1, ApplicationName = "Library", ApplicationDescription = "Library" };
+                    application.GenerationModules = new ObservableCollection<AB_GenerationModuleEntity> { _Module(bp, "Author", 1), _Module(bp, "Book", 2) };
+                    var system = new AB_GenerationSystemEntity { SystemName = "Books", SystemDescription = "Books",
+                        GenerationApplications = new ObservableCollection<AB_GenerationApplicationEntity> { application }, GenerationModuleCollection = application.GenerationModules };
+                    var composer = new AB_FrameworkDataComposer();
+                    var done = new ManualResetEventSlim();
+                    string result = null;
+                    composer.ae_ProgressOccurred += (sender, e) => { if (e.ap_Status.ProgressAmount == 10000) result = e.ap_Status.ProgressMessage; }; // the end
+                    composer.ae_InsertFrameworkDataComplete += (sender, e) => done.Set();
+                    composer.am_InsertFrameworkDataAsync(system, AB_WizardType.System);
+                    Assert.True(done.Wait(TimeSpan.FromMinutes(2)));
+                    return result;
+                }
+                string Modules() => string.Join(",", _Rows(connection, "SELECT FWSYNM, FWAPNM, FWMDNM FROM FWSM JOIN FWSY ON FWSYNO = FWSMSYNO JOIN FWAP ON FWAPNO = FWSMAPNO " +
+                    "JOIN FWMD ON FWMDNO = FWSMMDNO JOIN FWSA ON FWSASYNO = FWSMSYNO AND FWSAAPNO = FWSMAPNO WHERE FWSYNM = 'Books' ORDER BY FWSMSYNO, FWMDNO"));
+
+                Assert.Equal("Inserting Framework Data Complete", Compose());
+                Assert.Equal("Books|Library|Author,Books|Library|Book", Modules());
+                // a second run: another system, application and modules, numbered by the database after the first
+                Assert.Equal("Inserting Framework Data Complete", Compose());
+                Assert.Equal("Books|Library|Author,Books|Library|Book,Books|Library|Author,Books|Library|Book", Modules());
+                connection.Dispose();
+            }
+        }
+
+        private static string[] _Rows(SqlConnection connection, string sql)
+        {
+            using (var reader = new SqlCommand(sql, connection).ExecuteReader())
+            {
+                var rows = new System.Collections.Generic.List<string>();
+                while (reader.Read()) rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue)));
+                return rows.ToArray();
+            }
         }
     }
 }

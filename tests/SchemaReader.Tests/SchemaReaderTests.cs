@@ -148,6 +148,25 @@ namespace SchemaReader.Tests
         }
 
         [Fact]
+        public void SchemaReaderBP_XHarvest_ReadsTheExportThatTheDataSourceNames()
+        {
+            try
+            {
+                AB_SchemaDataController.ServerType = AB_ServerTypes.XHARVEST;
+                AB_SchemaDataController.DataSource = XHarvestFile;
+                var bp = AB_SchemaReaderBP.ap_CurrentInstance;
+
+                Assert.True(bp.am_TestConnect());
+                Assert.Equal("CUSTMAST", bp.am_GetFiles("ACCLIB", "CUST").Single().TableName);
+                Assert.Equal(new[] { "CUCUST", "CUNAME", "CUSTDT", "CUACTV" }, bp.am_GetColumns("CUSTMAST", "ACCLIB").Select(c => c.ViewField));
+            }
+            finally
+            {
+                AB_SchemaDataController.ServerType = AB_ServerTypes.MSSQL;
+            }
+        }
+
+        [Fact]
         public void SchemaReaderBP_DB2_ReportsThatTheServerCannotBeReached()
         {
             try
