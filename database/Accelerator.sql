@@ -38,7 +38,7 @@ CREATE TABLE [dbo].[AC_MultilingualExt] (
 
 -- FWAP: applications -- ApplicationMMaps (314_WPF/src/NORSAVAN/ApplicationMDataMaps/ApplicationMMaps.cs)
 CREATE TABLE [dbo].[FWAP] (
-    [FWAPNO] int IDENTITY(1,1) NOT NULL,
+    [FWAPNO] int NOT NULL,
     [FWAPUS] nvarchar(128) NULL,
     [FWAPNM] nvarchar(60) NULL,
     [FWAPDS] nvarchar(60) NULL,
@@ -732,7 +732,7 @@ CREATE TABLE [dbo].[FWLI] (
 
 -- FWMD: modules -- ModuleMMaps (314_WPF/src/NORSAVAN/ModuleMDataMaps/ModuleMMaps.cs)
 CREATE TABLE [dbo].[FWMD] (
-    [FWMDNO] int IDENTITY(1,1) NOT NULL,
+    [FWMDNO] int NOT NULL,
     [FWMDUS] nvarchar(128) NULL,
     [FWMDNM] nvarchar(60) NULL,
     [FWMDDS] nvarchar(60) NULL,
@@ -1640,7 +1640,7 @@ CREATE TABLE [dbo].[FWSW] (
 
 -- FWSY: systems -- SystemMMaps (314_WPF/src/NORSAVAN/SystemMDataMaps/SystemMMaps.cs)
 CREATE TABLE [dbo].[FWSY] (
-    [FWSYNO] int IDENTITY(1,1) NOT NULL,
+    [FWSYNO] int NOT NULL,
     [FWSYNM] nvarchar(60) NULL,
     [FWSYDS] nvarchar(60) NULL,
     [FWSYENUI] nvarchar(1) NULL,
@@ -2351,10 +2351,8 @@ CREATE TABLE [dbo].[Orders] (
 -- ====================================================================================================
 
 -- System 1. 145 am_CheckSystemSecurity fetches it by FWSYNO (SystemMMaps).
-SET IDENTITY_INSERT [dbo].[FWSY] ON;
 INSERT INTO [dbo].[FWSY] ([FWSYNO], [FWSYNM], [FWSYDS], [FWSYENUI], [FWSYENWN], [FWSYENW3], [FWSYFLTR], [FWSYPOSN], [FWSYACFL])
 VALUES (1, N'ACCELERATOR', N'Accelerator', N'Y', N'Y', N'Y', N'Y', N'Y', N'A');
-SET IDENTITY_INSERT [dbo].[FWSY] OFF;
 
 -- The eight STARTUP init settings of system 1 (145 am_GetInitSettingsForSystem reads exactly 8; FWINUS is part
 -- of the key, so they are seeded with a blank user rather than left to am_CreateNewInitRecords, which sets no user).
@@ -2370,10 +2368,8 @@ VALUES (1, N'', N'STARTUP', N'FWBR', 0, N'Command Bars', N'Y', N'N', N'A', 20240
        (1, N'', N'STARTUP', N'FWSV', 7, N'View Columns', N'Y', N'N', N'A', 20240101, 120000);
 
 -- Application 1 (ApplicationMMaps joins FWAP to FWAW with an inner join, so both rows are needed) and its link to system 1.
-SET IDENTITY_INSERT [dbo].[FWAP] ON;
 INSERT INTO [dbo].[FWAP] ([FWAPNO], [FWAPNM], [FWAPDS], [FWAPENUI], [FWAPENWN], [FWAPENW3], [FWAPACFL])
 VALUES (1, N'Jobs', N'Job monitor', N'Y', N'Y', N'Y', N'A');
-SET IDENTITY_INSERT [dbo].[FWAP] OFF;
 
 INSERT INTO [dbo].[FWAW] ([FWAWAPNO]) VALUES (1);
 
@@ -2382,10 +2378,8 @@ VALUES (1, 1, 1, N'Y', N'Y', N'Y', 1, N'A');
 
 -- Module 1: Jobs (WPF.Jobs / NORSAVAN.JobsViewModel). 019 ModuleMDALForSQL reads modules through SystemAppModMaps,
 -- which inner-joins FWSM to FWMD, FWAP, FWSY, FWMW, FWAS (tag UI, type MODULE), FWME and FWCX: one row in each.
-SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
 VALUES (1, N'Jobs', N'Jobs', N'Y', N'Y', N'Y', N'Y', N'N', N'A');
-SET IDENTITY_INSERT [dbo].[FWMD] OFF;
 
 INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWCMID], [FWMWACFL]) VALUES (1, N'JOBS', N'A');
 
