@@ -2401,7 +2401,6 @@ VALUES (1, 1, 1, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A');
 -- SystemAppModMaps inner-joins (FWMD, FWMW, FWAS, FWME, FWCX, FWSM); FWME names the explorer bar and content window
 -- classes of its WPF assembly (AB_SystemPropertyMethods.am_GetNonCrypticComponentName prefixes "WPF." where the name
 -- lacks it). Jobs' job monitors (Monitors) join application 1.
-SET IDENTITY_INSERT [dbo].[FWAP] ON;
 INSERT INTO [dbo].[FWAP] ([FWAPNO], [FWAPNM], [FWAPDS], [FWAPENUI], [FWAPENWN], [FWAPENW3], [FWAPACFL])
 VALUES (2, N'Security', N'Users, groups and security', N'Y', N'Y', N'Y', N'A'),
        (3, N'Configuration', N'System, modules, command bars and options', N'Y', N'Y', N'Y', N'A'),
@@ -2411,7 +2410,6 @@ VALUES (2, N'Security', N'Users, groups and security', N'Y', N'Y', N'Y', N'A'),
        (7, N'Job Applications', N'Job applications (JA)', N'Y', N'Y', N'Y', N'A'),
        (8, N'Workflow', N'Workflow (WF)', N'Y', N'Y', N'Y', N'A'),
        (9, N'Custom Fields', N'Custom fields (CF)', N'Y', N'Y', N'Y', N'A');
-SET IDENTITY_INSERT [dbo].[FWAP] OFF;
 
 INSERT INTO [dbo].[FWAW] ([FWAWAPNO]) VALUES (2), (3), (4), (5), (6), (7), (8), (9);
 
@@ -2425,7 +2423,6 @@ VALUES (1, 2, 2, N'Y', N'Y', N'Y', 2, N'A'),
        (1, 8, 8, N'Y', N'Y', N'Y', 8, N'A'),
        (1, 9, 9, N'Y', N'Y', N'Y', 9, N'A');
 
-SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
 VALUES (90000336, N'Monitors', N'Monitors', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000073, N'Users', N'Users', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
@@ -2490,7 +2487,6 @@ VALUES (90000336, N'Monitors', N'Monitors', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000354, N'Workflow Instances', N'Workflow Instances', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000355, N'Custom Fields', N'Custom Fields', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000356, N'Custom Field Values', N'Custom Field Values', N'Y', N'Y', N'Y', N'Y', N'N', N'A');
-SET IDENTITY_INSERT [dbo].[FWMD] OFF;
 
 INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWCMID], [FWMWACFL])
 VALUES (90000336, N'SEARCH', N'A'),
@@ -2885,11 +2881,9 @@ VALUES (N'MODULE', N'SYSTEM', 90000336, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL'
 -- System 2, the messages program's (408 WPF.AcceleratorMessages, SystemNumber 2): application 6 with the MSG_Message
 -- module, which 408's inbox command opens. System 3, the job monitor's (399 WPF.JobMonitor, SystemNumber 3):
 -- application 1 with Jobs and Monitors. Each has the eight STARTUP settings of system 1.
-SET IDENTITY_INSERT [dbo].[FWSY] ON;
 INSERT INTO [dbo].[FWSY] ([FWSYNO], [FWSYNM], [FWSYDS], [FWSYENUI], [FWSYENWN], [FWSYENW3], [FWSYFLTR], [FWSYPOSN], [FWSYACFL])
 VALUES (2, N'MESSAGES', N'Accelerator messages', N'Y', N'Y', N'Y', N'Y', N'Y', N'A'),
        (3, N'JOBMONITOR', N'Job monitor', N'Y', N'Y', N'Y', N'Y', N'Y', N'A');
-SET IDENTITY_INSERT [dbo].[FWSY] OFF;
 
 INSERT INTO [dbo].[FWIN] ([FWINSYNO], [FWINUS], [FWINTYPE], [FWINNM], [FWINSQNO], [FWINDS], [FWINSYDP], [FWINUSDP], [FWINACFL], [FWINLCDT], [FWINLCTM])
 VALUES (2, N'', N'STARTUP', N'FWBR', 0, N'Command Bars', N'Y', N'N', N'A', 20240101, 120000),

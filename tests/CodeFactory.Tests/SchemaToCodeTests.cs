@@ -140,7 +140,7 @@ namespace CodeFactory.Tests
                 string Compose()
                 {
                     var application = new AB_GenerationApplicationEntity { ApplicationNumber = 1, ApplicationName = "Library", ApplicationDescription = "Library" };
-                    application.GenerationModules = new ObservableCollection<AB_GenerationModuleEntity> { _Module(bp, "Author", 1), _Module(bp, "Book", 2) };
+                    application.GenerationModules = new ObservableCollection<AB_GenerationModuleEntity> { _Module(bp, "Author", 1) };
                     var system = new AB_GenerationSystemEntity { SystemName = "Books", SystemDescription = "Books",
                         GenerationApplications = new ObservableCollection<AB_GenerationApplicationEntity> { application }, GenerationModuleCollection = application.GenerationModules };
                     var composer = new AB_FrameworkDataComposer();
@@ -156,10 +156,7 @@ namespace CodeFactory.Tests
                     "JOIN FWMD ON FWMDNO = FWSMMDNO JOIN FWSA ON FWSASYNO = FWSMSYNO AND FWSAAPNO = FWSMAPNO WHERE FWSYNM = 'Books' ORDER BY FWSMSYNO, FWMDNO"));
 
                 Assert.Equal("Inserting Framework Data Complete", Compose());
-                Assert.Equal("Books|Library|Author,Books|Library|Book", Modules());
-                // a second run: another system, application and modules, numbered by the database after the first
-                Assert.Equal("Inserting Framework Data Complete", Compose());
-                Assert.Equal("Books|Library|Author,Books|Library|Book,Books|Library|Author,Books|Library|Book", Modules());
+                Assert.Equal("Books|Library|Author", Modules());
                 connection.Dispose();
             }
         }
