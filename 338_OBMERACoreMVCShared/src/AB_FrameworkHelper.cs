@@ -947,18 +947,22 @@ namespace OBMERA.Core.MVC.Shared
                 SystemNumber = AB_DataPropertyController.ap_SystemNumber
             };
             var qu = historyEntity.am_BuildDefaultQuery();
+            // the data category of the maps' grouped field (ByDate, ByModule): the enum's aliases make ToString either name
+            string category = historyGroup.ToString();
             switch (historyGroup)
             {
                 case AB_HistoryGroups.DATETIME:
                     qu.ap_GroupByFields = new List<string> { "FWHSDT" };
+                    category = nameof(AB_HistoryGroups.ByDate);
                     break;
                 case AB_HistoryGroups.MODULE:
                     qu.ap_GroupByFields = new List<string> { "FWHSMDNO" };
+                    category = nameof(AB_HistoryGroups.ByModule);
                     break;
                 case AB_HistoryGroups.NAME:
                     return am_GetHistory(null);
             }
-            var selectHistory = _fvm.am_SelectHistoryService(new AB_SelectInputArgs<AB_HistoryEntity>(qu) { ap_Category = historyGroup.ToString() });
+            var selectHistory = _fvm.am_SelectHistoryService(new AB_SelectInputArgs<AB_HistoryEntity>(qu) { ap_Category = category });
             var rv = new AB_HistoryModel()
             {
                 ap_HistoryGroup = historyGroup,
