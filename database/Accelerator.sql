@@ -3015,3 +3015,34 @@ VALUES ('3A0C1F10-0001-4000-8000-000000000030', N'Website', N'Registration', N'S
        ('3A0C1F10-0002-4000-8000-000000000030', N'Website', N'Password Recovery', N'Password recovery of a web user', 3, N'Info', N'ForgotPassword', N'N'),
        ('3A0C1F10-0003-4000-8000-000000000030', N'Website', N'ID Recovery', N'User ID recovery of a web user', 3, N'Info', N'ForgotID', N'N'),
        ('3A0C1F10-0004-4000-8000-000000000030', N'Website', N'Website Error', N'An error of the website', 2, N'Open', N'WebSiteError', N'N');
+
+-- Module 30: a static web page (explorer component AB_StaticWebContent, its FWWC content named by the WebContentID of the
+-- FWCX extension), which 206's AB_StaticWebContentController and AB_StaticWebContentModel show.
+INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
+VALUES (30, N'About Us', N'About Us', N'Y', N'Y', N'Y', N'Y', N'N', N'A');
+INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWSMIC], [FWMWCMID], [FWMWACFL]) VALUES (30, N'obmera:img/AcceleratorCore/Navigator.png', N'PAGE', N'A');
+INSERT INTO [dbo].[FWAS] ([FWASRFID], [FWASRFTYP], [FWASTAG], [FWASNM], [FWASVSN], [FWASNMSPC], [FWASPKTN], [FWASCLTR])
+VALUES (30, N'MODULE', N'UI', N'StaticWebContent', N'1.0.0.0', N'StaticWebContent', N'null', N'neutral');
+INSERT INTO [dbo].[FWME] ([FWMEMDNO], [FWMECMID], [FWMENM], [FWMEDS], [FWMECM], [FWMEBCM], [FWMECWCM], [FWMEFLTR], [FWMEPOSN], [FWMESRHD], [FWMEACFL])
+VALUES (30, N'PAGE', N'About Us', N'About Us', N'AB_StaticWebContent', N'', N'', N'N', N'Y', N'N', N'A');
+INSERT INTO [dbo].[FWCX] ([FWCXCMID], [FWCXMDNO], [FWCXCMD], [FWCXACFL]) VALUES (N'PAGE', 30, N'{"WebContentID":"3a0c1f10-0030-4000-8000-000000000030"}', N'A');
+INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSMENUI], [FWSMENWN], [FWSMENW3], [FWSMSHNV], [FWSMDPSQ], [FWSMACFL])
+VALUES (1, 4, 30, 30, N'Y', N'Y', N'Y', N'Y', 30, N'A');
+INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle], [MetaDescription], [HTMLBodyContent])
+VALUES ('3A0C1F10-0030-4000-8000-000000000030', 1, N'Y', N'About Us', N'Who we are', N'<p>We build the Accelerator.</p>');
+
+-- The default views of the listing (90000362) and attachment (90000316) browses, shown by 206's AB_ListingController and
+-- AttachmentController, and a row of each.
+INSERT INTO [dbo].[FWVW] ([FWVWNM], [FWVWDS], [FWVWIVFL], [FWVWISFL], [FWVWICFL], [FWVWACFL])
+VALUES (N'LISTINGS', N'All listings', N'N', N'N', N'N', N'A'), (N'ATTACHMENTS', N'All attachments', N'N', N'N', N'N', N'A');
+INSERT INTO [dbo].[FWMX] ([FWMXRFTY], [FWMXRFKS]) VALUES (N'VIEW', N'LISTINGS'), (N'VIEW', N'ATTACHMENTS');
+INSERT INTO [dbo].[FWRW] ([FWRWRFID], [FWRWRFEX], [FWRWVWNM], [FWRWSQNO], [FWRWDFVW], [FWRWAULD], [FWRWMXCT], [FWRWSHCP], [FWRWACFL], [FWRWLWIN], [FWRWLWEB], [FWRWWPF], [FWRWSILV])
+VALUES (N'ListingExpBarSearch', N'', N'LISTINGS', 1, N'Y', N'Y', 25, N'N', N'A', N'Y', N'Y', N'Y', N'Y'),
+       (N'AttachmentExpBarSearch', N'', N'ATTACHMENTS', 1, N'Y', N'Y', 25, N'N', N'A', N'Y', N'Y', N'Y', N'Y');
+INSERT INTO [dbo].[FWSV] ([FWSVVWNM], [FWSVFDNM], [FWSVUS], [FWSVDPOS], [FWSVVBLE], [FWSVACFL])
+VALUES (N'LISTINGS', N'Title', N'', 1, N'TRUE', N'A'), (N'LISTINGS', N'VenueName', N'', 2, N'TRUE', N'A'),
+       (N'ATTACHMENTS', N'AttachmentTitle', N'', 1, N'TRUE', N'A'), (N'ATTACHMENTS', N'Title', N'', 2, N'TRUE', N'A');
+INSERT INTO [dbo].[FWLI] ([ListingId], [ModuleId], [Title], [StartDate], [VenueName], [IsDeleted])
+VALUES ('3A0C1F10-0005-4000-8000-000000000030', 90000362, N'Open day', '2027-01-15', N'Main hall', 0);
+INSERT INTO [dbo].[FWAT] ([FWATSYNO], [FWATAPNO], [FWATMDNO], [FWATFLNM], [FWATFLKY], [FWATTTL], [FWATATTY], [FWATATTTL], [FWATATMT], [FWATATSZ])
+VALUES (1, 1, 1, N'FWJM', N'JobID=1', N'Jobs - Nightly', N'FILE', N'Run log', N'text/plain', 12);

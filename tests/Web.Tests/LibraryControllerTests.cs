@@ -64,5 +64,19 @@ namespace Web.Tests
                 Assert.Contains("<tr class=\"\"><th>Database</th><td>1.0.0.0</td></tr>", _Page(client.GetAsync("About").Result));
             }
         }
+
+        [Fact]
+        public void A_static_web_page_module_shows_its_published_content()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                _Page(client.GetAsync("Main").Result);
+                client.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
+                string page = _Page(client.GetAsync("AB_StaticWebContent/Index?modulenum=30").Result);
+                Assert.Contains("<h1>About Us</h1>", page);
+                Assert.Contains("<p>We build the Accelerator.</p>", page);
+            }
+        }
     }
 }

@@ -209,7 +209,7 @@ namespace OBMERA.Core.MVC.Base.Models
 									1));
 
 			// if not found, make an empty just return null which ends up just showing title only.
-			if (rs == null || rs.ap_ReturnCode != OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.SUCCESS.ToString() || rs.ap_RecordSet.Count == 0)
+			if (rs == null || rs.ap_ReturnCode != OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.OK.ToString() || rs.ap_RecordSet.Count == 0)
 			{
 				return null;
 			}
