@@ -3028,6 +3028,8 @@ VALUES (30, N'PAGE', N'About Us', N'About Us', N'AB_StaticWebContent', N'', N'',
 INSERT INTO [dbo].[FWCX] ([FWCXCMID], [FWCXMDNO], [FWCXCMD], [FWCXACFL]) VALUES (N'PAGE', 30, N'{"WebContentID":"3a0c1f10-0030-4000-8000-000000000030"}', N'A');
 INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSMENUI], [FWSMENWN], [FWSMENW3], [FWSMSHNV], [FWSMDPSQ], [FWSMACFL])
 VALUES (1, 4, 30, 30, N'Y', N'Y', N'Y', N'Y', 30, N'A');
+INSERT INTO [dbo].[FWBR] ([FWBRTYPE], [FWBRTPEX], [FWBRRFNO], [FWBRBCNO], [FWBRSQNO], [FWBRACFL], [FWBRWPF])
+VALUES (N'MODULE', N'SYSTEM', 30, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 30, 2, 1, N'A', N'Y');
 INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle], [MetaDescription], [HTMLBodyContent])
 VALUES ('3A0C1F10-0030-4000-8000-000000000030', 1, N'Y', N'About Us', N'Who we are', N'<p>We build the Accelerator.</p>');
 

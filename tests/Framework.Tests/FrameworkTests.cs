@@ -92,7 +92,7 @@ namespace Framework.Tests
             Assert.Equal("OK", viewModel.am_ValidateUserAndGetSysEntity(new AB_ValidateUserInputArgs(AB_DataPropertyController.ap_SystemNumber, "admin", "admin") { ap_ClientType = "WPF" }).ap_ReturnCode);
             var applications = viewModel.am_SelectApplicationAndModulesforNav(new AB_SelectAppsAndModsInputArgs(AB_DataPropertyController.ap_SystemNumber)).ap_RecordSet;
             Assert.Equal(9, applications.Count);
-            Assert.Equal(64, AB_FrameworkViewModel.ap_AllModules.Count);
+            Assert.Equal(65, AB_FrameworkViewModel.ap_AllModules.Count);
 
             string exeDirectory = Path.Combine(Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location), "../../../../../266_WPFAccelerator/bin/WPF.Accelerator/Debug");
             // the screens' references: beside the exe, else the WPF reference assemblies of the build (Mono has no WPF)
