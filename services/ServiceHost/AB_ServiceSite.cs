@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -26,6 +27,9 @@ namespace AcceleratorServices
             // pool threads too: with the pool's default limits (and its slow growth past the minimum) no request is read.
             ThreadPool.SetMaxThreads(16 * svcFiles.Length + 800, 16 * svcFiles.Length + 200);
             ThreadPool.SetMinThreads(8 * svcFiles.Length, 8 * svcFiles.Length);
+            // A BP's call of its DAL .svc (and the framework's) comes back to this host; outside ASP.NET (which raises it) two
+            // connections per address are the limit, and a third nested call waits for ever on the two it sits inside.
+            ServicePointManager.DefaultConnectionLimit = int.MaxValue;
             foreach (string svc in svcFiles)
             {
                 Type service = _FindType(Regex.Match(File.ReadAllText(svc), @"Service\s*=\s*""([^""]+)""").Groups[1].Value);
