@@ -1,4 +1,6 @@
 using System;
+using System.Collections.ObjectModel;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -8,8 +10,13 @@ using System.ServiceModel;
 using System.Text.RegularExpressions;
 using NORSAVAN.JobsDataEntity;
 using NORSAVAN.JobsViewModel;
+using NORSAVAN.QueryResultsViewModel;
+using NORSAVAN.QueryViewModel;
+using NORSAVAN.UsersDataEntity;
+using NORSAVAN.UsersDataMaps;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
+using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
 using SqlServerStandIn;
@@ -60,8 +67,51 @@ namespace Services.Tests
 
     public class JobsServiceTests : IClassFixture<ServicesSiteFixture>
     {
+        private readonly ServicesSiteFixture _Fixture;
+
         public JobsServiceTests(ServicesSiteFixture fixture)
         {
+            _Fixture = fixture;
+        }
+
+        [Fact]
+        public void SavedQueryRunsThroughTheServices()
+        {
+            // in the host, QueryResultsDAL reads the query through the view model FWAS names (QueryBP.svc, QueryDAL.svc): calls nested in calls
+            int users = AB_FrameworkModules.Users;
+            using (var connection = new SqlConnection("Data Source=127.0.0.1," + _Fixture.Server.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
+            {
+                connection.Open();
+                foreach (var row in new[] { (AB_DataPropertyController.ap_AdvancedQueryModuleNumber, "NORSAVAN.VM", typeof(QueryVM)), (users, "NORSAVAN.ENTITY", typeof(UsersEntity)), (users, "NORSAVAN.DATAMAPS", typeof(UsersMaps)) })
+                {
+                    var command = new SqlCommand("INSERT INTO FWAS (FWASRFID, FWASRFTYP, FWASTAG, FWASNM, FWASVSN, FWASNMSPC, FWASPKTN, FWASCLTR) VALUES (@p0, 'MODULE', @p1, @p2, '1.0.0.0', @p3, 'null', 'neutral')", connection);
+                    command.Parameters.AddWithValue("@p0", row.Item1);
+                    command.Parameters.AddWithValue("@p1", row.Item2);
+                    command.Parameters.AddWithValue("@p2", row.Item3.Assembly.GetName().Name);
+                    command.Parameters.AddWithValue("@p3", row.Item3.FullName);
+                    command.ExecuteNonQuery();
+                }
+            }
+            var query = new AB_QueryEntity
+            {
+                QueryID = 9001, Name = "Admin", SystemNumber = 1, ModuleNumber = users,
+                QueryConditions = new ObservableCollection<AB_QueryConditionEntity>
+                {
+                    new AB_QueryConditionEntity { QueryConditionID = 9001, Sequence = 1, Conjunction = AB_AdvancedQueryConjunctions.And, FieldName = "FWUSUS",
+                        Operator = AB_AdvancedQueryConditionOperators.EQUAL, Value = "ADMIN", ModuleNumber = users, ModuleChain = users.ToString(), QueryGroups = new ObservableCollection<AB_QueryGroupEntity>() }
+                },
+                ViewFields = new ObservableCollection<AB_QueryViewFieldEntity>
+                {
+                    new AB_QueryViewFieldEntity { QueryFieldID = 9001, DisplaySequence = 1, FieldName = "FWUSUS", ModuleNumber = users, ModuleChain = users.ToString(), SortPosition = 1, SortDirection = "ASCENDING" }
+                }
+            };
+            var inserted = new QueryVM().am_Insert(new AB_InsertInputArgs<AB_QueryEntity>(query, "ADMIN", "", ""));
+            Assert.True(inserted.ap_IsSuccess, string.Join("\n", inserted.ap_Messages.Select(m => m.Text)));
+
+            var results = new QueryResultsVM().am_Select(new AB_SelectInputArgs<AB_QueryResultsEntity>(null, AB_SearchMethods.InitialSearch,
+                new AB_QueryResultsEntity { QueryID = 9001 }, new AB_Query(), 100) { ap_UserID = "ADMIN" });
+            Assert.True(results.ap_IsSuccess, string.Join("\n", results.ap_Messages.Select(m => m.Text)));
+            Assert.Equal("ADMIN", ((UsersEntity)Assert.Single(results.ap_OutputRecords.Cast<AB_QueryResultsEntity>()).ResultEntities[users]).UserID);
         }
 
         [Fact]
