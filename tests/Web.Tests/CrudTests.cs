@@ -14,13 +14,13 @@ namespace Web.Tests
             _site = site;
         }
 
-        private static string _Page(HttpResponseMessage response)
+        internal static string _Page(HttpResponseMessage response)
         {
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             return response.Content.ReadAsStringAsync().Result;
         }
 
-        private static FormUrlEncodedContent _Form(params string[] pairs)
+        internal static FormUrlEncodedContent _Form(params string[] pairs)
         {
             var fields = new Dictionary<string, string>();
             for (int i = 0; i < pairs.Length; i += 2) fields.Add(pairs[i], pairs[i + 1]);

@@ -1,7 +1,6 @@
-using System.Collections.Generic;
-using System.Net;
 using System.Net.Http;
 using Xunit;
+using static Web.Tests.CrudTests;
 
 namespace Web.Tests
 {
@@ -13,19 +12,6 @@ namespace Web.Tests
         public LibraryControllerTests(SiteFixture site)
         {
             _site = site;
-        }
-
-        private static string _Page(HttpResponseMessage response)
-        {
-            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            return response.Content.ReadAsStringAsync().Result;
-        }
-
-        private static FormUrlEncodedContent _Form(params string[] pairs)
-        {
-            var fields = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2) fields.Add(pairs[i], pairs[i + 1]);
-            return new FormUrlEncodedContent(fields);
         }
 
         [Fact]
