@@ -38,7 +38,7 @@ CREATE TABLE [dbo].[AC_MultilingualExt] (
 
 -- FWAP: applications -- ApplicationMMaps (314_WPF/src/NORSAVAN/ApplicationMDataMaps/ApplicationMMaps.cs)
 CREATE TABLE [dbo].[FWAP] (
-    [FWAPNO] int NOT NULL,
+    [FWAPNO] int IDENTITY(1,1) NOT NULL,
     [FWAPUS] nvarchar(128) NULL,
     [FWAPNM] nvarchar(60) NULL,
     [FWAPDS] nvarchar(60) NULL,
@@ -732,7 +732,7 @@ CREATE TABLE [dbo].[FWLI] (
 
 -- FWMD: modules -- ModuleMMaps (314_WPF/src/NORSAVAN/ModuleMDataMaps/ModuleMMaps.cs)
 CREATE TABLE [dbo].[FWMD] (
-    [FWMDNO] int NOT NULL,
+    [FWMDNO] int IDENTITY(1,1) NOT NULL,
     [FWMDUS] nvarchar(128) NULL,
     [FWMDNM] nvarchar(60) NULL,
     [FWMDDS] nvarchar(60) NULL,
@@ -1640,7 +1640,7 @@ CREATE TABLE [dbo].[FWSW] (
 
 -- FWSY: systems -- SystemMMaps (314_WPF/src/NORSAVAN/SystemMDataMaps/SystemMMaps.cs)
 CREATE TABLE [dbo].[FWSY] (
-    [FWSYNO] int NOT NULL,
+    [FWSYNO] int IDENTITY(1,1) NOT NULL,
     [FWSYNM] nvarchar(60) NULL,
     [FWSYDS] nvarchar(60) NULL,
     [FWSYENUI] nvarchar(1) NULL,
@@ -2351,8 +2351,10 @@ CREATE TABLE [dbo].[Orders] (
 -- ====================================================================================================
 
 -- System 1. 145 am_CheckSystemSecurity fetches it by FWSYNO (SystemMMaps).
+SET IDENTITY_INSERT [dbo].[FWSY] ON;
 INSERT INTO [dbo].[FWSY] ([FWSYNO], [FWSYNM], [FWSYDS], [FWSYENUI], [FWSYENWN], [FWSYENW3], [FWSYFLTR], [FWSYPOSN], [FWSYACFL])
 VALUES (1, N'ACCELERATOR', N'Accelerator', N'Y', N'Y', N'Y', N'Y', N'Y', N'A');
+SET IDENTITY_INSERT [dbo].[FWSY] OFF;
 
 -- The eight STARTUP init settings of system 1 (145 am_GetInitSettingsForSystem reads exactly 8; FWINUS is part
 -- of the key, so they are seeded with a blank user rather than left to am_CreateNewInitRecords, which sets no user).
@@ -2368,8 +2370,10 @@ VALUES (1, N'', N'STARTUP', N'FWBR', 0, N'Command Bars', N'Y', N'N', N'A', 20240
        (1, N'', N'STARTUP', N'FWSV', 7, N'View Columns', N'Y', N'N', N'A', 20240101, 120000);
 
 -- Application 1 (ApplicationMMaps joins FWAP to FWAW with an inner join, so both rows are needed) and its link to system 1.
+SET IDENTITY_INSERT [dbo].[FWAP] ON;
 INSERT INTO [dbo].[FWAP] ([FWAPNO], [FWAPNM], [FWAPDS], [FWAPENUI], [FWAPENWN], [FWAPENW3], [FWAPACFL])
 VALUES (1, N'Jobs', N'Job monitor', N'Y', N'Y', N'Y', N'A');
+SET IDENTITY_INSERT [dbo].[FWAP] OFF;
 
 INSERT INTO [dbo].[FWAW] ([FWAWAPNO]) VALUES (1);
 
@@ -2378,8 +2382,10 @@ VALUES (1, 1, 1, N'Y', N'Y', N'Y', 1, N'A');
 
 -- Module 1: Jobs (WPF.Jobs / NORSAVAN.JobsViewModel). 019 ModuleMDALForSQL reads modules through SystemAppModMaps,
 -- which inner-joins FWSM to FWMD, FWAP, FWSY, FWMW, FWAS (tag UI, type MODULE), FWME and FWCX: one row in each.
+SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
 VALUES (1, N'Jobs', N'Jobs', N'Y', N'Y', N'Y', N'Y', N'N', N'A');
+SET IDENTITY_INSERT [dbo].[FWMD] OFF;
 
 INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWCMID], [FWMWACFL]) VALUES (1, N'JOBS', N'A');
 
@@ -2401,6 +2407,7 @@ VALUES (1, 1, 1, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A');
 -- SystemAppModMaps inner-joins (FWMD, FWMW, FWAS, FWME, FWCX, FWSM); FWME names the explorer bar and content window
 -- classes of its WPF assembly (AB_SystemPropertyMethods.am_GetNonCrypticComponentName prefixes "WPF." where the name
 -- lacks it). Jobs' job monitors (Monitors) join application 1.
+SET IDENTITY_INSERT [dbo].[FWAP] ON;
 INSERT INTO [dbo].[FWAP] ([FWAPNO], [FWAPNM], [FWAPDS], [FWAPENUI], [FWAPENWN], [FWAPENW3], [FWAPACFL])
 VALUES (2, N'Security', N'Users, groups and security', N'Y', N'Y', N'Y', N'A'),
        (3, N'Configuration', N'System, modules, command bars and options', N'Y', N'Y', N'Y', N'A'),
@@ -2410,6 +2417,7 @@ VALUES (2, N'Security', N'Users, groups and security', N'Y', N'Y', N'Y', N'A'),
        (7, N'Job Applications', N'Job applications (JA)', N'Y', N'Y', N'Y', N'A'),
        (8, N'Workflow', N'Workflow (WF)', N'Y', N'Y', N'Y', N'A'),
        (9, N'Custom Fields', N'Custom fields (CF)', N'Y', N'Y', N'Y', N'A');
+SET IDENTITY_INSERT [dbo].[FWAP] OFF;
 
 INSERT INTO [dbo].[FWAW] ([FWAWAPNO]) VALUES (2), (3), (4), (5), (6), (7), (8), (9);
 
@@ -2423,6 +2431,7 @@ VALUES (1, 2, 2, N'Y', N'Y', N'Y', 2, N'A'),
        (1, 8, 8, N'Y', N'Y', N'Y', 8, N'A'),
        (1, 9, 9, N'Y', N'Y', N'Y', 9, N'A');
 
+SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
 VALUES (90000336, N'Monitors', N'Monitors', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000073, N'Users', N'Users', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
@@ -2487,6 +2496,7 @@ VALUES (90000336, N'Monitors', N'Monitors', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000354, N'Workflow Instances', N'Workflow Instances', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000355, N'Custom Fields', N'Custom Fields', N'Y', N'Y', N'Y', N'Y', N'N', N'A'),
        (90000356, N'Custom Field Values', N'Custom Field Values', N'Y', N'Y', N'Y', N'Y', N'N', N'A');
+SET IDENTITY_INSERT [dbo].[FWMD] OFF;
 
 INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWCMID], [FWMWACFL])
 VALUES (90000336, N'SEARCH', N'A'),
@@ -2881,9 +2891,11 @@ VALUES (N'MODULE', N'SYSTEM', 90000336, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL'
 -- System 2, the messages program's (408 WPF.AcceleratorMessages, SystemNumber 2): application 6 with the MSG_Message
 -- module, which 408's inbox command opens. System 3, the job monitor's (399 WPF.JobMonitor, SystemNumber 3):
 -- application 1 with Jobs and Monitors. Each has the eight STARTUP settings of system 1.
+SET IDENTITY_INSERT [dbo].[FWSY] ON;
 INSERT INTO [dbo].[FWSY] ([FWSYNO], [FWSYNM], [FWSYDS], [FWSYENUI], [FWSYENWN], [FWSYENW3], [FWSYFLTR], [FWSYPOSN], [FWSYACFL])
 VALUES (2, N'MESSAGES', N'Accelerator messages', N'Y', N'Y', N'Y', N'Y', N'Y', N'A'),
        (3, N'JOBMONITOR', N'Job monitor', N'Y', N'Y', N'Y', N'Y', N'Y', N'A');
+SET IDENTITY_INSERT [dbo].[FWSY] OFF;
 
 INSERT INTO [dbo].[FWIN] ([FWINSYNO], [FWINUS], [FWINTYPE], [FWINNM], [FWINSQNO], [FWINDS], [FWINSYDP], [FWINUSDP], [FWINACFL], [FWINLCDT], [FWINLCTM])
 VALUES (2, N'', N'STARTUP', N'FWBR', 0, N'Command Bars', N'Y', N'N', N'A', 20240101, 120000),
@@ -3012,8 +3024,10 @@ VALUES ('3A0C1F10-0001-4000-8000-000000000030', N'Website', N'Registration', N'S
 
 -- Module 30: a static web page (explorer component AB_StaticWebContent, its FWWC content named by the WebContentID of the
 -- FWCX extension), which 206's AB_StaticWebContentController and AB_StaticWebContentModel show.
+SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
 VALUES (30, N'About Us', N'About Us', N'Y', N'Y', N'Y', N'Y', N'N', N'A');
+SET IDENTITY_INSERT [dbo].[FWMD] OFF;
 INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWSMIC], [FWMWCMID], [FWMWACFL]) VALUES (30, N'obmera:img/AcceleratorCore/Navigator.png', N'PAGE', N'A');
 INSERT INTO [dbo].[FWAS] ([FWASRFID], [FWASRFTYP], [FWASTAG], [FWASNM], [FWASVSN], [FWASNMSPC], [FWASPKTN], [FWASCLTR])
 VALUES (30, N'MODULE', N'UI', N'StaticWebContent', N'1.0.0.0', N'StaticWebContent', N'null', N'neutral');

@@ -488,9 +488,11 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     {
                         continue;
                     }
+                    object value = property.GetValue(Entity, null);
                     fields.Add(new AB_QueryField(dataMap.ap_DbName)
                     {
-                        ap_Value = dataMap.ap_IsIdentityField ? null : _ConvertToDbValue(dataMap, property.GetValue(Entity, null)),
+                        // an identity left at its default is the database's to give; one given (a copied system) is written as it is
+                        ap_Value = dataMap.ap_IsIdentityField && (value == null || value.Equals(0)) ? null : _ConvertToDbValue(dataMap, value),
                         ap_IsKey = hasIdentity ? dataMap.ap_IsIdentityField : isKey,
                         ap_EntityFieldType = dataMap.ap_EntityDataType
                     });

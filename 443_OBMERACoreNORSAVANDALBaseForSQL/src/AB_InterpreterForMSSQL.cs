@@ -434,10 +434,14 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
             string valueList = string.Join(", ", query.ap_Fields.Where(w => w.ap_Value != null).Select(s => "@" + s.ap_FieldName));
             string keyList = string.Join(", ", query.ap_Fields.Where(w => w.ap_IsKey == true).Select(s => s.ap_FieldName));
             IEnumerable<string> keyListTrimmed = query.ap_Fields.Where(w => w.ap_IsKey == true).Select(s => s.ap_FieldName);
+            // an identity value given (a copied system) goes in as it is
+            bool identityGiven = isIdentityTable && ap_DataMaps.Values.Any(m => m.ap_IsIdentityField && query.ap_Fields.Any(f => f.ap_FieldName == m.ap_DbName && f.ap_Value != null));
 
             SqlDataReader dataReader;
 
             StringBuilder sb = new StringBuilder();
+            if (identityGiven)
+                sb.Append("SET IDENTITY_INSERT ").Append(tableName).Append(" ON;");
             if (!isIdentityTable)
                 sb.Append("SELECT * INTO #").Append(tempTableName).Append(" FROM ").Append(tableName)
                     .Append(" WHERE 0=1 UNION ALL")
@@ -449,6 +453,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 sb.Append(" OUTPUT inserted.* INTO #").Append(tempTableName);
             }
             sb.Append(" VALUES (").Append(valueList).Append(");");
+            if (identityGiven)
+                sb.Append("SET IDENTITY_INSERT ").Append(tableName).Append(" OFF;");
             if (!isIdentityTable)
                 sb.Append("SELECT ").Append(keyList).Append(" FROM  #").Append(tempTableName);
 

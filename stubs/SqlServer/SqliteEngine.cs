@@ -137,6 +137,7 @@ namespace SqlServerStandIn
         private readonly SqliteConnection _connection;
         private readonly sqlite3 _db;
         public bool NoCount, FmtOnly;
+        private long? _ScopeIdentity;
         public static bool Trace;
 
         static SqliteEngine()
@@ -150,6 +151,9 @@ namespace SqlServerStandIn
             _connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false }.ToString());
             _connection.Open();
             _connection.CreateFunction("newid", () => System.Guid.NewGuid().ToString().ToUpperInvariant());
+            // the last identity value an insert of this session gave (the tables' identity triggers set it)
+            _connection.CreateFunction("set_scope_identity", (long value) => (_ScopeIdentity = value).Value);
+            _connection.CreateFunction("scope_identity", () => _ScopeIdentity);
             _db = _connection.Handle;
             raw.sqlite3_busy_timeout(_db, 30000);
             Run("PRAGMA foreign_keys = ON", null, null);

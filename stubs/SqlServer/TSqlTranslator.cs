@@ -201,7 +201,7 @@ namespace SqlServerStandIn
             {
                 Tok k = t[i];
                 if (k.Is("dbo") && At(t, i + 1, ".")) { i++; continue; }
-                if (k.Kind == TokKind.Var && k.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { o.Add(W("last_insert_rowid()")); continue; }
+                if (k.Kind == TokKind.Var && k.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { o.Add(W("scope_identity()")); continue; }
                 if (k.Kind == TokKind.Var && k.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase)) { o.Add(W("changes()")); continue; }
                 if (k.Kind == TokKind.Word)
                 {
@@ -210,7 +210,7 @@ namespace SqlServerStandIn
                     bool empty = call && At(t, i + 2, ")");
                     if (u == "CURRENT_TIMESTAMP" || ((u == "GETDATE" || u == "SYSDATETIME") && empty)) { o.Add(W(Now)); i += empty ? 2 : 0; continue; }
                     if ((u == "GETUTCDATE" || u == "SYSUTCDATETIME") && empty) { o.Add(W(UtcNow)); i += 2; continue; }
-                    if (u == "SCOPE_IDENTITY" && empty) { o.Add(W("last_insert_rowid()")); i += 2; continue; }
+                    if (u == "SCOPE_IDENTITY" && empty) { o.Add(W("scope_identity()")); i += 2; continue; }
                     if (u == "ISNULL" && call) { o.Add(W("ifnull")); continue; }
                     if (u == "LEN" && call) { o.Add(W("length")); continue; }
                     if (u == "WITH" && call)
@@ -495,7 +495,8 @@ namespace SqlServerStandIn
         }
 
         /// <summary>CREATE TABLE with SQL Server types: the declared types stay as written (they give the TDS types back),
-        /// IDENTITY becomes a trigger that gives the column its row id, string columns compare case-insensitively.</summary>
+        /// IDENTITY becomes a trigger that gives the column its row id (or the row id the value given) and notes the value for
+        /// SCOPE_IDENTITY(), string columns compare case-insensitively.</summary>
         private static Stmt CreateTable(List<Tok> t, Stmt s)
         {
             Tok name = t[2];
@@ -536,7 +537,8 @@ namespace SqlServerStandIn
                     string tn = new Tok(TokKind.Ident, name.Text).ToString(), cn = col[0].ToString();
                     string trig = new Tok(TokKind.Ident, name.Text + "_" + def[0].Text + "_identity").ToString();
                     s.After.Add($"CREATE {(name.Text.StartsWith("#") ? "TEMP " : "")}TRIGGER {trig} AFTER INSERT ON {tn} FOR EACH ROW BEGIN " +
-                                $"UPDATE {tn} SET rowid = ifnull(NEW.{cn}, NEW.rowid), {cn} = ifnull(NEW.{cn}, NEW.rowid) WHERE rowid = NEW.rowid; END");
+                                $"UPDATE {tn} SET rowid = ifnull(NEW.{cn}, NEW.rowid), {cn} = ifnull(NEW.{cn}, NEW.rowid) WHERE rowid = NEW.rowid; " +
+                                $"SELECT set_scope_identity(ifnull(NEW.{cn}, NEW.rowid)); END");
                 }
             }
             s.Sql = $"CREATE {(name.Text.StartsWith("#") ? "TEMP " : "")}TABLE {new Tok(TokKind.Ident, name.Text)} ({string.Join(", ", defs)})";

@@ -140,7 +140,7 @@ namespace CodeFactory.Tests
                 string Compose()
                 {
                     var application = new AB_GenerationApplicationEntity { ApplicationNumber = 1, ApplicationName = "Library", ApplicationDescription = "Library" };
-                    application.GenerationModules = new ObservableCollection<AB_GenerationModuleEntity> { _Module(bp, "Author", 1) };
+                    application.GenerationModules = new ObservableCollection<AB_GenerationModuleEntity> { _Module(bp, "Author", 1), _Module(bp, "Book", 2) };
                     var system = new AB_GenerationSystemEntity { SystemName = "Books", SystemDescription = "Books",
                         GenerationApplications = new ObservableCollection<AB_GenerationApplicationEntity> { application }, GenerationModuleCollection = application.GenerationModules };
                     var composer = new AB_FrameworkDataComposer();
@@ -155,8 +155,11 @@ namespace CodeFactory.Tests
                 string Modules() => string.Join(",", _Rows(connection, "SELECT FWSYNM, FWAPNM, FWMDNM FROM FWSM JOIN FWSY ON FWSYNO = FWSMSYNO JOIN FWAP ON FWAPNO = FWSMAPNO " +
                     "JOIN FWMD ON FWMDNO = FWSMMDNO JOIN FWSA ON FWSASYNO = FWSMSYNO AND FWSAAPNO = FWSMAPNO WHERE FWSYNM = 'Books' ORDER BY FWSMSYNO, FWMDNO"));
 
+                // the database numbers the system, application and modules; a second run writes a second system
                 Assert.Equal("Inserting Framework Data Complete", Compose());
-                Assert.Equal("Books|Library|Author", Modules());
+                Assert.Equal("Books|Library|Author,Books|Library|Book", Modules());
+                Assert.Equal("Inserting Framework Data Complete", Compose());
+                Assert.Equal("Books|Library|Author,Books|Library|Book,Books|Library|Author,Books|Library|Book", Modules());
                 connection.Dispose();
             }
         }

@@ -41,7 +41,7 @@ namespace NORSAVAN.ApplicationMDataMaps
 	        ap_PrimaryTable = "FWAP";
 	        AB_DataSourcePropertyReference drMap;
             // Added Normal field
-	        drMap = new AB_DataSourcePropertyReference("FWAPNO", AB_ApplicationEntity.ApplicationNumberProperty, AB_EntityFieldType.Numeric, new List<string>{"*ALL"}, ap_PrimaryTable, Qualifier);
+	        drMap = new AB_DataSourcePropertyReference("FWAPNO", AB_ApplicationEntity.ApplicationNumberProperty, AB_EntityFieldType.Numeric, new List<string>{"*ALL"}, ap_PrimaryTable, Qualifier, true);
             maps.Add(drMap.ap_DbName, drMap);
             // Added Normal field
 	        drMap = new AB_DataSourcePropertyReference("FWAPUS", AB_ApplicationEntity.UserProperty, AB_EntityFieldType.Normal, new List<string>{"*ALL"}, ap_PrimaryTable, Qualifier);

@@ -71,7 +71,7 @@ namespace NORSAVAN.ModuleMDataMaps
 			Dictionary<string, AB_DataSourcePropertyReference> h = new Dictionary<string, AB_DataSourcePropertyReference>();
 			ap_PrimaryTable = ModuleTableName;
 
-			AB_DataSourcePropertyReference f = new AB_DataSourcePropertyReference("FWMDNO", AB_ModuleEntity.ModuleNumberProperty, AB_EntityFieldType.Integer, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);
+			AB_DataSourcePropertyReference f = new AB_DataSourcePropertyReference("FWMDNO", AB_ModuleEntity.ModuleNumberProperty, AB_EntityFieldType.Integer, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier, true);
 			h.Add(f.ap_DbName, f);
 
 			f = new AB_DataSourcePropertyReference("FWMDUS", AB_ModuleEntity.UserProperty, AB_EntityFieldType.String, new List<string>() { "*ALL" }, ap_PrimaryTable, Qualifier);

@@ -41,7 +41,7 @@ namespace NORSAVAN.SystemMDataMaps
             #region FWSY Mapping
 
             l_DataMaps.am_AddDataMap("FWSYNO",
-                AB_SystemEntity.SystemNumberProperty);
+                AB_SystemEntity.SystemNumberProperty, isIdentityField: true);
 
             l_DataMaps.am_AddDataMap("FWSYNM",
                 AB_SystemEntity.SystemNameProperty);
