@@ -2406,7 +2406,8 @@ VALUES (1, 1, 1, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A');
 -- (346; SharedEnums.Modules of 239 agrees); the few modules it does not number get 2-6. Each module has the rows
 -- SystemAppModMaps inner-joins (FWMD, FWMW, FWAS, FWME, FWCX, FWSM); FWME names the explorer bar and content window
 -- classes of its WPF assembly (AB_SystemPropertyMethods.am_GetNonCrypticComponentName prefixes "WPF." where the name
--- lacks it). Jobs' job monitors (Monitors) join application 1.
+-- lacks it), or where the assembly has none the framework's plain AB_ExplorerBarBase / AB_ContentWindowBase, which
+-- AB_ModuleExplorerBase.am_CreateChildren takes by name. Jobs' job monitors (Monitors) join application 1.
 SET IDENTITY_INSERT [dbo].[FWAP] ON;
 INSERT INTO [dbo].[FWAP] ([FWAPNO], [FWAPNM], [FWAPDS], [FWAPENUI], [FWAPENWN], [FWAPENW3], [FWAPACFL])
 VALUES (2, N'Security', N'Users, groups and security', N'Y', N'Y', N'Y', N'A'),
@@ -2634,7 +2635,7 @@ VALUES (90000336, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'M
        (90000074, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'UserGroupsExpBarSearch_RFWUGEBS1', N'UserGroupsExpContent_RFWUGY01', N'Y', N'Y', N'Y', N'A'),
        (2, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'FrameworkAuthExpBarSearch', N'FrameworkAuthExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000339, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'UserSecurityQuestionExpBarSearch', N'UserSecurityQuestionExpContent', N'Y', N'Y', N'Y', N'A'),
-       (90000338, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'', N'SecurityQuestionExpContent', N'Y', N'Y', N'Y', N'A'),
+       (90000338, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'AB_ExplorerBarBase', N'SecurityQuestionExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000367, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'ExcludeSystemReferenceExpBarSearch', N'ExcludeSystemReferenceExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000083, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'UserJobLogExpBarSearch_RFWJLEBS1', N'UserJobLogExpContent_RFWJLY01', N'Y', N'Y', N'Y', N'A'),
        (90000000, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'SystemMExpBarSearch_RFWSYEBS1', N'SystemMExpContent_RFWSYY01', N'Y', N'Y', N'Y', N'A'),
@@ -2658,9 +2659,9 @@ VALUES (90000336, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'M
        (90000268, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'OptionRefExpBarSearch_FWORRES1', N'OptionRefExpContent_FWORRY01', N'Y', N'Y', N'Y', N'A'),
        (90000317, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'GroupOptionExpBarSearch', N'GroupOptionExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000321, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'EventLogExpBarSearch', N'EventLogExpContent', N'Y', N'Y', N'Y', N'A'),
-       (90000328, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'', N'AssemblyExtensionExpContent', N'Y', N'Y', N'Y', N'A'),
+       (90000328, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'AB_ExplorerBarBase', N'AssemblyExtensionExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000207, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'PropTypeExpBarSearch_RFWPTEBS1', N'PropTypeExpContent_RFWPTY01', N'Y', N'Y', N'Y', N'A'),
-       (90000101, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'', N'AssignmentRefExpContent_RFWBRY01', N'Y', N'Y', N'Y', N'A'),
+       (90000101, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'AssignmentRefExpBarSEARCH_RFWBREBS1', N'AssignmentRefExpContent_RFWBRY01', N'Y', N'Y', N'Y', N'A'),
        (90000314, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'SpooledFileListExpBarSearch', N'SpooledFileListExpContent', N'Y', N'Y', N'Y', N'A'),
        (3, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'EnvironmentSettingsExpBarSearch', N'EnvironmentSettingsExpContent', N'Y', N'Y', N'Y', N'A'),
        (4, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'MExtExpBarSearch', N'MExtExpContent', N'Y', N'Y', N'Y', N'A'),
@@ -2672,7 +2673,7 @@ VALUES (90000336, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'M
        (5, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'StandardRemarkNotesExpBarSearch', N'StandardRemarkNotesExpContent', N'Y', N'Y', N'Y', N'A'),
        (6, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'RemarkNotesExpBarSearch', N'RemarkNotesExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000326, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'QueryExpBarSearch', N'QueryExpContent', N'Y', N'Y', N'Y', N'A'),
-       (90000323, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'', N'QueryConditionExpContent', N'Y', N'Y', N'Y', N'A'),
+       (90000323, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'AB_ExplorerBarBase', N'QueryConditionExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000325, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'QueryGroupExpBarSearch', N'QueryGroupExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000324, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'QueryViewFieldExpBarSearch', N'QueryViewFieldExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000327, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'QueryResultsExpBarSearch', N'QueryResultsExpContent', N'Y', N'Y', N'Y', N'A'),
@@ -2689,7 +2690,7 @@ VALUES (90000336, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'M
        (90000351, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'JA_JobPostExpBarSearch', N'JA_JobPostExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000352, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'JA_JobPostLocationExpBarSearch', N'JA_JobPostLocationExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000353, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'WF_WorkflowExpBarSearch', N'WF_WorkflowExpContent', N'Y', N'Y', N'Y', N'A'),
-       (90000354, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'WF_WorkflowInstanceExpBarSearch', N'', N'Y', N'Y', N'Y', N'A'),
+       (90000354, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'WF_WorkflowInstanceExpBarSearch', N'AB_ContentWindowBase', N'Y', N'Y', N'Y', N'A'),
        (90000355, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'CF_CustomFieldsExpBarSearch', N'CF_CustomFieldsExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000356, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'CF_CustomFieldValuesExpBarSearch', N'CF_CustomFieldValuesExpContent', N'Y', N'Y', N'Y', N'A');
 
@@ -3023,10 +3024,11 @@ VALUES ('3A0C1F10-0001-4000-8000-000000000030', N'Website', N'Registration', N'S
        ('3A0C1F10-0004-4000-8000-000000000030', N'Website', N'Website Error', N'An error of the website', 2, N'Open', N'WebSiteError', N'N');
 
 -- Module 30: a static web page (explorer component AB_StaticWebContent, its FWWC content named by the WebContentID of the
--- FWCX extension), which 206's AB_StaticWebContentController and AB_StaticWebContentModel show.
+-- FWCX extension), which 206's AB_StaticWebContentController and AB_StaticWebContentModel show. Web only: not enabled for
+-- Windows (FWSMENWN 'N'), so the desktop navigator (AB_Navigator) leaves it out; the site lists it by FWSMENW3.
 SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
-VALUES (30, N'About Us', N'About Us', N'Y', N'Y', N'Y', N'Y', N'N', N'A');
+VALUES (30, N'About Us', N'About Us', N'Y', N'N', N'Y', N'Y', N'N', N'A');
 SET IDENTITY_INSERT [dbo].[FWMD] OFF;
 INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWSMIC], [FWMWCMID], [FWMWACFL]) VALUES (30, N'obmera:img/AcceleratorCore/Navigator.png', N'PAGE', N'A');
 INSERT INTO [dbo].[FWAS] ([FWASRFID], [FWASRFTYP], [FWASTAG], [FWASNM], [FWASVSN], [FWASNMSPC], [FWASPKTN], [FWASCLTR])
@@ -3035,7 +3037,7 @@ INSERT INTO [dbo].[FWME] ([FWMEMDNO], [FWMECMID], [FWMENM], [FWMEDS], [FWMECM], 
 VALUES (30, N'PAGE', N'About Us', N'About Us', N'AB_StaticWebContent', N'', N'', N'N', N'Y', N'N', N'A');
 INSERT INTO [dbo].[FWCX] ([FWCXCMID], [FWCXMDNO], [FWCXCMD], [FWCXACFL]) VALUES (N'PAGE', 30, N'{"WebContentID":"3a0c1f10-0030-4000-8000-000000000030"}', N'A');
 INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSMENUI], [FWSMENWN], [FWSMENW3], [FWSMSHNV], [FWSMDPSQ], [FWSMACFL])
-VALUES (1, 4, 30, 30, N'Y', N'Y', N'Y', N'Y', 30, N'A');
+VALUES (1, 4, 30, 30, N'Y', N'N', N'Y', N'Y', 30, N'A');
 INSERT INTO [dbo].[FWBR] ([FWBRTYPE], [FWBRTPEX], [FWBRRFNO], [FWBRBCNO], [FWBRSQNO], [FWBRACFL], [FWBRWPF])
 VALUES (N'MODULE', N'SYSTEM', 30, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 30, 2, 1, N'A', N'Y');
 INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle], [MetaDescription], [HTMLBodyContent])

@@ -73,7 +73,7 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
 
                     if (relevantUsers.ap_ReturnCode != AB_ReturnCodes.OK.ToString())
                     {
-                        return new AB_InsertReturnArgs(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message>
+                        return new AB_InsertReturnArgs<MSG_MessageEntity>(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message>
                         {
                             new AB_Message("Could not retrieve UsersEntity for the User attempting to send a message. Message cannot be sent.")
                         }.Concat(relevantUsers.ap_Messages).ToList());
@@ -83,7 +83,7 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
                     var senderUser = relevantUsers.ap_RecordSet.SingleOrDefault(u => string.Equals(u.UserID, sendingUsername, StringComparison.InvariantCultureIgnoreCase));
                     if (senderUser == null)
                     {
-                        return new AB_InsertReturnArgs(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message>
+                        return new AB_InsertReturnArgs<MSG_MessageEntity>(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message>
                         {
                             new AB_Message($"The system was able to query the Users table for records, but could not find any matching UsersEntity record for the given Sender ID ({sendingUsername}). Reason: {(relevantUsers.ap_OutputRecords.Count > 1 ? "More than one record found with the given ID, which should be impossible." : relevantUsers.ap_OutputRecords.Count == 0 ? "No records found with the given ID." : "Unknown Reason")}")
                         });
@@ -98,7 +98,7 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
                         {
                             var errorMsg = $"The system was able to query the Users table for records, but could not find any matching UsersEntity record for the given Recipient ID ({recipientUser}). Reason: {(lrecipient.Count > 1 ? "More than one record found with the given ID, which should be impossible." : lrecipient.Count == 0 ? "No records found with the given ID." : "Unknown Reason")}";
                             Logger.Default.am_WriteLog(nameof(MSG_MessageBP), AB_LogLevel.INFO, nameof(am_Insert), errorMsg);
-                            return new AB_InsertReturnArgs(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message> {
+                            return new AB_InsertReturnArgs<MSG_MessageEntity>(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message> {
                                 new AB_Message(errorMsg)
                             });
                         }
@@ -150,7 +150,7 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
             {
                 string errorMessage = ex.ToString();
                 Logger.Default.am_WriteLog(nameof(MSG_MessageBP), AB_LogLevel.FATAL, nameof(am_Insert), errorMessage);
-                return new AB_InsertReturnArgs(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message>
+                return new AB_InsertReturnArgs<MSG_MessageEntity>(AB_ReturnCodes.ERROR.ToString(), new List<AB_Message>
                 {
                     new AB_Message(errorMessage)
                 });

@@ -311,15 +311,6 @@ namespace NORSAVAN.SystemMDataAccessLayer
         {
             var systemNumberToDelete = ((AB_SystemEntity)InputArgs.ap_InputEntity).SystemNumber;
 
-            #region AddOn Base Perm Delete
-            AB_PermDeleteReturnArgs BasePermDelRetArgs = base.am_PermDeleteEntity(InputArgs);
-
-            if (BasePermDelRetArgs.ap_ReturnCode != "OK")
-            {
-                return BasePermDelRetArgs;
-            }
-            #endregion
-
             #region ===== Prepare Delete Statement =====
 
             StringBuilder permSb = new StringBuilder();
@@ -417,6 +408,15 @@ namespace NORSAVAN.SystemMDataAccessLayer
                     var DeleteArgs = new AB_PermDeleteInputArgs<SystemAppModEntity>(systemAppModule, String.Empty, String.Empty, String.Empty);
                     systemMApplicationModuleDal.am_PermDeleteEntity(DeleteArgs);
                 }
+
+                #region AddOn Base Perm Delete (after the links are selected: SystemAppModMaps inner-join FWSY)
+                AB_PermDeleteReturnArgs BasePermDelRetArgs = base.am_PermDeleteEntity(InputArgs);
+
+                if (BasePermDelRetArgs.ap_ReturnCode != "OK")
+                {
+                    return BasePermDelRetArgs;
+                }
+                #endregion
 
                 // delete Remark
                 StringBuilder RemarksPermSb = new StringBuilder();

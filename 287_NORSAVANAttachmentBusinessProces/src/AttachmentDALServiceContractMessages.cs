@@ -5,143 +5,143 @@ namespace NORSAVAN.AttachmentBusinessProcess.ServiceProxy
     using OBMERA.Core.NORSAVAN.Base;
     using OBMERA.Core.NORSAVAN.FrameworkEntity;
 
-    [MessageContract(WrapperName = "am_FetchService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_FetchService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_FetchServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_FetchInputArgs<AB_AttachmentEntity> InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_FetchServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_FetchServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_FetchServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_FetchReturnArgs<AB_AttachmentEntity> am_FetchServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_InsertService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_InsertService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_InsertServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_InsertInputArgs<AB_AttachmentEntity> InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_InsertServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_InsertServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_InsertServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_InsertReturnArgs<AB_AttachmentEntity> am_InsertServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_PermDeleteEntityService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_PermDeleteEntityService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_PermDeleteEntityServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_PermDeleteInputArgs<AB_AttachmentEntity> InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_PermDeleteEntityServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_PermDeleteEntityServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_PermDeleteEntityServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_PermDeleteReturnArgs am_PermDeleteEntityServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_SelectService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_SelectService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_SelectServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_SelectInputArgs<AB_AttachmentEntity> InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_SelectServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_SelectServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_SelectServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_SelectReturnArgs<AB_AttachmentEntity> am_SelectServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_SoftDeleteEntityService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_SoftDeleteEntityService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_SoftDeleteEntityServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_SoftDeleteInputArgs<AB_AttachmentEntity> InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_SoftDeleteEntityServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_SoftDeleteEntityServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_SoftDeleteEntityServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_SoftDeleteReturnArgs am_SoftDeleteEntityServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_UpdateService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_UpdateService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_UpdateServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_UpdateInputArgs<AB_AttachmentEntity> InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_UpdateServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_UpdateServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_UpdateServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_UpdateReturnArgs<AB_AttachmentEntity> am_UpdateServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_ProcessRequestService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_ProcessRequestService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_ProcessRequestServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_ProcessRequestInputArgs<AB_AttachmentEntity> InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_ProcessRequestServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_ProcessRequestServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_ProcessRequestServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_ProcessRequestReturnArgs<AB_AttachmentEntity> am_ProcessRequestServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_GetTitleService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_GetTitleService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_GetTitleServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_GetTitleInputArgs InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_GetTitleServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_GetTitleServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_GetTitleServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_GetTitleReturnArgs am_GetTitleServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_GetMessageTextForRecordService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_GetMessageTextForRecordService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_GetMessageTextForRecordServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_GetMessageTextForRecordInputArgs InputArgs;
     }
 
-    [MessageContract(WrapperName = "am_GetMessageTextForRecordServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_GetMessageTextForRecordServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_GetMessageTextForRecordServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_GetMessageForRecordReturnArgs am_GetMessageTextForRecordServiceResult;
     }
 
-    [MessageContract(WrapperName = "am_PopulateEntityFromXMLService", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_PopulateEntityFromXMLService", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_PopulateEntityFromXMLServiceRequest
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public System.Xml.XmlElement XML;
     }
 
-    [MessageContract(WrapperName = "am_PopulateEntityFromXMLServiceResponse", WrapperNamespace = "http://www.SurroundTech.com/WebServices", IsWrapped = true)]
+    [MessageContract(WrapperName = "am_PopulateEntityFromXMLServiceResponse", WrapperNamespace = "http://www.PelriTro.com/WebServices", IsWrapped = true)]
     public partial class am_PopulateEntityFromXMLServiceResponse
     {
-        [MessageBodyMember(Namespace = "http://www.SurroundTech.com/WebServices", Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.PelriTro.com/WebServices", Order = 0)]
         public AB_AttachmentEntity[] am_PopulateEntityFromXMLServiceResult;
     }
 }

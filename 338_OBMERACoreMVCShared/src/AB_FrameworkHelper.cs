@@ -995,7 +995,7 @@ namespace OBMERA.Core.MVC.Shared
             rv.ap_HistoryRecords = new List<AB_HistoryEntity>();
             foreach (AB_HistoryEntity item in selectHistory.ap_OutputRecords)
             {
-                if (_fvm.ap_AllModules.Where(m => m.EnableForWeb == true
+                if (ap_NavigatorModules.Where(m => m.EnableForWeb == true
                     && m.SystemNumber == item.SystemNumber && m.ApplicationNumber == item.ApplicationNumber && m.ModuleNumber == item.ModuleNumber).Count() > 0)
                 {
                     rv.ap_HistoryRecords.Add(item);

@@ -92,7 +92,10 @@ namespace Framework.Tests
             Assert.Equal("OK", viewModel.am_ValidateUserAndGetSysEntity(new AB_ValidateUserInputArgs(AB_DataPropertyController.ap_SystemNumber, "admin", "admin") { ap_ClientType = "WPF" }).ap_ReturnCode);
             var applications = viewModel.am_SelectApplicationAndModulesforNav(new AB_SelectAppsAndModsInputArgs(AB_DataPropertyController.ap_SystemNumber)).ap_RecordSet;
             Assert.Equal(9, applications.Count);
-            Assert.Equal(65, AB_FrameworkViewModel.ap_AllModules.Count);
+            // AB_Navigator.LoadAppsAndModules leaves out modules not shown in the navigator or not enabled for Windows (web page 30)
+            var listed = applications.SelectMany(o => o.Modules).Where(o => o.ShowInNavigatorForApp == true && o.EnableForWindows != false).ToList();
+            Assert.Equal(64, listed.Count);
+            Assert.DoesNotContain(listed, o => o.ModuleNumber == 30);
 
             string exeDirectory = Path.Combine(Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location), "../../../../../266_WPFAccelerator/bin/WPF.Accelerator/Debug");
             // the screens' references: beside the exe, else the WPF reference assemblies of the build (Mono has no WPF)
@@ -103,14 +106,19 @@ namespace Framework.Tests
                 string file = new[] { exeDirectory, wpfReferences }.Select(o => Path.Combine(o, name)).FirstOrDefault(File.Exists);
                 return file != null ? Assembly.ReflectionOnlyLoadFrom(file) : Assembly.ReflectionOnlyLoad(e.Name);
             };
-            foreach (AB_ModuleEntity module in AB_FrameworkViewModel.ap_AllModules)
+            foreach (AB_ModuleEntity module in listed)
             {
                 // AB_SystemPropertyMethods.am_GetNonCrypticComponentName: "WPF." before names that lack it
                 Func<string, string> wpf = name => name.Contains("WPF.") ? name : "WPF." + name;
                 Assembly screens = Assembly.ReflectionOnlyLoadFrom(Path.Combine(exeDirectory, wpf(module.AssemblyName) + ".dll"));
                 AB_ModuleExplorerEntity explorer = Assert.Single(module.ModuleExplorers);
-                foreach (string component in new[] { explorer.ExplorerBarComponent, explorer.ContentWindowComponent }.Where(o => o != ""))
-                    Assert.True(screens.GetType(wpf(module.Namespace) + "." + component) != null, module.ModuleName + ": " + component);
+                // AB_ModuleExplorerBase.am_CreateChildren: the framework's plain component by name, else the screen type of that name
+                foreach (var (component, plain) in new[] { (explorer.ExplorerBarComponent, "AB_ExplorerBarBase"), (explorer.ContentWindowComponent, "AB_ContentWindowBase") })
+                {
+                    Type type = component == plain ? null : screens.GetType(wpf(module.Namespace) + "." + component);
+                    while (type != null && type.Name != plain) type = type.BaseType;
+                    Assert.True(component == plain || type != null, module.ModuleName + ": " + component);
+                }
 
                 var bars = viewModel.am_SelectModuleCommandBars(new AB_SelectModuleCommandBarsInputArgs(module, 1, module.ApplicationNumber, module.ModuleNumber, "SYSTEM") { ap_SelectCommandBarsForAllLocations = true });
                 Assert.True(bars.ap_RecordSet.Any(o => o.CommandBarElements.Any(e => e.Command.CommandID == "NEW")), module.ModuleName);

@@ -164,7 +164,7 @@ namespace Modules.Tests
 
         private static int _Next = 101;
 
-        private static void _RoundTrip(Type viewModel)
+        public static void _RoundTrip(Type viewModel) // Services.Tests runs it in Service mode
         {
             var vm = (AB_ViewModel)Activator.CreateInstance(viewModel);
             AB_BusinessObjectEntityBase inserted = _Insert(vm);
@@ -254,14 +254,22 @@ namespace Modules.Tests
             Assert.Equal("ADMIN", ((NORSAVAN.UsersDataEntity.UsersEntity)fetched.ap_OutputEntity).UserID); // the seeded ADMIN has no FWUQ row
         }
 
-        private static void _Execute(string sql, object p0)
+        [Fact]
+        public void System_deleted_through_its_view_model_leaves_no_application_or_module_link()
+        {
+            // the seed's system 3 (job monitor): one application link (FWSA), two module links (FWSM: Jobs, Monitors)
+            _AssertOK(new NORSAVAN.SystemMViewModel.SystemMViewModel().am_Delete(new AB_PermDeleteInputArgs<AB_SystemEntity>(new AB_SystemEntity { SystemNumber = 3 }, "ADMIN", "", "")));
+            Assert.Equal(0, Convert.ToInt32(_Execute("SELECT (SELECT COUNT(*) FROM FWSA WHERE FWSASYNO = @p0) + (SELECT COUNT(*) FROM FWSM WHERE FWSMSYNO = @p0)", 3)));
+        }
+
+        private static object _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
             using (var command = new SqlCommand(sql, connection))
             {
                 command.Parameters.AddWithValue("@p0", p0);
                 connection.Open();
-                command.ExecuteNonQuery();
+                return command.ExecuteScalar();
             }
         }
 

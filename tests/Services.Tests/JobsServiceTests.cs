@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -8,6 +9,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
+using Modules.Tests;
 using NORSAVAN.JobsDataEntity;
 using NORSAVAN.JobsViewModel;
 using NORSAVAN.QueryResultsViewModel;
@@ -19,7 +21,6 @@ using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity.OperationDataContracts;
 using OBMERA.Core.NORSAVAN.FrameworkViewModel;
-using SqlServerStandIn;
 using Xunit;
 
 namespace Services.Tests
@@ -29,19 +30,13 @@ namespace Services.Tests
     /// on a free port, over the SQL Server stand-in; Services.config beside the assemblies says "Service" for every BP and DAL,
     /// so the view models reach the BP .svc files, and the BPs reach the DAL .svc files.
     /// </summary>
-    public class ServicesSiteFixture : IDisposable
+    public class ServicesSiteFixture : SqlServerFixture, IDisposable // the stand-in and ConnectionParms.config as Modules.Tests has them
     {
-        public TdsServer Server { get; }
         public Process Host { get; }
 
         public ServicesSiteFixture()
         {
             string binDirectory = Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location);
-            Server = new TdsServer(0, Path.Combine(Path.GetTempPath(), "ServicesTests-" + Guid.NewGuid().ToString("N") + ".db"));
-            Server.Start(Path.Combine(binDirectory, "Accelerator.sql"));
-            string parms = Path.Combine(binDirectory, "ConnectionParms.config");
-            File.WriteAllText(parms, Regex.Replace(File.ReadAllText(parms), @"(key=""DataSource"" value=""[^,""]+),\d+", "${1}," + Server.Port));
-
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -58,10 +53,10 @@ namespace Services.Tests
             Host.StandardOutput.ReadLine(); // the host writes its services once all are open
         }
 
-        public void Dispose()
+        public new void Dispose()
         {
             Host.Kill();
-            Server.Dispose();
+            base.Dispose();
         }
     }
 
@@ -73,6 +68,17 @@ namespace Services.Tests
         {
             _Fixture = fixture;
         }
+
+        public static IEnumerable<object[]> Modules => ModulesTests.Issue6Modules.Concat(ModulesTests.Issue7Modules).Concat(ModulesTests.Issue8Modules);
+
+        [Theory, MemberData(nameof(Modules))]
+        public void ModuleRecordRoundTripsThroughTheServices(Type viewModel) => ModulesTests._RoundTrip(viewModel);
+
+        [Fact]
+        public void UserCopyGetsTheGroupsThroughTheServices() => new ModulesTests(null).User_inserted_as_a_copy_gets_the_groups_of_the_user_it_copies();
+
+        [Fact]
+        public void UserWithoutASecurityQuestionIsFetchedThroughTheServices() => new ModulesTests(null).User_without_a_security_question_is_fetched();
 
         [Fact]
         public void SavedQueryRunsThroughTheServices()

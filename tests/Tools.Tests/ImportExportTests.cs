@@ -45,7 +45,6 @@ namespace Tools.Tests
             {
                 _scalar(source, "UPDATE FWSY SET FWSYDS = @ds WHERE FWSYNO = @no");
                 _scalar(source, "UPDATE FWSM SET FWSMDPSQ = 7 WHERE FWSMSYNO = @no");
-                _scalar(target, "DELETE FROM FWSM WHERE FWSMSYNO = @no"); // the target's system has no module yet
                 AB_DataController.ap_ExportConnectionParms = _parms(source);
                 AB_DataController.ap_ImportConnectionParms = _parms(target);
 

@@ -41,6 +41,21 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void The_LOB_history_grouped_by_name_lists_the_Jobs_records_visited()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                foreach (string name in new[] { "Weekly", "Monthly" }) // a new record opens in its edit form: a visit
+                    _Page(client.PostAsync("Jobs/Create/1/", _Form("Name", name, "Description", name + " run", "Status", "Waiting", "btnSubmit", "Save")).Result);
+
+                string json = _Page(client.GetAsync("AB_Framework/am_GetHistoryByGroup?groupBy=NAME").Result);
+                Assert.Contains("data-modulenum=\\\"1\\\" data-record_unique_key=\\\"JobID=1\\\"", json);
+                Assert.Contains("data-modulenum=\\\"1\\\" data-record_unique_key=\\\"JobID=2\\\"", json);
+            }
+        }
+
+        [Fact]
         public void Content_links_and_the_about_page_answer_through_the_Base_controllers()
         {
             using (HttpClient client = _site.CreateClient())
@@ -57,7 +72,7 @@ namespace Web.Tests
             using (HttpClient client = _site.CreateClient())
             {
                 _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
-                _Page(client.GetAsync("Main").Result);
+                Assert.Contains("href=\"/Main?modulenum=30\"", _Page(client.GetAsync("Main").Result));
                 client.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
                 string page = _Page(client.GetAsync("AB_StaticWebContent/Index?modulenum=30").Result);
                 Assert.Contains("<h1>About Us</h1>", page);

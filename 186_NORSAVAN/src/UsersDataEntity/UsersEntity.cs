@@ -271,7 +271,7 @@ namespace NORSAVAN.UsersDataEntity
             get { return am_GetPropertyValue<int?>(UserIDIDProperty); }
             set
             { am_SetPropertyValue<int?>(UserIDIDProperty, value);
-                if (value != 0 && value != null)
+                if (value != 0 && value != null && this.CopyFromUserIDID == null) // a copy source already given (e.g. read first from the wire) stays
                 {
                     this.CopyFromUserIDID = value;
                 }

@@ -115,7 +115,7 @@ namespace NORSAVAN.EventLogDataAccessLayer
 
         public override AB_InsertReturnArgs am_Insert(AB_InsertInputArgs InputArgs)
         {
-            AB_InsertReturnArgs zz_rt = new AB_InsertReturnArgs();
+            AB_InsertReturnArgs zz_rt = new AB_InsertReturnArgs<AB_EventLogEntity>();
             zz_rt.ap_ReturnCode = "OK";
 
             try
@@ -135,7 +135,7 @@ namespace NORSAVAN.EventLogDataAccessLayer
             }
             catch (System.Exception Ex)
             {
-                zz_rt = new AB_InsertReturnArgs("ER", new List<AB_Message> { new AB_Message(Ex.Message) });
+                zz_rt = new AB_InsertReturnArgs<AB_EventLogEntity>("ER", new List<AB_Message> { new AB_Message(Ex.Message) });
             }
             return zz_rt;
         }

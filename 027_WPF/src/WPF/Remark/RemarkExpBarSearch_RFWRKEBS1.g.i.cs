@@ -256,7 +256,7 @@ namespace WPF.Remark {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.Remarks;component/remarkexpbarsearch_rfwrkebs1.xaml" +
+            System.Uri resourceLocater = new System.Uri("/WPF.Remark;component/remarkexpbarsearch_rfwrkebs1.xaml" +
                     "", System.UriKind.Relative);
             
             #line 1 "..\..\..\..\OBMERA.Extensions.WPF.Remarks\RemarkExpBarSearch_RFWRKEBS1.xaml"

@@ -93,7 +93,7 @@ namespace WPF.Remark {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.Remarks;component/remarkexpcontent_rfwrky01.xaml" +
+            System.Uri resourceLocater = new System.Uri("/WPF.Remark;component/remarkexpcontent_rfwrky01.xaml" +
                     "", System.UriKind.Relative);
             
             #line 1 "..\..\..\..\OBMERA.Extensions.WPF.Remarks\RemarkExpContent_RFWRKY01.xaml"

@@ -334,7 +334,7 @@ namespace WPF.RemarkType {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.Remarks;component/remarktypedetail.xaml" +
+            System.Uri resourceLocater = new System.Uri("/WPF.RemarkType;component/remarktypedetail.xaml" +
                     "", System.UriKind.Relative);
             
             #line 1 "..\..\..\..\OBMERA.Extensions.WPF.Remarks\RemarkTypeDetail.xaml"

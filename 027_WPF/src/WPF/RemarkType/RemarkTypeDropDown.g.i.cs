@@ -75,7 +75,7 @@ namespace WPF.RemarkType {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.Remarks;component/remarktypedropdown.xaml" +
+            System.Uri resourceLocater = new System.Uri("/WPF.RemarkType;component/remarktypedropdown.xaml" +
                     "", System.UriKind.Relative);
             
             #line 1 "..\..\..\..\OBMERA.Extensions.WPF.Remarks\RemarkTypeDropDown.xaml"

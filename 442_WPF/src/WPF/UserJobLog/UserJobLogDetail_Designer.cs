@@ -37,7 +37,7 @@ namespace WPF.UserJobLog
         return;
       }
       this._contentLoaded = true;
-      System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.JobInformation;component/userjoblogdetail.xaml", System.UriKind.Relative);
+      System.Uri resourceLocater = new System.Uri("/WPF.UserJobLog;component/userjoblogdetail.xaml", System.UriKind.Relative);
       System.Windows.Application.LoadComponent(this, resourceLocater);
     }
     

@@ -34,7 +34,7 @@ namespace WPF.UserRecordLock
         return;
       }
       this._contentLoaded = true;
-      System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.JobInformation;component/userrecordlockdetail.xaml", System.UriKind.Relative);
+      System.Uri resourceLocater = new System.Uri("/WPF.UserRecordLock;component/userrecordlockdetail.xaml", System.UriKind.Relative);
       System.Windows.Application.LoadComponent(this, resourceLocater);
     }
     

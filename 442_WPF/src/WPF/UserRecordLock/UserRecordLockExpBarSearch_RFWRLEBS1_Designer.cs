@@ -32,7 +32,7 @@ namespace WPF.UserRecordLock
         return;
       }
       this._contentLoaded = true;
-      System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.JobInformation;component/userrecordlockexpbarsearch_rfwr" +
+      System.Uri resourceLocater = new System.Uri("/WPF.UserRecordLock;component/userrecordlockexpbarsearch_rfwr" +
               "lebs1.xaml", System.UriKind.Relative);
       System.Windows.Application.LoadComponent(this, resourceLocater);
     }

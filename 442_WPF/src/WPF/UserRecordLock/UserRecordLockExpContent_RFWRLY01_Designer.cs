@@ -19,7 +19,7 @@ namespace WPF.UserRecordLock
         return;
       }
       this._contentLoaded = true;
-      System.Uri resourceLocater = new System.Uri("/OBMERA.Extensions.WPF.JobInformation;component/userrecordlockexpcontent_rfwr" +
+      System.Uri resourceLocater = new System.Uri("/WPF.UserRecordLock;component/userrecordlockexpcontent_rfwr" +
               "ly01.xaml", System.UriKind.Relative);
       System.Windows.Application.LoadComponent(this, resourceLocater);
     }
