@@ -125,6 +125,20 @@ namespace Framework.Tests
                 Assert.Contains(bars.ap_RecordSet, o => o.CommandBarLocation == "DETAIL" && o.CommandBarElements.Any(e => e.Command.CommandID == "SAVE"));
             }
 
+            // each screen's InitializeComponent loads its BAML by "/Assembly;component/page.xaml" (a ldstr, token 0x70......):
+            // Application.LoadComponent takes it from the screen's own assembly, beside the exe
+            foreach (Assembly screens in Directory.GetFiles(exeDirectory, "WPF.*.dll").Select(Assembly.ReflectionOnlyLoadFrom))
+                foreach (MethodInfo init in screens.GetTypes().Where(o => o.GetInterface("System.Windows.Markup.IComponentConnector") != null)
+                    .Select(o => o.GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly)).Where(o => o != null)) // a screen's subclass has none
+                {
+                    byte[] il = init.GetMethodBody().GetILAsByteArray();
+                    string uri = Enumerable.Range(0, il.Length - 4).Where(i => il[i] == 0x72 && il[i + 4] == 0x70)
+                        .Select(i => screens.ManifestModule.ResolveString(BitConverter.ToInt32(il, i + 1))).Single(o => o.Contains(";component/"));
+                    Assert.StartsWith("/" + screens.GetName().Name + ";component/", uri);
+                    using (var resources = new System.Resources.ResourceReader(screens.GetManifestResourceStream(screens.GetName().Name + ".g.resources")))
+                        Assert.True(resources.Cast<System.Collections.DictionaryEntry>().Any(o => (string)o.Key == uri.Substring(uri.IndexOf("component/") + 10).Replace(".xaml", ".baml")), init.DeclaringType + ": " + uri);
+                }
+
             AB_HistoryEntity visit = new AB_HistoryEntity { UserName = "ADMIN", SystemNumber = 1, ApplicationNumber = 1, ModuleNumber = 1, FileObjectName = "FWJM", FileObjectKey = "1", Title = "Job 1", LastVisitedDate = DateTime.Today, LastVisitedTime = DateTime.Now.TimeOfDay };
             Assert.Equal("OK", viewModel.am_InsertHistoryService(new AB_InsertInputArgs<AB_HistoryEntity>(visit, 0, 0)).ap_ReturnCode);
             var history = viewModel.am_SelectHistoryService(new AB_SelectInputArgs<AB_HistoryEntity>("FWHSV01_LOAD", AB_SearchMethods.EqualTo, new AB_HistoryEntity { UserName = "ADMIN", SystemNumber = 1 }, int.MaxValue, false, 0, 0) { ap_MiscellaneousInput = "30" });
