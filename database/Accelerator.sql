@@ -2401,6 +2401,10 @@ INSERT INTO [dbo].[FWCX] ([FWCXCMID], [FWCXMDNO], [FWCXACFL]) VALUES (N'JOBS', 1
 INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSMENUI], [FWSMENWN], [FWSMENW3], [FWSMSHNV], [FWSMDPSQ], [FWSMACFL])
 VALUES (1, 1, 1, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A');
 
+-- The Jobs drop-down's standard base interface (the desktop's JobsDropDown, the site's JobsDropDownModel): module 1.
+INSERT INTO [dbo].[FWSB] ([FWSBRFID], [FWSBRFEX], [FWSBSQNO], [FWSBNM], [FWSBDS], [FWSBSYNO], [FWSBAPNO], [FWSBMDNO], [FWSBDPSQ], [FWSBACFL])
+VALUES (N'JobsDropDown', N'', 1, N'Jobs', N'Jobs', 1, 1, 1, 1, N'A');
+
 -- The other module screen assemblies the solution builds, reachable from the navigator of system 1, grouped into
 -- applications by the part of the framework or sample they belong to. Module numbers are those of AB_FrameworkModules
 -- (346; SharedEnums.Modules of 239 agrees); the few modules it does not number get 2-6. Each module has the rows
@@ -2666,7 +2670,7 @@ VALUES (90000336, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'M
        (3, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'EnvironmentSettingsExpBarSearch', N'EnvironmentSettingsExpContent', N'Y', N'Y', N'Y', N'A'),
        (4, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'MExtExpBarSearch', N'MExtExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000357, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'StaticWebContentExpBarSearch', N'StaticWebContentExpContent', N'Y', N'Y', N'Y', N'A'),
-       (90000362, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'ListingExpBarSearch', N'ListingExpContent', N'Y', N'Y', N'Y', N'A'),
+       (90000362, N'SEARCH', N'Search', N'Search', N'AB_EVENTSEXPLORER', N'ListingExpBarSearch', N'ListingExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000316, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'AttachmentExpBarSearch', N'AttachmentExpContent', N'Y', N'Y', N'Y', N'A'),
        (90000106, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'RemarkTypeExpBarSearch_RFWRTEBS1', N'RemarkTypeExpContent_RFWRTY01', N'Y', N'Y', N'Y', N'A'),
        (90000105, N'SEARCH', N'Search', N'Search', N'AB_ModuleExplorerBase', N'StandardRemarkExpBarSearch_RFWSKEBS1', N'StandardRemarkExpContent_RFWSKY01', N'Y', N'Y', N'Y', N'A'),
@@ -3043,8 +3047,49 @@ VALUES (N'MODULE', N'SYSTEM', 30, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 30, 
 INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle], [MetaDescription], [HTMLBodyContent])
 VALUES ('3A0C1F10-0030-4000-8000-000000000030', 1, N'Y', N'About Us', N'Who we are', N'<p>We build the Accelerator.</p>');
 
+-- Module 31: the contact page, a static web page as module 30 is, whose namespace Contact names the site's ContactController
+-- (CMS AB_StaticPageWithFormController on Models/ContactFormModel.cs): /Main?modulenum=31 shows its content and form, and
+-- Submit comes back to it.
+SET IDENTITY_INSERT [dbo].[FWMD] ON;
+INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
+VALUES (31, N'Contact Us', N'Contact Us', N'Y', N'N', N'Y', N'Y', N'N', N'A');
+SET IDENTITY_INSERT [dbo].[FWMD] OFF;
+INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWSMIC], [FWMWCMID], [FWMWACFL]) VALUES (31, N'obmera:img/AcceleratorCore/Navigator.png', N'PAGE', N'A');
+INSERT INTO [dbo].[FWAS] ([FWASRFID], [FWASRFTYP], [FWASTAG], [FWASNM], [FWASVSN], [FWASNMSPC], [FWASPKTN], [FWASCLTR])
+VALUES (31, N'MODULE', N'UI', N'Contact', N'1.0.0.0', N'Contact', N'null', N'neutral');
+INSERT INTO [dbo].[FWME] ([FWMEMDNO], [FWMECMID], [FWMENM], [FWMEDS], [FWMECM], [FWMEBCM], [FWMECWCM], [FWMEFLTR], [FWMEPOSN], [FWMESRHD], [FWMEACFL])
+VALUES (31, N'PAGE', N'Contact Us', N'Contact Us', N'AB_StaticWebContent', N'', N'', N'N', N'Y', N'N', N'A');
+INSERT INTO [dbo].[FWCX] ([FWCXCMID], [FWCXMDNO], [FWCXCMD], [FWCXACFL]) VALUES (N'PAGE', 31, N'{"WebContentID":"3a0c1f10-0031-4000-8000-000000000031"}', N'A');
+INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSMENUI], [FWSMENWN], [FWSMENW3], [FWSMSHNV], [FWSMDPSQ], [FWSMACFL])
+VALUES (1, 4, 31, 31, N'Y', N'N', N'Y', N'Y', 31, N'A');
+INSERT INTO [dbo].[FWBR] ([FWBRTYPE], [FWBRTPEX], [FWBRRFNO], [FWBRBCNO], [FWBRSQNO], [FWBRACFL], [FWBRWPF])
+VALUES (N'MODULE', N'SYSTEM', 31, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 31, 2, 1, N'A', N'Y');
+INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle], [MetaDescription], [HTMLBodyContent])
+VALUES ('3A0C1F10-0031-4000-8000-000000000031', 1, N'Y', N'Contact Us', N'Write to us', N'<p>Write to us with the form below.</p>');
+
+-- Module 40: the employment opportunities page (JA's web side), a static web page as module 30 is, whose namespace
+-- names 206's EmploymentOpportunitiesController: am_RenderModuleAction sends it there, and its Index lists the job posts
+-- (each linked to /EmploymentOpportunities/Job/<post>). Web only, in application 7 (Job Applications).
+SET IDENTITY_INSERT [dbo].[FWMD] ON;
+INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
+VALUES (40, N'Employment Opportunities', N'Employment Opportunities', N'Y', N'N', N'Y', N'Y', N'N', N'A');
+SET IDENTITY_INSERT [dbo].[FWMD] OFF;
+INSERT INTO [dbo].[FWMW] ([FWMWMDNO], [FWMWSMIC], [FWMWCMID], [FWMWACFL]) VALUES (40, N'obmera:img/AcceleratorCore/Navigator.png', N'PAGE', N'A');
+INSERT INTO [dbo].[FWAS] ([FWASRFID], [FWASRFTYP], [FWASTAG], [FWASNM], [FWASVSN], [FWASNMSPC], [FWASPKTN], [FWASCLTR])
+VALUES (40, N'MODULE', N'UI', N'EmploymentOpportunities', N'1.0.0.0', N'EmploymentOpportunities', N'null', N'neutral');
+INSERT INTO [dbo].[FWME] ([FWMEMDNO], [FWMECMID], [FWMENM], [FWMEDS], [FWMECM], [FWMEBCM], [FWMECWCM], [FWMEFLTR], [FWMEPOSN], [FWMESRHD], [FWMEACFL])
+VALUES (40, N'PAGE', N'Employment Opportunities', N'Employment Opportunities', N'AB_StaticWebContent', N'', N'', N'N', N'Y', N'N', N'A');
+INSERT INTO [dbo].[FWCX] ([FWCXCMID], [FWCXMDNO], [FWCXCMD], [FWCXACFL]) VALUES (N'PAGE', 40, N'{"WebContentID":"3a0c1f10-0040-4000-8000-000000000040"}', N'A');
+INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSMENUI], [FWSMENWN], [FWSMENW3], [FWSMSHNV], [FWSMDPSQ], [FWSMACFL])
+VALUES (1, 7, 40, 40, N'Y', N'N', N'Y', N'Y', 40, N'A');
+INSERT INTO [dbo].[FWBR] ([FWBRTYPE], [FWBRTPEX], [FWBRRFNO], [FWBRBCNO], [FWBRSQNO], [FWBRACFL], [FWBRWPF])
+VALUES (N'MODULE', N'SYSTEM', 40, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 40, 2, 1, N'A', N'Y');
+INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle], [MetaDescription], [HTMLBodyContent])
+VALUES ('3A0C1F10-0040-4000-8000-000000000040', 1, N'Y', N'Employment Opportunities', N'Our job openings', N'<p>Our open positions.</p>');
+
 -- The default views of the listing (90000362) and attachment (90000316) browses, shown by 206's AB_ListingController and
--- AttachmentController, and a row of each.
+-- AttachmentController, and a row of each. The listing module's explorer is AB_EVENTSEXPLORER (its FWME row above): 206's
+-- am_RenderModuleAction sends such a module (namespace Listing, no ListingController) to AB_Listing, and Main/Index renders _ListingDisplay.
 INSERT INTO [dbo].[FWVW] ([FWVWNM], [FWVWDS], [FWVWIVFL], [FWVWISFL], [FWVWICFL], [FWVWACFL])
 VALUES (N'LISTINGS', N'All listings', N'N', N'N', N'N', N'A'), (N'ATTACHMENTS', N'All attachments', N'N', N'N', N'N', N'A');
 INSERT INTO [dbo].[FWMX] ([FWMXRFTY], [FWMXRFKS]) VALUES (N'VIEW', N'LISTINGS'), (N'VIEW', N'ATTACHMENTS');

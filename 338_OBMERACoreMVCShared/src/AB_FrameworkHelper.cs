@@ -1128,7 +1128,7 @@ namespace OBMERA.Core.MVC.Shared
                 // Filter out records from disabled modules out of search results
                 if (item.FolderType == "RECORD")
                 {
-                    if (_fvm.ap_AllModules.Where(m => m.EnableForWeb == true
+                    if (ap_NavigatorModules.Where(m => m.EnableForWeb == true
                         && m.SystemNumber == item.SystemNumber && m.ApplicationNumber == item.ApplicationNumber && m.ModuleNumber == item.ModuleNumber).Count() > 0)
                     {
                         rv.ap_FoldersRecords.Add(item);
@@ -1239,7 +1239,7 @@ namespace OBMERA.Core.MVC.Shared
             rv.ap_HotListRecords = new List<AB_HotListEntity>();
             foreach (AB_HotListEntity item in selectHotList.ap_OutputRecords)
             {
-                if (_fvm.ap_AllModules.Where(m => m.EnableForWeb == true
+                if (ap_NavigatorModules.Where(m => m.EnableForWeb == true
                     && m.SystemNumber == item.SystemNumber && m.ApplicationNumber == item.ApplicationNumber && m.ModuleNumber == item.ModuleNumber).Count() > 0)
                 {
                     rv.ap_HotListRecords.Add(item);

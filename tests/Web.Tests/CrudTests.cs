@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests
@@ -27,6 +28,107 @@ namespace Web.Tests
             return new FormUrlEncodedContent(fields);
         }
 
+        // Logs on as ADMIN and creates two Jobs records of the test's own (Vault-Sync, Ledger-Close); their keys (JobID=n).
+        private static string[] _LogOnWithTwoJobs(HttpClient client)
+        {
+            _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+            var keys = new string[2];
+            string[] names = { "Vault-Sync", "Ledger-Close" };
+            for (int i = 0; i < 2; i++)
+            {
+                string created = _Page(client.PostAsync("Jobs/Create/1/", _Form("Name", names[i], "Description", names[i] + " job", "Status", "Waiting", "btnSubmit", "Save")).Result);
+                keys[i] = "JobID=" + Regex.Match(created, "/Jobs/Edit/1/JobID%3d(\\d+)").Groups[1].Value;
+            }
+            return keys;
+        }
+
+        // Deletes the test's records, so that the next test starts from an empty Jobs table.
+        private static void _DeleteJobs(HttpClient client, string[] keys)
+        {
+            foreach (string key in keys) _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", key)).Result);
+        }
+
+        // A GET as the site's scripts send it (X-Requested-With), for the Ajax-only actions; JSON escapes unescaped.
+        private static string _Xhr(HttpClient client, string url)
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, url);
+            request.Headers.Add("X-Requested-With", "XMLHttpRequest");
+            return Regex.Unescape(_Page(client.SendAsync(request).Result));
+        }
+
+        [Fact]
+        public void ExpBarSearch_shows_the_Jobs_search_form_and_a_search_narrows_the_grid_to_one_record()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                string[] keys = _LogOnWithTwoJobs(client);
+                try
+                {
+                    string form = _Page(client.GetAsync("Jobs/ExpBarSearch?modulenum=1").Result);
+                    Assert.Contains("<form action=\"/Jobs/ExpBarPerformSearch/1\" method=\"post\">", form);
+                    Assert.Contains("<label>Name <input name=\"Name\" /></label>", form);
+                    Assert.Contains("<td>Vault-Sync</td>", _Page(client.GetAsync("Main?modulenum=1").Result));
+
+                    string grid = _Page(client.PostAsync("Jobs/ExpBarPerformSearch/1", _Form("Name", "Ledger-Close", "Description", "", "btn.search", "Search")).Result);
+                    Assert.Contains("<tr data-record_unique_key=\"" + keys[1] + "\"><td>Ledger-Close</td>", grid);
+                    Assert.DoesNotContain("<td>Vault-Sync</td>", grid);
+                }
+                finally { _DeleteJobs(client, keys); }
+            }
+        }
+
+        [Fact]
+        public void Main_am_ModuleGridContent_lists_both_Jobs_records()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                string[] keys = _LogOnWithTwoJobs(client);
+                try
+                {
+                    string content = _Xhr(client, "Main/am_ModuleGridContent?modulenum=1&style=GridList");
+                    Assert.Contains("<tr data-record_unique_key=\"" + keys[0] + "\"><td>Vault-Sync</td>", content);
+                    Assert.Contains("<tr data-record_unique_key=\"" + keys[1] + "\"><td>Ledger-Close</td>", content);
+                }
+                finally { _DeleteJobs(client, keys); }
+            }
+        }
+
+        [Fact]
+        public void An_empty_key_answers_the_record_not_found_page()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                const string notFound = "<p class=\"recordnotfound\">Record not found.</p>";
+                foreach (string action in new[] { "Audit", "Copy", "Edit" })
+                    Assert.Contains(notFound, _Page(client.GetAsync("Jobs/" + action + "/1?record_unique_key=").Result));
+                Assert.Contains(notFound, _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", "")).Result));
+                Assert.Contains(notFound, _Page(client.GetAsync("Main?modulenum=1&style=Detail").Result));
+            }
+        }
+
+        [Fact]
+        public void Jobs_DropDownItems_and_SearchAndSelectDialog_list_the_Jobs_records()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                string[] keys = _LogOnWithTwoJobs(client);
+                try
+                {
+                    string items = _Xhr(client, "Jobs/DropDownItems?modulenum=1");
+                    Assert.Contains("\"ResultCode\":\"OK\"", items);
+                    Assert.Contains("<option value=\"" + keys[0].Substring(6) + "\">Vault-Sync</option><option value=\"" + keys[1].Substring(6) + "\">Ledger-Close</option>", items);
+
+                    string dialog = _Xhr(client, "Jobs/SearchAndSelectDialog?modulenum=1");
+                    Assert.Contains("\"ResultCode\":\"OK\"", dialog);
+                    Assert.Contains("<form action=\"/Jobs/ExpBarPerformSearch/1\" method=\"post\">", dialog);
+                    Assert.Contains("<tr data-record_unique_key=\"" + keys[0] + "\"><td>Vault-Sync</td>", dialog);
+                    Assert.Contains("<tr data-record_unique_key=\"" + keys[1] + "\"><td>Ledger-Close</td>", dialog);
+                }
+                finally { _DeleteJobs(client, keys); }
+            }
+        }
+
         [Fact]
         public void A_Jobs_record_is_created_listed_edited_and_deleted_through_the_site()
         {
@@ -49,6 +151,45 @@ namespace Web.Tests
                 string afterDelete = _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", "JobID=1")).Result);
                 Assert.Contains("<tr><th>Name</th>", afterDelete);
                 Assert.DoesNotContain("data-record_unique_key=", afterDelete);
+            }
+        }
+
+        [Fact]
+        public void Attachment_and_Listing_Create_show_their_forms_and_store_a_record()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                Assert.Contains("name=\"FileObjectKey\"", _Page(client.GetAsync("Attachment/Create/90000316").Result));
+                string attachment = _Page(client.PostAsync("Attachment/Create/90000316", _Form("AttachmentTitle", "Design notes", "Title", "Jobs - Vault-Sync", "SystemNumber", "1", "ModuleNumber", "1", "FileObjectKey", "JobID=1", "AttachmentURL", "http://127.0.0.1/notes.txt", "btnSubmit", "Save")).Result);
+                Assert.Contains("<input name=\"AttachmentURL\" value=\"http://127.0.0.1/notes.txt\" />", attachment);
+
+                string listingForm = _Page(client.GetAsync("AB_Listing/Create/90000362").Result);
+                Assert.Contains("<form action=\"/AB_Listing/Create/90000362\" method=\"post\">", listingForm);
+                string listingId = Regex.Match(listingForm, "name=\"ListingId\" value=\"([^\"]+)\"").Groups[1].Value;
+                client.PostAsync("AB_Listing/Create/90000362", _Form("ListingId", listingId, "ModuleId", "90000362", "Title", "Spring fair", "VenueName", "Hall B", "btnSubmit", "Save")).Wait();
+
+                client.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
+                Assert.Contains("<td>Design notes</td><td>Jobs - Vault-Sync</td>", _Page(client.GetAsync("Attachment/Index?modulenum=90000316").Result));
+                Assert.Contains("<tr data-record_unique_key=\"ListingId=" + listingId + "\"><td>Spring fair</td><td>Hall B</td>", _Page(client.GetAsync("AB_Listing/Index?modulenum=90000362").Result));
+            }
+        }
+
+        [Fact]
+        public void Main_RecordDetails_and_SubBrowser_answer_a_Jobs_record_page()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string created = _Page(client.PostAsync("Jobs/Create/1/", _Form("Name", "Vault-Sync", "Description", "Vault sync", "Status", "Waiting", "btnSubmit", "Save")).Result);
+                string key = Regex.Match(created, "/Jobs/Edit/1/(JobID%3d\\d+)").Groups[1].Value;
+
+                string details = _Page(client.GetAsync("Main/RecordDetails/1/" + key).Result);
+                Assert.Contains("<section class=\"recorddetails\" data-modulenum=\"1\">", details);
+                Assert.Contains("<input name=\"Name\" value=\"Vault-Sync\" />", details);
+                Assert.Contains("<input name=\"Name\" value=\"Vault-Sync\" />", _Page(client.GetAsync("Main/SubBrowser/1/" + key + "?sbkey=90000103").Result));
+
+                _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", key.Replace("%3d", "="))).Result);
             }
         }
     }

@@ -1,4 +1,7 @@
+using System;
 using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
 using Xunit;
 using static Web.Tests.CrudTests;
 
@@ -55,6 +58,74 @@ namespace Web.Tests
             }
         }
 
+        /// <summary>A new Jobs record's key (FileObjectKey as the hot list and folders take it: base64), from the edit form it opens in.</summary>
+        private static string _NewJobKey(HttpClient client, string name)
+        {
+            HttpResponseMessage response = client.PostAsync("Jobs/Create/1/", _Form("Name", name, "Description", name + " run", "Status", "Waiting", "btnSubmit", "Save")).Result;
+            _Page(response);
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(Uri.UnescapeDataString(response.RequestMessage.RequestUri.Segments[4])));
+        }
+
+        [Fact]
+        public void The_LOB_hot_list_lists_the_Jobs_records_added_and_drops_one_removed()
+        {
+            using (HttpClient client = _site.CreateClient())
+            using (HttpClient later = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string vaultSync = _Page(client.PostAsync("AB_Framework/am_AddHotList", _Form("ApplicationNumber", "1", "ModuleNumber", "1", "FileObjectName", "Jobs", "FileObjectKey", _NewJobKey(client, "Vault-Sync"), "Title", "Vault-Sync")).Result);
+                _Page(client.PostAsync("AB_Framework/am_AddHotList", _Form("ApplicationNumber", "1", "ModuleNumber", "1", "FileObjectName", "Jobs", "FileObjectKey", _NewJobKey(client, "Ledger-Close"), "Title", "Ledger-Close")).Result);
+
+                // The hot list as the user's next logon reads it.
+                _Page(later.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string json = _Page(later.GetAsync("AB_Framework/am_GetHotList").Result);
+                Assert.Contains("\\u003eVault-Sync\\u003c/li\\u003e", json);
+                Assert.Contains("\\u003eLedger-Close\\u003c/li\\u003e", json);
+
+                string hotListID = Regex.Match(vaultSync, "data-hotlistid=\\\\\"(\\d+)").Groups[1].Value;
+                Assert.Contains("\"ResultCode\":\"OK\"", _Page(later.PostAsync("AB_Framework/am_RemoveHotList", _Form("hotListID", hotListID, "title", "Vault-Sync")).Result));
+                json = _Page(later.GetAsync("AB_Framework/am_GetHotList").Result);
+                Assert.DoesNotContain("Vault-Sync", json);
+                Assert.Contains("\\u003eLedger-Close\\u003c/li\\u003e", json);
+            }
+        }
+
+        [Fact]
+        public void The_LOB_folders_list_the_Jobs_record_added_to_a_folder()
+        {
+            using (HttpClient client = _site.CreateClient())
+            using (HttpClient later = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string key = _NewJobKey(client, "Quarter-Close");
+                string folder = _Page(client.PostAsync("AB_Framework/am_AddFolder", _Form("isFavorite", "true", "folderName", "Month-End", "isFirstLevel", "true")).Result);
+                string folderID = Regex.Match(folder, "\"folderID\":(\\d+)").Groups[1].Value;
+                Assert.Contains("\"ResultCode\":\"OK\"", _Page(client.PostAsync("AB_Framework/am_AddFolderRecord", _Form("isFavorite", "true", "parentFolderName", "Month-End",
+                    "ParentFolderID", folderID, "ApplicationNumber", "1", "ModuleNumber", "1", "FileObjectName", "Jobs", "FileObjectKey", key, "Title", "Quarter-Close")).Result));
+
+                // The folder as the user's next logon reads it.
+                _Page(later.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string json = _Page(later.GetAsync("AB_Framework/am_GetFolders?isFavorite=true&parentFolderID=" + folderID).Result);
+                Assert.Contains("data-record_unique_key=\\\"" + Encoding.UTF8.GetString(Convert.FromBase64String(key)) + "\\\"\\u003eQuarter-Close\\u003c/li\\u003e", json);
+            }
+        }
+
+        [Fact]
+        public void The_LOB_new_tab_actions_answer_the_users_favourite_and_recent_modules()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string tab = _Page(client.GetAsync("AB_Framework/am_GetModuleExplorerNewTabHtmlView").Result);
+                Assert.Contains("\"ResultCode\":\"OK\"", tab);
+                Assert.Contains("\\u003cdiv class=\\\"moduleexplorernewtab\\\"\\u003e", tab);
+                string content = _Page(client.GetAsync("AB_Framework/am_GetModuleExplorerNewTabContentHtmlView").Result);
+                Assert.Contains("\"ResultCode\":\"OK\"", content);
+                Assert.Contains("\\u003cul class=\\\"navigatorfavorites\\\"\\u003e", content);
+                Assert.Contains("\\u003cul class=\\\"navigatorrecent\\\"\\u003e", content);
+            }
+        }
+
         [Fact]
         public void Content_links_and_the_about_page_answer_through_the_Base_controllers()
         {
@@ -77,6 +148,52 @@ namespace Web.Tests
                 string page = _Page(client.GetAsync("AB_StaticWebContent/Index?modulenum=30").Result);
                 Assert.Contains("<h1>About Us</h1>", page);
                 Assert.Contains("<p>We build the Accelerator.</p>", page);
+            }
+        }
+
+        [Fact]
+        public void The_CMS_messages_sent_with_New_are_listed_with_the_pager_and_open_in_Detail()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                client.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
+                string form = Regex.Unescape(_Page(client.GetAsync("AB_Messages/Detail?mode=new").Result));
+                Assert.Contains("<form action=\"/AB_Messages/New\"", form);
+                Assert.Contains("name=\"Subject\" type=\"text\" value=\"\"", form);
+                Assert.Contains("\"ResultCode\":\"OK\"", _Page(client.PostAsync("AB_Messages/New", _Form("Subject", "Staff meeting", "Body", "Monday at nine")).Result));
+
+                // The second, New after Detail in reply mode, goes to the first one's sender, ADMIN.
+                string list = Regex.Unescape(_Page(client.GetAsync("AB_Messages/SearchResults").Result));
+                string id = Regex.Match(list, "Detail\\?id=([^&]+)&amp;mode=open\">Staff meeting<").Groups[1].Value;
+                Assert.Contains("value=\"RE: Staff meeting\"", Regex.Unescape(_Page(client.GetAsync("AB_Messages/Detail?mode=reply&id=" + id).Result)));
+                Assert.Contains("\"ResultCode\":\"OK\"", _Page(client.PostAsync("AB_Messages/New", _Form("Subject", "RE: Staff meeting", "Body", "I will be there")).Result));
+
+                foreach (string action in new[] { "MessagesPage", "SearchResults" })
+                {
+                    list = Regex.Unescape(_Page(client.GetAsync("AB_Messages/" + action).Result));
+                    Assert.Contains("mode=open\">Staff meeting</a>", list);
+                    Assert.Contains("mode=open\">RE: Staff meeting</a>", list);
+                    Assert.Contains("<a href=\"/AB_Messages/" + action + "?v=MESSAGEINBOX&amp;pps=25&amp;pmd=", list);
+                    Assert.Contains("<p class=\"pager-count\">2 of 2</p>", list);
+                }
+                id = Regex.Match(list, "Detail\\?id=([^&]+)&amp;mode=open\">RE: Staff meeting<").Groups[1].Value;
+                string open = Regex.Unescape(_Page(client.GetAsync("AB_Messages/Detail?mode=open&id=" + id).Result));
+                Assert.Contains("<p>To: ADMIN</p>", open);
+                Assert.Contains("<div class=\"body\">I will be there</div>", open);
+            }
+        }
+
+        [Fact]
+        public void The_CMS_listings_render_the_records_of_the_listing_module()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string json = Regex.Unescape(_Page(client.GetAsync("AB_Components/Listings?moduleId=90000362&render=true").Result));
+                Assert.Contains("\"ResultCode\":\"OK\"", json);
+                Assert.Contains("<article data-listingid=\"3a0c1f10-0005-4000-8000-000000000030\">", json);
+                Assert.Contains("<h2><a href=\"/Main/Detail?moduleNumber=90000362&amp;titleKey=open-day\">Open day</a></h2>", json);
             }
         }
     }

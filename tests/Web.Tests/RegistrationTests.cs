@@ -9,6 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
+using static Web.Tests.CrudTests;
 
 namespace Web.Tests
 {
@@ -185,6 +186,44 @@ namespace Web.Tests
                 code = Regex.Match(_site.WaitForMail("user ID recovery for Kim Idd"), @"Your user ID recovery code: <b>(\w{6})</b>").Groups[1].Value;
                 string page = client.PostAsync("Account/ForgotID", _Form("ap_StageNumber", "1", "ap_UserSuppliedCode", code)).Result.Content.ReadAsStringAsync().Result;
                 Assert.Contains("Your user ID is kidd.", page);
+            }
+        }
+
+        [Fact]
+        public void Twitter_sign_in_goes_to_the_stand_in_authorization_and_back_to_the_return_address()
+        {
+            // Redirects not followed: the authorization address is Twitter's, which the stand-in names but nothing serves here.
+            using (var client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = _site.BaseAddress })
+            {
+                client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Wait();
+                HttpResponseMessage response = client.GetAsync("AB_SocialMedia/TwitterAuthorization?returnUrl=/Main").Result;
+                Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+                Match token = Regex.Match(response.Headers.Location.ToString(), @"^https://api\.twitter\.com/oauth/authorize\?oauth_token=(\w+)$");
+                Assert.True(token.Success, response.Headers.Location.ToString());
+
+                response = client.GetAsync("AB_SocialMedia/TwitterAuthorize?oauth_token=" + token.Groups[1].Value + "&oauth_verifier=4711").Result;
+                Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+                Assert.Equal("/Main", new Uri(_site.BaseAddress, response.Headers.Location).AbsolutePath);
+            }
+        }
+
+        // Here, not with the other CMS controllers (LibraryControllerTests), for the mail sink: a filled form is mailed (ContactFormModel.Submit).
+        [Fact]
+        public void The_contact_page_shows_its_content_and_form_takes_a_filled_form_and_refuses_one_without_an_email()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string page = _Page(client.GetAsync("Main?modulenum=31").Result);
+                Assert.Contains("<p>Write to us with the form below.</p>", page);
+                Assert.Contains("<form action=\"/Contact/Submit\" method=\"post\">", page);
+
+                page = _Page(client.PostAsync("Contact/Submit", _Form("ap_ModuleNumber", "31", "Name", "Ann Lee", "Email", "", "Message", "Hello")).Result);
+                Assert.Contains("<span class=\"field-validation-error\" data-valmsg-for=\"Email\" data-valmsg-replace=\"true\">The Email field is required.</span>", page);
+
+                page = _Page(client.PostAsync("Contact/Submit", _Form("ap_ModuleNumber", "31", "Name", "Ann Lee", "Email", "ann@example.com", "Message", "Hello from Ann")).Result);
+                Assert.Contains("<p class=\"formresult\">Thank you: your message was sent.</p>", page);
+                Assert.Contains("To: \"Ann Lee\" <ann@example.com>", _site.WaitForMail("message: Hello from Ann"));
             }
         }
     }

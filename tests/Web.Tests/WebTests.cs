@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -8,8 +9,17 @@ using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using NORSAVAN.AcceleratorShared.Properties;
+using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.ViewModel;
+using OBMERA.JA.NORSAVAN.JA_JobDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobPostDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobPostLocationDataEntity;
+using OBMERA.JA.NORSAVAN.JA_JobPostLocationViewModel;
+using OBMERA.JA.NORSAVAN.JA_JobPostViewModel;
+using OBMERA.JA.NORSAVAN.JA_JobViewModel;
 using SqlServerStandIn;
 using Xunit;
+using static Web.Tests.CrudTests;
 
 namespace Web.Tests
 {
@@ -24,6 +34,9 @@ namespace Web.Tests
         private readonly string _root;
 
         public Uri BaseAddress { get; }
+
+        /// <summary>The port of the site's SQL Server stand-in (for records a test makes in process).</summary>
+        public int SqlServerPort => _server.Port;
 
         public SiteFixture() : this(null) { }
 
@@ -134,6 +147,139 @@ namespace Web.Tests
                 Assert.Equal("/Home/Index", response.RequestMessage.RequestUri.AbsolutePath);
                 Assert.Contains("<form action=\"/Home/Index\" method=\"post\">", page);
                 Assert.Contains(MessageResource.InvalidUsernameOrPassword, page);
+            }
+        }
+
+        // Issue 43: /Main?modulenum=N for each module of the navigator; a module whose namespace has no controller says so (_ModuleControllerMissing).
+        [Fact]
+        public void Every_module_of_the_navigator_answers_its_page_through_Main()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                string navigator = _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                var modules = Regex.Matches(navigator, "href=\"/Main\\?modulenum=(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).Distinct().ToList();
+                Assert.True(modules.Count >= 65, modules.Count + " modules");
+                foreach (string module in modules)
+                {
+                    HttpResponseMessage response = client.GetAsync("Main?modulenum=" + module).Result;
+                    Assert.True(response.StatusCode == HttpStatusCode.OK, "module " + module + ": " + response.StatusCode);
+                    Assert.Contains("id=\"browserbody\"", response.Content.ReadAsStringAsync().Result);
+                }
+                Assert.Contains("Framework Authority (module 2) has no web controller (FrameworkAuthController)", _Page(client.GetAsync("Main?modulenum=2").Result));
+            }
+        }
+
+        // Issue 43: the static page module (30) through Main (_StaticWebContentDisplay).
+        [Fact]
+        public void The_static_page_module_shows_its_content_through_Main()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                Assert.Matches("<article data-modulenum=\"30\">\\s*<h1>About Us</h1>\\s*<p>We build the Accelerator.</p>", _Page(client.GetAsync("Main?modulenum=30").Result));
+            }
+        }
+
+        // Issue 43: Listings (an events module) through Main (_ListingDisplay): a grid in GridList, a card a record (_EventListItem) in BlockList.
+        [Fact]
+        public void The_listing_module_shows_its_listing_through_Main()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                Assert.Contains("<td>Open day</td><td>Main hall</td>", _Page(client.GetAsync("Main?modulenum=90000362&style=GridList").Result));
+                string cards = _Page(client.GetAsync("Main?modulenum=90000362&style=BlockList").Result);
+                Assert.Contains("<article class=\"listingitem event\" data-record_unique_key=\"ListingId=3a0c1f10-0005-4000-8000-000000000030\">", cards);
+                Assert.Matches(">Open day</a></h2>\\s*<p class=\"when\">[^<]*2027</p>\\s*<p class=\"where\">Main hall", cards);
+            }
+        }
+
+        // Issue 43: the login controller (206 AB_LoginController, the site's LoginController): its logon form logs ADMIN on.
+        [Fact]
+        public void The_login_controller_shows_the_logon_form_and_logs_ADMIN_on()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                Assert.Contains("<form action=\"/Login/Index\" method=\"post\">", _Page(client.GetAsync("Login").Result));
+                Assert.Contains("<form action=\"/Login/Index\" method=\"post\">", _Page(client.GetAsync("Login/Login").Result));
+                HttpResponseMessage response = client.PostAsync("Login/Index", _LogOn("ADMIN", "admin")).Result;
+                Assert.Contains("id=\"Nav_Section\"", _Page(response));
+                Assert.Equal("/Main", response.RequestMessage.RequestUri.AbsolutePath);
+            }
+        }
+
+        // Issue 43: the login controller's registration form.
+        [Fact]
+        public void The_login_controller_shows_the_registration_form()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                string page = _Page(client.GetAsync("Login/Register").Result);
+                Assert.Contains("<form action=\"/Login/Register\" method=\"post\">", page);
+                Assert.Contains("name=\"UserID\"", page);
+                Assert.Contains("name=\"ConfirmPassword\"", page);
+            }
+        }
+
+        // Issue 42: a record made in process through its JA view model (BP -> DAL), as a detail screen saves it, in the site's database.
+        private T _CreateInSiteDatabase<T, TVM>(T entity) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
+        {
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConnectionParms.config"); // beside the DataController's CodeBase
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), @"(key=""DataSource"" value=""[^,""]+),\d+", "${1}," + _site.SqlServerPort));
+            AB_InsertReturnArgs result = new TVM().am_Insert(new AB_InsertInputArgs<T>(entity, "tester"));
+            Assert.True(result.ap_ReturnCode == "OK", string.Join("; ", result.ap_Messages.Select(m => m.Text)));
+            return (T)result.ap_OutputEntity;
+        }
+
+        // Issue 42: employment opportunities (206 EmploymentOpportunitiesController, module 40): a job post of one's own is listed and
+        // shown; an applicant made with ApplicantForm applies through JobApplication; CompletedJobApplication prints the application.
+        [Fact]
+        public void A_job_post_is_shown_an_applicant_applies_and_the_application_is_printed()
+        {
+            var location = _CreateInSiteDatabase<JA_JobPostLocationEntity, JA_JobPostLocationVM>(new JA_JobPostLocationEntity { Location = "Lakewood", LocationAddress = "9 Oak Ave" });
+            var job = _CreateInSiteDatabase<JA_JobEntity, JA_JobVM>(new JA_JobEntity { Title = "Night Porter", Department = "Facilities", Description = "Keeps the wards moving" });
+            string id = _CreateInSiteDatabase<JA_JobPostEntity, JA_JobPostVM>(new JA_JobPostEntity
+            {
+                JobId = job.JobId, JobPostLocationId = location.JobPostLocationId,
+                InternalPostDateTime = DateTime.Today.AddDays(-2), ExternalPostDateTime = DateTime.Today.AddDays(-1), PostEndDateTime = DateTime.Today.AddDays(30)
+            }).JobPostId.ToString();
+
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                Assert.Contains("href=\"/Main?modulenum=40\"", _Page(client.GetAsync("Main").Result));
+                var openings = new HttpRequestMessage(HttpMethod.Get, "EmploymentOpportunities/Index?modulenum=40");
+                openings.Headers.Add("X-Requested-With", "XMLHttpRequest");
+                Assert.Contains("<li><a href=\"/EmploymentOpportunities/Job?id=" + id + "\">Night Porter, Lakewood</a></li>", _Page(client.SendAsync(openings).Result));
+
+                string post = _Page(client.GetAsync("EmploymentOpportunities/Job?id=" + id).Result);
+                Assert.Contains("<h1>Night Porter</h1>", post);
+                Assert.Contains("<dt>Location</dt><dd>Lakewood 9 Oak Ave</dd>", post);
+
+                // Apply: with no applicant yet, JobApplication sends to ApplicantForm; the applicant saved there goes on to the application.
+                HttpResponseMessage toForm = client.GetAsync("EmploymentOpportunities/JobApplication?id=" + id).Result;
+                Assert.Equal("/EmploymentOpportunities/ApplicantForm", toForm.RequestMessage.RequestUri.AbsolutePath);
+                Assert.Contains("<h1>Apply for Night Porter</h1>", _Page(toForm));
+                string saved = _Page(client.PostAsync("EmploymentOpportunities/ApplicantForm", _Form("ReturnToJobPostId", id,
+                    "Applicant.FirstName", "Grace", "Applicant.LastName", "Hopper", "Applicant.EmailAddress", "grace@example.org", "Applicant.AddressLine1", "3 Pine St",
+                    "Applicant.City", "Lakewood", "Applicant.State", "CO", "Applicant.ZipCode", "80226", "Applicant.PhoneNumber", "555-0142", "Applicant.EmploymentType", "Part time",
+                    "Applicant.IsPreviousEmployee", "false", "Applicant.HasRelativesEmployedByUs", "false", "Applicant.HasFriendsEmployedByUs", "false", "Applicant.IsAbleToTravel", "true",
+                    "Applicant.IsAuthorizedToWorkInUS", "true", "Applicant.HasCDLLicense", "false", "Applicant.IsCurrentlyEmployed", "false", "Applicant.IsCurrentlyLayedOff", "false")).Result);
+                Assert.Contains("Applicant Information Saved.", saved);
+                Assert.Contains("<a href=\"/EmploymentOpportunities/JobApplication?id=" + id + "\">Continue to the application</a>", saved);
+                Assert.Contains("<h1>Apply for Night Porter, Lakewood</h1>", _Page(client.GetAsync("EmploymentOpportunities/JobApplication?id=" + id).Result));
+
+                HttpResponseMessage applied = client.PostAsync("EmploymentOpportunities/JobApplication", _Form("JobPostID", id, "JobApplication.HasAppliedPreviously", "false",
+                    "JobApplication.AvailableStartDate", DateTime.Today.AddDays(14).ToString("yyyy-MM-dd"), "JobApplication.DesiredSalary", "52000", "IsEEOFilledOut", "N",
+                    "JobApplication.Signature", "G. Hopper", "JobApplication.SignatureDate", DateTime.Today.ToString("yyyy-MM-dd"))).Result;
+                Assert.Equal("/EmploymentOpportunities/Job", applied.RequestMessage.RequestUri.AbsolutePath);
+                Assert.Contains("<p>Thank your for your application.</p>", _Page(applied));
+
+                string printed = _Page(client.GetAsync("EmploymentOpportunities/CompletedJobApplication").Result);
+                Assert.Contains("<h1>Job application: Night Porter, Lakewood</h1>", printed);
+                Assert.Contains("<dt>Email</dt><dd>grace@example.org</dd>", printed);
+                Assert.Contains("<dt>Desired salary</dt><dd>52000</dd>", printed);
+                Assert.Contains("<dt>Signature</dt><dd>G. Hopper</dd>", printed);
             }
         }
     }

@@ -187,7 +187,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkViewModel
             server.ae_UploadFileCompleted += (s, c) => uploaded = c;
             try
             {
-                server.UploadFile(new Uri(Path.GetFullPath(FileName)).AbsoluteUri, Worker, e, true);
+                server.UploadFile("file://" + Path.GetFullPath(FileName), Worker, e, true); // the storage servers take file:// and the path as it is (not escaped)
             }
             catch (Exception ex)
             {

@@ -219,6 +219,30 @@ namespace OBMERA.Core.NORSAVAN.FrameworkViewModel_ThreadSafe
             copy.AttachmentCreateDate = DateTime.Now;
             return ap_FrameworkBP.am_InsertAttachmentService(new AB_InsertInputArgs<AB_AttachmentEntity>(copy, AB_DataPropertyController.ap_Username));
         }
+
+        /// <summary>
+        /// The desktop's upload, its progress and result handed on as this namespace's AB_FileAttachmentWorkerArgs, which the
+        /// web's AB_FrameworkHelper.AttachDocumentToRecord reads (the same steps in the same order).
+        /// </summary>
+        public new void AttachDocumentToRecord(string FileName, int ModuleNumber, string RecordKey, string Title, System.ComponentModel.RunWorkerCompletedEventHandler Completed,
+            System.ComponentModel.ProgressChangedEventHandler ProgressChanged, object EventData, AB_AttachmentEntity Attachment, string AttachmentType, int? SystemNumber = null)
+        {
+            base.AttachDocumentToRecord(FileName, ModuleNumber, RecordKey, Title,
+                (s, e) => Completed?.Invoke(s, e.Error != null || e.Cancelled ? e : new System.ComponentModel.RunWorkerCompletedEventArgs(_WebArgs(e.Result), null, false)),
+                (s, e) => ProgressChanged?.Invoke(s, new System.ComponentModel.ProgressChangedEventArgs(e.ProgressPercentage, _WebArgs(e.UserState))),
+                EventData, Attachment, AttachmentType, SystemNumber);
+        }
+
+        private static object _WebArgs(object State)
+        {
+            var args = State as OBMERA.Core.NORSAVAN.FrameworkViewModel.AB_FileAttachmentWorkerArgs;
+            if (args == null) return State;
+            return new AB_FileAttachmentWorkerArgs
+            {
+                AttachmentEntity = args.AttachmentEntity, EventData = args.EventData, ProgressType = (AB_FileAttachmentWorkerArgs.ProgressMessageTypes)(int)args.ProgressType,
+                ProgressMessage = args.ProgressMessage, BytesSent = args.BytesSent, TotalBytesToSend = args.TotalBytesToSend, InsertReturnArgs = args.InsertReturnArgs
+            };
+        }
         #endregion Static web content and media
     }
 }

@@ -26,7 +26,11 @@ namespace Site.Controllers
     }
 
     // Module 1 (namespace Jobs): the framework finds a module's controller by the name NAMESPACEController.
-    public class JobsController : AB_BusinessObjectEntityBaseController<JobsEntity, JobsVM, JobsMaps> { }
+    public class JobsController : AB_BusinessObjectEntityBaseController<JobsEntity, JobsVM, JobsMaps>
+    {
+        // The drop-down of DropDownItems and SearchAndSelectDialog (Models/JobsDropDownModel.cs).
+        public override Type ap_DropDownModelType { get { return typeof(Models.JobsDropDownModel); } }
+    }
 
     // The generic static page with a form of OBMERA.Core.MVC.CMS, on the site's contact form (Models/ContactFormModel.cs).
     public class ContactController : AB_StaticPageWithFormController<Models.ContactFormModel> { }

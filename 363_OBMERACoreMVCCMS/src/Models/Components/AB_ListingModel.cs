@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Web.Script.Serialization;
 using NORSAVAN.ListingDataEntity;
 using p = OBMERA.Core.NORSAVAN.FrameworkEntity;
 
@@ -24,6 +25,7 @@ namespace OBMERA.Core.MVC.CMS.Models.Components
 		public string FeaturedMediaUrl { get; private set; }
 		public string Link { get; set; }
 
+		[ScriptIgnore] // the entity itself is not JSON (its metadata refers to itself): the Listings data are the fields above
 		public ListingEntity ap_Entity { get; private set; }
 
 		public AB_ListingModel(ListingEntity entity, Base.AB_FrameworkHelper fh)

@@ -67,7 +67,7 @@ namespace OBMERA.Core.MVC.Base.Controllers.ModuleControllers
                     JobPostId = jobPostId
                 }));
 
-            if (jobPost.ap_ReturnCode != AB_ReturnCodes.ReturnCode_0.ToString())
+            if (jobPost.ap_ReturnCode != AB_ReturnCodes.OK.ToString())
                 return null;
 
             return jobPost.ap_OutputEntity as JA_JobPostEntity;
@@ -80,7 +80,7 @@ namespace OBMERA.Core.MVC.Base.Controllers.ModuleControllers
                  JobId = jobId
              }));
 
-            if (job.ap_ReturnCode != AB_ReturnCodes.ReturnCode_0.ToString())
+            if (job.ap_ReturnCode != AB_ReturnCodes.OK.ToString())
                 return null;
 
             return job.ap_OutputEntity as JA_JobEntity;
@@ -351,7 +351,7 @@ namespace OBMERA.Core.MVC.Base.Controllers.ModuleControllers
 
             var deleteResult = model.DeleteAttachment(attachment);
 
-            if (deleteResult != null && deleteResult.ap_ReturnCode == AB_ReturnCodes.ReturnCode_0.ToString())
+            if (deleteResult != null && deleteResult.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
             {
                 return this.AB_JsonResult("OK");
             }

@@ -159,7 +159,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                         new AB_QueryWhereClause(JA_ApplicantEntity.IsDeletedProperty, "=", "N", true)
                     });
             var selectReturnArgs = new JA_ApplicantVM().am_Select(selectInputArgs);
-            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.eOs_OK.ToString() && selectReturnArgs.ap_RecordCount > 0)
+            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && selectReturnArgs.ap_RecordCount > 0)
             {
                 ap_ErrorMessage = null;
                 ap_ConfirmationMessage = "Applicant Information Loaded.";
@@ -185,7 +185,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                  });
             selectInputArgs.ap_Query.am_AddOrderBy(JA_ApplicantEducationEntity.SequenceProperty);
             var selectReturnArgs = new JA_ApplicantEducationVM().am_Select(selectInputArgs);
-            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.eOs_OK.ToString())
+            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
                 return (selectReturnArgs.ap_OutputRecords as ObservableCollection<JA_ApplicantEducationEntity>).ToList();
             return new List<JA_ApplicantEducationEntity>();
         }
@@ -205,7 +205,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                  });
             selectInputArgs.ap_Query.am_AddOrderBy(JA_ApplicantExperienceEntity.SequenceProperty);
             var selectReturnArgs = new JA_ApplicantExperienceVM().am_Select(selectInputArgs);
-            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.eOs_OK.ToString())
+            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
                 return (selectReturnArgs.ap_OutputRecords as ObservableCollection<JA_ApplicantExperienceEntity>).ToList();
             return new List<JA_ApplicantExperienceEntity>();
         }
@@ -225,7 +225,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                  });
             selectInputArgs.ap_Query.am_AddOrderBy(JA_ApplicantReferenceEntity.SequenceProperty);
             var selectReturnArgs = new JA_ApplicantReferenceVM().am_Select(selectInputArgs);
-            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.eOs_OK.ToString())
+            if (selectReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
                 return (selectReturnArgs.ap_OutputRecords as ObservableCollection<JA_ApplicantReferenceEntity>).ToList();
             return new List<JA_ApplicantReferenceEntity>();
         }
@@ -386,7 +386,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
             if (!string.IsNullOrWhiteSpace(recordId))
             {
                 var attachmentsReturnArgs = frameworkHelper.ap_ViewModel.GetDocumentsForRecord(attachmentModuleNumber, recordId, attachmentSystemNumber);
-                if (attachmentsReturnArgs.ap_ReturnCode == AB_ReturnCodes.eOs_OK.ToString())
+                if (attachmentsReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
                     return (attachmentsReturnArgs.ap_OutputRecords as ObservableCollection<AB_AttachmentEntity>).ToList();
             }
             return null;
@@ -421,7 +421,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                 Applicant.ApplicantPassword = ToBase36String(codeBytes);
                 Applicant.ApplicantCreateDateTime = Applicant.ApplicantLastChangeDateTIme.Value;
                 var insertReturnArgs = new JA_ApplicantVM().am_Insert(new AB_InsertInputArgs<JA_ApplicantEntity>(Applicant, "", ""));
-                if (insertReturnArgs.ap_ReturnCode == AB_ReturnCodes.eOs_OK.ToString())
+                if (insertReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
                 {
                     Applicant = _LoadApplicant(Applicant.ApplicantPassword);
                     ap_ErrorMessage = null;
@@ -436,7 +436,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
             else // Update existing Applicant
             {
                 var updateReturnArgs = new JA_ApplicantVM().am_Update(new AB_UpdateInputArgs<JA_ApplicantEntity>(Applicant,"",""));
-                if (updateReturnArgs.ap_ReturnCode == AB_ReturnCodes.eOs_OK.ToString())
+                if (updateReturnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
                 {
                     Applicant = _LoadApplicant(Applicant.ApplicantPassword);
                     ap_ErrorMessage = null;
