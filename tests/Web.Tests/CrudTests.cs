@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
@@ -28,18 +29,18 @@ namespace Web.Tests
             return new FormUrlEncodedContent(fields);
         }
 
-        // Logs on as ADMIN and creates two Jobs records of the test's own (Vault-Sync, Ledger-Close); their keys (JobID=n).
+        // Creates a Jobs record through the site (a new record opens in its edit form); its key (JobID=n).
+        internal static string _NewJob(HttpClient client, string name)
+        {
+            string created = _Page(client.PostAsync("Jobs/Create/1/", _Form("Name", name, "Description", name + " job", "Status", "Waiting", "btnSubmit", "Save")).Result);
+            return "JobID=" + Regex.Match(created, "/Jobs/Edit/1/JobID%3d(\\d+)").Groups[1].Value;
+        }
+
+        // Logs on as ADMIN and creates two Jobs records of the test's own (Vault-Sync, Ledger-Close); their keys.
         private static string[] _LogOnWithTwoJobs(HttpClient client)
         {
             _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
-            var keys = new string[2];
-            string[] names = { "Vault-Sync", "Ledger-Close" };
-            for (int i = 0; i < 2; i++)
-            {
-                string created = _Page(client.PostAsync("Jobs/Create/1/", _Form("Name", names[i], "Description", names[i] + " job", "Status", "Waiting", "btnSubmit", "Save")).Result);
-                keys[i] = "JobID=" + Regex.Match(created, "/Jobs/Edit/1/JobID%3d(\\d+)").Groups[1].Value;
-            }
-            return keys;
+            return new[] { _NewJob(client, "Vault-Sync"), _NewJob(client, "Ledger-Close") };
         }
 
         // Deletes the test's records, so that the next test starts from an empty Jobs table.
@@ -49,7 +50,7 @@ namespace Web.Tests
         }
 
         // A GET as the site's scripts send it (X-Requested-With), for the Ajax-only actions; JSON escapes unescaped.
-        private static string _Xhr(HttpClient client, string url)
+        internal static string _Xhr(HttpClient client, string url)
         {
             var request = new HttpRequestMessage(HttpMethod.Get, url);
             request.Headers.Add("X-Requested-With", "XMLHttpRequest");
@@ -181,15 +182,14 @@ namespace Web.Tests
             using (HttpClient client = _site.CreateClient())
             {
                 _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
-                string created = _Page(client.PostAsync("Jobs/Create/1/", _Form("Name", "Vault-Sync", "Description", "Vault sync", "Status", "Waiting", "btnSubmit", "Save")).Result);
-                string key = Regex.Match(created, "/Jobs/Edit/1/(JobID%3d\\d+)").Groups[1].Value;
+                string key = _NewJob(client, "Vault-Sync");
 
-                string details = _Page(client.GetAsync("Main/RecordDetails/1/" + key).Result);
+                string details = _Page(client.GetAsync("Main/RecordDetails/1/" + Uri.EscapeDataString(key)).Result);
                 Assert.Contains("<section class=\"recorddetails\" data-modulenum=\"1\">", details);
                 Assert.Contains("<input name=\"Name\" value=\"Vault-Sync\" />", details);
-                Assert.Contains("<input name=\"Name\" value=\"Vault-Sync\" />", _Page(client.GetAsync("Main/SubBrowser/1/" + key + "?sbkey=90000103").Result));
+                Assert.Contains("<input name=\"Name\" value=\"Vault-Sync\" />", _Page(client.GetAsync("Main/SubBrowser/1/" + Uri.EscapeDataString(key) + "?sbkey=90000103").Result));
 
-                _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", key.Replace("%3d", "="))).Result);
+                _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", key)).Result);
             }
         }
     }

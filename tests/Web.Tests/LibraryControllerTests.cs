@@ -58,12 +58,10 @@ namespace Web.Tests
             }
         }
 
-        /// <summary>A new Jobs record's key (FileObjectKey as the hot list and folders take it: base64), from the edit form it opens in.</summary>
+        /// <summary>A new Jobs record's key as the hot list and folders take it (FileObjectKey: base64).</summary>
         private static string _NewJobKey(HttpClient client, string name)
         {
-            HttpResponseMessage response = client.PostAsync("Jobs/Create/1/", _Form("Name", name, "Description", name + " run", "Status", "Waiting", "btnSubmit", "Save")).Result;
-            _Page(response);
-            return Convert.ToBase64String(Encoding.UTF8.GetBytes(Uri.UnescapeDataString(response.RequestMessage.RequestUri.Segments[4])));
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(_NewJob(client, name)));
         }
 
         [Fact]

@@ -248,9 +248,7 @@ namespace Web.Tests
             {
                 _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
                 Assert.Contains("href=\"/Main?modulenum=40\"", _Page(client.GetAsync("Main").Result));
-                var openings = new HttpRequestMessage(HttpMethod.Get, "EmploymentOpportunities/Index?modulenum=40");
-                openings.Headers.Add("X-Requested-With", "XMLHttpRequest");
-                Assert.Contains("<li><a href=\"/EmploymentOpportunities/Job?id=" + id + "\">Night Porter, Lakewood</a></li>", _Page(client.SendAsync(openings).Result));
+                Assert.Contains("<li><a href=\"/EmploymentOpportunities/Job?id=" + id + "\">Night Porter, Lakewood</a></li>", _Xhr(client, "EmploymentOpportunities/Index?modulenum=40"));
 
                 string post = _Page(client.GetAsync("EmploymentOpportunities/Job?id=" + id).Result);
                 Assert.Contains("<h1>Night Porter</h1>", post);
