@@ -630,6 +630,8 @@ CREATE TABLE [dbo].[FWJE] (
 );
 
 -- FWJL: user job log -- UserJobLogMaps (442_WPF/src/NORSAVAN/UserJobLogDataMaps/UserJobLogMaps.cs)
+-- No primary key: a site's web sessions share its process id as job number, so two log-ons of one user in one second
+-- have the same key columns.
 CREATE TABLE [dbo].[FWJL] (
     [FWJLUSID] int NOT NULL,
     [FWJLJBNO] nvarchar(6) NOT NULL,
@@ -660,8 +662,7 @@ CREATE TABLE [dbo].[FWJL] (
     [FWJLIP] nvarchar(24) NULL,
     [FWJLHTREF] nvarchar(1024) NULL,
     [FWJLURL] nvarchar(1024) NULL,
-    [FWJLENTPT] nvarchar(128) NULL,
-    CONSTRAINT [PK_FWJL] PRIMARY KEY ([FWJLUSID], [FWJLJBNO], [FWJLJBNM], [FWJLONDT], [FWJLONTM])
+    [FWJLENTPT] nvarchar(128) NULL
 );
 
 -- FWJM: jobs (job monitor) -- JobsMaps (415_NORSAVANJobsDataMaps/src/JobsMaps.cs)

@@ -18,8 +18,9 @@ namespace Web.Tests
 
         internal static string _Page(HttpResponseMessage response)
         {
-            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            return response.Content.ReadAsStringAsync().Result;
+            string body = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + ": " + body);
+            return body;
         }
 
         internal static FormUrlEncodedContent _Form(params string[] pairs)
