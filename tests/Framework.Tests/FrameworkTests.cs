@@ -68,15 +68,14 @@ namespace Framework.Tests
             Assert.Equal(MessageResource.InvalidUsernameOrPassword, result.ap_Messages[0].Text);
         }
 
-        // A site opens a job log entry at each log-on with its process id as job number (206 AB_LoginController.am_Login):
+        // A site opens a job log entry at each log-on, as 338 AB_ValidatedUser does, with its process id as job number:
         // two log-ons of one user in the same second each get theirs (of three in a row, two fall in one second).
         [Fact]
         public void Two_log_ons_of_one_user_in_one_second_each_open_a_job_log_entry()
         {
             for (int i = 0; i < 3; i++)
             {
-                AB_UserJobLogReturnArgs result = new AB_FrameworkDataBP().am_CreateUserJobLogService(new AB_UserJobLogInputArgs
-                    { ap_SystemNumber = 1, ap_UserIDID = 1, ap_ForceCreation = true, ap_JobName = "WEB", ap_JobNumber = "4242", ap_ComputerName = "127.0.0.1" });
+                AB_UserJobLogReturnArgs result = new OBMERA.Core.NORSAVAN.FrameworkViewModel_ThreadSafe.AB_FrameworkViewModel().am_CreateUserJobLog("WEB", true, "127.0.0.1", 1, 1);
 
                 Assert.Equal("OK", result.ap_ReturnCode);
                 Assert.Single(result.ap_RecordSet);
