@@ -3099,7 +3099,9 @@ VALUES (N'ListingExpBarSearch', N'', N'LISTINGS', 1, N'Y', N'Y', 25, N'N', N'A',
        (N'AttachmentExpBarSearch', N'', N'ATTACHMENTS', 1, N'Y', N'Y', 25, N'N', N'A', N'Y', N'Y', N'Y', N'Y');
 INSERT INTO [dbo].[FWSV] ([FWSVVWNM], [FWSVFDNM], [FWSVUS], [FWSVDPOS], [FWSVVBLE], [FWSVACFL])
 VALUES (N'LISTINGS', N'Title', N'', 1, N'TRUE', N'A'), (N'LISTINGS', N'VenueName', N'', 2, N'TRUE', N'A'),
-       (N'ATTACHMENTS', N'AttachmentTitle', N'', 1, N'TRUE', N'A'), (N'ATTACHMENTS', N'Title', N'', 2, N'TRUE', N'A');
+       (N'ATTACHMENTS', N'AttachmentTitle', N'', 1, N'TRUE', N'A'), (N'ATTACHMENTS', N'Title', N'', 2, N'TRUE', N'A'),
+       (N'ATTACHMENTS', N'CreateDate', N'', 3, N'FALSE', N'A'), (N'ATTACHMENTS', N'CreateUser', N'', 4, N'FALSE', N'A'),
+       (N'ATTACHMENTS', N'LastChangeDate', N'', 5, N'FALSE', N'A'), (N'ATTACHMENTS', N'LastChangeUser', N'', 6, N'FALSE', N'A');
 INSERT INTO [dbo].[FWLI] ([ListingId], [ModuleId], [Title], [StartDate], [VenueName], [IsDeleted])
 VALUES ('3A0C1F10-0005-4000-8000-000000000030', 90000362, N'Open day', '2027-01-15', N'Main hall', 0);
 INSERT INTO [dbo].[FWAT] ([FWATSYNO], [FWATAPNO], [FWATMDNO], [FWATFLNM], [FWATFLKY], [FWATTTL], [FWATATTY], [FWATATTTL], [FWATATMT], [FWATATSZ])

@@ -749,7 +749,7 @@ namespace OBMERA.Core.MVC.Shared
                 rv.ap_Messages = returnValue.ap_Messages;
                 if (returnValue != null && returnValue.ap_ReturnCode == "OK")
                 {
-                    rv.ap_Modules.AddRange(returnValue.ap_RecordSet.OrderBy(o => o.ap_SequenceNumber).Select(favorites => _fvm.ap_AllModules
+                    rv.ap_Modules.AddRange(returnValue.ap_RecordSet.OrderBy(o => o.ap_SequenceNumber).Select(favorites => ap_NavigatorModules
                             .Where(m => m.EnableForWeb == true)
                             .Where(o => o.ApplicationNumber == favorites.ap_ApplicationNumber
                                 && o.SystemNumber == favorites.ap_SystemNumber
@@ -868,7 +868,7 @@ namespace OBMERA.Core.MVC.Shared
                 recentModules.ap_Messages = navigatorReturnArgs.ap_Messages;
                 if (navigatorReturnArgs != null && navigatorReturnArgs.ap_ReturnCode == "OK")
                 {
-                    recentModules.ap_Modules.AddRange(navigatorReturnArgs.ap_RecordSet.OrderByDescending(o => o.ap_SequenceNumber).Select(favorites => _fvm.ap_AllModules
+                    recentModules.ap_Modules.AddRange(navigatorReturnArgs.ap_RecordSet.OrderByDescending(o => o.ap_SequenceNumber).Select(favorites => ap_NavigatorModules
                             .Where(m => m.EnableForWeb == true)
                             .Where(o => o.ApplicationNumber == favorites.ap_ApplicationNumber
                                 && o.SystemNumber == favorites.ap_SystemNumber

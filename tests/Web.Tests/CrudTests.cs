@@ -79,6 +79,26 @@ namespace Web.Tests
             }
         }
 
+        // Issue 46 part 5: the listing module's search form (AB_Listing/_ExpBarSearchForm) posts to its ExpBarPerformSearch, which narrows the grid.
+        [Fact]
+        public void ExpBarSearch_shows_the_listing_search_form_and_a_search_narrows_the_grid()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string listingId = Regex.Match(_Page(client.GetAsync("AB_Listing/Create/90000362").Result), "name=\"ListingId\" value=\"([^\"]+)\"").Groups[1].Value;
+                client.PostAsync("AB_Listing/Create/90000362", _Form("ListingId", listingId, "ModuleId", "90000362", "Title", "Harvest supper", "VenueName", "Barn", "btnSubmit", "Save")).Wait();
+                Assert.Contains("<td>Harvest supper</td>", _Page(client.GetAsync("Main?modulenum=90000362&style=GridList").Result));
+
+                string form = _Page(client.GetAsync("AB_Listing/ExpBarSearch?modulenum=90000362").Result);
+                Assert.Contains("<form action=\"/AB_Listing/ExpBarPerformSearch/90000362\" method=\"post\">", form);
+                Assert.Contains("<input name=\"VenueName\" />", form);
+                string grid = _Page(client.PostAsync("AB_Listing/ExpBarPerformSearch/90000362", _Form("Title", "Open day", "VenueName", "", "btn.search", "Search")).Result);
+                Assert.Contains("<td>Open day</td><td>Main hall</td>", grid);
+                Assert.DoesNotContain("<td>Harvest supper</td>", grid);
+            }
+        }
+
         [Fact]
         public void Main_am_ModuleGridContent_lists_both_Jobs_records()
         {
@@ -177,6 +197,27 @@ namespace Web.Tests
             }
         }
 
+        // Issue 47 part 2: the audit section's address of an attachment record opens its audit table, with its create and change date and user.
+        [Fact]
+        public void The_audit_section_of_an_attachment_shows_its_create_and_change_stamps()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                HttpResponseMessage created = client.PostAsync("Attachment/Create/90000316", _Form("AttachmentTitle", "Audit notes", "Title", "Jobs - Nightly", "SystemNumber", "1", "ModuleNumber", "1", "FileObjectKey", "JobID=1", "AttachmentURL", "http://127.0.0.1/audit.txt", "btnSubmit", "Save")).Result;
+                _Page(created);
+                string id = Regex.Match(created.RequestMessage.RequestUri.ToString(), "AttachmentID(?:%3d|=)(\\d+)", RegexOptions.IgnoreCase).Groups[1].Value;
+
+                string dataUrl = Regex.Match(_Page(client.GetAsync("Main/Detail/90000316/AttachmentID%3d" + id).Result), "id=\"Browser_Audit\" [^>]*data-url=\"/([^\"]+)\"").Groups[1].Value;
+                string audit = _Xhr(client, WebUtility.HtmlDecode(dataUrl));
+                string today = DateTime.Now.ToString("yyyyMMdd");
+                Assert.Contains("<tr><th>CREATEDATE</th><td>" + today + "</td></tr>", audit);
+                Assert.Contains("<tr><th>CREATEUSER</th><td>ADMIN</td></tr>", audit);
+                Assert.Contains("<tr><th>LASTCHANGEDATE</th><td>" + today + "</td></tr>", audit);
+                Assert.Contains("<tr><th>LASTCHANGEUSER</th><td>ADMIN</td></tr>", audit);
+            }
+        }
+
         [Fact]
         public void Main_RecordDetails_and_SubBrowser_answer_a_Jobs_record_page()
         {
@@ -191,6 +232,43 @@ namespace Web.Tests
                 Assert.Contains("<input name=\"Name\" value=\"Vault-Sync\" />", _Page(client.GetAsync("Main/SubBrowser/1/" + Uri.EscapeDataString(key) + "?sbkey=90000103").Result));
 
                 _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", key)).Result);
+            }
+        }
+
+        // Issue 46.2: a listing module's record through Main's Detail (206 Main/Index renders AB_Listing's Detail with keyStack), by the card's compact key.
+        [Fact]
+        public void Main_Detail_shows_a_listing_record_of_ones_own()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string listingId = Regex.Match(_Page(client.GetAsync("AB_Listing/Create/90000362").Result), "name=\"ListingId\" value=\"([^\"]+)\"").Groups[1].Value;
+                client.PostAsync("AB_Listing/Create/90000362", _Form("ListingId", listingId, "ModuleId", "90000362", "Title", "Harvest fair", "VenueName", "Barn C", "btnSubmit", "Save")).Wait();
+
+                string detail = _Page(client.GetAsync("Main/Detail/90000362/" + listingId).Result);
+                Assert.Contains("<h2>Harvest fair</h2>", detail);
+                Assert.Contains("<td>Barn C</td>", detail);
+
+                _Page(client.PostAsync("AB_Listing/Delete/90000362", _Form("record_unique_keys", "ListingId=" + listingId)).Result);
+            }
+        }
+
+        // Issue 46.3: Main's Delete shows the record with its Delete form (206 _EntityBoilerplate's Delete style), and the form deletes it.
+        [Fact]
+        public void Main_Delete_shows_a_Jobs_record_with_its_Delete_form_that_deletes_it()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string key = _NewJob(client, "Ledger-Close");
+
+                string page = _Page(client.GetAsync("Main/Delete/1/" + Uri.EscapeDataString(key)).Result);
+                Assert.Contains("<h2>Are you sure you want to delete this record?</h2>", page);
+                Assert.Contains("<input name=\"Name\" value=\"Ledger-Close\" />", page);
+                Assert.Contains("<form action=\"/Jobs/Delete/1\" method=\"post\">    <input type=\"hidden\" name=\"record_unique_keys\" value=\"" + key + "\" />", page);
+
+                _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", key)).Result);
+                Assert.DoesNotContain("data-record_unique_key=\"" + key + "\"", _Page(client.GetAsync("Main?modulenum=1").Result));
             }
         }
     }

@@ -108,6 +108,26 @@ namespace Web.Tests
             }
         }
 
+        // Issue 46 part 1: a record in a task-pane folder and a record visited (history) open on their page from AB_TaskPane's Folders and History.
+        [Fact]
+        public void The_task_pane_folders_and_history_open_their_records_page()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string key = _NewJob(client, "Audit-Prep"); // a new record opens in its edit form: a visit
+                string folderID = Regex.Match(_Page(client.PostAsync("AB_Framework/am_AddFolder", _Form("isFavorite", "false", "folderName", "Year-End", "isFirstLevel", "true")).Result), "\"folderID\":(\\d+)").Groups[1].Value;
+                _Page(client.PostAsync("AB_Framework/am_AddFolderRecord", _Form("isFavorite", "false", "parentFolderName", "Year-End", "ParentFolderID", folderID,
+                    "ApplicationNumber", "1", "ModuleNumber", "1", "FileObjectName", "Jobs", "FileObjectKey", Convert.ToBase64String(Encoding.UTF8.GetBytes(key)), "Title", "Audit-Prep")).Result);
+
+                foreach (string pane in new[] { "AB_TaskPane/Folders?pid=" + folderID, "AB_TaskPane/History" })
+                {
+                    string href = Regex.Match(_Xhr(client, pane), "href='([^']*" + Regex.Escape(Uri.EscapeDataString(key)) + ")'", RegexOptions.IgnoreCase).Groups[1].Value;
+                    Assert.Contains("<input name=\"Name\" value=\"Audit-Prep\" />", _Page(client.GetAsync(System.Net.WebUtility.HtmlDecode(href).TrimStart('/')).Result));
+                }
+            }
+        }
+
         [Fact]
         public void The_LOB_new_tab_actions_answer_the_users_favourite_and_recent_modules()
         {
@@ -124,6 +144,45 @@ namespace Web.Tests
             }
         }
 
+        // Issue 46 part 4: module visits are recorded (NavigatorRecent.EnableTracking), and a new logon's LOB lists read the site's modules.
+        [Fact]
+        public void The_modules_visited_and_a_favourite_are_listed_by_Base_and_by_the_LOB_at_the_next_logon()
+        {
+            using (HttpClient client = _site.CreateClient())
+            using (HttpClient later = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                foreach (string module in new[] { "1", "30" }) _Page(client.GetAsync("Main?modulenum=" + module).Result);
+                string recent = _Page(client.GetAsync("AB_NavigatorItems/Recent").Result);
+                Assert.Contains("<li data-modulenum=\"1\"><a href=\"/Main?modulenum=1\">Jobs</a></li>", recent);
+                Assert.Contains("<li data-modulenum=\"30\"><a href=\"/Main?modulenum=30\">About Us</a></li>", recent);
+                _Page(client.PostAsync("AB_Framework/am_AddNavigatorFavorite", _Form("pAppNo", "4", "pModNo", "90000362")).Result);
+
+                _Page(later.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                recent = Regex.Unescape(_Page(later.GetAsync("AB_Framework/am_GetNavigatorRecent?partialView=_NavigatorRecent").Result));
+                Assert.Contains("<a href=\"/Main?modulenum=1\">Jobs</a>", recent);
+                Assert.Contains("<a href=\"/Main?modulenum=30\">About Us</a>", recent);
+                Assert.Contains("<a href=\"/Main?modulenum=90000362\">Listings</a>", Regex.Unescape(_Page(later.GetAsync("AB_Framework/am_GetNavigatorFavorites?partialView=_NavigatorFavorites").Result)));
+            }
+        }
+
+        // Issue 47 part 3: the task pane's folder dialogs (TaskPane/...): a folder added, renamed as the task pane's Folders shows, and deleted.
+        [Fact]
+        public void The_task_pane_folder_dialogs_add_rename_and_delete_a_folder()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                Assert.Contains("data-url=\"/TaskPane/AddFolder\"", _Xhr(client, "TaskPane/NewFolder"));
+                _Xhr(client, "TaskPane/AddFolder?pid=0&name=Archive-2026");
+                string fid = Regex.Match(_Xhr(client, "TaskPane/ManageFolders"), "data-fid=\"(\\d+)\"><img [^>]*><span>Archive-2026<").Groups[1].Value;
+                _Xhr(client, "TaskPane/RenameFolder?key=" + fid + "&name=Archive-2027");
+                Assert.Matches("data-fid=\"" + fid + "\"><h1 [^>]*><img [^>]*><span>Archive-2027</span>", _Xhr(client, "TaskPane/Folders"));
+                _Xhr(client, "TaskPane/DeleteFolder?key=" + fid);
+                Assert.DoesNotContain("Archive-202", _Xhr(client, "TaskPane/Folders"));
+            }
+        }
+
         [Fact]
         public void Content_links_and_the_about_page_answer_through_the_Base_controllers()
         {
@@ -132,6 +191,32 @@ namespace Web.Tests
                 _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
                 _Page(client.GetAsync("AB_Content/img/AcceleratorCore/Navigator.png").Result);
                 Assert.Contains("<tr class=\"\"><th>Database</th><td>1.0.0.0</td></tr>", _Page(client.GetAsync("About").Result));
+            }
+        }
+
+        // Issue 46 part 5: Base's AB_Content/Index (local requests only) lists the names of its embedded resources.
+        [Fact]
+        public void AB_Content_Index_lists_the_content_controllers_resources()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                Assert.Matches("<h2>Resources</h2>\\s*<ul>", _Page(client.GetAsync("AB_Content/Index").Result));
+            }
+        }
+
+        // Issue 46 part 5: an Ajax request to JobsModule that fails (am_SelectionChanged without its selectionState) answers JSON "ER" with its message (_OBMERA_AjaxException).
+        [Fact]
+        public void A_failing_Ajax_request_to_JobsModule_answers_ER_with_its_message()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                var request = new HttpRequestMessage(HttpMethod.Post, "JobsModule/am_SelectionChanged") { Content = _Form("modulenum", "1", "record_unique_key", "JobID=1", "style", "GridList") };
+                request.Headers.Add("X-Requested-With", "XMLHttpRequest");
+                string json = Regex.Unescape(_Page(client.SendAsync(request).Result));
+                Assert.Contains("\"ResultCode\":\"ER\",\"Message\":\"Exception Message: Value cannot be null.", json);
+                Assert.Contains("<p class=\"exception\">Value cannot be null.", json);
             }
         }
 
@@ -192,6 +277,21 @@ namespace Web.Tests
                 Assert.Contains("\"ResultCode\":\"OK\"", json);
                 Assert.Contains("<article data-listingid=\"3a0c1f10-0005-4000-8000-000000000030\">", json);
                 Assert.Contains("<h2><a href=\"/Main/Detail?moduleNumber=90000362&amp;titleKey=open-day\">Open day</a></h2>", json);
+            }
+        }
+
+        // Issue 47 part 4: a general form with a confirmation module answers that module's page, which Main shows.
+        [Fact]
+        public void The_general_form_submitted_answers_the_confirmation_modules_page()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                client.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
+                _Page(client.PostAsync("AB_GeneralForm/Form", _Form("FormName", "contact-info", "Fields", "FullName,*Email", "DisplayTemplate", "ContactInfo", "ConfirmationModuleNumber", "30")).Result);
+                string url = Regex.Match(_Page(client.PostAsync("AB_GeneralForm/Submit", _Form("FullName", "Tess Ward", "Email", "tess@example.com")).Result), "\"Url\":\"([^\"]+)\"").Groups[1].Value;
+                client.DefaultRequestHeaders.Remove("X-Requested-With");
+                Assert.Contains("<h1>About Us</h1>", _Page(client.GetAsync(url.TrimStart('/')).Result));
             }
         }
     }

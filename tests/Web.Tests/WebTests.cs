@@ -194,6 +194,28 @@ namespace Web.Tests
             }
         }
 
+        // Issue 47 part 1: on Attachments, the BlockList and GridList links and the sort selector's address show Attachments in that style.
+        [Fact]
+        public void The_style_links_and_the_sort_address_of_Attachments_show_Attachments_in_that_style()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                string page = _Page(client.GetAsync("Main?modulenum=90000316").Result);
+                foreach (string style in new[] { "BlockList", "GridList" })
+                {
+                    string href = WebUtility.HtmlDecode(Regex.Match(page, "<a data-style=\"" + style + "\" href=\"/([^\"]+)\"").Groups[1].Value);
+                    string shown = _Page(client.GetAsync(href).Result);
+                    string sorted = _Page(client.GetAsync(WebUtility.HtmlDecode(Regex.Match(shown, "<select name=\"sortby\" data-href=\"/([^\"]+)\"").Groups[1].Value)).Result);
+                    foreach (string shownPage in new[] { shown, sorted })
+                    {
+                        Assert.Contains("<tr data-record_unique_key=\"AttachmentID=1\"><td>Run log</td>", shownPage);
+                        Assert.Contains("<select name=\"sortby\" data-href=\"/Main?modulenum=90000316&amp;style=" + style + "\">", shownPage);
+                    }
+                }
+            }
+        }
+
         // Issue 43: the login controller (206 AB_LoginController, the site's LoginController): its logon form logs ADMIN on.
         [Fact]
         public void The_login_controller_shows_the_logon_form_and_logs_ADMIN_on()
@@ -218,6 +240,18 @@ namespace Web.Tests
                 Assert.Contains("<form action=\"/Login/Register\" method=\"post\">", page);
                 Assert.Contains("name=\"UserID\"", page);
                 Assert.Contains("name=\"ConfirmPassword\"", page);
+            }
+        }
+
+        // Issue 46 part 5: the home controller is a login controller (206 AB_HomeController): its Login shows the logon form.
+        [Fact]
+        public void The_home_controllers_Login_shows_the_logon_form()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                string page = _Page(client.GetAsync("Home/Login").Result);
+                Assert.Contains("<form action=\"/Home/Index\" method=\"post\">", page);
+                Assert.Contains("name=\"Password\"", page);
             }
         }
 
@@ -278,6 +312,26 @@ namespace Web.Tests
                 Assert.Contains("<dt>Email</dt><dd>grace@example.org</dd>", printed);
                 Assert.Contains("<dt>Desired salary</dt><dd>52000</dd>", printed);
                 Assert.Contains("<dt>Signature</dt><dd>G. Hopper</dd>", printed);
+            }
+        }
+
+        // Issue 46 part 6: ApplicantForm's UploadControl: a file posted to Upload joins the applicant saved with the form, is listed, and its Delete removes it.
+        [Fact]
+        public void An_applicants_file_is_uploaded_with_the_form_listed_and_deleted()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                Assert.Contains("<form action=\"/EmploymentOpportunities/Upload\" method=\"post\" enctype=\"multipart/form-data\">", _Page(client.GetAsync("EmploymentOpportunities/ApplicantForm").Result));
+                Assert.Contains("\"name\":\"resume.txt\"", _Page(client.PostAsync("EmploymentOpportunities/Upload", new MultipartFormDataContent { { new StringContent("Ada's resume"), "files", "resume.txt" } }).Result));
+                string saved = _Page(client.PostAsync("EmploymentOpportunities/ApplicantForm", _Form("Applicant.FirstName", "Ada", "Applicant.LastName", "Byron", "Applicant.EmailAddress", "ada@example.org",
+                    "Applicant.AddressLine1", "1 Elm St", "Applicant.City", "Denver", "Applicant.State", "CO", "Applicant.ZipCode", "80202", "Applicant.PhoneNumber", "555-0100", "Applicant.EmploymentType", "Full time",
+                    "Applicant.IsPreviousEmployee", "false", "Applicant.HasRelativesEmployedByUs", "false", "Applicant.HasFriendsEmployedByUs", "false", "Applicant.IsAbleToTravel", "false",
+                    "Applicant.IsAuthorizedToWorkInUS", "true", "Applicant.HasCDLLicense", "false", "Applicant.IsCurrentlyEmployed", "false", "Applicant.IsCurrentlyLayedOff", "false")).Result);
+                string id = Regex.Match(saved, "<li>resume.txt <form action=\"/EmploymentOpportunities/Delete\" method=\"post\"><input type=\"hidden\" name=\"attachmentID\" value=\"(\\d+)\" />").Groups[1].Value;
+                Assert.NotEqual("", id);
+                Assert.Contains("\"ResultCode\":\"OK\"", _Page(client.PostAsync("EmploymentOpportunities/Delete", _Form("attachmentID", id)).Result));
+                Assert.DoesNotContain("resume.txt", _Page(client.GetAsync("EmploymentOpportunities/ApplicantForm").Result));
             }
         }
     }

@@ -167,7 +167,7 @@ WriteAttribute("title", Tuple.Create(" title=\"", 1785), Tuple.Create("\"", 1805
 );
 
 WriteAttribute("href", Tuple.Create(" href='", 1806), Tuple.Create("'", 1924)
-, Tuple.Create(Tuple.Create("", 1813), Tuple.Create<System.Object, System.Int32>(Url.Action("Detail", "Main", new { mn = folder.ModuleNumber, @key = folder.FileObjectKey })
+, Tuple.Create(Tuple.Create("", 1813), Tuple.Create<System.Object, System.Int32>(Url.Action("Detail", "Main", new { modulenum = folder.ModuleNumber, record_unique_key = folder.FileObjectKey })
 , 1813), false)
 );
 

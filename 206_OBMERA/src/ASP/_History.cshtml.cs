@@ -179,7 +179,7 @@ WriteAttribute("title", Tuple.Create(" title=\"", 1852), Tuple.Create("\"", 1870
 WriteAttribute("href", Tuple.Create(" href='", 1871), Tuple.Create("'", 1987)
             
             #line 32 "../../Views/Shared/TaskPanes/_History.cshtml"
-               , Tuple.Create(Tuple.Create("", 1878), Tuple.Create<System.Object, System.Int32>(Url.Action("Detail", "Main", new { moduleNumber = ah.ModuleNumber, moduleObjectKey = ah.FileObjectKey })
+               , Tuple.Create(Tuple.Create("", 1878), Tuple.Create<System.Object, System.Int32>(Url.Action("Detail", "Main", new { modulenum = ah.ModuleNumber, record_unique_key = ah.FileObjectKey })
             
             #line default
             #line hidden
@@ -296,7 +296,7 @@ WriteAttribute("title", Tuple.Create(" title=\"", 2970), Tuple.Create("\"", 2984
 WriteAttribute("href", Tuple.Create(" href='", 2985), Tuple.Create("'", 3101)
             
             #line 48 "../../Views/Shared/TaskPanes/_History.cshtml"
-               , Tuple.Create(Tuple.Create("", 2992), Tuple.Create<System.Object, System.Int32>(Url.Action("Detail", "Main", new { moduleNumber = ah.ModuleNumber, moduleObjectKey = ah.FileObjectKey })
+               , Tuple.Create(Tuple.Create("", 2992), Tuple.Create<System.Object, System.Int32>(Url.Action("Detail", "Main", new { modulenum = ah.ModuleNumber, record_unique_key = ah.FileObjectKey })
             
             #line default
             #line hidden

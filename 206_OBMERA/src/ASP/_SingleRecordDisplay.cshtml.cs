@@ -191,7 +191,7 @@ WriteLiteral("            </div>\r\n        </li>\r\n");
                 dynamic expandThis = ExpandAll || (DetailStyle.Equals("SubBrowser") && ViewBag.CurrentSB == subBrowser.ModuleNumber);
                 var state = (expandThis || ExpandedEnt == null || !HasGridList) ? "loaded" : "";
                 var le = "GridList";
-                var urlForPlugin = (HasGridList) ? Url.Action("Index", ExpandedEnt.Namespace, new { id = subBrowser.ModuleNumber, style = "GridList", ParentNumber = Model.ModuleNumber, ViewBag.UniqueKey }) : "";
+                var urlForPlugin = (HasGridList) ? Url.Action("Index", ExpandedEnt.Namespace, new { modulenum = subBrowser.ModuleNumber, style = "GridList", parentModuleNumber = Model.ModuleNumber, parentUniqueKey = ViewBag.UniqueKey }) : "";
                 var ExModNum = HasGridList ? ExpandedEnt.ModuleNumber : 0;
                 var ExAppNum = HasGridList ? ExpandedEnt.ApplicationNumber : 0;
                 var ExNS = HasGridList ? ExpandedEnt.Namespace : "";
@@ -320,7 +320,7 @@ WriteLiteral("\r\n");
             #line 87 "Views/Main/_SingleRecordDisplay.cshtml"
                              if (state.Equals("loaded"))
                                 {
-                                    Html.am_RenderModuleAction("Index", ExpandedEnt, new { id = subBrowser.ModuleNumber, style = le, ParentNumber = Model.ModuleNumber, ViewBag.UniqueKey });
+                                    Html.am_RenderModuleAction("Index", ExpandedEnt, new { modulenum = subBrowser.ModuleNumber, style = le, parentModuleNumber = Model.ModuleNumber, parentUniqueKey = ViewBag.UniqueKey });
                                 }
                             
             #line default
@@ -446,7 +446,7 @@ WriteLiteral(" class=\"clearfix\"");
 
 WriteLiteral(">");
 
-                                                                                                                                                                                                                Html.am_RenderModuleAction("Audit", Model, new { id = ViewBag.UniqueKey });
+                                                                                                                                                                                                                Html.am_RenderModuleAction("Audit", Model, new { record_unique_key = ViewBag.UniqueKey });
 
 WriteLiteral("</div>\r\n                    </div>\r\n");
 
@@ -466,7 +466,7 @@ WriteLiteral(" class=\"ab_expanderGroup\"");
 
 WriteLiteral(" data-url=\"");
 
-                                                                                                                                                                                                                    Write(Url.Action("Audit", Model.Namespace, new { id = Model.ModuleNumber, ViewBag.UniqueKey }));
+                                                                                                                                                                                                                    Write(Url.Action("Audit", Model.Namespace, new { modulenum = Model.ModuleNumber, record_unique_key = ViewBag.UniqueKey }));
 
 WriteLiteral("\"");
 

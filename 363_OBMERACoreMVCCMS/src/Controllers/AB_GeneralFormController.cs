@@ -180,7 +180,7 @@ namespace OBMERA.Core.MVC.CMS.Controllers {
     }
 
     protected virtual string am_GetConfirmationUrl(int? confirmationModuleNumber) {
-      return Url.Action("Index", "Main", new {module = confirmationModuleNumber});
+      return Url.Action("Index", "Main", new {modulenum = confirmationModuleNumber});
     }
 
     protected void am_CheckRequiredFields(AB_GeneralFormModel model,

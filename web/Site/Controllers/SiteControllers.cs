@@ -15,6 +15,9 @@ namespace Site.Controllers
 
     public class HomeController : AB_HomeController { }
 
+    // The task pane's folder dialogs (_FolderManage, _FoldersNew) call TaskPane/...
+    public class TaskPaneController : AB_TaskPaneController { }
+
     public class NavigatorController : AB_NavigatorController
     {
         // _Navigator reads its section (title, icon, open or closed) from ViewData["SectionModel"], as the navigator's Index passes it.

@@ -18,6 +18,13 @@ namespace OBMERA.Core.MVC.Base.Controllers
             ap_ExternalDetailType = "WPF.Listing.ListingDetail, WPF.Listing";
         }
 
+        // 206's Main/Index renders a listing module's record (a style that is not a listing) by its Detail, with the record's key as keyStack.
+        [HttpGet]
+        public virtual ActionResult Detail(string modulenum, string keyStack)
+        {
+            return Edit(modulenum, keyStack);
+        }
+
         protected override AB_SelectInputArgs am_CustomizeSelectInputArgs(AB_BusinessObjectEntityBaseController<ListingEntity, ListingVM, ListingMaps>.SelectSearchMode mode, AB_SelectInputArgs inArgs, AB_ModuleEntity module, string dbView, string category, int? maxCount, string pagingEntityKey, AB_SearchMethods searchMethod, AB_BusinessObjectEntityBase searchEntity, ListingEntity expBarSearchEntity)
         {
             if (inArgs.ap_Query == null) inArgs.ap_Query = inArgs.ap_InputEntity.am_BuildDefaultQuery();

@@ -353,6 +353,7 @@ namespace OBMERA.Core.MVC.Base.Controllers.ModuleControllers
 
             if (deleteResult != null && deleteResult.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
             {
+                attachments.Remove(attachment);
                 return this.AB_JsonResult("OK");
             }
 

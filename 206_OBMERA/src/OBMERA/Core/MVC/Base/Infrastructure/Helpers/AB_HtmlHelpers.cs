@@ -507,7 +507,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                 text,
                 "Detail",
                 "Main",
-                new { moduleNumber, uniqueKey },
+                new { modulenum = moduleNumber, record_unique_key = uniqueKey },
                 htmlAttributes,
                 isLabelVisible,
                 imgSrc);
@@ -524,7 +524,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         public static string DetailRecordUrl(this HtmlHelper html, AB_ModuleEntity module, string uniqueKey, bool fullView = false)
         {
             var urlHelper = new UrlHelper(html.ViewContext.RequestContext);
-            var destination = urlHelper.Action("Detail", module.Namespace, new { moduleNumber = module.ModuleNumber, uniqueKey, fullView });
+            var destination = urlHelper.Action("Detail", module.Namespace, new { modulenum = module.ModuleNumber, record_unique_key = uniqueKey, fullView });
             return destination;
         }
 
@@ -538,7 +538,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         public static string DetailRecordUrl(this HtmlHelper html, int moduleNumber, string uniqueKey)
         {
             var urlHelper = new UrlHelper(html.ViewContext.RequestContext);
-            var destination = urlHelper.Action("Detail", "Main", new { moduleNumber, uniqueKey });
+            var destination = urlHelper.Action("Detail", "Main", new { modulenum = moduleNumber, record_unique_key = uniqueKey });
             return destination;
         }
 
@@ -560,7 +560,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                text,
                "Audit",
                "Main",
-               new { moduleNumber, uniqueKey },
+               new { modulenum = moduleNumber, record_unique_key = uniqueKey },
                htmlAttributes,
                isLabelVisible,
                imgSrc);
@@ -576,7 +576,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         public static string AuditRecordUrl(this HtmlHelper html, int moduleNumber, string uniqueKey)
         {
             var urlHelper = new UrlHelper(html.ViewContext.RequestContext);
-            var destination = urlHelper.Action("Audit", "Main", new { moduleNumber, uniqueKey });
+            var destination = urlHelper.Action("Audit", "Main", new { modulenum = moduleNumber, record_unique_key = uniqueKey });
             return destination;
         }
 
@@ -598,7 +598,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                text,
                "Edit",
                "Main",
-               new { moduleNumber, uniqueKey },
+               new { modulenum = moduleNumber, record_unique_key = uniqueKey },
                htmlAttributes,
                isLabelVisible,
                imgSrc);
@@ -614,7 +614,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         public static string EditRecordUrl(this HtmlHelper html, int moduleNumber, string uniqueKey)
         {
             var urlHelper = new UrlHelper(html.ViewContext.RequestContext);
-            var destination = urlHelper.Action("Edit", "Main", new { moduleNumber, uniqueKey });
+            var destination = urlHelper.Action("Edit", "Main", new { modulenum = moduleNumber, record_unique_key = uniqueKey });
             return destination;
         }
 
@@ -636,7 +636,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                text,
                "Delete",
                "Main",
-               new { moduleNumber, uniqueKey },
+               new { modulenum = moduleNumber, record_unique_key = uniqueKey },
                htmlAttributes,
                isLabelVisible,
                imgSrc);
@@ -651,7 +651,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         public static string DeleteRecordUrl(this HtmlHelper html, int moduleNumber, string uniqueKey)
         {
             var urlHelper = new UrlHelper(html.ViewContext.RequestContext);
-            var destination = urlHelper.Action("Delete", "Main", new { moduleNumber, uniqueKey });
+            var destination = urlHelper.Action("Delete", "Main", new { modulenum = moduleNumber, record_unique_key = uniqueKey });
             return destination;
         }
 
@@ -674,7 +674,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                text,
                "Create",
                "Main",
-               new { moduleNumber },
+               new { modulenum = moduleNumber },
                htmlAttributes,
                isLabelVisible,
                imgSrc);
@@ -689,7 +689,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         public static string CreateRecordUrl(this HtmlHelper html, int moduleNumber)
         {
             var urlHelper = new UrlHelper(html.ViewContext.RequestContext);
-            var destination = urlHelper.Action("Create", "Main", new { moduleNumber });
+            var destination = urlHelper.Action("Create", "Main", new { modulenum = moduleNumber });
             return destination;
         }
 
@@ -1107,7 +1107,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                     openButton.MergeAttribute("class", "dropdownOpen");
                     openButton.MergeAttribute("data-dropdown", field);
                     openButton.MergeAttribute("data-modulenum", dropDownModel.ap_ModuleNumber.ToString());
-                    openButton.MergeAttribute("data-href", urlHelper.Action("Detail", "Main", new { moduleNumber = dropDownModel.ap_ModuleNumber, uniqueKey = dropDownModel.ap_SelectedItemID }));
+                    openButton.MergeAttribute("data-href", urlHelper.Action("Detail", "Main", new { modulenum = dropDownModel.ap_ModuleNumber, record_unique_key = dropDownModel.ap_SelectedItemID }));
                     openButton.MergeAttribute("disabled", "disabled");
                     openButton.MergeAttribute("title", "Open");
                     TagBuilder openImgTag = new TagBuilder("img");
