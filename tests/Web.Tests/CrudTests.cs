@@ -37,6 +37,14 @@ namespace Web.Tests
             return "JobID=" + Regex.Match(created, "/Jobs/Edit/1/JobID%3d(\\d+)").Groups[1].Value;
         }
 
+        // Creates a listing record of module 90000362 through the site (AB_Listing/Create gives the new record's ListingId); its ListingId.
+        private static string _NewListing(HttpClient client, string title, string venueName)
+        {
+            string listingId = Regex.Match(_Page(client.GetAsync("AB_Listing/Create/90000362").Result), "name=\"ListingId\" value=\"([^\"]+)\"").Groups[1].Value;
+            client.PostAsync("AB_Listing/Create/90000362", _Form("ListingId", listingId, "ModuleId", "90000362", "Title", title, "VenueName", venueName, "btnSubmit", "Save")).Wait();
+            return listingId;
+        }
+
         // Logs on as ADMIN and creates two Jobs records of the test's own (Vault-Sync, Ledger-Close); their keys.
         private static string[] _LogOnWithTwoJobs(HttpClient client)
         {
@@ -86,8 +94,7 @@ namespace Web.Tests
             using (HttpClient client = _site.CreateClient())
             {
                 _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
-                string listingId = Regex.Match(_Page(client.GetAsync("AB_Listing/Create/90000362").Result), "name=\"ListingId\" value=\"([^\"]+)\"").Groups[1].Value;
-                client.PostAsync("AB_Listing/Create/90000362", _Form("ListingId", listingId, "ModuleId", "90000362", "Title", "Harvest supper", "VenueName", "Barn", "btnSubmit", "Save")).Wait();
+                _NewListing(client, "Harvest supper", "Barn");
                 Assert.Contains("<td>Harvest supper</td>", _Page(client.GetAsync("Main?modulenum=90000362&style=GridList").Result));
 
                 string form = _Page(client.GetAsync("AB_Listing/ExpBarSearch?modulenum=90000362").Result);
@@ -235,15 +242,14 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46.2: a listing module's record through Main's Detail (206 Main/Index renders AB_Listing's Detail with keyStack), by the card's compact key.
+        // Issue 46 part 2: a listing module's record through Main's Detail (206 Main/Index renders AB_Listing's Detail with keyStack), by the card's compact key.
         [Fact]
         public void Main_Detail_shows_a_listing_record_of_ones_own()
         {
             using (HttpClient client = _site.CreateClient())
             {
                 _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
-                string listingId = Regex.Match(_Page(client.GetAsync("AB_Listing/Create/90000362").Result), "name=\"ListingId\" value=\"([^\"]+)\"").Groups[1].Value;
-                client.PostAsync("AB_Listing/Create/90000362", _Form("ListingId", listingId, "ModuleId", "90000362", "Title", "Harvest fair", "VenueName", "Barn C", "btnSubmit", "Save")).Wait();
+                string listingId = _NewListing(client, "Harvest fair", "Barn C");
 
                 string detail = _Page(client.GetAsync("Main/Detail/90000362/" + listingId).Result);
                 Assert.Contains("<h2>Harvest fair</h2>", detail);
@@ -253,7 +259,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46.3: Main's Delete shows the record with its Delete form (206 _EntityBoilerplate's Delete style), and the form deletes it.
+        // Issue 46 part 3: Main's Delete shows the record with its Delete form (206 _EntityBoilerplate's Delete style), and the form deletes it.
         [Fact]
         public void Main_Delete_shows_a_Jobs_record_with_its_Delete_form_that_deletes_it()
         {

@@ -265,6 +265,15 @@ namespace Web.Tests
             return (T)result.ap_OutputEntity;
         }
 
+        // The applicant's required fields as ApplicantForm posts them, and the caller's own fields.
+        private static FormUrlEncodedContent _ApplicantForm(params string[] more)
+        {
+            return _Form(new[] { "Applicant.FirstName", "Grace", "Applicant.LastName", "Hopper", "Applicant.EmailAddress", "grace@example.org", "Applicant.AddressLine1", "3 Pine St",
+                "Applicant.City", "Lakewood", "Applicant.State", "CO", "Applicant.ZipCode", "80226", "Applicant.PhoneNumber", "555-0142", "Applicant.EmploymentType", "Part time",
+                "Applicant.IsPreviousEmployee", "false", "Applicant.HasRelativesEmployedByUs", "false", "Applicant.HasFriendsEmployedByUs", "false", "Applicant.IsAbleToTravel", "true",
+                "Applicant.IsAuthorizedToWorkInUS", "true", "Applicant.HasCDLLicense", "false", "Applicant.IsCurrentlyEmployed", "false", "Applicant.IsCurrentlyLayedOff", "false" }.Concat(more).ToArray());
+        }
+
         // Issue 42: employment opportunities (206 EmploymentOpportunitiesController, module 40): a job post of one's own is listed and
         // shown; an applicant made with ApplicantForm applies through JobApplication; CompletedJobApplication prints the application.
         [Fact]
@@ -292,11 +301,7 @@ namespace Web.Tests
                 HttpResponseMessage toForm = client.GetAsync("EmploymentOpportunities/JobApplication?id=" + id).Result;
                 Assert.Equal("/EmploymentOpportunities/ApplicantForm", toForm.RequestMessage.RequestUri.AbsolutePath);
                 Assert.Contains("<h1>Apply for Night Porter</h1>", _Page(toForm));
-                string saved = _Page(client.PostAsync("EmploymentOpportunities/ApplicantForm", _Form("ReturnToJobPostId", id,
-                    "Applicant.FirstName", "Grace", "Applicant.LastName", "Hopper", "Applicant.EmailAddress", "grace@example.org", "Applicant.AddressLine1", "3 Pine St",
-                    "Applicant.City", "Lakewood", "Applicant.State", "CO", "Applicant.ZipCode", "80226", "Applicant.PhoneNumber", "555-0142", "Applicant.EmploymentType", "Part time",
-                    "Applicant.IsPreviousEmployee", "false", "Applicant.HasRelativesEmployedByUs", "false", "Applicant.HasFriendsEmployedByUs", "false", "Applicant.IsAbleToTravel", "true",
-                    "Applicant.IsAuthorizedToWorkInUS", "true", "Applicant.HasCDLLicense", "false", "Applicant.IsCurrentlyEmployed", "false", "Applicant.IsCurrentlyLayedOff", "false")).Result);
+                string saved = _Page(client.PostAsync("EmploymentOpportunities/ApplicantForm", _ApplicantForm("ReturnToJobPostId", id)).Result);
                 Assert.Contains("Applicant Information Saved.", saved);
                 Assert.Contains("<a href=\"/EmploymentOpportunities/JobApplication?id=" + id + "\">Continue to the application</a>", saved);
                 Assert.Contains("<h1>Apply for Night Porter, Lakewood</h1>", _Page(client.GetAsync("EmploymentOpportunities/JobApplication?id=" + id).Result));
@@ -324,10 +329,7 @@ namespace Web.Tests
                 _Page(client.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
                 Assert.Contains("<form action=\"/EmploymentOpportunities/Upload\" method=\"post\" enctype=\"multipart/form-data\">", _Page(client.GetAsync("EmploymentOpportunities/ApplicantForm").Result));
                 Assert.Contains("\"name\":\"resume.txt\"", _Page(client.PostAsync("EmploymentOpportunities/Upload", new MultipartFormDataContent { { new StringContent("Ada's resume"), "files", "resume.txt" } }).Result));
-                string saved = _Page(client.PostAsync("EmploymentOpportunities/ApplicantForm", _Form("Applicant.FirstName", "Ada", "Applicant.LastName", "Byron", "Applicant.EmailAddress", "ada@example.org",
-                    "Applicant.AddressLine1", "1 Elm St", "Applicant.City", "Denver", "Applicant.State", "CO", "Applicant.ZipCode", "80202", "Applicant.PhoneNumber", "555-0100", "Applicant.EmploymentType", "Full time",
-                    "Applicant.IsPreviousEmployee", "false", "Applicant.HasRelativesEmployedByUs", "false", "Applicant.HasFriendsEmployedByUs", "false", "Applicant.IsAbleToTravel", "false",
-                    "Applicant.IsAuthorizedToWorkInUS", "true", "Applicant.HasCDLLicense", "false", "Applicant.IsCurrentlyEmployed", "false", "Applicant.IsCurrentlyLayedOff", "false")).Result);
+                string saved = _Page(client.PostAsync("EmploymentOpportunities/ApplicantForm", _ApplicantForm()).Result);
                 string id = Regex.Match(saved, "<li>resume.txt <form action=\"/EmploymentOpportunities/Delete\" method=\"post\"><input type=\"hidden\" name=\"attachmentID\" value=\"(\\d+)\" />").Groups[1].Value;
                 Assert.NotEqual("", id);
                 Assert.Contains("\"ResultCode\":\"OK\"", _Page(client.PostAsync("EmploymentOpportunities/Delete", _Form("attachmentID", id)).Result));
