@@ -2402,9 +2402,11 @@ INSERT INTO [dbo].[FWCX] ([FWCXCMID], [FWCXMDNO], [FWCXACFL]) VALUES (N'JOBS', 1
 INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSMENUI], [FWSMENWN], [FWSMENW3], [FWSMSHNV], [FWSMDPSQ], [FWSMACFL])
 VALUES (1, 1, 1, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A');
 
--- The Jobs drop-down's standard base interface (the desktop's JobsDropDown, the site's JobsDropDownModel): module 1.
+-- The Jobs drop-down's standard base interface (the desktop's JobsDropDown, the site's JobsDropDownModel): module 1;
+-- and the sub-browser of the Jobs content window (FWMECWCM JobsExpContent): Attachments (module 90000316, application 4).
 INSERT INTO [dbo].[FWSB] ([FWSBRFID], [FWSBRFEX], [FWSBSQNO], [FWSBNM], [FWSBDS], [FWSBSYNO], [FWSBAPNO], [FWSBMDNO], [FWSBDPSQ], [FWSBACFL])
-VALUES (N'JobsDropDown', N'', 1, N'Jobs', N'Jobs', 1, 1, 1, 1, N'A');
+VALUES (N'JobsDropDown', N'', 1, N'Jobs', N'Jobs', 1, 1, 1, 1, N'A'),
+       (N'JobsExpContent', N'', 1, N'Attachments', N'Attachments', 1, 4, 90000316, 1, N'A');
 
 -- The other module screen assemblies the solution builds, reachable from the navigator of system 1, grouped into
 -- applications by the part of the framework or sample they belong to. Module numbers are those of AB_FrameworkModules

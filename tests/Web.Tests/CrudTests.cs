@@ -259,6 +259,28 @@ namespace Web.Tests
             }
         }
 
+        // Issue 50 item 2: Main's Create and Edit of the listing module (AB_Listing's Detail by the parent's style) show its forms, whose Save adds and changes the listing in the grid.
+        [Fact]
+        public void Main_Create_and_Edit_of_the_listing_module_show_forms_that_add_and_change_a_listing()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string create = _Page(client.GetAsync("Main/Create/90000362").Result);
+                Assert.Contains("<form action=\"/AB_Listing/Create/90000362\" method=\"post\">", create);
+                string listingId = Regex.Match(create, "name=\"ListingId\" value=\"([^\"]+)\"").Groups[1].Value;
+                _Page(client.PostAsync("AB_Listing/Create/90000362", _Form("ListingId", listingId, "ModuleId", "90000362", "Title", "Harbour Fair", "VenueName", "Pier 4", "btnSubmit", "Save")).Result);
+                Assert.Contains("<tr data-record_unique_key=\"ListingId=" + listingId + "\"><td>Harbour Fair</td><td>Pier 4</td>", _Page(client.GetAsync("Main?modulenum=90000362").Result));
+
+                string edit = _Page(client.GetAsync("Main/Edit/90000362/ListingId%3d" + listingId).Result);
+                Assert.Contains("<form action=\"/AB_Listing/Edit/90000362/ListingId%3d" + listingId + "\" method=\"post\">", edit);
+                _Page(client.PostAsync("AB_Listing/Edit/90000362/ListingId%3d" + listingId, _Form("Title", "Harbour Fair 2027", "VenueName", "Pier 4", "btnSubmit", "Save")).Result);
+                Assert.Contains("<tr data-record_unique_key=\"ListingId=" + listingId + "\"><td>Harbour Fair 2027</td><td>Pier 4</td>", _Page(client.GetAsync("Main?modulenum=90000362").Result));
+
+                _Page(client.PostAsync("AB_Listing/Delete/90000362", _Form("record_unique_keys", "ListingId=" + listingId)).Result);
+            }
+        }
+
         // Issue 46 part 3: Main's Delete shows the record with its Delete form (206 _EntityBoilerplate's Delete style), and the form deletes it.
         [Fact]
         public void Main_Delete_shows_a_Jobs_record_with_its_Delete_form_that_deletes_it()

@@ -276,7 +276,10 @@ namespace Web.Tests
                 string json = Regex.Unescape(_Page(client.GetAsync("AB_Components/Listings?moduleId=90000362&render=true").Result));
                 Assert.Contains("\"ResultCode\":\"OK\"", json);
                 Assert.Contains("<article data-listingid=\"3a0c1f10-0005-4000-8000-000000000030\">", json);
-                Assert.Contains("<h2><a href=\"/Main/Detail?moduleNumber=90000362&amp;titleKey=open-day\">Open day</a></h2>", json);
+                Assert.Contains("<h2><a href=\"/Main/Detail/90000362/ListingId%3d3a0c1f10-0005-4000-8000-000000000030\">Open day</a></h2>", json);
+                string detail = _Page(client.GetAsync("Main/Detail/90000362/ListingId%3d3a0c1f10-0005-4000-8000-000000000030").Result);
+                Assert.Contains("<h2>Open day</h2>", detail);
+                Assert.Contains("<td>Main hall</td>", detail);
             }
         }
 
@@ -292,6 +295,26 @@ namespace Web.Tests
                 string url = Regex.Match(_Page(client.PostAsync("AB_GeneralForm/Submit", _Form("FullName", "Tess Ward", "Email", "tess@example.com")).Result), "\"Url\":\"([^\"]+)\"").Groups[1].Value;
                 client.DefaultRequestHeaders.Remove("X-Requested-With");
                 Assert.Contains("<h1>About Us</h1>", _Page(client.GetAsync(url.TrimStart('/')).Result));
+            }
+        }
+
+        // Issue 50 item 4: Attachments, the Jobs records' sub-browser (the seed's FWSB row), lists the attachments of the record shown.
+        [Fact]
+        public void The_Attachments_sub_browser_of_a_Jobs_record_lists_its_attachments()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
+                string crane = _NewJob(client, "Crane-Lift");
+                foreach (string[] attachment in new[] { new[] { "Crane-Manual", crane }, new[] { "Ledger-Notes", _NewJob(client, "Ledger-Audit") } })
+                    _Page(client.PostAsync("Attachment/Create/90000316", _Form("AttachmentTitle", attachment[0], "Title", "Jobs", "SystemNumber", "1", "ModuleNumber", "1", "FileObjectKey", attachment[1], "AttachmentURL", "http://127.0.0.1/notes.txt", "btnSubmit", "Save")).Result);
+
+                string gridUrl = Regex.Match(_Page(client.GetAsync("Main/Detail/1/" + Uri.EscapeDataString(crane)).Result), "id=\"SubBrowser_90000316\" [^>]*data-url=\"/([^\"]+)\"").Groups[1].Value;
+                foreach (string page in new[] { _Xhr(client, System.Net.WebUtility.HtmlDecode(gridUrl)), _Page(client.GetAsync("Main/SubBrowser/1/" + Uri.EscapeDataString(crane) + "/90000316").Result) })
+                {
+                    Assert.Contains("<td>Crane-Manual</td>", page);
+                    Assert.DoesNotContain("Ledger-Notes", page);
+                }
             }
         }
     }

@@ -336,5 +336,22 @@ namespace Web.Tests
                 Assert.DoesNotContain("resume.txt", _Page(client.GetAsync("EmploymentOpportunities/ApplicantForm").Result));
             }
         }
+
+        // Issue 50 item 3: ExpBarSearch's form shows each session's own saved filters (its output cache key never repeats).
+        [Fact]
+        public void ExpBarSearch_shows_each_session_its_own_search()
+        {
+            using (HttpClient first = _site.CreateClient())
+            using (HttpClient second = _site.CreateClient())
+            {
+                _Page(first.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                _Page(second.PostAsync("Home/Index", _LogOn("ADMIN", "admin")).Result);
+                _Page(first.PostAsync("Jobs/ExpBarPerformSearch/1", _Form("Name", "Vault-Sync", "btn.search", "Search")).Result);
+                Assert.Contains("<input name=\"Name\" value=\"Vault-Sync\" />", _Page(first.GetAsync("Jobs/ExpBarSearch?modulenum=1").Result));
+                Assert.Contains("<input name=\"Name\" />", _Page(second.GetAsync("Jobs/ExpBarSearch?modulenum=1").Result));
+                _Page(second.PostAsync("Jobs/ExpBarPerformSearch/1", _Form("Name", "Ledger-Close", "btn.search", "Search")).Result);
+                Assert.Contains("<input name=\"Name\" value=\"Ledger-Close\" />", _Page(second.GetAsync("Jobs/ExpBarSearch?modulenum=1").Result));
+            }
+        }
     }
 }

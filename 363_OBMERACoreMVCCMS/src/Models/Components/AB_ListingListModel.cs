@@ -64,7 +64,7 @@ namespace OBMERA.Core.MVC.CMS.Models.Components
             UrlHelper urlHelper = new UrlHelper(HttpContext.Current.Request.RequestContext);
             var models = (returnArgs.ap_OutputRecords as ObservableCollection<ListingDataEntity>).Select(r => new AB_ListingModel(r, fh)
             {
-                Link = urlHelper.Action("Detail", "Main", new { moduleNumber = module.ModuleNumber, titleKey = r.ap_TitleKey })
+                Link = urlHelper.Action("Detail", "Main", new { modulenum = module.ModuleNumber, record_unique_key = r.ap_UniqueKey })
             }).ToList();
 
             models = models.OrderByDescending(r => r.StartDate).ToList();

@@ -57,6 +57,16 @@ namespace OBMERA.Core.MVC.Base
             am_ClearCurrentSession();
         }
 
+        /// <summary>
+        /// "_ExpBarSearchPopulated" (ExpBarSearch's output cache): a key that never repeats, so that each request draws the
+        /// search form from its own session's saved filters. The output cache computes the key before the session is read and
+        /// after it is released, so no key can be made from the filters; other keys go to the base.
+        /// </summary>
+        public override string GetVaryByCustomString(HttpContext context, string custom)
+        {
+            return custom == "_ExpBarSearchPopulated" ? Guid.NewGuid().ToString("N") : base.GetVaryByCustomString(context, custom);
+        }
+
         public static new DisplayMode am_GetDeviceType(HttpContextBase context)
         {
             return (DisplayMode)(int)OBMERA.Core.MVC.Shared.AB_MvcApplication.am_GetDeviceType(context);

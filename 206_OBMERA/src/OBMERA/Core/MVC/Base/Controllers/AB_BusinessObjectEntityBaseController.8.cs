@@ -119,7 +119,8 @@ namespace OBMERA.Core.MVC.Base.Controllers
         #region explorer bar stuff
         /// <summary>
         /// The rendered partial is cached for 3600 seconds, with a separate copy for each modulenum
-        /// and isSearchAndSelect pair and for each value of the custom vary key.
+        /// and isSearchAndSelect pair and for each value of the custom vary key, which AB_MvcApplication
+        /// never repeats: each request draws the form from its own session's filters.
         /// </summary>
         [OutputCache(VaryByParam = "modulenum;isSearchAndSelect", VaryByCustom = "_ExpBarSearchPopulated", Duration = 3600)]
         public virtual ActionResult ExpBarSearch(int? modulenum, bool? isSearchAndSelect)

@@ -18,11 +18,15 @@ namespace OBMERA.Core.MVC.Base.Controllers
             ap_ExternalDetailType = "WPF.Listing.ListingDetail, WPF.Listing";
         }
 
-        // 206's Main/Index renders a listing module's record (a style that is not a listing) by its Detail, with the record's key as keyStack.
+        // 206's Main/Index renders a listing module's record (a style that is not a listing) by its Detail, with the record's key as keyStack;
+        // Main's Create and Edit (the parent's ViewBag.Style) get the Create and Edit forms, the other styles the Detail view.
         [HttpGet]
         public virtual ActionResult Detail(string modulenum, string keyStack)
         {
-            return Edit(modulenum, keyStack);
+            string style = ControllerContext.ParentActionViewContext?.ViewBag.Style as string;
+            ActionResult result = style == "Create" ? Create(modulenum) : Edit(modulenum, keyStack);
+            if ((style == "Create" || style == "Edit") && result is PartialViewResult partial && string.IsNullOrEmpty(partial.ViewName)) partial.ViewName = style;
+            return result;
         }
 
         protected override AB_SelectInputArgs am_CustomizeSelectInputArgs(AB_BusinessObjectEntityBaseController<ListingEntity, ListingVM, ListingMaps>.SelectSearchMode mode, AB_SelectInputArgs inArgs, AB_ModuleEntity module, string dbView, string category, int? maxCount, string pagingEntityKey, AB_SearchMethods searchMethod, AB_BusinessObjectEntityBase searchEntity, ListingEntity expBarSearchEntity)

@@ -26,6 +26,8 @@ namespace OBMERA.Core.MVC.Base.Controllers.Attachment
 				{
 					var ent = inArgs.ap_InputEntity as AB_AttachmentEntity;
 					ent.SystemNumber = AB_DataPropertyController.ap_SystemNumber;
+					ent.ModuleNumber = (int?)ValueProvider.GetValue("parentModuleNumber").ConvertTo(typeof(int));
+					ent.FileObjectKey = searchEntity.ap_UniqueKey;
 				}
 			}
 
