@@ -24,9 +24,11 @@ namespace OBMERA.Core.MVC.Base.Controllers
         public virtual ActionResult Detail(string modulenum, string keyStack)
         {
             string style = ControllerContext.ParentActionViewContext?.ViewBag.Style as string;
-            ActionResult result = style == "Create" ? Create(modulenum) : Edit(modulenum, keyStack);
-            if ((style == "Create" || style == "Edit") && result is PartialViewResult partial && string.IsNullOrEmpty(partial.ViewName)) partial.ViewName = style;
-            return result;
+            if (style != "Create" && style != "Edit") return Edit(modulenum, keyStack);
+
+            var form = (PartialViewResult)(style == "Create" ? Create(modulenum) : Edit(modulenum, keyStack));
+            if (string.IsNullOrEmpty(form.ViewName)) form.ViewName = style; // RecordNotFound keeps its own view
+            return form;
         }
 
         protected override AB_SelectInputArgs am_CustomizeSelectInputArgs(AB_BusinessObjectEntityBaseController<ListingEntity, ListingVM, ListingMaps>.SelectSearchMode mode, AB_SelectInputArgs inArgs, AB_ModuleEntity module, string dbView, string category, int? maxCount, string pagingEntityKey, AB_SearchMethods searchMethod, AB_BusinessObjectEntityBase searchEntity, ListingEntity expBarSearchEntity)
