@@ -62,6 +62,10 @@ namespace NORSAVAN.CommandBarBusinessProcess
                             _Logger.am_WriteLog(this.GetType().FullName, AB_LogLevel.Error, "am_Delete", message);
                         }
                     }
+                    else
+                    {
+                        Tran.am_Commit();
+                    }
                 }
             }
             return rtnArgs;
