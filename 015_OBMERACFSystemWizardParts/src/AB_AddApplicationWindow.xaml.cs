@@ -17,6 +17,8 @@ namespace OBMERA.CF.SystemWizardParts
 	{
 		private AB_GenerationWizardShared _sharedObject { get; set; }
 
+		private bool _applicationCreated;
+
 		public AB_GenerationApplicationEntity ApplicationEntity
 		{
 			get { return (AB_GenerationApplicationEntity)GetValue(ApplicationEntityProperty); }
@@ -51,6 +53,7 @@ namespace OBMERA.CF.SystemWizardParts
 
 		private void _CreateApplication()
 		{
+			this._applicationCreated = false;
 			ObservableCollection<AB_Message> validationMessages = null;
 			bool validationSuccessfull = this.ApplicationEntity.am_ValidateEntity(out validationMessages);
 
@@ -68,11 +71,14 @@ namespace OBMERA.CF.SystemWizardParts
 
 			this._sharedObject.am_AddApplication(this.ApplicationEntity.ApplicationName,
 				this.ApplicationEntity.ApplicationDescription, this.ApplicationEntity.ClosedImage);
+			this._applicationCreated = true;
 		}
 
 		private void CreateBtn_Click(object sender, RoutedEventArgs e)
 		{
 			this._CreateApplication();
+			if (!this._applicationCreated)
+				return;
 			this.Close();
 		}
 
@@ -84,6 +90,8 @@ namespace OBMERA.CF.SystemWizardParts
 		private void CreateAndNewBtn_Click(object sender, RoutedEventArgs e)
 		{
 			this._CreateApplication();
+			if (!this._applicationCreated)
+				return;
 
 			this.ApplicationEntity = new AB_GenerationApplicationEntity();
 			this.ApplicationEntity.ap_RecordMode = OBMERA.Core.NORSAVAN.Base.AB_RecordMode.Add;
