@@ -99,7 +99,7 @@ DependencyProperty.Register("EligibleChildModules", typeof(ObservableCollection<
 
         private void AddSecondaryModulesBtn_Click(object sender, RoutedEventArgs e)
         {
-            if (this.GenerationRelationships != null)
+            if (this.GenerationRelationships != null && this.SecondaryModuleCB.SelectedItem is AB_GenerationModuleEntity)
             {
                 AB_GenerationRelationship generationRelationship;
                 if (this.AROneToManyRB.IsChecked == true)
