@@ -312,6 +312,7 @@ namespace OBMERA.CF.SystemWizardParts
                         ActualField.ColumnDescription = ModifiedField.ColumnDescription;
                         ActualField.EntityPropertyName = ModifiedField.EntityPropertyName;
                         ActualField.VirtualFieldType = ModifiedField.VirtualFieldType;
+                        ActualField.Type = ModifiedField.Type;
                         ActualField.VirtualCalculationFields = ModifiedField.VirtualCalculationFields;
                         ActualField.VirtualConcatenationSeperator = ModifiedField.VirtualConcatenationSeperator;
                         ActualField.VirtualStringFormat = ModifiedField.VirtualStringFormat;
