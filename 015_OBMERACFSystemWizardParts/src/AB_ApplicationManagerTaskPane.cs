@@ -145,11 +145,11 @@ namespace OBMERA.CF.SystemWizardParts
             }
         }
         /// <summary>
-        /// Prevents dropping on itself or when not an AB_GenerationModuleEntity.
+        /// Prevents dropping on itself or when not a list of AB_GenerationModuleEntity.
         /// </summary>
         private void ApplicationManager_DragEnter(object sender, DragEventArgs e)
         {
-            if (!e.Data.GetDataPresent(typeof(AB_GenerationModuleEntity)) || sender == e.Source)
+            if (!e.Data.GetDataPresent(typeof(List<AB_GenerationModuleEntity>)) || sender == e.Source)
             {
                 e.Effects = DragDropEffects.None;
             }
