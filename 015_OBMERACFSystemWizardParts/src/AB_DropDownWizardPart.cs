@@ -148,7 +148,7 @@ namespace OBMERA.CF.SystemWizardParts
         private void _SetDropDownDisplayMember()
         {
             if (cobDisplayMember.SelectedItem == null||_moduleEntity==null) return;
-            if (_moduleEntity.DropDowns.Count > 0)
+            if (_moduleEntity.DropDowns != null && _moduleEntity.DropDowns.Count > 0)
             {
                 _moduleEntity.DropDowns[0].DropDownViewFields = new ObservableCollection<AB_GenerationViewColumnEntity>();
                 _moduleEntity.DropDowns[0].DropDownViewFields.Add((AB_GenerationViewColumnEntity)cobDisplayMember.SelectedItem);
@@ -163,7 +163,7 @@ namespace OBMERA.CF.SystemWizardParts
 
         private void _SetDropDownView()
         {
-            if (cobDDView.SelectedItem == null) return;
+            if (cobDDView.SelectedItem == null || _moduleEntity.DropDowns == null) return;
             _moduleEntity.DropDowns[0].DropDownView = ((AB_GenerationModuleExplorerViewEntity)cobDDView.SelectedItem).Name;
             _moduleEntity.DropDowns[0].DropDownViewDescription = ((AB_GenerationModuleExplorerViewEntity)cobDDView.SelectedItem).Description.Trim();
         }
