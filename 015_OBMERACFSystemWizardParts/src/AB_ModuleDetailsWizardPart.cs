@@ -34,7 +34,7 @@ namespace OBMERA.CF.SystemWizardParts
 
         public static readonly DependencyProperty IsFileSelectedProperty =
         DependencyProperty.Register("IsFileSelected", typeof(bool), typeof(AB_ModuleDetailsWizardPart),
-        new UIPropertyMetadata(null));
+        new UIPropertyMetadata(false));
 
         public bool IsFileSelected
         {
