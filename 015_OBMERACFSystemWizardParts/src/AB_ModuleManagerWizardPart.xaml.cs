@@ -307,6 +307,7 @@ namespace OBMERA.CF.SystemWizardParts
         private void LibrarySearchControl_ae_FileSearchCompleted(object sender, AB_FileSearchCompletedEventArgs e)
         {
             string key = SearchTableEntity.CreateKey(e.Collection, e.FileName, e.CollectionSearchType, e.FileSearchType);
+            OriginalItems.Remove(key);
 
 
             if (!(ap_Tables.Any(x => x.Key == key)))
@@ -458,7 +459,10 @@ namespace OBMERA.CF.SystemWizardParts
             List<AB_SchemaTableEntity> checkedTables = _GetCheckedTables();
 
             if (!_WarnIfAddingManyFilesAndAllowCancellation(checkedTables))
+            {
+                ap_IsBusy = false;
                 return;
+            }
 
             foreach (AB_SchemaTableEntity item in checkedTables)
             {
@@ -956,9 +960,12 @@ namespace OBMERA.CF.SystemWizardParts
 
         private void DataGrid_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (e.ChangedButton == MouseButton.Left)
+            if (e.ChangedButton == MouseButton.Left || e.ChangedButton == MouseButton.Right)
             {
                 startPoint = e.GetPosition(null);
+            }
+            if (e.ChangedButton == MouseButton.Left)
+            {
                 DataGrid sourceDataGrid = sender as DataGrid;
 
                 DependencyObject item = e.OriginalSource as DependencyObject;
@@ -1182,6 +1189,7 @@ namespace OBMERA.CF.SystemWizardParts
                                                                   x.TableText.ToUpper().Contains(searchString.ToUpper())).ToList();
 
             tableToFilter.Tables = new ObservableCollection<AB_SchemaTableEntity>(tables);
+            SetEnabledStatesForSchemaTableEntities();
         }
 
         private void HeaderCB_Click(object sender, RoutedEventArgs e)
