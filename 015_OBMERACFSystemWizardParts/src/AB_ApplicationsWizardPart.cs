@@ -145,7 +145,7 @@ namespace OBMERA.CF.SystemWizardParts
             }
             else if (rbModify.IsChecked == true)
             {
-                if (cobExistingApplication.Items.Count == 0)
+                if (cobExistingApplication.Items.Count == 0 || cobExistingApplication.SelectedItem == null)
                 {
                     Args.Cancel = true;
                     return;

@@ -150,7 +150,7 @@ namespace OBMERA.CF.SystemWizardParts
         public override void am_OnSkipClick(AB_WizardButtonClickEventArgs Args)
         {
             Args.Cancel = true;
-            if (_applicationEntity.GenerationModules == null)
+            if (_applicationEntity.GenerationModules == null || !_applicationEntity.GenerationModules.Any())
             {
                 AB_Message message = new AB_Message(DescriptionResource.NoModules);
                 this.ap_MessageConsole.am_AddMessage(message,false);
@@ -185,7 +185,7 @@ namespace OBMERA.CF.SystemWizardParts
             else if (RatBut_Continue.IsChecked == true)
             {
                 Args.Cancel = true;
-                if (_applicationEntity.GenerationModules == null)
+                if (_applicationEntity.GenerationModules == null || !_applicationEntity.GenerationModules.Any())
                 {
                     AB_Message message = new AB_Message(DescriptionResource.NoModules);
                     this.ap_MessageConsole.am_AddMessage(message, false);
@@ -202,7 +202,7 @@ namespace OBMERA.CF.SystemWizardParts
             }
             else if (rbModify.IsChecked == true)
                 {
-                if (cobModules.Items.Count == 0)
+                if (cobModules.Items.Count == 0 || cobModules.SelectedItem == null)
                     {
                         Args.Cancel = true;
                         return;
