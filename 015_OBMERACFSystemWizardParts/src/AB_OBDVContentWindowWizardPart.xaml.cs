@@ -81,7 +81,7 @@ namespace OBMERA.CF.SystemWizardParts
                 {
                     var index = ContentWindowColumns.IndexOf(x);
                     ContentWindowColumns.Move(index, i);
-                    dgContentWindow.ScrollIntoView(i);
+                    dgContentWindow.ScrollIntoView(x);
                     i++;
                 }
             }
@@ -97,7 +97,7 @@ namespace OBMERA.CF.SystemWizardParts
                 {
                     var index = ContentWindowColumns.IndexOf(x);
                     ContentWindowColumns.Move(index, index - 1);
-                    dgContentWindow.ScrollIntoView(index - 1);
+                    dgContentWindow.ScrollIntoView(x);
                 }
             }
             
@@ -112,7 +112,7 @@ namespace OBMERA.CF.SystemWizardParts
                 {
                     var index = ContentWindowColumns.IndexOf(x);
                     ContentWindowColumns.Move(index, index + 1);
-                    dgContentWindow.ScrollIntoView(index + 1);
+                    dgContentWindow.ScrollIntoView(x);
                 }
             }
             else
@@ -124,7 +124,7 @@ namespace OBMERA.CF.SystemWizardParts
                 {
                     var index = ContentWindowColumns.IndexOf(x);
                     ContentWindowColumns.Move(index, i);
-                    dgContentWindow.ScrollIntoView(i);
+                    dgContentWindow.ScrollIntoView(x);
                     i--;
                 }
             }
