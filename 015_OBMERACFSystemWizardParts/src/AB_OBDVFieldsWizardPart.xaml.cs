@@ -101,7 +101,7 @@ namespace OBMERA.CF.SystemWizardParts
         public static readonly DependencyProperty DisplayColumnsProperty =
                     DependencyProperty.Register("DisplayColumns", typeof(ObservableCollection<AB_GenerationViewColumnEntity>),
                                                 typeof(AB_OBDVFieldsWizardPart),
-                                                new UIPropertyMetadata(new ObservableCollection<AB_GenerationViewColumnEntity>()));
+                                                new UIPropertyMetadata(null));
 
         public ObservableCollection<AB_GenerationViewColumnEntity> DisplayColumns
         {
@@ -156,6 +156,11 @@ namespace OBMERA.CF.SystemWizardParts
 
         public override void am_BeforeStepShown(AB_WizardStep Step)
         {
+            if (_ModuleEntity != null && _ModuleEntity.AllColumns != null)
+            {
+                _ModuleEntity.AllColumns.CollectionChanged -= AllColumns_CollectionChanged;
+            }
+
             _ModuleEntity = (AB_GenerationModuleEntity)this.DataContext;
 
             _ModuleEntity.AllColumns.CollectionChanged += AllColumns_CollectionChanged;
