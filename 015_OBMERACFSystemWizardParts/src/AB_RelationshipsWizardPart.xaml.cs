@@ -284,7 +284,7 @@ namespace OBMERA.CF.SystemWizardParts
                         return;
                     }
                     AB_GenerationRelationship NewRelationship;
-                    if (Columns == null)
+                    if (Columns == null || Table != file.TableName)
                     {
                         MessageBox.Show("Columns must be loaded for the file to create the relationship.");
                         return;
