@@ -122,6 +122,7 @@ namespace OBMERA.CF.SystemWizardParts
             if (!IsValid())
             {
                 Args.Cancel = true;
+                bindTreeView();
                 MessageBox.Show(Properties.DescriptionResource.RelationshipInvalid,
                     Properties.DescriptionResource.InvalidRelationship,
                     MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -159,7 +160,8 @@ namespace OBMERA.CF.SystemWizardParts
 
                     foreach(AB_ParentToChildKeyMap key in r.KeyMaps )
                     {
-                        dropdown.KeyMaps.Add(key.SelectedForeignKeyViewColumn.EntityPropertyName, key.ParentKeyColumn.EntityPropertyName);
+                        if (!dropdown.KeyMaps.ContainsKey(key.SelectedForeignKeyViewColumn.EntityPropertyName))
+                            dropdown.KeyMaps.Add(key.SelectedForeignKeyViewColumn.EntityPropertyName, key.ParentKeyColumn.EntityPropertyName);
                     }
                     _sharedObject.ap_GenerationData.ap_DropdownRelationships.Add(dropdown);
                 }
