@@ -128,7 +128,7 @@ namespace OBMERA.CF.SystemWizardParts
                 ApplicationItem.Children = new ObservableCollection<DataItem>();
                 SystemDataItem.Children.Add(ApplicationItem);
 
-                if (ApplicationEntity.GenerationModules == null) return Items;
+                if (ApplicationEntity.GenerationModules == null) continue;
                 foreach (AB_GenerationModuleEntity ModuleEntity in ApplicationEntity.GenerationModules)
                 {
 
@@ -165,7 +165,7 @@ namespace OBMERA.CF.SystemWizardParts
             ObservableCollection<AB_GenerationModuleEntity> moduleList = _sharedObject.am_GetModuleRelationships();
             if (moduleList == null)
             {
-                return null;
+                return Items;
             }
 
             DataItem RelationshipItem = new DataItem();
@@ -406,6 +406,11 @@ namespace OBMERA.CF.SystemWizardParts
         private void createReportsBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progressBar_Reports.IsIndeterminate = false;
+            if (e.Error != null || !(e.Result is bool) || !(bool)e.Result)
+            {
+                tb_ReportsStatus.Text = "Error creating reports.";
+                return;
+            }
             progressBar_Reports.Value = 100;
             tb_ReportsStatus.Text = string.Format(Properties.DescriptionResource.ReportGenComplete, _sharedObject.ap_GenerationData.ap_SystemEntity.SystemConfiguration.SystemGenerationPath);
             _LoadReports();
