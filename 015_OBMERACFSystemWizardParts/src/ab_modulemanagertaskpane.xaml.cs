@@ -244,10 +244,12 @@ namespace OBMERA.CF.SystemWizardParts
 
         private void ModuleListBox_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (e.ChangedButton == MouseButton.Left)
+            if (e.ChangedButton == MouseButton.Left || e.ChangedButton == MouseButton.Right)
             {
                 startPoint = e.GetPosition(null);
-
+            }
+            if (e.ChangedButton == MouseButton.Left)
+            {
                 DependencyObject depObj;
                 if (e.OriginalSource is System.Windows.Documents.Run)
                 {
