@@ -265,6 +265,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             {
                                 Debugger.Break();
                             }
+                            messages.Add(new AB_Message("Module Explorer insert failed", Severity.Error));
+                            return new AB_InsertReturnArgs(AB_Constants.ERROR, messages);
                         }
                         //end insert Module Explorer
                     }
@@ -284,6 +286,15 @@ namespace NORSAVAN.ModuleMDataAccessLayer
             {
                 //something went wrong with insert fwmw Insert, not awesome
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_Insert", e.Message + "\nQuery:\n" + sql);
+                if (InputArgs.ap_TransactionObject == null)
+                {
+                    if (dbcommand != null)
+                    {
+                        dbcommand.Dispose();
+                    }
+                    connection.Close();
+                }
+                return new AB_InsertReturnArgs(AB_Constants.ERROR, new List<AB_Message> { new AB_Message(e.Message, Severity.Error) });
             }
 
             //if we are coming in from ADD FWAM
@@ -422,6 +433,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         {
                             Debugger.Break();
                         }
+                        messages.Add(new AB_Message("Module Explorer update failed", Severity.Error));
+                        return new AB_UpdateReturnArgs(AB_Constants.ERROR, messages);
                     }
                     //end update Module Explorer
                 }
@@ -439,6 +452,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 {
                     Debugger.Break();
                 }
+                return new AB_UpdateReturnArgs(AB_Constants.ERROR, new List<AB_Message> { new AB_Message(e.Message, Severity.Error) });
             }
 
             return updateRetrunargs;
@@ -510,15 +524,20 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 connection.Open();
             }
 
-            //Excute the statements
-            dbCommandFwmw.ExecuteNonQuery();
-            dbCommandFwas.ExecuteNonQuery();
-
-            if (InputArgs.ap_TransactionObject == null)
+            try
             {
-                dbCommandFwmw.Dispose();
-                dbCommandFwas.Dispose();
-                connection.Close();
+                //Excute the statements
+                dbCommandFwmw.ExecuteNonQuery();
+                dbCommandFwas.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (InputArgs.ap_TransactionObject == null)
+                {
+                    dbCommandFwmw.Dispose();
+                    dbCommandFwas.Dispose();
+                    connection.Close();
+                }
             }
 
             try
@@ -989,7 +1008,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), null);
             foreach (var systemApp in retArgs.ap_RecordSet)
             {
-                retB.ap_ReturnInfo.Add(systemApp.ApplicationNumber.ToString(), new AB_ProcessRequestReturnArg(systemApp.ModuleNumber.ToString(),null));
+                retB.ap_ReturnInfo[systemApp.ModuleNumber.ToString()] = new AB_ProcessRequestReturnArg(systemApp.ModuleNumber.ToString(),null);
             }
             return retB;
         }
@@ -1039,7 +1058,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 "FWSM", SearchMethods.BeginsWith, systemAppModEntity, systemAppModEntity.am_BuildDefaultQuery(), 1, false);
             AB_SelectReturnArgs selectReturnArgs = _SysAppModDal.am_Select(selectInputs);
 
-            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK)
+            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK && selectReturnArgs.ap_OutputRecords.Count > 0)
             {
                 SystemAppModEntity sysAppEntity = selectReturnArgs.ap_OutputRecords[0] as SystemAppModEntity;
 
@@ -1083,6 +1102,14 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (dbCommand != null)
+                    {
+                        dbCommand.Dispose();
+                    }
+                    if (dbConnection != null)
+                    {
+                        dbConnection.Close();
+                    }
                     return false;
                 }
 
@@ -1105,7 +1132,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 "FWSM", SearchMethods.BeginsWith, systemAppModEntity, systemAppModEntity.am_BuildDefaultQuery(), 1, false);
             AB_SelectReturnArgs selectReturnArgs = _SysAppModDal.am_Select(selectInputs);
 
-            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK)
+            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK && selectReturnArgs.ap_OutputRecords.Count > 0)
             {
                 SystemAppModEntity sysAppEntity = selectReturnArgs.ap_OutputRecords[0] as SystemAppModEntity;
 
@@ -1161,6 +1188,14 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (dbCommand != null)
+                    {
+                        dbCommand.Dispose();
+                    }
+                    if (dbConnection != null)
+                    {
+                        dbConnection.Close();
+                    }
                     return false;
                 }
 
@@ -1182,7 +1217,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 "FWSM", SearchMethods.BeginsWith, systemAppModEntity, systemAppModEntity.am_BuildDefaultQuery(), 1, false);
             AB_SelectReturnArgs selectReturnArgs = _SysAppModDal.am_Select(selectInputs);
 
-            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK)
+            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK && selectReturnArgs.ap_OutputRecords.Count > 0)
             {
                 SystemAppModEntity sysAppEntity = selectReturnArgs.ap_OutputRecords[0] as SystemAppModEntity;
 
@@ -1238,6 +1273,14 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (dbCommand != null)
+                    {
+                        dbCommand.Dispose();
+                    }
+                    if (dbConnection != null)
+                    {
+                        dbConnection.Close();
+                    }
                     return false;
                 }
 
@@ -1261,7 +1304,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 "FWSM", SearchMethods.BeginsWith, systemAppModEntity, systemAppModEntity.am_BuildDefaultQuery(), 1, false);
             AB_SelectReturnArgs selectReturnArgs = _SysAppModDal.am_Select(selectInputs);
 
-            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK)
+            if (selectReturnArgs.ap_ReturnCode == AB_Constants.OK && selectReturnArgs.ap_OutputRecords.Count > 0)
             {
                 SystemAppModEntity sysAppEntity = selectReturnArgs.ap_OutputRecords[0] as SystemAppModEntity;
 
@@ -1317,6 +1360,14 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (dbCommand != null)
+                    {
+                        dbCommand.Dispose();
+                    }
+                    if (dbConnection != null)
+                    {
+                        dbConnection.Close();
+                    }
                     return false;
                 }
 
@@ -1442,6 +1493,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch (Exception e)
                 {
+                    batchReturnArgs.ap_ReturnCode = AB_Constants.ERROR;
+                    batchReturnArgs.ap_Messages.Add(new AB_Message(e.Message));
 					AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, e.ToString());
                 }
             }

@@ -262,6 +262,15 @@ namespace Modules.Tests
             Assert.Equal(0, Convert.ToInt32(_Execute("SELECT (SELECT COUNT(*) FROM FWSA WHERE FWSASYNO = @p0) + (SELECT COUNT(*) FROM FWSM WHERE FWSMSYNO = @p0)", 3)));
         }
 
+        [Fact]
+        public void Module_numbers_of_an_application_with_two_modules_are_listed()
+        {
+            // the seed's system 1, application 1: modules 1 (Jobs) and 90000336
+            List<int> modules = new NORSAVAN.ModuleMViewModel.ModuleMViewModel().GetModuleNumersForSystemAndApp(1, 1);
+            Assert.Contains(1, modules);
+            Assert.Contains(90000336, modules);
+        }
+
         private static object _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))

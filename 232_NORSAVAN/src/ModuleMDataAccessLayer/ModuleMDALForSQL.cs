@@ -205,6 +205,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         {
                             AB_DataPropertyController.am_ReportError(ToString(), "Module Explorer insert failed", "Attempt to insert FWME Failed");
                             if (Debugger.IsAttached) { Debugger.Break(); }
+                            messages.Add(new AB_Message("Module Explorer insert failed", AB_MessageType.Error));
+                            return new AB_InsertReturnArgs("ER", messages);
                         }
                     }
                 }
@@ -222,7 +224,15 @@ namespace NORSAVAN.ModuleMDataAccessLayer
 
             }
             catch (Exception e)
-            { AB_DataPropertyController.am_ReportError(ToString(), "am_Insert", e.Message + "\nQuery:\n" + s); }
+            {
+                AB_DataPropertyController.am_ReportError(ToString(), "am_Insert", e.Message + "\nQuery:\n" + s);
+                if (InputArgs.ap_TransactionObject == null)
+                {
+                    if (icmd != null) icmd.Dispose();
+                    if (iconn != null) iconn.Close();
+                }
+                return new AB_InsertReturnArgs("ER", new List<AB_Message> { new AB_Message(e.Message, AB_MessageType.Error) });
+            }
             if (   InputArgs.ap_MiscellaneousInput == "INSERT_FWAM") 
             {
                 var mEntity = InputArgs.ap_InputEntity as AB_ModuleEntity;
@@ -343,6 +353,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                     {
                         AB_DataPropertyController.am_ReportError(ToString(), "Module Explorer update failed", "Attempt to update FWME Failed");
                         if (Debugger.IsAttached) { Debugger.Break(); }
+                        messages.Add(new AB_Message("Module Explorer update failed", AB_MessageType.Error));
+                        return new AB_UpdateReturnArgs("ER", messages);
                     }
                 }
                 else
@@ -358,6 +370,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
             {
                 AB_DataPropertyController.am_ReportError(ToString(), "am_Update", e.Message + "\nQuery:\n" + s);
                 if (Debugger.IsAttached) { Debugger.Break(); }
+                return new AB_UpdateReturnArgs("ER", new List<AB_Message> { new AB_Message(e.Message, AB_MessageType.Error) });
             }
             return ret;
         } // end method am_Update
@@ -417,13 +430,19 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 {
                     cnDel.Open();
                 }
-                iDeleteCount = cmdDel.ExecuteNonQuery();
-                iDeleteCount = cmdDel1.ExecuteNonQuery();
-                if (InputArgs.ap_TransactionObject == null)
+                try
                 {
-                    cmdDel.Dispose();
-                    cmdDel1.Dispose();
-                    cnDel.Close();
+                    iDeleteCount = cmdDel.ExecuteNonQuery();
+                    iDeleteCount = cmdDel1.ExecuteNonQuery();
+                }
+                finally
+                {
+                    if (InputArgs.ap_TransactionObject == null)
+                    {
+                        cmdDel.Dispose();
+                        cmdDel1.Dispose();
+                        cnDel.Close();
+                    }
                 }
 
                 try
@@ -924,7 +943,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 , new Dictionary<string, AB_ProcessRequestReturnArg>(), null);
             foreach (var entity in ret.ap_RecordSet)
             {
-                iret.ap_ReturnInfo.Add(entity.ApplicationNumber.ToString(), new AB_ProcessRequestReturnArg(entity.ModuleNumber.ToString(), null));
+                iret.ap_ReturnInfo[entity.ModuleNumber.ToString()] = new AB_ProcessRequestReturnArg(entity.ModuleNumber.ToString(), null);
             }
             return iret;
         }
@@ -976,7 +995,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 , sInput.am_BuildDefaultQuery(), 1, false);
 
             var sRet = _SysAppModDal.am_Select(sInputArgs);
-            if (sRet.ap_ReturnCode == "OK")
+            if (sRet.ap_ReturnCode == "OK" && sRet.ap_OutputRecords.Count > 0)
             {
                 // So we have the record that we want to change
                 var _ScRecord = sRet.ap_OutputRecords[0] as SystemAppModDataEntity.SystemAppModEntity;
@@ -1024,6 +1043,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (inCommand != null) inCommand.Dispose();
+                    if (inConnection != null) inConnection.Close();
                     return false;
                 }
             } // end if (sRet.ap_ReturnCode == "OK")
@@ -1045,7 +1066,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 , sInput.am_BuildDefaultQuery(), 1, false);
 
             var sRet = _SysAppModDal.am_Select(sInputArgs);
-            if (sRet.ap_ReturnCode == "OK")
+            if (sRet.ap_ReturnCode == "OK" && sRet.ap_OutputRecords.Count > 0)
             {
                 // So we have the record that we want to change
                 var _ScRecord = sRet.ap_OutputRecords[0] as SystemAppModDataEntity.SystemAppModEntity;
@@ -1104,6 +1125,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (inCommand != null) inCommand.Dispose();
+                    if (inConnection != null) inConnection.Close();
                     return false;
                 }
             } // end if (sRet.ap_ReturnCode == "OK")
@@ -1128,7 +1151,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 , sInput.am_BuildDefaultQuery(), 1, false);
 
             var sRet = _SysAppModDal.am_Select(sInputArgs);
-            if (sRet.ap_ReturnCode == "OK")
+            if (sRet.ap_ReturnCode == "OK" && sRet.ap_OutputRecords.Count > 0)
             {
                 // So we have the record that we want to change
                 var _ScRecord = sRet.ap_OutputRecords[0] as SystemAppModDataEntity.SystemAppModEntity;
@@ -1187,6 +1210,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (inCommand != null) inCommand.Dispose();
+                    if (inConnection != null) inConnection.Close();
                     return false;
                 }
             } // end if (sRet.ap_ReturnCode == "OK")
@@ -1211,7 +1236,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 , sInput.am_BuildDefaultQuery(), 1, false);
 
             var sRet = _SysAppModDal.am_Select(sInputArgs);
-            if (sRet.ap_ReturnCode == "OK")
+            if (sRet.ap_ReturnCode == "OK" && sRet.ap_OutputRecords.Count > 0)
             {
                 // So we have the record that we want to change
                 var _ScRecord = sRet.ap_OutputRecords[0] as SystemAppModDataEntity.SystemAppModEntity;
@@ -1270,6 +1295,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch
                 {
+                    if (inCommand != null) inCommand.Dispose();
+                    if (inConnection != null) inConnection.Close();
                     return false;
                 }
             } // end if (sRet.ap_ReturnCode == "OK")
@@ -1402,6 +1429,8 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                 }
                 catch (Exception e)
                 {
+                    ret.ap_ReturnCode = "ER";
+                    ret.ap_Messages.Add(new AB_Message(e.Message));
                     AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.Fatal, MethodBase.GetCurrentMethod().Name, e.ToString());
                 }
             }
