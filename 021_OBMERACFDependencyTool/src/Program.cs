@@ -18,7 +18,7 @@ namespace OBMERA.CF.DependencyTool
         static VerbosityLevels verbosity = VerbosityLevels.Quiet;
         static System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
 
-        static bool readyToExit = false;
+        static volatile bool readyToExit = false;
 
         static void Main(string[] args)
         {
@@ -77,7 +77,7 @@ namespace OBMERA.CF.DependencyTool
 
             worker.RunWorkerAsync(workerArgs);
 
-            while (worker.IsBusy)
+            while (!readyToExit)
             {
                 Thread.Sleep(2);
                 if (readyToExit) return;
