@@ -88,7 +88,7 @@ namespace OBMERA.CF.BuildTool
             foreach (DirectoryContent currDirCont in rootDirContent.Dirs)
             {
                 this.filter(currDirCont);
-                if (currDirCont.Dirs.Count() == 0 && currDirCont.files.Count() == 0)
+                if (currDirCont.Dirs.Count(d => !dirContentToDelete.Contains(d)) == 0 && currDirCont.files.Count() == 0)
                 {
                     dirContentToDelete.Add(currDirCont);
                     patentDirContenttoDeleteFrom.Add(rootDirContent);
