@@ -12,6 +12,8 @@ namespace OBMERA.CF.BuildTool
 
             TextWriter tw = new StreamWriter(swErrLog);
 
+            try
+            {
             tw.WriteLine(System.DateTime.Now.ToShortDateString());
             
             //flush the file to save writeline
@@ -33,7 +35,12 @@ namespace OBMERA.CF.BuildTool
             if (flushed)
             {
                 tw.Flush();
-                swErrLog.Close();
+                tw.Close();
+            }
+            }
+            finally
+            {
+                tw.Close();
             }
 
             
