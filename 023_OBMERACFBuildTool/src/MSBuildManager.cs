@@ -89,7 +89,9 @@ namespace OBMERA.CF.BuildTool
 
 
             p.WaitForExit();
-            if (p.ExitCode == (int)0)
+            var exitCode = p.ExitCode;
+            p.Dispose();
+            if (exitCode == (int)0)
                 return true;
             else
                 return false;
@@ -124,7 +126,9 @@ namespace OBMERA.CF.BuildTool
 
 
             p.WaitForExit();
-            if (p.ExitCode == (int)0)
+            var exitCode = p.ExitCode;
+            p.Dispose();
+            if (exitCode == (int)0)
                 return true;
             else
                 return false;
@@ -147,7 +151,9 @@ namespace OBMERA.CF.BuildTool
 
 
             p.WaitForExit();
-            if (p.ExitCode == (int)0)
+            var exitCode = p.ExitCode;
+            p.Dispose();
+            if (exitCode == (int)0)
                 return true;
             else
                 return false;
