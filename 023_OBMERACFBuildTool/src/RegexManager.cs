@@ -16,8 +16,8 @@ namespace OBMERA.CF.BuildTool
 
         public static List<string> GetListOfProjects(string fullFileName)
         {
-            String csharpRegexPattern = @"[.|\w]*\\[.|\w]*\.csproj";
-            String vbnetRegexPattern = @"[.|\w]*\\[.|\w]*\.vbproj";
+            String csharpRegexPattern = @"[^""\r\n]*\\[^""\r\n]*\.csproj";
+            String vbnetRegexPattern = @"[^""\r\n]*\\[^""\r\n]*\.vbproj";
 
             string fileContents = getFileContents(fullFileName);
 
@@ -49,17 +49,20 @@ namespace OBMERA.CF.BuildTool
         private static string getFileContents(string fullFileName)
         {
 
-            FileStream fs = new FileStream(fullFileName, FileMode.Open, FileAccess.Read);
-
-            if(fs.Length == 0)
+            using (FileStream fs = new FileStream(fullFileName, FileMode.Open, FileAccess.Read))
             {
-                throw new Exception("File is Empty");
+                if(fs.Length == 0)
+                {
+                    throw new Exception("File is Empty");
+                }
+
+                using (StreamReader sr = new StreamReader(fs))
+                {
+                    string str = sr.ReadToEnd();
+
+                    return str;
+                }
             }
-
-            StreamReader sr = new StreamReader(fs);
-            string str = sr.ReadToEnd();
-
-            return str;
         }
     }
 }
