@@ -5,6 +5,7 @@
  * analysis is done.
  */
 using System;
+using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -22,6 +23,7 @@ namespace OBMERA.CF.BuildTool {
             // Binding to the owner's outputLog collection lets new lines appear in the list as
             // they are added.
             lbOutputLog.DataContext = owner.outputLog;
+            ((INotifyCollectionChanged)lbOutputLog.Items).CollectionChanged += (s, args) => ScrollToEnd(lbOutputLog);
             bCancel.IsEnabled = true;
         }
 
@@ -47,7 +49,9 @@ namespace OBMERA.CF.BuildTool {
         }
 
         private void lbOutputLog_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-            ScrollToEnd(lbOutputLog);
+            if (lbOutputLog.SelectedItem != null) {
+                lbOutputLog.ScrollIntoView(lbOutputLog.SelectedItem);
+            }
         }
 
         /// <summary>
