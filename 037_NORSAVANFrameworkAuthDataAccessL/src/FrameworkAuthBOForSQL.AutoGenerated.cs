@@ -89,8 +89,7 @@ namespace NORSAVAN.FrameworkAuthDataAccessLayer
                     return _HandleCopyFWFA(InputArgs as AB_ProcessRequestInputArgs<FrameworkAuthEntity>);
 
                 case "CLEAR_ORPHANS":
-                    bool result = ap_SQLHandler.am_ExecuteSql(@"DISABLE TRIGGER FWFA_FWIN ON fwfa
-GO
+                    bool result = ap_SQLHandler.am_ExecuteSql(@"DISABLE TRIGGER FWFA_FWIN ON fwfa;
 
 WITH FA (FWFAID) --, FWFAUGID, FWFALV, FWFAPID, FWFAOBTY, FWFAFWKY, FWFAINEX
 AS
@@ -104,10 +103,9 @@ AS
     FROM fwfa as f
     INNER JOIN FA AS fa
         ON f.FWFAPID = fa.FWFAID
-);
+)
 delete from FWFA where FWFAID IN (SELECT FWFAID from FA);
 
-GO
 ENABLE TRIGGER FWFA_FWIN ON fwfa", InputArgs.ap_UserID, InputArgs.ap_Password);
                     return new AB_ProcessRequestReturnArgs(result ? "OK" : "ER", new List<AB_Message>());
             }

@@ -271,6 +271,17 @@ namespace Modules.Tests
             Assert.Contains(90000336, modules);
         }
 
+        [Fact]
+        public void Clear_orphans_deletes_the_authorisations_whose_parent_is_gone()
+        {
+            _Execute("INSERT INTO FWFA (FWFAID, FWFAUGID, FWFALV, FWFAPID) VALUES (@p0, 90000001, 3, 990000)", 990001);
+            _Execute("INSERT INTO FWFA (FWFAID, FWFAUGID, FWFALV, FWFAPID) VALUES (@p0, 90000001, 4, 990001)", 990002);
+            _AssertOK(new NORSAVAN.FrameworkAuthViewModel.FrameworkAuthViewModel().am_ProcessRequest(AB_ProcessRequestInputArgs.am_CreateGenericProcessInputRequestArgs(
+                "CLEAR_ORPHANS", null, false, false, 0, 0, typeof(NORSAVAN.FrameworkAuthDataEntity.FrameworkAuthEntity))));
+            Assert.Equal(0, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWFA WHERE FWFAID IN (@p0, 990002)", 990001)));
+            Assert.Equal(1, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWFA WHERE FWFAID = @p0", 1))); // the seeded root stays
+        }
+
         private static object _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))

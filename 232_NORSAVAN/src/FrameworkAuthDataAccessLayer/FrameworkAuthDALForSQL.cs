@@ -71,8 +71,7 @@ namespace NORSAVAN.FrameworkAuthDataAccessLayer
                     return _HandleCopyFWFA(InputArgs as AB_ProcessRequestInputArgs<FrameworkAuthEntity>);
                 case "CLEAR_ORPHANS":
                     return new AB_ProcessRequestReturnArgs(ap_SQLHandler.am_ExecuteSql(
-                        "DISABLE TRIGGER FWFA_FWIN ON fwfa" + Environment.NewLine + 
-                        "GO" + Environment.NewLine + Environment.NewLine + 
+                        "DISABLE TRIGGER FWFA_FWIN ON fwfa;" + Environment.NewLine + Environment.NewLine + 
                         "WITH FA (FWFAID) --, FWFAUGID, FWFALV, FWFAPID, FWFAOBTY, FWFAFWKY, FWFAINEX" + Environment.NewLine + 
                         "AS" + Environment.NewLine + "(" + Environment.NewLine + 
                         "-- Anchor member definition" + Environment.NewLine + 
@@ -83,9 +82,8 @@ namespace NORSAVAN.FrameworkAuthDataAccessLayer
                         "    FROM fwfa as f" + Environment.NewLine + 
                         "    INNER JOIN FA AS fa" + Environment.NewLine + 
                         "        ON f.FWFAPID = fa.FWFAID" + Environment.NewLine + 
-                        ");" + Environment.NewLine + 
+                        ")" + Environment.NewLine + 
                         "delete from FWFA where FWFAID IN (SELECT FWFAID from FA);" + Environment.NewLine + Environment.NewLine + 
-                        "GO" + Environment.NewLine + 
                         "ENABLE TRIGGER FWFA_FWIN ON fwfa", InputArgs.ap_UserID, InputArgs.ap_Password) ? "OK" : "ER", new List<AB_Message>());
             }
 
