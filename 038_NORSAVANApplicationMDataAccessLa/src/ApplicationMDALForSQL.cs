@@ -245,6 +245,8 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
                 // an attached debugger and returns ER without an output entity, whatever the base
                 // insert produced.
                 AB_DataPropertyController.am_ReportError(this.ToString(),"am_Insert",ex.Message + "\nQuery:\n" + ApplicationInsertQuery);
+                if (cmd != null) { cmd.Dispose(); }
+                if (InputArgs.ap_TransactionObject == null && connection != null) { connection.Close(); }
                 if (System.Diagnostics.Debugger.IsAttached) { System.Diagnostics.Debugger.Break(); }
 
                 List<AB_Message> txMsg = new List<AB_Message>();
@@ -262,9 +264,12 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
 
                 AB_ProcessRequestReturnArgs insertProcessReq = am_ProcessRequest(new AB_ProcessRequestInputArgs<AB_ApplicationEntity>(InputArgs.ap_MiscellaneousInput, (AB_ApplicationEntity)InputArgs.ap_InputEntity, false, false));
 
-                // The link step's return code replaces the current one. Its messages are appended
+                // The link step's return code replaces the current one when that is OK. Its messages are appended
                 // to the existing list, or become the list when there is none.
-                returnArgs.ap_ReturnCode = insertProcessReq.ap_ReturnCode;
+                if (returnArgs.ap_ReturnCode == "OK")
+                {
+                    returnArgs.ap_ReturnCode = insertProcessReq.ap_ReturnCode;
+                }
 
                 if (returnArgs.ap_Messages != null)
                 {
@@ -356,6 +361,8 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
             catch (Exception ex)
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_Update", ex.Message + "\nQuery:\n" + ApplicationInsertQuery);
+                if (cmd != null) { cmd.Dispose(); }
+                if (connection != null) { connection.Close(); }
                 // A bare throw keeps the original stack trace for the caller.
                 throw;
             }
@@ -432,6 +439,8 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
             catch (Exception ex)
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_PermDeleteEntity", ex.Message + "\nQuery:\n" + removeSecQuery.ToString());
+                if (cmd != null) { cmd.Dispose(); }
+                if (connection != null) { connection.Close(); }
                 if (System.Diagnostics.Debugger.IsAttached) { System.Diagnostics.Debugger.Break(); }
                 return new AB_PermDeleteReturnArgs("ER", new List<AB_Message>() { new AB_Message(ex.Message)});
             }

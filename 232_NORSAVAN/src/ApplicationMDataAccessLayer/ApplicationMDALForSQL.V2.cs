@@ -164,6 +164,8 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
             catch (Exception exception)
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_Insert", exception.Message + "\nQuery:\n" + queryStringTrace);
+                if (dataBaseCommand != null) dataBaseCommand.Dispose();
+                if (InputArgs.ap_TransactionObject == null && dataBaseConnection != null) dataBaseConnection.Close();
                 if (Debugger.IsAttached)
                 {
                     Debugger.Break();
@@ -180,7 +182,8 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
                 AB_ProcessRequestReturnArgs prrArgs = am_ProcessRequest(
                     new AB_ProcessRequestInputArgs<AB_ApplicationEntity>(InputArgs.ap_MiscellaneousInput,
                         (AB_ApplicationEntity)InputArgs.ap_InputEntity, false, false, 0, 0));
-                returnArguments.ap_ReturnCode = prrArgs.ap_ReturnCode;
+                if (returnArguments.ap_ReturnCode == "OK")
+                    returnArguments.ap_ReturnCode = prrArgs.ap_ReturnCode;
                 if (returnArguments.ap_Messages != null)
                     returnArguments.ap_Messages.AddRange(prrArgs.ap_Messages);
                 else returnArguments.ap_Messages = prrArgs.ap_Messages;
@@ -248,6 +251,8 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
 			catch (Exception exception)
 			{
 				AB_DataPropertyController.am_ReportError(this.ToString(), "am_Update", exception.Message + "\nQuery:\n" + queryStringTrace);
+                if (dbCommand != null) dbCommand.Dispose();
+                if (dbConn != null) dbConn.Close();
 
                 throw;
 			}
@@ -312,6 +317,8 @@ namespace NORSAVAN.ApplicationMDataAccessLayer
 			catch (Exception exception)
 			{
 				AB_DataPropertyController.am_ReportError(this.ToString(), "am_PermDeleteEntity", exception.Message + "\nQuery:\n" + queryString.ToString());
+                if (dbCommand != null) dbCommand.Dispose();
+                if (dbConn != null) dbConn.Close();
 				if (Debugger.IsAttached)
 					Debugger.Break();
 				return new AB_PermDeleteReturnArgs("ER", new List<AB_Message>() { new AB_Message(exception.Message) });
