@@ -158,7 +158,7 @@ namespace OBMERA.AcceleratorRereferenceUtility
 
         private static string _GetAcceleratorPath()
         {
-            object path = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Surround Technologies LLC\Accelerator For .Net\", "Path", "Cannot find registry key");
+            object path = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Surround Technologies LLC\Accelerator For .Net\", "Path", null);
             return path == null ? @"C:\Program Files\Accelerator For .Net" : path.ToString();
         }
 
@@ -221,7 +221,7 @@ namespace OBMERA.AcceleratorRereferenceUtility
                     }
 
                     // try to find the generation configuration (@GenerationInfo\*GenerationConfiguration.xml)
-                    var systemConfigurationFiles = Directory.GetFiles(SolutionToUpgrade + @"\@GenerationInfo\", "*GenerationConfiguration.xml");
+                    var systemConfigurationFiles = Directory.Exists(SolutionToUpgrade + @"\@GenerationInfo\") ? Directory.GetFiles(SolutionToUpgrade + @"\@GenerationInfo\", "*GenerationConfiguration.xml") : null;
                     if (systemConfigurationFiles != null && systemConfigurationFiles.Any())
                     {
                         SystemConfigurationPath = systemConfigurationFiles.First();
@@ -323,6 +323,7 @@ namespace OBMERA.AcceleratorRereferenceUtility
         }
         
         private BackgroundWorker loadWorker;
+        private bool _analyzeAgain;
 
         private void _AnalyzeSolutionFolder()
         {
@@ -334,7 +335,8 @@ namespace OBMERA.AcceleratorRereferenceUtility
             }
             if (loadWorker.IsBusy)
             {
-                loadWorker.CancelAsync();
+                _analyzeAgain = true;
+                return;
             }
 
             errorLabel.Text = "Analyzing...";
@@ -351,6 +353,12 @@ namespace OBMERA.AcceleratorRereferenceUtility
 
         private void LoadWorkerOnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs runWorkerCompletedEventArgs)
         {
+            if (_analyzeAgain)
+            {
+                _analyzeAgain = false;
+                _AnalyzeSolutionFolder();
+                return;
+            }
             var results = (String[])runWorkerCompletedEventArgs.Result;
             errorLabel.Text = results[1];
             CurrentVersion = results[1];
@@ -520,7 +528,7 @@ namespace OBMERA.AcceleratorRereferenceUtility
 
         private void _UpdateBgWorkerOnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs runWorkerCompletedEventArgs)
         {
-            UpdateCompleteArgs completeArgs = runWorkerCompletedEventArgs.Result as UpdateCompleteArgs;
+            UpdateCompleteArgs completeArgs = runWorkerCompletedEventArgs.Error == null ? runWorkerCompletedEventArgs.Result as UpdateCompleteArgs : null;
             progressBar1.Value = 100;
             if (completeArgs != null)
             {
@@ -528,7 +536,7 @@ namespace OBMERA.AcceleratorRereferenceUtility
                 {
                     new AB_MessagePopup().am_ShowMessages(completeArgs.ErrorMessages, 0);
                 }
-                else if (completeArgs.Warnings != null && completeArgs.ErrorMessages.Any())
+                else if (completeArgs.Warnings != null && completeArgs.Warnings.Any())
                 {
                     List<AB_Message> warnings = completeArgs.Warnings.Select(x => new AB_Message(x.ToString())).ToList();
                     new AB_MessagePopup().am_ShowMessages(warnings, 0);
@@ -736,6 +744,7 @@ namespace OBMERA.AcceleratorRereferenceUtility
             public UpdateCompleteArgs(int referencesUpdated, int projectsUpdated, List<AB_Message> errorMessages = null, List<CodeWarningEntity> ap_Warnings = null) : this(referencesUpdated, projectsUpdated, errorMessages)
             {
                 this.ap_Warnings = ap_Warnings;
+                Warnings = ap_Warnings;
             }
         }
         #endregion
