@@ -207,6 +207,10 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
         private List<UsersEntity> _ExtractUserIDs(AB_ReturnArgsBase retArgs)
         {
             var users = new List<UsersEntity>();
+            if (retArgs.ap_MiscellaneousOutputParameters == null || !retArgs.ap_MiscellaneousOutputParameters.ContainsKey("USERIDS"))
+            {
+                return users;
+            }
             var userIDsString = retArgs.ap_MiscellaneousOutputParameters["USERIDS"];
             var userIDsStringArray = userIDsString.Split(',').Select(u => u.Trim());
             foreach (var simpleUser in userIDsStringArray)
@@ -352,7 +356,7 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
             }
 
             /* If we were able to retrieve messages */
-            if (outcome.ap_IsSuccess && inputArgs.am_HasMiscParam(Statics.GetMessageRecipients_Param))
+            if (outcome != null && outcome.ap_IsSuccess && inputArgs.am_HasMiscParam(Statics.GetMessageRecipients_Param))
             {
                 var messagesRetrieved = (outcome as AB_SelectReturnArgs<MSG_MessageEntity>).ap_RecordSet;
                 var outcomeRecipients = am_GetMessageRecipients(messagesRetrieved, inputArgs);
@@ -475,7 +479,10 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
 
             var mrBP = new MSG_MessageRecipientBP();
             var loie = new AB_SelectInputArgs<MSG_MessageRecipientEntity>(mre);
-            loie.am_InitializeWith(originalInputArgs);
+            if (originalInputArgs != null)
+            {
+                loie.am_InitializeWith(originalInputArgs);
+            }
             loie.ap_Query = q;
             loie.ap_MaxCount = int.MaxValue;
             var outcome = mrBP.am_Select(loie) as AB_SelectReturnArgs<MSG_MessageRecipientEntity>;
@@ -538,8 +545,11 @@ namespace NORSAVAN.MSG_MessageBusinessProcess
             {
                 loie = new AB_SelectInputArgs<MSG_MessageEntity>(new MSG_MessageEntity());
             }
-            loie.am_InitializeWith(originalInputArgs, true);
-            loie.ap_Category = originalInputArgs.ap_Category;
+            if (originalInputArgs != null)
+            {
+                loie.am_InitializeWith(originalInputArgs, true);
+                loie.ap_Category = originalInputArgs.ap_Category;
+            }
 
             var outcomeData = _GetRelevantUserIDs(userNames.ToArray());
             if (outcomeData == null || !outcomeData.ap_IsSuccess)

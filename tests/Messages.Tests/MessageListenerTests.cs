@@ -143,6 +143,19 @@ namespace Messages.Tests
             Assert.Equal("ADMIN", Assert.Single(reply.Recipients).RecipientUsername);
         }
 
+        [Fact]
+        public void Inbox_of_a_user_is_read_through_the_BP_without_input_args()
+        {
+            string to = _NewUser("IB");
+            _Send("ADMIN", to, "hello");
+
+            // the BP's public inbox call with its optional input args left out
+            AB_SelectReturnArgs<MSG_MessageEntity> result = new NORSAVAN.MSG_MessageBusinessProcess.MSG_MessageBP().am_GetInboxMessages(new List<string> { to });
+
+            Assert.True(result.ap_IsSuccess, string.Join("\n", result.ap_Messages.Select(m => m.Text)));
+            Assert.Equal("hello", Assert.Single(result.ap_RecordSet, m => m.Subject == _Subject).Body);
+        }
+
         private MessageListener _Listener(List<AB_ListenerPollEventArgs<MSG_MessageEntity>> updates)
         {
             var listener = new MessageListener { Subject = _Subject };
