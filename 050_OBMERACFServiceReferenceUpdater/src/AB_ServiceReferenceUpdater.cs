@@ -28,15 +28,21 @@ namespace OBMERA.CF.ServiceReferenceUpdater
             _backgroundWorker = backgroundWorker;
             backgroundWorker.ReportProgress(++ap_ProgressBarCount, _stepProgressInfo);
 
-            _startServiceHosts(UpdateVM, UpdateBP);
-            backgroundWorker.ReportProgress(++ap_ProgressBarCount, _stepProgressInfo);
-            foreach (string moduleDir in _GetModulePaths())
+            try
             {
-                var result = _updateReference(moduleDir, UpdateVM, UpdateBP);
-                _stepProgressInfo.ap_ErrorDescription = result;
+                _startServiceHosts(UpdateVM, UpdateBP);
                 backgroundWorker.ReportProgress(++ap_ProgressBarCount, _stepProgressInfo);
+                foreach (string moduleDir in _GetModulePaths())
+                {
+                    var result = _updateReference(moduleDir, UpdateVM, UpdateBP);
+                    _stepProgressInfo = new AB_GenerationStepProgressInfo { ap_ErrorDescription = result };
+                    backgroundWorker.ReportProgress(++ap_ProgressBarCount, _stepProgressInfo);
+                }
             }
-            _serviceReferenceHandler.am_StopAllServiceHosts();
+            finally
+            {
+                _serviceReferenceHandler.am_StopAllServiceHosts();
+            }
         }
 
         private void _startServiceHosts(bool startBPServiceHost = true, bool startDalServicehost = true)
