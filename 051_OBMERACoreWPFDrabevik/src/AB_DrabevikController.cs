@@ -1409,6 +1409,10 @@ namespace OBMERA.Core.WPF.Drabevik
                                     // rethrows it.
                                     throw new Exception("Unable to end existing NlSvr processes.  Nlsvr will lock the drabevik files and prevent copying.  Please end all instances of nlsvr and then re-start the application.", e);
                                 }
+                                finally
+                                {
+                                    p.Dispose();
+                                }
                             }
                         }
 
@@ -1577,6 +1581,14 @@ namespace OBMERA.Core.WPF.Drabevik
 
             // Remove on an absent key just returns false, so this sequence also works when the key
             // is not yet in the dictionary.
+            AB_DrabevikOCXControl oldOCX;
+            if (DrabeVikOCXCollection.TryGetValue(_OCXKey, out oldOCX) && oldOCX != null)
+            {
+                oldOCX.ae_BeforeDrabevikSignOn -= new EventHandler(AB_DrabevikController_ae_BeforeDrabevikSignOn);
+                oldOCX.ae_AfterDrabevikSignOn -= new EventHandler(AB_DrabevikController_ae_AfterDrabevikSignOn);
+                oldOCX.ae_DestroyAndCreateNewReference -= new AB_DrabevikOCXControl.ad_DestroyAndCreateNewReference(AB_DrabevikController_ae_DestroyAndCreateNewReference);
+                oldOCX.Dispose();
+            }
             DrabeVikOCXCollection.Remove(_OCXKey);
             DrabeVikOCXCollection.Add(_OCXKey, new AB_DrabevikOCXControl());
             // InitializeActiveX configures the entry at _OCXKey, which is why the key was set
@@ -2033,8 +2045,8 @@ namespace OBMERA.Core.WPF.Drabevik
                         // not kept. Example: unkept sessions last used at 9:00, 9:30 and 8:45 give
                         // the 8:45 key. On a tie, the first such key in enumeration order wins.
                         foreach (var getKey in from oldestKey in DrabeVikOCXCollection.Keys
-                                               where DrabeVikOCXCollection[oldestKey].ap_LastUsedTime == (from key in DrabeVikOCXCollection.Keys where !DrabeVikOCXCollection[key].ap_KeepSession select DrabeVikOCXCollection[key].ap_LastUsedTime).Min()
                                                where !DrabeVikOCXCollection[oldestKey].ap_KeepSession
+                                               where DrabeVikOCXCollection[oldestKey].ap_LastUsedTime == (from key in DrabeVikOCXCollection.Keys where !DrabeVikOCXCollection[key].ap_KeepSession select DrabeVikOCXCollection[key].ap_LastUsedTime).Min()
                                                select oldestKey)
                         {
                             ocxrefkey = getKey;
@@ -2043,7 +2055,8 @@ namespace OBMERA.Core.WPF.Drabevik
 
                         // The chosen least recently used session is released before the caller
                         // reuses its key.
-                        DrabeVikOCXCollection[ocxrefkey].am_ReleaseSession();
+                        if (ocxrefkey != 0)
+                            DrabeVikOCXCollection[ocxrefkey].am_ReleaseSession();
                         return;
                     }
                 }
