@@ -1476,6 +1476,15 @@ namespace OBMERA.Core.WPF.Drabevik
                     _PlayTransaction(_transactionName, visiblestate, _inputs);
                 }
             }
+            else
+            {
+                ap_ActiveXEnabled = true;
+                if (ae_DrabevikNavigationEnded != null)
+                {
+                    ae_DrabevikNavigationEnded(this, AB_ScriptType.Transaction, _transactionName);
+                }
+                _NavigationSeriesTimer.Start();
+            }
         }
 
         void background_RunWorkerCompleted_Transaction(object sender, RunWorkerCompletedEventArgs e)
