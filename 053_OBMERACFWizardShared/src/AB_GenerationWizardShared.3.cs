@@ -314,7 +314,7 @@ namespace OBMERA.CF.WizardShared
 
                 if (searchView != null)
                 {
-                    AB_GenerationViewColumnEntity _firstViewColumn = searchView.GenerationViewColumns[0];
+                    AB_GenerationViewColumnEntity _firstViewColumn = searchView.GenerationViewColumns.FirstOrDefault();
 
                     if (_firstViewColumn != null)
                     {
@@ -331,8 +331,8 @@ namespace OBMERA.CF.WizardShared
                             am_SetColumnsForContentWindowDisplayIndex(temp_observCol);
                         }
 
-                        int value = moduleEntity.AllColumns.FirstOrDefault(x => x.ViewField == _firstViewColumn.ViewField)
-                            .ContentWindowDiplaySequence;
+                        AB_GenerationViewColumnEntity matchingColumn = moduleEntity.AllColumns.FirstOrDefault(x => x.ViewField == _firstViewColumn.ViewField);
+                        int value = matchingColumn != null ? matchingColumn.ContentWindowDiplaySequence : int.MinValue;
 
                         foreach (var fields in temp_observCol)
                         {
