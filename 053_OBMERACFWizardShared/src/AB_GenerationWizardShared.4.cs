@@ -81,7 +81,7 @@ namespace OBMERA.CF.WizardShared
                                 {
                                     AB_GenerationViewColumnEntity ddColumn = dd.DropDownViewFields.FirstOrDefault();                               
 
-                                    if(ddColumn != null && keyMapString.Contains("Target: " + ddColumn.EntityPropertyName))
+                                    if(ddColumn != null && ddRelationship.KeyMaps.ContainsKey(ddColumn.EntityPropertyName))
                                     {                                   
                                         foreach (AB_GenerationViewColumnEntity vColumn in gr.ChildModule.AllColumns.Where(item => item.EntityPropertyName == ddColumn.EntityPropertyName))
                                         {
@@ -113,7 +113,7 @@ namespace OBMERA.CF.WizardShared
                                         {
                                             if (column.BroadcastMemberOnPreloadTags == null)
                                                 column.BroadcastMemberOnPreloadTags = ddFirstColumn + ",";
-                                            else if (!column.BroadcastMemberOnPreloadTags.Contains(ddFirstColumn))
+                                            else if (!column.BroadcastMemberOnPreloadTags.Split(',').Contains(ddFirstColumn))
                                                 column.BroadcastMemberOnPreloadTags = column.BroadcastMemberOnPreloadTags + ddFirstColumn + ",";
                                         }
 
@@ -150,7 +150,8 @@ namespace OBMERA.CF.WizardShared
 
                 foreach (AB_ParentToChildKeyMap keyMap in relationship.KeyMaps)
                 {
-                    ddRelationship.KeyMaps.Add(keyMap.SelectedForeignKeyViewColumn.EntityPropertyName, keyMap.ParentKeyColumn.EntityPropertyName);
+                    if (keyMap.SelectedForeignKeyViewColumn != null && keyMap.ParentKeyColumn != null && !ddRelationship.KeyMaps.ContainsKey(keyMap.SelectedForeignKeyViewColumn.EntityPropertyName))
+                        ddRelationship.KeyMaps.Add(keyMap.SelectedForeignKeyViewColumn.EntityPropertyName, keyMap.ParentKeyColumn.EntityPropertyName);
                 }
 
                 ap_GenerationData.ap_DropdownRelationships.Add(ddRelationship);
