@@ -53,8 +53,10 @@ namespace OBMERA.CF.WizardShared
             }
 
             //Remove duplicate module explorer views
+            if (ap_GenerationData.ap_SystemEntity.GenerationApplications != null)
             foreach (AB_GenerationApplicationEntity application in ap_GenerationData.ap_SystemEntity.GenerationApplications)
             {
+                if (application.GenerationModules == null) { continue; }
                 foreach (AB_GenerationModuleEntity module in application.GenerationModules)
                 {
                     foreach (AB_GenerationModuleExplorerEntity modExplorer in module.GenerationModuleExplorers)
@@ -203,12 +205,22 @@ namespace OBMERA.CF.WizardShared
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
 
         private void _SetUpGenerationBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Core.NORSAVAN.Base.AB_LoggerFactory.am_GetLogger().am_WriteLog("AB_GenerationWizardShared", Core.NORSAVAN.Base.AB_LogLevel.Exception, MethodBase.GetCurrentMethod().Name, e.Error.Message);
+                if (ae_CompleteWizardProgressChanged != null)
+                {
+                    this.ae_CompleteWizardProgressChanged(this, new AB_FrameworkDataProgressEventArgs(new AB_ProgressReportInfo(null, "Data Insertion Failed: " + e.Error.Message, _currentProgressAmount)));
+                }
+                return;
+            }
 
             if (ae_CompleteWizardProgressChanged != null)
             {
@@ -426,7 +438,10 @@ namespace OBMERA.CF.WizardShared
 
         private void _SerializeGenDataBw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            am_UpdateProgressLastSaved();
+            if (e.Error == null && e.Result is bool && (bool)e.Result)
+            {
+                am_UpdateProgressLastSaved();
+            }
             if(ae_GenerationDataSerializationComplete != null)
             {
                 ae_GenerationDataSerializationComplete(this, new EventArgs());
@@ -468,6 +483,7 @@ namespace OBMERA.CF.WizardShared
                 DataContractSerializer ser = _GetSerializer();
                 FileStream temp_filestream = null;
                 CryptoStream cs = null;
+                bool saved = true;
                 try
                 {
                     temp_filestream = new FileStream(fullPath, FileMode.Create, FileAccess.Write);
@@ -478,7 +494,7 @@ namespace OBMERA.CF.WizardShared
                 {
                     Core.NORSAVAN.Base.AB_LoggerFactory.am_GetLogger().am_WriteLog("AB_GenerationWizardShared", Core.NORSAVAN.Base.AB_LogLevel.Exception, MethodBase.GetCurrentMethod().Name, exc.Message.ToString());
                     if (System.Diagnostics.Debugger.IsAttached) { System.Diagnostics.Debugger.Break(); }
-                    return false;
+                    saved = false;
                 }
                 finally
                 {
@@ -500,7 +516,7 @@ namespace OBMERA.CF.WizardShared
                 genData.ap_SystemEntity.SystemConfiguration.SystemGenerationPath = _ReplaceEnvironmentVariable(genData.ap_SystemEntity.SystemConfiguration.SystemGenerationPath);
                 genData.ap_SystemEntity.IconName = _ReplaceEnvironmentVariable(genData.ap_SystemEntity.IconName);
 
-                return true;
+                return saved;
             }
         }
 
