@@ -241,8 +241,12 @@ namespace OBMERA.CF.WizardShared
             set
             {
                 if (_systemEntity == value) return;
+                if (_systemEntity != null)
+                {
+                    _systemEntity.PropertyChanged -= _SystemEntity_PropertyChanged;
+                }
                 _systemEntity = value;
-                if (_systemEntity != null && _systemEntityCreated == false)
+                if (_systemEntity != null)
                 {
                     _systemEntity.PropertyChanged += _SystemEntity_PropertyChanged;
                     _systemEntityCreated = true;
