@@ -65,16 +65,15 @@ namespace OBMERA.CF.WizardShared
             registryKey = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(registryKey))
             {
-                if (key == null)
+                if (key != null)
                 {
-                    return;
-                }
-                foreach (string subkey_name in key.GetSubKeyNames())
-                {
-                    using (RegistryKey subkey = key.OpenSubKey(subkey_name))
+                    foreach (string subkey_name in key.GetSubKeyNames())
                     {
-                        displayName = (string)subkey.GetValue("DisplayName");
-                        _installedPrograms.Add(displayName);
+                        using (RegistryKey subkey = key.OpenSubKey(subkey_name))
+                        {
+                            displayName = (string)subkey.GetValue("DisplayName");
+                            _installedPrograms.Add(displayName);
+                        }
                     }
                 }
             }
