@@ -37,6 +37,9 @@ namespace OBMERA.CF.WizardShared
 
             List<T> SortedList = selectedItems.OrderBy(x => Items.IndexOf(x)).ToList();
 
+            if (SortedList.Count == 0)
+                return;
+
             var FirstItem = SortedList.First();
 
             if (Items.IndexOf(FirstItem) == 0)
@@ -60,6 +63,9 @@ namespace OBMERA.CF.WizardShared
                 return;
 
             List<T> SortedList = selectedItems.OrderByDescending(x => Items.IndexOf(x)).ToList();
+
+            if (SortedList.Count == 0)
+                return;
 
             var FirstItem = SortedList.First();
 
