@@ -130,6 +130,7 @@ namespace OBMERA.CF.WizardShared
                     //we already have views so jsut return them!
                     ae_GetModuleExplorersWithViewsCompleted(this, new AB_GetModuleExplorersWithViewsCompletedEventArgs(module.GenerationModuleExplorers));
                 }
+                return;
             }
 
             ap_SchemaReaderBP.am_GetViewsAsync(module.TableName, module.TableLibrary, (AB_SchemaTableEntity)module.SchemaTableObject);
@@ -166,7 +167,7 @@ namespace OBMERA.CF.WizardShared
             {
                 return;
             }
-            _HandleGetViewCompleted(module, e);
+            _HandleGetViewCompleted(module, e, true, false);
             if (ae_GetModuleExplorersWithViewsCompleted != null)
             {
                 ae_GetModuleExplorersWithViewsCompleted(this, new AB_GetModuleExplorersWithViewsCompletedEventArgs(module.GenerationModuleExplorers));
@@ -306,6 +307,10 @@ namespace OBMERA.CF.WizardShared
                 (from x in parentModule.AllColumns where x.Name == relationship.PrimaryKeyColumn select x).FirstOrDefault();
             km.SelectedForeignKeyViewColumn =
                 (from x in childModule.AllColumns where x.Name == relationship.ForeignKeyColumn select x).FirstOrDefault();
+            if (km.ParentKeyColumn == null || km.SelectedForeignKeyViewColumn == null)
+            {
+                return;
+            }
             gen.KeyMaps.Add(km);
             
 
