@@ -12,6 +12,8 @@ namespace OBMERA.Core.WPF.Base
 
         private readonly AB_ILogger logger = AB_LoggerFactory.am_GetLogger();
 
+        private ResourceDictionary appliedResourceDictionary;
+
         public AB_AcceleratorSkinEntity ap_SkinEntity { get; private set; }
 
         internal System.Collections.ObjectModel.ObservableCollection<AB_AcceleratorSkinEntity> Skins;
@@ -101,6 +103,7 @@ namespace OBMERA.Core.WPF.Base
                 {
                     if (defaultIfFail)
                     {
+                        this.ap_SkinEntity = new AB_AcceleratorSkinEntity();
                         this.ap_SkinEntity.ap_SkinName = AB_AcceleratorSkin.DefaultSkinName;
                         this.ap_SkinEntity.ap_SkinUriPath = AB_AcceleratorSkin.DefaultSkinUriPath;
                         resourceDictionary = AB_SystemController.ap_SystemPropertyMethods.am_LoadResourceDictionary(new Uri(this.ap_SkinEntity.ap_SkinUriPath, System.UriKind.Relative));
@@ -118,7 +121,12 @@ namespace OBMERA.Core.WPF.Base
                 throw;
             }
             this.ap_SkinEntity.ResourceDictionary = resourceDictionary;
+            if (this.appliedResourceDictionary != null)
+            {
+                System.Windows.Application.Current.Resources.MergedDictionaries.Remove(this.appliedResourceDictionary);
+            }
             System.Windows.Application.Current.Resources.MergedDictionaries.Add(resourceDictionary);
+            this.appliedResourceDictionary = resourceDictionary;
         }
 
     }
