@@ -51,6 +51,8 @@ namespace OBMERA.Core.WPF.Base
 			{
 				if (ap_Repeat == true)
 					ap_Storyboard.RepeatBehavior = RepeatBehavior.Forever;
+				else
+					ap_Storyboard.ClearValue(Timeline.RepeatBehaviorProperty);
 
 				ap_Storyboard.Begin();
 			}
