@@ -325,6 +325,7 @@ namespace OBMERA.Core.WPF.Base {
             catch(Exception ex) {
                 System.Windows.MessageBox.Show("Error Trying to validate:  \n\n" + ex);
                 this.Shutdown();
+                return;
             }
 
             if (result != null && result.ap_ReturnCode == AB_ReturnCodes.OK.ToString()) {
@@ -627,7 +628,7 @@ namespace OBMERA.Core.WPF.Base {
             }
 
             if (retArgs.ap_ReturnCode == AB_ReturnCodes.ER.ToString()) {
-                throw new Exception(retArgs.ap_Messages.ToString());
+                throw new Exception(string.Join("\r\n", retArgs.ap_Messages.Select(m => m.Text)));
             }
 
             return retArgs;
@@ -666,7 +667,7 @@ namespace OBMERA.Core.WPF.Base {
                     throw new Exception("am_CreateUserJobLog failed");
                 }
                 if (retArgs.ap_ReturnCode == AB_ReturnCodes.ER.ToString()) {
-                    throw new Exception(retArgs.ap_Messages.ToString());
+                    throw new Exception(string.Join("\r\n", retArgs.ap_Messages.Select(m => m.Text)));
                 }
             }
         }
