@@ -246,6 +246,10 @@ namespace OBMERA.Core.WPF.Base
         private void loadAttachmentsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             AB_LoadAttachmentsArgs args = e.Result as AB_LoadAttachmentsArgs;
+            if (args.ap_GroupLevel == AB_AttachmentGroup.GroupLevel.RECORD
+                && (args.ap_ModuleNumber != (_CurrentModuleEntity != null ? (Nullable<int>)_CurrentModuleEntity.ModuleNumber : null)
+                    || args.ap_AttachmentKey != (_CurrentModuleEntity != null && _CurrentBusinessObjectEntity != null ? _CurrentBusinessObjectEntity.ap_AttachmentKey : "")))
+                return;
             if (args.ap_RetArgs == null || args.ap_RetArgs.ap_OutputRecords == null || args.ap_RetArgs.ap_ReturnCode != "OK")
             {
                 _am_LocateAttachmentGroupForLevel(args.ap_GroupLevel).am_ClearAndHide();
@@ -589,7 +593,7 @@ namespace OBMERA.Core.WPF.Base
             AB_AttachmentGroup ag = args.EventData as AB_AttachmentGroup;
             entity.ap_UploadProgress = 100;
             entity.ap_IsUploading = false;
-            ag.ap_IsUploading = false;
+            ag.ap_IsUploading = ag.ap_AttachmentEntities.Any(x => x.ap_IsUploading);
             ag.ap_AttachmentEntities.Remove(entity);
 
             AB_AttachmentEntityWithImage new_ret_val;
