@@ -600,6 +600,7 @@ namespace OBMERA.Core.WPF.Base
                     break;
 
                 case "TOOLBAR":
+                    if (ap_ToolBarTray != null)
                     foreach (ToolBar tb in ap_ToolBarTray.ToolBars)
                     {
                         if (tb is AB_MenuToolbar)
@@ -1060,6 +1061,11 @@ namespace OBMERA.Core.WPF.Base
             ap_ModuleExplorerPresenters.Remove(gotTabItem.Content as AB_ModuleExplorerPresenter);
             ap_ModuleTabControl.Items.Remove(gotTabItem);
             gotTabItem.am_Dispose();
+            if (AB_DataPropertyController.ap_MaxOpenTabs > 0 &&
+                AB_DataPropertyController.ap_MaxOpenTabs > ap_ModuleTabControl.Items.Count)
+            {
+                ap_ModuleTabControl.ap_CanAddTab = true;
+            }
             _ClosingToOpenNewTab = false;
             if (ap_ModuleTabControl.Items.Count == 0)
             {
@@ -1442,6 +1448,7 @@ namespace OBMERA.Core.WPF.Base
                     if (am_DoBeforeModuleDeActivated(oldModExp, oldModuleEntity, NewlySelectedModuleEntity))
                     {
                         _NotOkActivateNewModExp = true;
+                        Cursor = Cursors.Arrow;
                         return;
                     }
                     
@@ -1534,6 +1541,7 @@ namespace OBMERA.Core.WPF.Base
                         {
                             if (needToLoadExplorer) ap_MessageConsole.am_RemoveMessage(loadMessageID);
                             _NotOkActivateNewModExp = true;
+                            Cursor = Cursors.Arrow;
                             return;
                         }
                         
@@ -2065,7 +2073,7 @@ namespace OBMERA.Core.WPF.Base
             }
             CommandBars = newCommandBars;
             if (AB_SystemController.ap_SkinModel.ap_SkinEntity.ap_Options.ap_MoveBrowserToolBarsToCustomCommandHost &&
-                ap_BrowserLocation == AB_ComponentLocation.Main)
+                ap_ToolBarTray != null && ap_BrowserLocation == AB_ComponentLocation.Main)
                 ap_ToolBarTray.ap_ShowToolBarCommandBars = false;
 
             _LoadedCommandBars = CommandBars;
@@ -2196,8 +2204,10 @@ namespace OBMERA.Core.WPF.Base
             _SearchAndSelectModEntity = ModuleEntity;
             _IsSearchAndSelectHidden = false;
             ShowDialog();
+            var selectedEntity = _SearchAndSelectAccepted ? ap_SearchAndSelectEntity : null;
             _SearchAndSelectAccepted = false;
-            return ap_SearchAndSelectEntity;
+            ap_SearchAndSelectEntity = null;
+            return selectedEntity;
         }
 
         public ObservableCollection<AB_BusinessObjectEntityBase> am_ShowMultipleReturnSearchAndSelectDialog(AB_ModuleEntity moduleEntity, IEnumerable<AB_BusinessObjectEntityBase> initialSelectedEntities = null)
@@ -2484,14 +2494,15 @@ namespace OBMERA.Core.WPF.Base
                 ImageSource img = null;
                 if (!string.IsNullOrEmpty(AB_SystemController.ap_SkinModel.ap_SkinEntity.ap_Options.ap_WallpaperImageURL))
                 {
-                    var wallpaperImageUri = new Uri(AB_SystemController.ap_SkinModel.ap_SkinEntity.ap_Options.ap_WallpaperImageURL);
+                    Uri wallpaperImageUri = null;
                     try
                     {
+                        wallpaperImageUri = new Uri(AB_SystemController.ap_SkinModel.ap_SkinEntity.ap_Options.ap_WallpaperImageURL);
                         img = AB_SystemPropertyMethods.am_GetImageFromURL(wallpaperImageUri);
                     }
                     catch (Exception ex)
                     {
-                        logger.am_WriteLog("Unknown", AB_LogLevel.Warn, "AB_Browser.am_LoadSystem()", string.Format("Unable to load wallpaper URL \"{0}\": {1},", wallpaperImageUri, ex.ToString()));
+                        logger.am_WriteLog("Unknown", AB_LogLevel.Warn, "AB_Browser.am_LoadSystem()", string.Format("Unable to load wallpaper URL \"{0}\": {1},", AB_SystemController.ap_SkinModel.ap_SkinEntity.ap_Options.ap_WallpaperImageURL, ex.ToString()));
                     }
                 }
                 if (img == null && !string.IsNullOrEmpty(AB_SystemController.ap_SkinModel.ap_SkinEntity.ap_Options.ap_WallpaperImage))
