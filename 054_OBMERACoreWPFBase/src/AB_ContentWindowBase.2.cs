@@ -94,9 +94,10 @@ namespace OBMERA.Core.WPF.Base
             {
                 var viewColumns = ap_currentView.ViewColumns;
                 var column = viewColumns.FirstOrDefault(c => c.ViewField == sortMemberPath);
-                if (column != null && column.ColumnWidth == null)
+                if (column != null)
                 {
-                    column.ColumnWidth = 0;
+                    if (column.ColumnWidth == null)
+                        column.ColumnWidth = 0;
                     if (columnWidth != column.ColumnWidth && (!columnWidth.IsAuto || (columnWidth.IsAuto && columnWidth.Value != 1)))
                     {
                         double actual = columnWidth.Value;
