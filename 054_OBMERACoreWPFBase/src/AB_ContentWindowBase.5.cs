@@ -49,7 +49,7 @@ namespace OBMERA.Core.WPF.Base
 				}
 
 				var result = MessageBox.Show(message, title, MessageBoxButton.YesNo);
-				if (result == MessageBoxResult.No) return; // exit when user decides not to continue
+				if (result == MessageBoxResult.No) { _DoNotRefresh = false; return; } // exit when user decides not to continue
 
 				int n = 1;
 				foreach (AB_BusinessObjectEntityBase record in selectedRecords) {
@@ -462,7 +462,7 @@ namespace OBMERA.Core.WPF.Base
 				}
 			}
 			_DoNotClearFilterOnRefresh = false; // only applies to next search
-			ae_SearchStarted();
+			if (ae_SearchStarted != null) ae_SearchStarted();
 
 			_FirstTimeBack = true;
 			ap_prevRecord = false;
