@@ -367,7 +367,7 @@ namespace OBMERA.Core.WPF.Base {
 
                     for(int i = 0;i < ap_SelectedItems.Count;i++) {
                         var currentSelItem = selectedItems[i];
-                        if(currentSelItem != null) {
+                        if(currentSelItem != null && !(currentSelItem is AB_TreeListEntity)) {
                             if(ap_SelectedItems[i] != selectedItems[i])
                                 return true;
                         } else {
@@ -513,8 +513,8 @@ namespace OBMERA.Core.WPF.Base {
         }
 
         protected void am_SignalPrevAndMore(bool prevRecordsExist,bool moreRecordsExist) {
-            ae_PrevRecordsBoolChanged(prevRecordsExist);
-            ae_MoreRecordsBoolChanged(moreRecordsExist);
+            if (ae_PrevRecordsBoolChanged != null) ae_PrevRecordsBoolChanged(prevRecordsExist);
+            if (ae_MoreRecordsBoolChanged != null) ae_MoreRecordsBoolChanged(moreRecordsExist);
         }
 
         protected virtual void am_ExecuteSearch(AB_SelectInputArgs inputArgs) {
