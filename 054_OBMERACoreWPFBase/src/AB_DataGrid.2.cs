@@ -65,9 +65,9 @@ namespace OBMERA.Core.WPF.Base
             string PropertyName = null;
             if (Column != null && Column.Binding != null)
                 PropertyName = (Column.Binding as Binding).Path.Path;
-            else if (DataGridCell is AB_IDataGridColumn)
+            else if (DataGridCell.Column is AB_IDataGridColumn)
             {
-                PropertyName = ((AB_IDataGridColumn)DataGridCell).ap_PropertyMetaData.ap_PropertyName;
+                PropertyName = ((AB_IDataGridColumn)DataGridCell.Column).ap_PropertyMetaData.ap_PropertyName;
             }
             else
                 return DefaultBrush;
@@ -148,7 +148,7 @@ namespace OBMERA.Core.WPF.Base
 
                 if (CurrPos < ShouldStartAfter)
                 {
-                    CurrPos = ShouldStartAfter + 1;
+                    CurrPos = ShouldStartAfter;
                     CurrLen = CurEnds - CurrPos;
                 }
 
