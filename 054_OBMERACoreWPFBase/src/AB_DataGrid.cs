@@ -195,6 +195,7 @@ namespace OBMERA.Core.WPF.Base
             if (ap_Style == null) ap_Style = TryFindResource("AB_DataGridDefaultStyle") as Style;
             Style = ap_Style;
 
+            _SetBaseCanUserAddRows(false);
             am_OnDataGridModeChanged();
 
             this.Sorting += AB_DataGrid_Sorting;
@@ -498,6 +499,8 @@ namespace OBMERA.Core.WPF.Base
 
         public void am_ClearColumns()
         {
+            PropertyDescriptor aspd = DependencyPropertyDescriptor.FromProperty(DataGridColumn.ActualWidthProperty, typeof(DataGridColumn));
+            foreach (DataGridColumn column in Columns) aspd.RemoveValueChanged(column, _ColumnWidthPropertyChanged);
             Columns.Clear();
         }
 
@@ -534,7 +537,7 @@ namespace OBMERA.Core.WPF.Base
                 this.CellEditEnding += _HandleMainDataGridCellEditEnding;
                 this.PreparingCellForEdit += _HandleMainDataGridPreparingCellForEdit;
 
-                this.Style = ap_EditStyle;
+                this.Style = ap_EditStyle ?? ap_Style;
                 this.CanUserAddRows = ap_CanUserAddRows;
                 am_RemoveDefaultDragDropBehavior();
             }
@@ -1326,7 +1329,7 @@ namespace OBMERA.Core.WPF.Base
                 if (_cell == null)
                 {
                     //scroll the cell into view first to turn on the UI Virtualization:
-                    this.ScrollIntoView(_row, Columns[column]);
+                    this.ScrollIntoView(_row.Item, Columns[column]);
 
                     _cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
                 }
