@@ -107,7 +107,7 @@ namespace OBMERA.Core.WPF.Base
                 // if someone has not set the readonlybinding already, then the binding for readonly(copypaste) is set using the same binding as a clone.
                 if (ClipboardContentBinding == Binding)
                 {
-                    ClipboardContentBinding = _CreateCloneBinding(value, true);
+                    ClipboardContentBinding = (value != null && value.Path != null) ? _CreateCloneBinding(value, true) : value;
                 }
 
                 base.Binding = value;
@@ -715,9 +715,14 @@ namespace OBMERA.Core.WPF.Base
             {
                 m += s + "\n";
             }
+            _MessagesToShow = null;
             MessageBox.Show(m, DescriptionResource.DataGridPasteErrorMsgBoxCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
             _MessageDisplayPending = false;
-            _MessagesToShow.Clear();
+            if (_MessagesToShow != null)
+            {
+                _MessageDisplayPending = true;
+                Dispatcher.CurrentDispatcher.BeginInvoke(new ThreadStart(_ShowMessages), DispatcherPriority.Input, null);
+            }
         }
 
         private void _ResetInitialValueToCurrentValue(object sender, RoutedEventArgs e)
