@@ -105,7 +105,7 @@ namespace OBMERA.Core.WPF.Base
                         }
                         {
                             if (string.IsNullOrWhiteSpace(valueToSetInModel)) valueToSetInModel = null;
-                            propInfo.SetValue(entityToPasteInTo, pasteEventArgs.Content, null);
+                            propInfo.SetValue(entityToPasteInTo, valueToSetInModel, null);
                         }
                     }
                     catch (Exception ex)
@@ -296,7 +296,7 @@ namespace OBMERA.Core.WPF.Base
         public virtual void am_OnDeletePressed(object objectToDelete)
         {
             AB_BusinessObjectEntityBase entity = objectToDelete as AB_BusinessObjectEntityBase;
-            if (entity != null)
+            if (entity != null && ap_PropertyMetaData != null)
             {
                 AB_PropertyModel propertyModel = entity.am_GetPropertyModelObject(ap_PropertyMetaData.ap_PropertyName);
                 if (propertyModel.ap_IsEnabled && !propertyModel.ap_IsReadOnly && ae_DeletePressed != null)
