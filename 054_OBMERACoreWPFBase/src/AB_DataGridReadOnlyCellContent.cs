@@ -448,6 +448,13 @@ namespace OBMERA.Core.WPF.Base {
 
             if (_Cell != null)
             {
+                if (_DataGridOwner != null && BindingOperations.GetBinding(this, AB_DataGridReadOnlyCellContent.ap_IsGridFilteredProperty) == null)
+                {
+                    Binding _IsGridFilteredBinding = new Binding(AB_DataGrid.ap_IsFilteredProperty.Name);
+                    _IsGridFilteredBinding.Source = _DataGridOwner;
+                    _IsGridFilteredBinding.Mode = BindingMode.OneWay;
+                    this.SetBinding(AB_DataGridReadOnlyCellContent.ap_IsGridFilteredProperty, _IsGridFilteredBinding);
+                }
                 _Cell.TextInput -= _TextCompEventHandler;
                 _Cell.TextInput += _TextCompEventHandler;
 
