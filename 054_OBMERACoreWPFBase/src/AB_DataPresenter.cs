@@ -768,7 +768,8 @@ namespace OBMERA.Core.WPF.Base
 				}
 			}
 
-			Column.Binding = ColumnBinding;
+			if (SetBinding)
+				Column.Binding = ColumnBinding;
 			Column.ap_PropertyMetaData = PropMetaData;
 
 			if (SetBinding && Column != null && Column.Binding == null)
@@ -804,7 +805,11 @@ namespace OBMERA.Core.WPF.Base
 			                                                                    draggedEntity.ap_UniqueKey);
 			        if (!entityMatch)
 			        {
-			            ap_Items.Add(draggedEntity);
+			            var itemsSourceList = ap_ItemsSource as IList;
+			            if (itemsSourceList != null)
+			                itemsSourceList.Add(draggedEntity);
+			            else
+			                ap_Items.Add(draggedEntity);
 			        }
                 }
 			}
@@ -847,6 +852,9 @@ namespace OBMERA.Core.WPF.Base
 
 		protected override void OnGotFocus(RoutedEventArgs e)
 		{
+			if (!ReferenceEquals(e.OriginalSource, this))
+				return;
+
 			//Have to set focus here so bindings on the selected item will process prior to the actual focus call
 			//Delay it to ensure that selection has been set as well
 			var worker = new BackgroundWorker();
@@ -962,6 +970,7 @@ namespace OBMERA.Core.WPF.Base
 		private void _SetGridReadOnly()
 		{
 			ap_DataGrid.SelectedCellsChanged -= _DataGrid_SelectedCellsChanged;
+			ap_DataGrid.SelectionChanged -= _DataContainerSelectionChanged;
 			ap_DataGrid.SelectionChanged += _DataContainerSelectionChanged;
 
 			var readOnlyGridStyle = TryFindResource("AB_DataGridDefaultStyle") as Style;
@@ -1230,7 +1239,7 @@ namespace OBMERA.Core.WPF.Base
 								var dataColumn = cell.Column as AB_IDataGridColumn;
 								if (dataColumn.ap_PropertyMetaData != null)
 								{
-									TextClipboard = _CleanDataBeforePaste(TextClipboard, dataColumn.ap_PropertyMetaData);
+									var cleanedText = _CleanDataBeforePaste(TextClipboard, dataColumn.ap_PropertyMetaData);
 
 								    var currentPropertyModel =
 								        entity.am_GetPropertyModelObject(dataColumn.ap_PropertyMetaData.ap_PropertyName);
@@ -1242,7 +1251,7 @@ namespace OBMERA.Core.WPF.Base
 								    }
 								    else
 								    {
-								        cell.Column.OnPastingCellClipboardContent(cell.Item, TextClipboard);
+								        cell.Column.OnPastingCellClipboardContent(cell.Item, cleanedText);
 								    }
 								}
 							    else
@@ -2199,7 +2208,7 @@ namespace OBMERA.Core.WPF.Base
 			}
 			
 			//Initialize ExcelExportFilename to the module name
-			if (ap_InitializationArgs != null)
+			if (ap_InitializationArgs != null && ap_InitializationArgs.ap_ModuleEntity != null)
 			{
 			    ap_ExcelExportFileName = ap_InitializationArgs.ap_ModuleEntity.ModuleName.am_StripInvalidFileNameCharsAndSpaces();
 			}
@@ -2483,7 +2492,8 @@ namespace OBMERA.Core.WPF.Base
 		/// <param name="o"></param>
 		public void am_ScrollToTopOfView(object o)
 		{
-			am_ScrollIntoView(ap_Items[ap_Items.Count - 1]);
+			if (ap_Items.Count > 0)
+				am_ScrollIntoView(ap_Items[ap_Items.Count - 1]);
 			am_ScrollIntoView(o);
 		}
 
@@ -2563,7 +2573,7 @@ namespace OBMERA.Core.WPF.Base
 			worker.DoWork += _BackgroundWorkerExcelExport_DoWork;
 			worker.RunWorkerCompleted += _BackgroundWorkerExcelExport_RunWorkerCompleted;
 
-			var currentItemsSource = ap_Items;
+			var currentItemsSource = ap_Items.Cast<object>().ToList();
 
 			//Build the columns
             var columns = ap_ExcelColumnSelector != null ? ap_ExcelColumnSelector(ap_DataGrid) : am_BuildColumnDictionary(ap_DataGrid);
@@ -2591,6 +2601,9 @@ namespace OBMERA.Core.WPF.Base
 		private void _BackgroundWorkerExcelExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			ap_ButtonExportToExcelIsEnabled = true;
+
+			if (e.Error != null)
+				MessageBox.Show(DescriptionResource.EXPORTTOEXCELFAILED);
 
 			if (ae_ExportCompleted != null)
 				ae_ExportCompleted(this, new EventArgs());
@@ -2967,7 +2980,7 @@ namespace OBMERA.Core.WPF.Base
 				return;
 			}
 
-			if (rowindex >= 0 && columnindex > 0)
+			if (rowindex >= 0 && columnindex >= 0)
 			{
 				DataGridCell dgc = GetCell(rowindex, columnindex);
 				if (dgc != null) dgc.Focus();
@@ -2989,7 +3002,7 @@ namespace OBMERA.Core.WPF.Base
 				DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
 				if (cell == null)
 				{
-				   ap_DataGrid.ScrollIntoView(rowContainer, ap_DataGrid.Columns[column]);
+				   ap_DataGrid.ScrollIntoView(rowContainer.Item, ap_DataGrid.Columns[column]);
 				   cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
 				}
 
