@@ -57,11 +57,12 @@ namespace OBMERA.Core.WPF.Base
             AB_SystemController.ap_SystemPropertyMethods.am_SetAppResourcesForHostedApp();
             SetResourceReference(StyleProperty, "AB_DataPresenterBaseDefaultStyle");
             ap_ToolBarTray = new AB_ToolBarTray();
+            ap_Columns = new ObservableCollection<AB_DataContainerColumnEntity>();
             if (ap_DataContainers == null)
                 ap_DataContainers = new ObservableCollection<AB_IDataContainer>();
             am_CreateDefaultDataContainers();
             am_SetupDataPresenterFilter();
-            if (ap_InitializationArgs != null)
+            if (ap_InitializationArgs != null && ap_InitializationArgs.ap_ModuleEntity != null)
             {
                 ap_ExcelExportFileName = ap_InitializationArgs.ap_ModuleEntity.ModuleName.am_StripInvalidFileNameCharsAndSpaces();
             }
@@ -252,7 +253,7 @@ namespace OBMERA.Core.WPF.Base
                 if (newDCellInfo != null) dataGrid.am_SetCurrentCell(newDCellInfo);
 
                 _IgnoreSelectionChanged = true;
-                am_FireSelectionChanged(this, new SelectionChangedEventArgs(Selector.SelectionChangedEvent, dataGrid.am_GetSelectedItems(), selectedItems));
+                am_FireSelectionChanged(this, new SelectionChangedEventArgs(Selector.SelectionChangedEvent, selectedItems, dataGrid.am_GetSelectedItems()));
             }
             else
             {
@@ -1055,7 +1056,11 @@ namespace OBMERA.Core.WPF.Base
                         var isDuplicate = ap_Items.Cast<AB_BusinessObjectEntityBase>().Any(item => item.ap_UniqueKey == draggedEntity.ap_UniqueKey);
                         if (!isDuplicate)
                         {
-                            ap_Items.Add(draggedEntity);
+                            var itemsSourceList = ap_ItemsSource as IList;
+                            if (itemsSourceList != null)
+                                itemsSourceList.Add(draggedEntity);
+                            else
+                                ap_Items.Add(draggedEntity);
                         }
                     }
 
@@ -1605,12 +1610,12 @@ namespace OBMERA.Core.WPF.Base
                 {
                     try
                     {
-                        treeSource.ap_ItemsSource.RemoveAt(itemPosition);
                         var level0Config =
                             treeSource.ap_LevelSettings.FirstOrDefault(
                                 o => o.ap_Level == 0);
                         if (level0Config == null || level0Config.ap_DataTransform == null)
-                            return false;
+                            return true;
+                        treeSource.ap_ItemsSource.RemoveAt(itemPosition);
                         var newItem = level0Config.ap_DataTransform(new List<object> { changedEntity }).ElementAt(0);
                         treeSource.ap_ItemsSource.Insert(itemPosition, newItem);
                         if (setSelectedItemToChangedEntity)
@@ -1726,6 +1731,12 @@ namespace OBMERA.Core.WPF.Base
 
         private void _BackgroundWorkerExcelExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.ERROR,
+                    MethodBase.GetCurrentMethod().Name, e.Error.Message);
+                MessageBox.Show(DescriptionResource.EXPORTTOEXCELFAILED);
+            }
             am_FireExcelExportCompleted();
         }
 
@@ -1848,7 +1859,8 @@ namespace OBMERA.Core.WPF.Base
         {
             if (ap_CurrentDataContainer == null)
                 return;
-            ap_CurrentDataContainer.am_ScrollIntoView(ap_Items[ap_Items.Count - 1]);
+            if (ap_Items.Count > 0)
+                ap_CurrentDataContainer.am_ScrollIntoView(ap_Items[ap_Items.Count - 1]);
             ap_CurrentDataContainer.am_ScrollIntoView(o);
         }
 
