@@ -30,7 +30,7 @@ namespace OBMERA.Core.WPF.Base
         public AB_FilterReturnArgs am_FilterResults(AB_FilterInputArgs inputArgs)
         {
             ArrayList IncludeResults = new ArrayList();
-            var tokens = _ExtractFilterTokens(inputArgs.FilterText);
+            var tokens = _ExtractFilterTokens(inputArgs.FilterText ?? string.Empty);
             var regexCollection = _GetFilterRegEx(tokens);
             bool isFiltered = true;
 

@@ -112,5 +112,19 @@ namespace WpfBase.Tests
             // A text column keeps its text, cased as the property's AB_CharacterCasing says.
             Assert.Equal("AB 12", AB_GridCopyPasteHelper.am_CleanDataBeforePaste("ab 12", TestCustomerEntity.CodeProperty));
         }
+
+        [Fact]
+        public void ResultsFilter_WithNoFilterText_ReturnsEveryItemUnfiltered()
+        {
+            // The filter box asked to filter with no text (null) gives back every item, not filtered.
+            var items = new System.Collections.ArrayList { new TestCustomerEntity { Code = "A" }, new TestCustomerEntity { Code = "B" } };
+            AB_FilterReturnArgs result = new AB_DataPresenterFilter().am_FilterResults(new AB_FilterInputArgs
+            {
+                Items = items, Columns = new Dictionary<string, string> { { "Code", "Code" } }, FilterText = null
+            });
+
+            Assert.False(result.IsFiltered);
+            Assert.Equal(2, result.Items.Count);
+        }
     }
 }
