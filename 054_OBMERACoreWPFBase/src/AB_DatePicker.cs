@@ -54,7 +54,7 @@ namespace OBMERA.Core.WPF.Base
           new PropertyMetadata(null, (sender, e) =>
           {
             var myAB_DatePicker = (AB_DatePicker)sender;
-            myAB_DatePicker.SetWatermark(sender);
+            myAB_DatePicker.SetWatermark(myAB_DatePicker.ap_DatePicker);
 
           }));
 
