@@ -138,6 +138,8 @@ namespace OBMERA.Core.WPF.Base {
         private string getAttributeFormatString()
         {
             string returnVal = null;
+            if (this.DataContext == null || this.ap_PropertyMetaData == null)
+                return returnVal;
             var customAttribute = AB_BaseHelperMethods.am_GetCustomAttributes(this.DataContext.GetType(), this.ap_PropertyMetaData.ap_PropertyName, typeof(AB_ApplyFormatBaseAttribute)).FirstOrDefault() as AB_ApplyFormatBaseAttribute;
             if (customAttribute != null)
             {
@@ -318,7 +320,7 @@ namespace OBMERA.Core.WPF.Base {
 
         private void calendar_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (IsReadOnly) return;
+            if (IsReadOnly || e.AddedItems.Count == 0) return;
             ap_Checked = true;
             if (sender is System.Windows.Controls.Calendar) {
                 var parent = (sender as System.Windows.Controls.Calendar).Parent as System.Windows.Controls.Primitives.Popup;
