@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Windows;
 using System.Windows.Data;
 
 namespace OBMERA.Core.WPF.Base
@@ -19,7 +20,7 @@ namespace OBMERA.Core.WPF.Base
                 }
                 catch
                 {
-                    return string.Empty;
+                    return DependencyProperty.UnsetValue;
                 }
             }
 
