@@ -1702,6 +1702,11 @@ namespace OBMERA.Core.WPF.Base
                 }catch (Exception e)
                 {
                     _Logger.am_WriteLog(ap_ModuleEntity.ModuleName, AB_LogLevel.Error, "am_CreateRecordLock", e.ToString());
+
+                    if(MessageBox.Show(string.Format(Properties.DescriptionResource.RecordLockedErrorMessage), Properties.DescriptionResource.RecordLockedTitle, MessageBoxButton.YesNo) == MessageBoxResult.No)
+                        return AB_UserRecordLockStatus.LockedByOtherUser;
+
+                    return AB_UserRecordLockStatus.LockedByCurrentUser;
                 }
 
                 return AB_UserRecordLockStatus.Successful;
@@ -2748,7 +2753,7 @@ namespace OBMERA.Core.WPF.Base
                     BackgroundWorker bw = new BackgroundWorker();
                     bw.RunWorkerCompleted += _CreateDeepCopyBw_RunWorkerCompleted;
                     bw.DoWork += _CreateDeepCopyBw_DoWork;
-                    bw.RunWorkerAsync(EntityToLoad);
+                    bw.RunWorkerAsync(EntityToLoad.am_CreateDeepCopy());
                 }
 
                 if (ap_CurrentCommand.ap_CommandID == "COPY")
@@ -3093,7 +3098,7 @@ namespace OBMERA.Core.WPF.Base
                     completeUniqueKey = ap_CurrentEntity.ap_UniqueKey;
 
                 if (!string.IsNullOrEmpty(completeUniqueKey) || mode == AB_GetTitleModes.Add || mode == AB_GetTitleModes.CopyAdd)
-                    ap_ViewModel.am_GetTitleAsync(new AB_GetTitleInputArgs(string.Empty, ap_ModuleEntity.ModuleDescription, mode));
+                    ap_ViewModel.am_GetTitleAsync(new AB_GetTitleInputArgs(completeUniqueKey, ap_ModuleEntity.ModuleDescription, mode));
             }
 
             void _FramworkBP_ae_GetTitleAsyncCompleted(AB_GetTitleReturnArgs ReturnArgs)
