@@ -199,13 +199,13 @@ namespace OBMERA.Core.WPF.Base
                 int max = (screen.Bounds.Height - 300) / 30;
                 detail.Top = screen.Bounds.Top + 30 * detailCount;
                 detail.Left = screen.Bounds.Left + 30 *  detailCount;
-                detail.Top /= x;
-                detail.Left /= y;
+                detail.Top /= y;
+                detail.Left /= x;
 
                 if (detailCount > max)
                 {
-                    detail.Top -= screen.Bounds.Height - 300;
-                    detail.Left = screen.Bounds.Left + 30 * (detailCount % max) + 30 * (detailCount / max + 1);
+                    detail.Top -= (screen.Bounds.Height - 300) / y;
+                    detail.Left = (screen.Bounds.Left + 30 * (detailCount % max) + 30 * (detailCount / max + 1)) / x;
                 }
 
                 if (detail.Left > screen.Bounds.Right)
