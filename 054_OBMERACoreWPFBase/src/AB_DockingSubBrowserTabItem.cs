@@ -154,6 +154,7 @@ namespace OBMERA.Core.WPF.Base
         public AB_DockingSubBrowserTabItem(AB_StandardBaseInterfaceEntity SB_InterfaceEntity, AB_MessageConsole messageConsole, bool allowOpenMode, bool showRecordCount) : this(SB_InterfaceEntity, messageConsole, allowOpenMode)
         {
             ap_ShowRecordCount = showRecordCount;
+            Header = ap_ShowRecordCount ? ap_SBinterfaceEntity.Name + " (?)" : ap_SBinterfaceEntity.Name;
         }
 
         /// <summary>
