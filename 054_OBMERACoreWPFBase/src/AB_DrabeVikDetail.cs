@@ -152,7 +152,8 @@ namespace OBMERA.Core.WPF.Base
 
                 if (ap_LoadScreenCommandsInToolbar)
                 {
-                    ap_DrabevikReference.ae_LastFunctionKeyChanged += new EventHandler(am_DrabevikReference_LastFunctionKeyChanged);
+                    if (ap_DrabevikReference != null)
+                        ap_DrabevikReference.ae_LastFunctionKeyChanged += new EventHandler(am_DrabevikReference_LastFunctionKeyChanged);
                     ap_MainTabControl.ae_SelectionChanged += ap_MainTabControl_SelectionChanged;
                 }
             }
@@ -447,6 +448,7 @@ namespace OBMERA.Core.WPF.Base
                     || commandID.ToUpper() == "NEW" || commandID.ToUpper() == "NEWFOR"
                     || commandID.ToUpper() == "NEXT_RECORD" || commandID.ToUpper() == "PREVIOUS_RECORD")
                 {
+                    ap_DrabevikReference.ae_OnControlChanged -= new EventHandler(am_DrabevikReference_OnControlChanged);
                     ap_DrabevikReference.ae_OnControlChanged += new EventHandler(am_DrabevikReference_OnControlChanged);
                 }
 
@@ -597,6 +599,8 @@ namespace OBMERA.Core.WPF.Base
                     if (ap_DrabevikReference.ap_Location != "PreviewDetail")
                     {
                         //It has gone from be a Detail view to a PreviewDetail view.
+                        _UnHookUpEvents();
+                        ap_DrabevikReference.ap_ActiveXStatus = "AVAILABLE";
                         ap_DrabevikReference = null;
                         am_GetAvailableOCXRef(out ap_DrabevikReference, true, -1);
                     }
@@ -622,6 +626,7 @@ namespace OBMERA.Core.WPF.Base
                             _showDrabevikErrorMessage();
                         }
 
+                        return;
                     }
                     if (ap_DrabevikReference.ap_CurrentEntity == null)
                     {
@@ -693,8 +698,11 @@ namespace OBMERA.Core.WPF.Base
                 {
                     System.Media.SystemSounds.Beep.Play();
                     am_SaveEnable(true);
-                    string messages = ap_DrabevikReference.ap_ScreenMessages;
-                    ap_MessageConsole.am_AddMessage(new AB_Message(messages), false);
+                    if (ap_DrabevikReference != null)
+                    {
+                        string messages = ap_DrabevikReference.ap_ScreenMessages;
+                        ap_MessageConsole.am_AddMessage(new AB_Message(messages), false);
+                    }
                     return "ER";
                 }
                 else
@@ -1020,6 +1028,10 @@ namespace OBMERA.Core.WPF.Base
         {
             if (ocxKey == _OCXKey)
             {
+                if (ap_DrabevikReference != null)
+                {
+                    _UnHookUpEvents();
+                }
                 ap_DrabevikReference = ocxReference;
                 _InitializeSession(ap_DrabevikReference, -1);
             }
