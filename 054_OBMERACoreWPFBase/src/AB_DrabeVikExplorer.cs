@@ -131,7 +131,7 @@ namespace OBMERA.Core.WPF.Base
 		{
 			SetResourceReference(FrameworkElement.StyleProperty, "AB_DrabevikExplorerStyle");
 			base.ap_ButtonExportToExcelVisibility = Visibility.Collapsed;
-			if (InitializationArgs.ap_Browser != null && InitializationArgs.ap_Browser.ap_MessageConsole != null)
+			if (InitializationArgs != null && InitializationArgs.ap_Browser != null && InitializationArgs.ap_Browser.ap_MessageConsole != null)
 			{
 				_MessageConsole = InitializationArgs.ap_Browser.ap_MessageConsole;
 			}
@@ -226,6 +226,7 @@ namespace OBMERA.Core.WPF.Base
 			if (ap_DrabevikReference != null)
 			{
 				_resizeTimer.Tick += _resizeTimer_Elapsed;
+				ap_DrabevikReference.ae_ReleaseSession -= ae_Release_Session;
 				ap_DrabevikReference.ae_ReleaseSession += ae_Release_Session;
 				ap_DrabevikReference.ae_LastFunctionKeyChanged += ap_DrabevikReference_LastFunctionKeyChanged;
 				ap_DrabevikReference.ae_DrabevikNavigationStarted += ap_DrabevikReference_ae_DrabevikNavigationStarted;
@@ -239,6 +240,7 @@ namespace OBMERA.Core.WPF.Base
 				SizeChanged += AB_DrabeVikExplorerSizeChanged;
 				((AB_ToolBarTray)(object)base.ap_CommandBarHost).ae_CommandClicked += ToolBarTray_ae_CommandClicked;
 				_ModuleToolBarTray.ae_CommandClicked += ToolBarTray_ae_CommandClicked;
+				AB_SystemController.ap_DrabeVikModel.ae_SessionReferenceChanged -= am_DrabeVikModel_ae_SessionReferenceChanged;
 				AB_SystemController.ap_DrabeVikModel.ae_SessionReferenceChanged += am_DrabeVikModel_ae_SessionReferenceChanged;
 				_resizeTimer.Interval = new TimeSpan(5000000L);
 			}
@@ -323,7 +325,7 @@ namespace OBMERA.Core.WPF.Base
 			double num = 0.0;
 			Border border = base.Template.FindName("HeaderBorder", this) as Border;
 			ContentPresenter contentPresenter = base.Template.FindName("toolBarTray", this) as ContentPresenter;
-			contentPresenter.UpdateLayout();
+			contentPresenter?.UpdateLayout();
 			if (border != null)
 			{
 				num = border.ActualHeight;
@@ -368,9 +370,9 @@ namespace OBMERA.Core.WPF.Base
 		private void _showDrabevikErrorMessage()
 		{
 			string text;
+			text = ((ap_DrabevikReference == null) ? DescriptionResource.DrabevikSessionDisabled : ap_DrabevikReference.ap_DrabevikErrorMessage);
 			if (_Label_showDrabevikErrorMessage == null)
 			{
-				text = ((ap_DrabevikReference == null) ? DescriptionResource.DrabevikSessionDisabled : ap_DrabevikReference.ap_DrabevikErrorMessage);
 				_Label_showDrabevikErrorMessage = new Label
 				{
 					Content = text,
@@ -381,6 +383,7 @@ namespace OBMERA.Core.WPF.Base
 					Focusable = false
 				};
 			}
+			_Label_showDrabevikErrorMessage.Content = text;
 			ap_drabevikContentPresenter.Content = _Label_showDrabevikErrorMessage;
 			double num = base.ActualHeight - _GetOffsetHeight();
 			if (num < 0.0)
@@ -481,7 +484,7 @@ namespace OBMERA.Core.WPF.Base
 				string variableName = setValueElement.Attribute("VARIABLENAME").Value;
 				string value = setValueElement.Attribute("VALUE").Value;
 				ap_DrabevikReference.am_SetValue(variableName, value, true);
-			}).BeginInvoke(null, null);
+			}).Invoke();
 		}
 
 		private void _HandleCommand(XElement commandElement)
@@ -884,6 +887,7 @@ namespace OBMERA.Core.WPF.Base
 						}
 						_UnHookEvents();
 						ap_DrabevikReference.ae_ReleaseSession -= ae_Release_Session;
+						ap_DrabevikReference.ap_ActiveXStatus = "AVAILABLE";
 						ap_DrabevikReference = null;
 					}
 					if (ap_SessionContent != null)

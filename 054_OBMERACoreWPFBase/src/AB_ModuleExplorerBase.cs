@@ -550,6 +550,7 @@ namespace OBMERA.Core.WPF.Base
             : this()
         {
             ap_InitializationArgs = InitializationArgs;
+            if (InitializationArgs == null) return;
             ap_CommandBarHost = InitializationArgs.ap_CommandBarHost;
             ap_ModExpRole = InitializationArgs.ap_ComponentRole;
             ap_ModExpLocation = InitializationArgs.ap_ComponentLocation;
