@@ -46,6 +46,7 @@ namespace OBMERA.Core.WPF.Base {
 
                     if (ap_ViewModelType == null) {
                         MessageBox.Show("A view model type must be specified", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                        return null;
                     }
 
                     try {
@@ -231,7 +232,7 @@ namespace OBMERA.Core.WPF.Base {
                 var k = ap_EntityType.GetProperty(ap_KeyFieldName).GetValue(selectedEntity, null);
                 var v = ap_EntityType.GetProperty(ap_DisplayMemberFieldName).GetValue(selectedEntity, null);
 
-                return new KeyValuePair<string, string>(k.ToString(), v.ToString());
+                return new KeyValuePair<string, string>(k.ToString(), Convert.ToString(v));
 
             }
             else {
@@ -425,7 +426,7 @@ namespace OBMERA.Core.WPF.Base {
                 entity.ap_EntityInfo.ap_AllProperties[ap_DisplayMemberFieldName].SetValue(entity, valueToCreate, null);
             }
 
-            if (t == typeof(int?)) {
+            if (t == typeof(int?) || t == typeof(int)) {
                 int tryInt = 0;
                 if (int.TryParse(valueToCreate, out tryInt)) {
                     entity.ap_EntityInfo.ap_AllProperties[ap_DisplayMemberFieldName].SetValue(entity, tryInt, null);
@@ -493,7 +494,7 @@ namespace OBMERA.Core.WPF.Base {
                                     _DrabevikControl.am_SetValue(_GetIdField(), k.ToString(), true);
                                 }
                                 var v = ap_EntityType.GetProperty(ap_DisplayMemberFieldName).GetValue(ChangedEntity, null);
-                                _DrabevikControl.am_SetValue(ap_DrabevikControlName + ".Text", v.ToString(), true);
+                                _DrabevikControl.am_SetValue(ap_DrabevikControlName + ".Text", Convert.ToString(v), true);
 
                             }
 
@@ -555,6 +556,10 @@ namespace OBMERA.Core.WPF.Base {
                                                  ap_SearchEntity,
                                                  200, true);
 
+            if (ap_ViewModel == null) {
+                return false;
+            }
+
             AB_SelectReturnArgs selectReturnArgs = ap_ViewModel.am_Select(selectInputArgs);
 
             if (_ItemsCollection == null) {
@@ -573,9 +578,9 @@ namespace OBMERA.Core.WPF.Base {
                     var v = ap_EntityType.GetProperty(ap_DisplayMemberFieldName).GetValue(e, null);
 
                     _KeysString += string.Format("{0};", k);
-                    _ValueString += string.Format("{0};", v.ToString().Replace("\"", "\" & \"\"\" & \""));
+                    _ValueString += string.Format("{0};", Convert.ToString(v).Replace("\"", "\" & \"\"\" & \""));
 
-                    _ItemsCollection.Add(new KeyValuePair<string, string>(k.ToString(), v.ToString()));
+                    _ItemsCollection.Add(new KeyValuePair<string, string>(k.ToString(), Convert.ToString(v)));
 
                 }
 
@@ -691,7 +696,7 @@ namespace OBMERA.Core.WPF.Base {
                             var idOfField = "";
                             int i = 0;
 
-                            if (searchAndSelectResult.Value != null) {
+                            if (searchAndSelectResult.Key != "") {
 
                                 foreach (var item in _ItemsCollection) {
                                     if (item.Value == searchAndSelectResult.Value) {
