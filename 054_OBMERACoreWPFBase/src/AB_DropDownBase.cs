@@ -780,8 +780,8 @@ namespace OBMERA.Core.WPF.Base
 							}
 							else
 							{
-								if ((val != null && dp.PropertyType.IsValueType
-									&& !val.Equals(Activator.CreateInstance(dp.PropertyType))) || val != null)
+								if (val != null && (!dp.PropertyType.IsValueType
+									|| !val.Equals(Activator.CreateInstance(dp.PropertyType))))
 								{
 									fetch = true;
 									break;
@@ -937,7 +937,7 @@ namespace OBMERA.Core.WPF.Base
 					foreach (DependencyProperty dp in ap_KeyDependencyProperties)
 					{
 						//Only set key values if they have a valid key; so that we don't try to load from the db with an invalid key.
-						if (!ap_FilterDependencyPropertiesDictionary.ContainsKey(dp.Name) && (this.GetValue(dp) != null || (dp.PropertyType == typeof(int) && (int)this.GetValue(dp) != 0)))
+						if (!ap_FilterDependencyPropertiesDictionary.ContainsKey(dp.Name) && (dp.PropertyType == typeof(int) ? (int)this.GetValue(dp) != 0 : this.GetValue(dp) != null))
 						{
 							somethingPopulationComboBoxFrom = true;
 							ap_EntityType.GetProperty(dp.Name).SetValue(boReturnVar, this.GetValue(dp), null);
@@ -1204,7 +1204,8 @@ namespace OBMERA.Core.WPF.Base
 						BackgroundWorker bw = new BackgroundWorker();
 						bw.RunWorkerCompleted += bw_RunWorkerCompleted;
 						bw.DoWork += bw_DoWork;
-						bw.RunWorkerAsync(new object[] { clicked.Tag, ap_MaxCount, query });
+						object anchor = (string)clicked.Tag == "More" ? _ResultSet[_ResultSet.Count - 1] : _ResultSet[0];
+						bw.RunWorkerAsync(new object[] { clicked.Tag, ap_MaxCount, query, anchor });
 					}
 					break;
 				case "Clear":
@@ -1230,13 +1231,13 @@ namespace OBMERA.Core.WPF.Base
 			if (type == "More")
 			{
 				args = AB_SelectInputArgs.am_CreateGenericSelectInputArgs(ap_CurrentView, AB_SearchMethods.GET_NEXT,
-					(_ResultSet[_ResultSet.Count - 1] as AB_BusinessObjectEntityBase), count, false);
+					(obj[3] as AB_BusinessObjectEntityBase), count, false);
 				args.ap_Query = query;
 			}
 			else
 			{
 				args = AB_SelectInputArgs.am_CreateGenericSelectInputArgs(ap_CurrentView, AB_SearchMethods.GET_PREVIOUS,
-					(_ResultSet[0] as AB_BusinessObjectEntityBase), count, false);
+					(obj[3] as AB_BusinessObjectEntityBase), count, false);
 				args.ap_Query = query;
 			}
 			e.Result = new object[] { type, ap_ViewModel.am_Select(args) };
@@ -1244,10 +1245,16 @@ namespace OBMERA.Core.WPF.Base
 
 		private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.Error, MethodInfo.GetCurrentMethod().Name, e.Error.Message);
+				ap_ComboDropDownMessage = "";
+				return;
+			}
 
 			AB_SelectReturnArgs returnArgs = ((object[])e.Result)[1] as AB_SelectReturnArgs;
 			string type = ((object[])e.Result)[0] as string;
-			if (returnArgs != null && returnArgs.ap_ReturnCode == "OK" && returnArgs.ap_OutputRecords != null)
+			if (_ResultSet != null && returnArgs != null && returnArgs.ap_ReturnCode == "OK" && returnArgs.ap_OutputRecords != null)
 			{
 				if (type == "More")
 				{
@@ -1924,7 +1931,7 @@ namespace OBMERA.Core.WPF.Base
 				else
 				{
 					bool propCompChanged =
-						ap_KeyDependencyProperties.Any(
+						ap_KeyDependencyProperties != null && ap_KeyDependencyProperties.Any(
 							dp =>
 							{
 								var prop = ap_EntityType.GetProperty(dp.Name);
@@ -1970,9 +1977,9 @@ namespace OBMERA.Core.WPF.Base
 
 		protected virtual void am_LoadCombo(AB_BusinessObjectEntityBase entityWithSearchParams, int maxCount, AB_Query query)
 		{
-			this.Cursor = Cursors.Wait;
 			if (entityWithSearchParams == null)
 				return;
+			this.Cursor = Cursors.Wait;
 			_ComboIsLoading = true;
 			AB_SearchMethods searchMethod;
 			if (ap_StartLoadingFromSelectedItem && ap_CurrentSelectedEntity != null)
@@ -2081,6 +2088,8 @@ namespace OBMERA.Core.WPF.Base
 
 		protected virtual void Dispose(bool disposing)
 		{
+			if (!disposing)
+				return;
 			if (ap_DetailType != null)
 			{
 				AB_DetailController.am_GetDetailsHolderObject(ap_DetailType).ae_RecordIo -= _ae_RecordIo;
@@ -2091,6 +2100,8 @@ namespace OBMERA.Core.WPF.Base
 				ap_ViewModel.Dispose();
 			if (_FrameworkViewModel != null)
 				_FrameworkViewModel.Dispose();
+			if (_frameworkViewModel != null)
+				_frameworkViewModel.Dispose();
 		}
 
 		~AB_DropDownBase()
