@@ -37,8 +37,8 @@ namespace OBMERA.Core.WPF.Base
         /// <returns></returns>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            //get the target type's GetEnumFromString method that takes a description and returns an enum
-            MethodInfo v_ConvMethod = targetType.GetMethod("GetEnumFromString", BindingFlags.Static | BindingFlags.Public);
+            //get the helper's GetEnumFromString method that takes a description and returns an enum
+            MethodInfo v_ConvMethod = typeof(AB_EnumHelperMethods).GetMethod("GetEnumFromString", BindingFlags.Static | BindingFlags.Public);
             object v_RetVal = v_ConvMethod.MakeGenericMethod(targetType)
                 .Invoke(null, new object[] { (string)value });
             return v_RetVal;
