@@ -492,6 +492,8 @@ namespace OBMERA.Core.WPF.Base {
 				return true;
 			} else if (ap_ContentWindow is AB_ContentWindowBase && ((AB_ContentWindowBase)ap_ContentWindow).ap_ContentWindowRole == AB_ComponentRole.SubBrowser) {
 				StopButton_Click(this, new RoutedEventArgs());
+				ap_StopButtonIsEnabled = true;
+				ap_SearchButtonIsEnabled = false;
 				return true;
 			}
 			return false;
