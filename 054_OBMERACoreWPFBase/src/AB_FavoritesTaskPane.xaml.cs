@@ -232,6 +232,7 @@ namespace OBMERA.Core.WPF.Base
 				{
 				mDraggedTreeViewItem = e.Data.GetData(typeof(TreeViewItem)) as TreeViewItem;
 				AB_FoldersFavoritesEntity mFolderFavEntity = mDraggedTreeViewItem.DataContext as AB_FoldersFavoritesEntity;
+				var mOldParentFolderID = mFolderFavEntity.ParentFolderID;
 				if (sender is TreeView)
 					{
 					mFolderFavEntity.ParentFolderID = ap_FavsFolderID;
@@ -247,6 +248,10 @@ namespace OBMERA.Core.WPF.Base
 					(mDraggedTreeViewItem.Parent as ItemsControl).Items.Remove(mDraggedTreeViewItem);
 					(sender as ItemsControl).Items.Add(mDraggedTreeViewItem);
 					_FrameworkViewModel.am_UpdateFoldersFavsService(new AB_UpdateInputArgs<AB_FoldersFavoritesEntity>(mFolderFavEntity));
+					}
+				else
+					{
+					mFolderFavEntity.ParentFolderID = mOldParentFolderID;
 					}
 				e.Handled = true;
 				}
