@@ -392,10 +392,12 @@ namespace OBMERA.Core.WPF.Base
                         if (check_for_removal)
                         {
                             var addedLength = e.Changes.ToArray()[0].AddedLength;
+                            var addedOffset = e.Changes.ToArray()[0].Offset;
                             if ((this.ap_FieldTextBox.Text != string.Empty && (1 <= addedLength))
-                                && (addedLength <= this.ap_FieldTextBox.Text.Length))
+                                && (addedOffset + addedLength <= this.ap_FieldTextBox.Text.Length))
                             {
-                                this.ap_FieldTextBox.Text = this.ap_FieldTextBox.Text.Remove(this.ap_FieldTextBox.Text.Length - addedLength);
+                                this.ap_FieldTextBox.Text = this.ap_FieldTextBox.Text.Remove(addedOffset, addedLength);
+                                this.ap_FieldTextBox.CaretIndex = addedOffset;
                                 return;
                             }
                             else
