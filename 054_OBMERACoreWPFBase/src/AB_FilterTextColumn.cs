@@ -103,7 +103,8 @@ namespace OBMERA.Core.WPF.Base
                 textBlock.ap_FilterTokens = dtg.ap_DataPresenterBase.ap_FilterTokens;
                 textBlock.ap_FilteredEntityPropertyNames = dtg.ap_DataPresenterBase.ap_FilteredEntityPropertyNames;
                 Binding columnFilterPropertyBinding = Binding;                
-                textBlock.SetBinding(AB_ResultHightLightTextBlock.ap_CurrentValueProperty, (BindingBase)columnFilterPropertyBinding);
+                if (columnFilterPropertyBinding != null)
+                    textBlock.SetBinding(AB_ResultHightLightTextBlock.ap_CurrentValueProperty, (BindingBase)columnFilterPropertyBinding);
             } 
             else if (dtg != null && dtg.ap_IsFiltered && ap_AllowFilter)
             {
@@ -118,7 +119,8 @@ namespace OBMERA.Core.WPF.Base
                 textBlock.ap_FilterTokens = dtg.ap_FilterTokens;
                 textBlock.ap_FilteredEntityPropertyNames = dtg.ap_FilteredEntityPropertyNames;
                 Binding columnFilterPropertyBinding = Binding;                              
-                textBlock.SetBinding(AB_ResultHightLightTextBlock.ap_CurrentValueProperty, (BindingBase)columnFilterPropertyBinding);
+                if (columnFilterPropertyBinding != null)
+                    textBlock.SetBinding(AB_ResultHightLightTextBlock.ap_CurrentValueProperty, (BindingBase)columnFilterPropertyBinding);
             }
             else
             {
