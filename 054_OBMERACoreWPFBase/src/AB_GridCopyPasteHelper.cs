@@ -219,7 +219,7 @@ namespace OBMERA.Core.WPF.Base
                                 , null);  // Set the ID property with the value.
 
                             searchQuery.am_AddWhereClause(
-                                idProperty
+                                searchEntityIdProperty
                                 , "="
                                 , possibleID
                                 , true);
@@ -246,7 +246,7 @@ namespace OBMERA.Core.WPF.Base
                                 , null);  // Set the Name or Desc property with the value.
 
                             searchQuery.am_AddWhereClause(
-                                nameOrDescProperty
+                                searchEntityNameDescProperty
                                 , "="
                                 , possibleName
                                 , true);
@@ -426,7 +426,7 @@ namespace OBMERA.Core.WPF.Base
                 , MessageBoxImage.Exclamation);
 
             _MessageDisplayPending = false;
-            _MessagesToShow.Clear();
+            _MessagesToShow = null;
         }
 
         public static string am_CleanDataBeforePaste(
