@@ -178,6 +178,7 @@ namespace OBMERA.Core.WPF.Base
             else
             {
                 am_AddTaskPaneEntities(SelectReturnArgs.ap_OutputRecords);
+                MainListBox.ItemsSource = _ResultEntities;
 
                 foreach (AB_HotListEntity ent in SelectReturnArgs.ap_OutputRecords)
                 {
@@ -197,7 +198,7 @@ namespace OBMERA.Core.WPF.Base
         private void BtnOpenItem_Click(object sender, RoutedEventArgs e)
         {
             AB_HotListEntity HotListEntity = MainListBox.SelectedItem as AB_HotListEntity;
-            if (HotListEntity == null)
+            if (HotListEntity == null || !HotListEntity.ModuleNumber.HasValue)
                 return; //  ---->
 
             AB_ModuleEntity ModuleEntity = AB_FrameworkViewModel.am_GetModuleEntity(HotListEntity.ModuleNumber.Value);
@@ -223,6 +224,9 @@ namespace OBMERA.Core.WPF.Base
 
         private void BtnRemoveEntry_Click(object sender, RoutedEventArgs e)
         {
+            if (_ResultEntities == null || MainListBox.ItemsSource == _LoadingList)
+                return; //  ---->
+
             List<AB_HotListEntity> _DeletedList = new List<AB_HotListEntity>();
             foreach (AB_HotListEntity HotListEntity in MainListBox.SelectedItems)
             {
