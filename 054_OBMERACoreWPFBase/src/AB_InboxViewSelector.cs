@@ -62,12 +62,15 @@ namespace OBMERA.Core.WPF.Base {
 
             AB_CommandBarElementEntity inboxViewSelectorControlDataContext =
                 inboxViewSelector.DataContext as AB_CommandBarElementEntity;
-            var toolBarTray = inboxViewSelectorControlDataContext.ap_Host as AB_ToolBarTray;
+            var toolBarTray = inboxViewSelectorControlDataContext == null
+                ? null
+                : inboxViewSelectorControlDataContext.ap_Host as AB_ToolBarTray;
             // LoadedEvent is used here only to build an args object with this control as its
             // source. The tray is told first, and subscribers of OnCurrentModeChanged are told
             // after it.
-            toolBarTray._SignalCommandClicked(inboxViewSelectorControlDataContext,
-                new RoutedEventArgs(LoadedEvent, inboxViewSelector), CommandID);
+            if (toolBarTray != null)
+                toolBarTray._SignalCommandClicked(inboxViewSelectorControlDataContext,
+                    new RoutedEventArgs(LoadedEvent, inboxViewSelector), CommandID);
 
             if (inboxViewSelector.OnCurrentModeChanged != null)
                 inboxViewSelector.OnCurrentModeChanged(inboxViewSelector, e);
