@@ -60,7 +60,7 @@ namespace OBMERA.Core.WPF.Base
         {
             Brush v_RetVal;
             Brush v_CellBackBrush = values[0] as Brush; // Backgound of the row/cell
-            bool v_ReadOnly = (bool)values[1]; // Whether the row/column is readonly
+            bool v_ReadOnly = values[1] is bool && (bool)values[1]; // Whether the row/column is readonly
 
             if (values.Length > 2)
             {
