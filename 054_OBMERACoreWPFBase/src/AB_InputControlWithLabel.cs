@@ -748,7 +748,8 @@ namespace OBMERA.Core.WPF.Base
                     else
                         bndg = new Binding(ap_PropertyMetaData.ap_PropertyName);
 
-                    bndg.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
+                    if (!ap_DoNotSetUpdateSourceTriggerOnBinding)
+                        bndg.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
                     if (ap_BindingTargetNullValue != null) bndg.TargetNullValue = ap_BindingTargetNullValue;
 
                     ap_Binding = bndg;
@@ -1144,7 +1145,7 @@ namespace OBMERA.Core.WPF.Base
             {
                 if (newValue == true)
                 {
-                    if (boundPropertyModel != null)
+                    if (boundPropertyModel != null && boundPropertyModel.ap_ErrorMessage != null)
                     {
                         // Tool tip shows more clearly (flows less than error message on primary field label.)
                         ap_ToolTip = new ToolTip();
@@ -1196,7 +1197,7 @@ namespace OBMERA.Core.WPF.Base
 
                 if (ap_ShowErrorsInReadOnlyMode)
                 {
-                    if (boundPropertyModel != null)
+                    if (boundPropertyModel != null && boundPropertyModel.ap_ErrorMessage != null)
                     {
                         // Tool tip shows more clearly (flows less than error message on primary field label.)
                         ap_ToolTip = new ToolTip();
@@ -1210,7 +1211,10 @@ namespace OBMERA.Core.WPF.Base
                         ToolTipService.SetToolTip(this, ap_ToolTip);
                     }
 
-                    am_SetReadOnlyWithErrorsStyle();
+                    if (ap_ErrorFlag)
+                        am_SetReadOnlyWithErrorsStyle();
+                    else
+                        am_SetReadOnlyStyle();
                 }
                 else
                 {
