@@ -16,7 +16,7 @@ namespace OBMERA.Core.WPF.Base
 
 		private void _TextBox_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (!_IsNumeric(e.Key) && e.Key != Key.Tab) //allow tab key to move to next control
+			if (!_IsNumeric(e.Key) && e.Key != Key.Tab && !(ap_MinValue < 0 && (e.Key == Key.OemMinus || e.Key == Key.Subtract))) //allow tab key to move to next control
 			{
 				e.Handled = true;
 			}
@@ -25,11 +25,13 @@ namespace OBMERA.Core.WPF.Base
 
 		private void _TextBox_TextChanged(object sender, TextChangedEventArgs e)
 		{
+			if (Text == "-" && ap_MinValue < 0)
+				return;
 			if (!int.TryParse(Text, out var intValue))
 			{
 				Text = _prevValue;
 			}
-			else if (intValue > ap_MaxValue || intValue < ap_MinValue)
+			else if (intValue > ap_MaxValue || intValue < ap_MinValue && intValue < 0)
 				Text = _prevValue;
 		}
 
