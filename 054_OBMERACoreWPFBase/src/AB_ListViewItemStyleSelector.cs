@@ -10,6 +10,7 @@ namespace OBMERA.Core.WPF.Base
 		public override Style SelectStyle(object item, DependencyObject container)
 		{
 			var itemsControl = ItemsControl.ItemsControlFromItemContainer(container);
+			_rowIndex = itemsControl.ItemContainerGenerator.IndexFromContainer(container);
 			if (item == itemsControl.Items[0])
 			{
 				_rowIndex = 0;
