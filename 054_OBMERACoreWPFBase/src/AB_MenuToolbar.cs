@@ -370,7 +370,7 @@ namespace OBMERA.Core.WPF.Base
                 for (int i = 0; i < ap_Menu.Items.Count; i++)
                 {
                     MenuItem mi = (MenuItem)ap_Menu.ItemContainerGenerator.ContainerFromIndex(i);
-                    _FinishCommandBarsProcessing(mi);
+                    if (!_CmdBarMenuItems.Contains(mi)) _FinishCommandBarsProcessing(mi);
                 }
 
             }
@@ -436,8 +436,11 @@ namespace OBMERA.Core.WPF.Base
                         }
                         else if (((AB_CommandBarElementEntity)_sbmi.DataContext).ElementType == "SUB-MENU")
                         {
-                            _sbmi.ItemContainerGenerator.StatusChanged += _MenuItem_ItemContainerGenerator_StatusChanged;
-                            _CmdBarMenuItems.Add(_sbmi);
+                            if (!_CmdBarMenuItems.Contains(_sbmi))
+                            {
+                                _sbmi.ItemContainerGenerator.StatusChanged += _MenuItem_ItemContainerGenerator_StatusChanged;
+                                _CmdBarMenuItems.Add(_sbmi);
+                            }
                         }
                     }
                 }
