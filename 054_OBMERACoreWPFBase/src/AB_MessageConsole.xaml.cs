@@ -64,9 +64,9 @@ namespace OBMERA.Core.WPF.Base
 			if (blRemove)
 			{
 				//reset message if needed
-				if (_CurrentMessageIndex == intRemoveIndex) _ShowMessage(_CurrentMessageIndex - 1);
-
 				_Messages.RemoveAt(intRemoveIndex);
+				if (_CurrentMessageIndex > intRemoveIndex || (_CurrentMessageIndex == intRemoveIndex && intRemoveIndex > 0)) _CurrentMessageIndex--;
+				_ShowMessage(_CurrentMessageIndex);
 				_AdjustButtonsEnabledValue();
 			}
 		}
