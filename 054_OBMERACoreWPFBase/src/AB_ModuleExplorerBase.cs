@@ -1185,17 +1185,17 @@ namespace OBMERA.Core.WPF.Base
             {
                 MessageBox.Show("The System was unable to create one or both of the following components: \n \n" + cwCompName +
                                 " \n \n or \n \n " + expBarCompName);
-                logger.am_WriteLog("Unknown", NORSAVAN.Base.AB_LogLevel.Error, "AB_ModuleExplorerBase._CreateChildren", String.Format("The System was unable to create one or both of the following components: \n \n" + cwCompName +
+                logger.am_WriteLog("Unknown", NORSAVAN.Base.AB_LogLevel.Error, "AB_ModuleExplorerBase._CreateChildren", String.Format("{0}", "The System was unable to create one or both of the following components: \n \n" + cwCompName +
                                 " \n \n or \n \n " + expBarCompName));
                 if (contentWindowException != null)
                 {
                     MessageBox.Show("Content Window Creation Exception: " + contentWindowException);
-                    logger.am_WriteLog("Unknown", NORSAVAN.Base.AB_LogLevel.Error, "AB_ModuleExplorerBase._CreateChildren", String.Format(contentWindowException));
+                    logger.am_WriteLog("Unknown", NORSAVAN.Base.AB_LogLevel.Error, "AB_ModuleExplorerBase._CreateChildren", String.Format("{0}", contentWindowException));
                 }
                 if (explorerBarException != null)
                 {
                     MessageBox.Show("Explorer Bar Exception: " + explorerBarException);
-                    logger.am_WriteLog("Unknown", NORSAVAN.Base.AB_LogLevel.Error, "AB_ModuleExplorerBase._CreateChildren", String.Format(explorerBarException));
+                    logger.am_WriteLog("Unknown", NORSAVAN.Base.AB_LogLevel.Error, "AB_ModuleExplorerBase._CreateChildren", String.Format("{0}", explorerBarException));
                 }
             }
 
@@ -1207,7 +1207,8 @@ namespace OBMERA.Core.WPF.Base
 
         private void ContentWindow_ae_RequestCommandStateChange(object sender, AB_ChangeCommandStateRequestEventArgs e)
         {
-            ap_CommandBarHost.am_SetCommandVisualState(e.ap_CommandState, null);
+            if (ap_CommandBarHost != null)
+                ap_CommandBarHost.am_SetCommandVisualState(e.ap_CommandState, null);
         }
 
         protected virtual void am_InitializeContentWindowAndExplorerbar(AB_ExplorerBarBase ExplorerBar, AB_IContentWindow ContentWindow)
@@ -1498,6 +1499,7 @@ namespace OBMERA.Core.WPF.Base
                         ap_ContentWindow.ae_TimerIntervalSet -= _ContentWindow_ae_TimerIntervalSet;
                         ap_ContentWindow.ae_TimerTick -= _ContentWindow_ae_TimerTick;
                         ap_ContentWindow.ae_EntitySelected -= ap_contentWindow_ae_EntitySelected;
+                        ap_ContentWindow.ae_EntitiesSelected -= ap_contentWindow_ae_EntitiesSelected;
                         ap_ContentWindow.Loaded -= _ContentWindow_Loaded;
                         ap_ContentWindow.ae_Rotate -= ContentWindowBase_ae_Rotate;
                         ap_ContentWindow.ae_RequestCommandStateChange -= ContentWindow_ae_RequestCommandStateChange;
