@@ -213,6 +213,7 @@ namespace OBMERA.Core.WPF.Base
             {
                 // Remove the detailer grid.
                 ap_DetailerLayoutRoot = null;
+                this.Content = null;
 
                 // Remove the toolbar tray.
                 ap_ToolBarTray = null;
