@@ -111,6 +111,7 @@ namespace OBMERA.Core.WPF.Base
 
         void _subBrowser_Loaded(object sender, System.Windows.RoutedEventArgs e)
         {
+            _subBrowser.ap_ModuleExplorer.ae_ComponentsLoaded -= new EventHandler(ap_ModuleExplorer_ae_ComponentsLoaded);
             _subBrowser.ap_ModuleExplorer.ae_ComponentsLoaded += new EventHandler(ap_ModuleExplorer_ae_ComponentsLoaded);
 
 
