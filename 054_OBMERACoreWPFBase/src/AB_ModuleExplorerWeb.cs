@@ -304,6 +304,12 @@ namespace OBMERA.Core.WPF.Base
                 fullscreen.Content = grid;
                 ap_IsFullScreen = true;
                 fullscreen.ShowDialog();
+                if (ap_IsFullScreen)
+                {
+                    ap_IsFullScreen = false;
+                    grid.Children.Remove(ap_ContentGrid);
+                    _GridMain.Children.Add(ap_ContentGrid);
+                }
 
             }
             else
@@ -552,8 +558,10 @@ namespace OBMERA.Core.WPF.Base
         void WebBrowserMain_Navigated(object sender, NavigationEventArgs e)
         {
             _SetSilent(sender as WebBrowser,true);
-            PART_ButtonBack.IsEnabled = ap_WebBrowser.CanGoBack;
-            PART_ButtonForward.IsEnabled = ap_WebBrowser.CanGoForward;
+            if (PART_ButtonBack != null)
+                PART_ButtonBack.IsEnabled = ap_WebBrowser.CanGoBack;
+            if (PART_ButtonForward != null)
+                PART_ButtonForward.IsEnabled = ap_WebBrowser.CanGoForward;
         }
 
         #endregion Handlers
