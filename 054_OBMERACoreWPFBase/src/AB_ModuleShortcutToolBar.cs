@@ -96,23 +96,23 @@ namespace OBMERA.Core.WPF.Base
         {
             if (ap_ComboBox == null) return;
             var selectedItem = (AB_ModuleShortcutComboBoxEntity)ap_ComboBox.SelectedValue;
-            if (selectedItem.ap_Header == "Favorites")
+            if (favoritesEntities != null)
             {
                 var favoritesEntity = favoritesEntities.FirstOrDefault(o => o.ap_ApplicationNumber == entity.ap_ApplicationNumber && o.ap_SystemNumber == entity.ap_SystemNumber && o.ap_UserID == entity.ap_UserID && o.ap_ModuleNumber == entity.ap_ModuleNumber);
                 favoritesEntities.Remove(favoritesEntity);
-                _SetNavigatorFavorites();
             }
+            if (selectedItem.ap_Header == "Favorites")
+                _SetNavigatorFavorites();
         }
 
         void _NavigatorFavoriteAdded(AB_NavigatorItemEntity entity)
         {
             if (ap_ComboBox == null) return;
             var selectedItem = (AB_ModuleShortcutComboBoxEntity)ap_ComboBox.SelectedValue;
-            if (selectedItem.ap_Header == "Favorites")
-            {
+            if (favoritesEntities != null)
                 favoritesEntities.Add(entity);
+            if (selectedItem.ap_Header == "Favorites")
                 _SetNavigatorFavorites();
-            }
         }
 
         private void _SelectNavigatorFavoritesCompleted(object sender, AB_SelectCompletedEventArgs eventArgs)
@@ -189,6 +189,7 @@ namespace OBMERA.Core.WPF.Base
         private void _SetNavigatorFavorites()
         {
             ap_ToolBar.Items.Clear();
+            if (favoritesEntities == null) return;
             foreach (var navigatorItem in favoritesEntities)
             {
                 var moduleEntity = AB_FrameworkViewModel.am_GetModuleEntity(navigatorItem.ap_ApplicationNumber, navigatorItem.ap_ModuleNumber);
