@@ -193,6 +193,7 @@ namespace OBMERA.Core.WPF.Base
             var header = (AB_ModuleTabItemHeader) Header;
             if (moduleEntity.ModuleNumber != ap_ModuleTabEntity.ModuleNumber || ap_ModuleTabEntity.ApplicationNumber != moduleEntity.ApplicationNumber)
             {
+                ap_ModuleTabEntity.am_Dispose();
                 ap_ModuleTabEntity = new AB_ModuleTabEntity(moduleEntity);
             }
             header.am_SetHeader(null);
