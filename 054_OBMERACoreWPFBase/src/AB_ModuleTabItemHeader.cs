@@ -179,9 +179,12 @@ namespace OBMERA.Core.WPF.Base
             }
 
             var _trgtLen = Math.Min(ap_HeaderText.Length, maxSize);
-            var _textSize = System.Windows.Forms.TextRenderer.MeasureText(ap_HeaderText.Substring(0, _trgtLen), new System.Drawing.Font("Verdana", 12));
+            using (var _font = new System.Drawing.Font("Verdana", 12))
+            {
+                var _textSize = System.Windows.Forms.TextRenderer.MeasureText(ap_HeaderText.Substring(0, _trgtLen), _font);
 
-            return new Size(_textSize.Width + ap_NonTextWidth, _textSize.Height);
+                return new Size(_textSize.Width + ap_NonTextWidth, _textSize.Height);
+            }
         }
 
         public override void OnApplyTemplate()
@@ -327,7 +330,7 @@ namespace OBMERA.Core.WPF.Base
                     }
                     break;
                 case "RESETTAB":
-                    am_SetHeader(string.Empty);
+                    am_SetHeader(ap_TabItem.ap_ModuleTabEntity.ModuleName.Trim());
                     break;
                 case "PINTAB":
                 case "UNPINTAB":
