@@ -105,6 +105,7 @@ namespace OBMERA.Core.WPF.Base
 
             AB_SystemController.ap_SystemPropertyMethods.am_SetAppResourcesForHostedApp();
 
+            Unloaded += AB_Navigator_Unloaded;
             _frameworkViewModel = new AB_FrameworkViewModel();
             AB_FrameworkViewModel.ae_SelectNavigatorFavoritesCompleted += _SelectNavigatorFavoritesCompleted;
             AB_FrameworkViewModel.ae_NavigatorFavoriteAdded += new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteAdded);
@@ -116,6 +117,25 @@ namespace OBMERA.Core.WPF.Base
             AB_FrameworkViewModel.ae_SelectNavigatorFavoritesCompleted -= _SelectNavigatorFavoritesCompleted;
             AB_FrameworkViewModel.ae_NavigatorFavoriteAdded -= new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteAdded);
             AB_FrameworkViewModel.ae_NavigatorFavoriteDeleted -= new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteDeleted);
+        }
+
+        private void _SubscribeFavoritesEvents()
+        {
+            AB_FrameworkViewModel.ae_SelectNavigatorFavoritesCompleted += _SelectNavigatorFavoritesCompleted;
+            AB_FrameworkViewModel.ae_NavigatorFavoriteAdded += new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteAdded);
+            AB_FrameworkViewModel.ae_NavigatorFavoriteDeleted += new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteDeleted);
+        }
+
+        private void _UnsubscribeFavoritesEvents()
+        {
+            AB_FrameworkViewModel.ae_SelectNavigatorFavoritesCompleted -= _SelectNavigatorFavoritesCompleted;
+            AB_FrameworkViewModel.ae_NavigatorFavoriteAdded -= new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteAdded);
+            AB_FrameworkViewModel.ae_NavigatorFavoriteDeleted -= new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteDeleted);
+        }
+
+        private void AB_Navigator_Unloaded(object sender, RoutedEventArgs e)
+        {
+            _UnsubscribeFavoritesEvents();
         }
 
         private void _NavigatorFavoriteDeleted(AB_NavigatorItemEntity entity)
@@ -665,6 +685,10 @@ namespace OBMERA.Core.WPF.Base
 
         private void AB_Navigator_Loaded(object sender, RoutedEventArgs e)
         {
+            _UnsubscribeFavoritesEvents();
+            _SubscribeFavoritesEvents();
+            _SetNavigatorFavorites();
+
             if(VisualChildrenCount == 0)
                 ApplyTemplate();
 
@@ -698,6 +722,7 @@ namespace OBMERA.Core.WPF.Base
         {
             if (ignoreRequestToSignal) return;
 
+            var previousModule = _SelectedModule;
             _SelectedModule = SelectedModule;
             if (ae_SelectedModuleHasChanged != null && ExecuteBroadcast && !ignoreRequestToSignal)
             {
@@ -705,7 +730,10 @@ namespace OBMERA.Core.WPF.Base
                 ae_SelectedModuleHasChanged(_SelectedModule.ModuleNumber, _SelectedModule.ApplicationNumber, _SelectedModule, args);
 
                 if (args.Handled)
+                {
+                    _SelectedModule = previousModule;
                     return;
+                }
             }
 
             ignoreRequestToSignal = true;           
@@ -1267,10 +1295,9 @@ namespace OBMERA.Core.WPF.Base
 
         private void _SetExpanderNavigatorExpandedEvents()
         {
-            // Loop because the item containers may not have been generated yet
-            for(bool done = false; !done;done = Dispatcher.Invoke(new Func<bool>(_SetExpanderNavigatorExpandedEventsUi)))
-            {                
-            }
+            // Retry later because the item containers may not have been generated yet
+            if (!_SetExpanderNavigatorExpandedEventsUi())
+                Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(_SetExpanderNavigatorExpandedEvents));
         }
 
         private bool _ExpanderEventsAttached = false;
@@ -1285,6 +1312,7 @@ namespace OBMERA.Core.WPF.Base
                     {
                         var item = (ListBoxItem)ap_ListBoxExpanderNavigator.ItemContainerGenerator.ContainerFromItem(theApp);
                         var e = (Expander)VisualTreeHelper.GetChild(item, 0);
+                        e.Expanded -= expander_Expanded;
                         e.Expanded += expander_Expanded;
                     }
                     catch (Exception)
