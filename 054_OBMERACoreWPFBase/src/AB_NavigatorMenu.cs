@@ -266,6 +266,7 @@ namespace OBMERA.Core.WPF.Base
             {
                 if (elem.Command.IsChecked?? false)
                 {
+                    _favorited.Add(new AB_NavigatorItemEntity() { ap_ApplicationNumber = appID.am_ToInteger(), ap_ModuleNumber = modNumber.am_ToInteger() });
                     _frameworkViewModel.am_InsertNavigatorFavoritesAsync(new AB_NavigatorFavoritesInputArgs()
                     {
                         ap_SystemNumber = AB_DataPropertyController.ap_SystemNumber,
@@ -276,6 +277,9 @@ namespace OBMERA.Core.WPF.Base
                 }
                 else
                 {
+                    foreach (var fav in _favorited.Where(o => o.ap_ModuleNumber == modNumber.am_ToInteger()
+                                                              && o.ap_ApplicationNumber == appID.am_ToInteger()).ToList())
+                        _favorited.Remove(fav);
                     _frameworkViewModel.am_DeleteNavigatorFavoritesAsync(new AB_NavigatorFavoritesInputArgs()
                     {
                         ap_SystemNumber = AB_DataPropertyController.ap_SystemNumber,
