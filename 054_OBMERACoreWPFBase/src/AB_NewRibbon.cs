@@ -127,6 +127,7 @@ namespace OBMERA.Core.WPF.Base
             nextPrevGroup.Header = "Next/Previous";
             nextPrevGroup.ap_State = "LARGE";
             additionaltab.am_AddGroup(nextPrevGroup);
+            _NextPrevGroup = nextPrevGroup;
             AB_ImageButton btnFirstPage = new AB_ImageButton();
             btnFirstPage.Content = "First Set";
             btnFirstPage.Tag = "BLD_FIRST";
@@ -282,10 +283,12 @@ namespace OBMERA.Core.WPF.Base
             if (showNextPrevToolbar)
             {
                 tb.Visibility = System.Windows.Visibility.Visible;
+                _NextPrevGroup.Visibility = System.Windows.Visibility.Visible;
             }
             else
             {
                 tb.Visibility = System.Windows.Visibility.Hidden;
+                _NextPrevGroup.Visibility = System.Windows.Visibility.Collapsed;
             }
 
             cmdBars = commandBars;
@@ -383,6 +386,8 @@ namespace OBMERA.Core.WPF.Base
         public void am_SetCommandVisualState(AB_CommandState commandState, IEnumerable<AB_CommandBarEntity> commandBars = null)
         {
             IEnumerable<AB_CommandBarEntity> searchCmds = commandBars == null ? ap_CurrentCommandBars : commandBars;
+            if (searchCmds == null)
+                return;
             bool breakOuter = false;
             foreach (AB_CommandBarEntity item in searchCmds)
             {
@@ -455,6 +460,7 @@ namespace OBMERA.Core.WPF.Base
         AB_RibbonTab thirdtab;
         AB_Browser eab;
         AB_Ribbon  main;
+        AB_RibbonGroup _NextPrevGroup;
         #endregion
     }
 }
