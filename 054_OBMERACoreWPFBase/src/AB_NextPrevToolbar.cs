@@ -436,6 +436,7 @@ namespace OBMERA.Core.WPF.Base
             base.Dispose(Disposing);
             if (!_Disposed)
             {
+                if (Disposing && _NextPrevManager != null) _NextPrevManager.PropertyChanged -= _NextPrevManager_PropertyChanged;
                 _NextPrevManager = null;
                 if (Disposing) System.Windows.Data.BindingOperations.ClearAllBindings(this);
             }
