@@ -67,11 +67,11 @@ namespace OBMERA.Core.WPF.Base
         }
         private void _TextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            // Blocks the key unless it is an unmodified digit or Tab and the current value,
-            // written in decimal, has fewer characters than the maximum. With a maximum of 100, a
+            // Blocks the key unless it is an unmodified digit or Tab; a digit also needs the current
+            // value, written in decimal, to have fewer characters than the maximum. With a maximum of 100, a
             // value of 42 (two characters) still accepts a digit, while 100 (three characters)
             // does not. A minus sign counts as a character.
-            if (!_IsNumeric(e.Key) || !(ap_MaxValue.ToString().Length > ap_NumericUpDownValue.ToString().Length))
+            if (!_IsNumeric(e.Key) || (e.Key != Key.Tab && !(ap_MaxValue.ToString().Length > ap_NumericUpDownValue.ToString().Length)))
             {
                 e.Handled = true;
             }
