@@ -176,9 +176,23 @@ namespace OBMERA.Core.WPF.Base
         /// </summary>
         protected override bool am_SetInputControlFocus()
         {
-            // Focus goes to the spinner itself, and the result tells whether WPF moved focus
-            // there.
-            return ap_NumericUpDown.Focus();
+            // Focus goes to the spinner's text box when one is found, otherwise to the spinner
+            // itself, and the result tells whether WPF moved focus there.
+            ap_NumericUpDown.ApplyTemplate();
+            TextBox textBox = _FindTextBox(ap_NumericUpDown);
+            return textBox != null ? textBox.Focus() : ap_NumericUpDown.Focus();
+        }
+
+        private static TextBox _FindTextBox(DependencyObject parent)
+        {
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(parent); i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(parent, i);
+                TextBox textBox = child as TextBox ?? _FindTextBox(child);
+                if (textBox != null)
+                    return textBox;
+            }
+            return null;
         }
 
         /// <summary>
