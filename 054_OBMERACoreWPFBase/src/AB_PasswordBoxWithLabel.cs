@@ -34,6 +34,8 @@ namespace OBMERA.Core.WPF.Base
 
         private static void _OnValueChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            AB_PasswordBoxWithLabel l_Control = sender as AB_PasswordBoxWithLabel;
+            if (l_Control != null && l_Control.ap_PasswordBox != null && l_Control.ap_PasswordBox.Password != (String)e.NewValue) l_Control.ap_PasswordBox.Password = (String)e.NewValue;
             if (sender is AB_InputControlWithLabel) ((AB_PasswordBoxWithLabel)sender).am_SignalValueChanged();
         }
         #endregion Value
