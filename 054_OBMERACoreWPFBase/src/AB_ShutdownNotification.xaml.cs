@@ -58,6 +58,7 @@ namespace OBMERA.Core.WPF.Base
             ap_LockoutMessage = null;
             ap_Visibility = Visibility.Collapsed;
             LockoutTimer.Visibility = Visibility.Hidden;
+            if (ap_RefreshTimer == null) return;
             ap_RefreshTimer.Stop();
             ap_RefreshTimer.Elapsed -= ap_RefreshTimer_Elapsed;
             ap_RefreshTimer = null;
