@@ -438,7 +438,7 @@ namespace OBMERA.Core.WPF.Base
 		/// <param name="ResourceDictionaryToMerge">A ResourceDictionary of Windows Styles </param>
 		protected void am_SplashMergeResources(string ResourceDictionaryToMerge)
 		{
-			MemoryStream stream = new MemoryStream(Encoding.Default.GetBytes(ResourceDictionaryToMerge));
+			MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(ResourceDictionaryToMerge));
 			ResourceDictionary resourceToMerge = (ResourceDictionary)XamlReader.Load(stream);
 			Resources.MergedDictionaries.Add(resourceToMerge);
 		}

@@ -299,7 +299,7 @@ namespace OBMERA.Core.WPF.LogonBase
         protected void am_LogonMergeResources(string ResourceDictionaryToMerge)
         {
             ResourceDictionary rdloc = null;
-            MemoryStream ms = new MemoryStream(Encoding.Default.GetBytes(ResourceDictionaryToMerge));
+            MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(ResourceDictionaryToMerge));
             rdloc = (ResourceDictionary)XamlReader.Load(ms);
             this.Resources.MergedDictionaries.Add(rdloc);
         }

@@ -458,7 +458,7 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
         {
             ResourceDictionary rd = null;
 
-            rd = (System.Windows.ResourceDictionary)System.Windows.Markup.XamlReader.Load(new MemoryStream(Encoding.Default.GetBytes(RecourceDictionaryToMerge)));
+            rd = (System.Windows.ResourceDictionary)System.Windows.Markup.XamlReader.Load(new MemoryStream(Encoding.UTF8.GetBytes(RecourceDictionaryToMerge)));
 
             System.Windows.Application.Current.Resources.MergedDictionaries.Add(rd);
         }
