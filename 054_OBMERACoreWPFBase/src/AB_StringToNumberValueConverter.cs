@@ -74,6 +74,14 @@ namespace OBMERA.Core.WPF.Base
 		                string strValue = value.ToString();
 		                return strValue;
                     }
+                    else if (value is double)
+                    {
+                        return ((double)value).ToString(parameter as String);
+                    }
+                    else if (value is float)
+                    {
+                        return ((float)value).ToString(parameter as String);
+                    }
                     else if (value is decimal)
                     {
                         return ((decimal)value).ToString(parameter as String);
@@ -104,7 +112,7 @@ namespace OBMERA.Core.WPF.Base
 					{
 						if (ap_UseZeroForNullOnConvertBack)
 						{
-							return 0;
+							return System.Convert.ChangeType(0, Nullable.GetUnderlyingType(targetType));
 						}
 						return null;
 					}
@@ -156,7 +164,7 @@ namespace OBMERA.Core.WPF.Base
             {
                 try
                 {
-                    if (String.IsNullOrEmpty(value as String)) return 0;
+                    if (String.IsNullOrEmpty(value as String)) return System.Convert.ChangeType(0, targetType);
                     if (targetType == typeof(double)) return double.Parse(value as String);
                     if (targetType == typeof(float)) return float.Parse(value as String);
                     if (targetType == typeof(long)) return long.Parse(value as String);
@@ -189,7 +197,7 @@ namespace OBMERA.Core.WPF.Base
                 }
                 catch
                 {
-                    return 0;
+                    return DependencyProperty.UnsetValue;
                 }
             }
         }
