@@ -17,6 +17,9 @@ namespace OBMERA.Core.WPF.Base
 {
     class AB_StyleHelper
     {
+        // Types named by x:Type in BasedOn, stored under the string recorded for them.
+        private readonly Dictionary<string, Type> _BasedOnTypes = new Dictionary<string, Type>();
+
         #region PrivateMethods
         private void _AddToKeysDictionary(XDocument xd, Dictionary<Object, string> StyleKeysWithBasedOnStyleValues)
         {
@@ -76,6 +79,18 @@ namespace OBMERA.Core.WPF.Base
                     // The markup-extension syntax is stripped to leave the bare key; for example,
                     // {StaticResource BaseButton} becomes BaseButton.
                     _BasedOnValue = _Value.Value.Replace("{", "").Replace("StaticResource", "").Replace(" ", "").Replace("}", "");
+                    // A nested extension such as {x:Type Button} is parsed to its Type, which is
+                    // the key of an implicit style.
+                    int _TypeStart = _Value.Value.IndexOf('{', _Value.Value.IndexOf('{') + 1);
+                    if (_TypeStart > 0)
+                    {
+                        Type _BasedOnType = _ResolveBasedOnType(el, _XmlnsDefs, _Value.Value.Substring(_TypeStart, _Value.Value.LastIndexOf('}') - _TypeStart).Trim());
+                        if (_BasedOnType != null)
+                        {
+                            _BasedOnValue = _BasedOnType.AssemblyQualifiedName;
+                            _BasedOnTypes[_BasedOnValue] = _BasedOnType;
+                        }
+                    }
                 }
                 // Styles without BasedOn, or whose key could not be determined, are not recorded.
                 if (_BasedOnValue != null && _KeyElementValue != null)
@@ -92,6 +107,28 @@ namespace OBMERA.Core.WPF.Base
             }
         }
 
+
+        private Type _ResolveBasedOnType(XElement el, List<XAttribute> xmlnsDefs, string typeExtension)
+        {
+            var _TypeElement = new XElement(el.Name, new XAttribute("TargetType", typeExtension));
+            foreach (XAttribute _Attribute in xmlnsDefs)
+            {
+                if (_Attribute.Value == "clr-namespace:OBMERA.Core.WPF.Base")
+                    _TypeElement.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.WPF.Base;assembly=OBMERA.Core.WPF.Base");
+                else if (_Attribute.Value == "clr-namespace:OBMERA.Core.Silverlight.Base")
+                    _TypeElement.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.Silverlight.Base;assembly=OBMERA.Core.Silverlight.Base");
+                else _TypeElement.SetAttributeValue(_Attribute.Name, _Attribute.Value);
+            }
+            try
+            {
+                Style _Style = XamlReader.Parse(_TypeElement.ToString()) as Style;
+                return _Style != null ? _Style.TargetType : null;
+            }
+            catch
+            {
+                return null;
+            }
+        }
 
         #endregion
         public void am_ReconcileControlStyles(List<string> ResourceDictionaries)
@@ -115,7 +152,11 @@ namespace OBMERA.Core.WPF.Base
             foreach (var KeyBasedOn in StyleKeysWithBasedOnStyleValues)
             {
                 Style _RSStyle = Application.Current.Resources[KeyBasedOn.Key] as Style;
-                Style _BasedOnStyle = Application.Current.Resources[KeyBasedOn.Value] as Style;
+                Object _BasedOnKey = KeyBasedOn.Value;
+                Type _BasedOnType;
+                if (_BasedOnTypes.TryGetValue(KeyBasedOn.Value, out _BasedOnType))
+                    _BasedOnKey = _BasedOnType;
+                Style _BasedOnStyle = Application.Current.Resources[_BasedOnKey] as Style;
                 if (_RSStyle!=null && _BasedOnStyle !=null && _RSStyle.BasedOn !=_BasedOnStyle)
                 {
                     // A new Style is built instead of editing BasedOn because a style already in
