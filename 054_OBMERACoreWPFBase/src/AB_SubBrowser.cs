@@ -502,7 +502,7 @@ namespace OBMERA.Core.WPF.Base
                 return;
             }
 
-            if(ModuleExplorerCommandID == ModuleExplorerDefaultCommandID)
+            if(string.IsNullOrEmpty(ModuleExplorerCommandID) || ModuleExplorerCommandID == ModuleExplorerDefaultCommandID)
             {
                 ModuleExplorerCommandID = this._SubBrowserModule.DefaultCommandID;
             }
@@ -532,12 +532,26 @@ namespace OBMERA.Core.WPF.Base
             // we should not display the loader..
             iArgs.ap_DisplayLoadingInformationPopup = !this._FrameworkViewModel.am_IsDataCached(this._ModExpEntity, this._SubBrowserModule);
 
+            AB_ModuleExplorerBase previousExplorer = this.ap_ModuleExplorer;
             this.ap_ModuleExplorer = this.ap_InitializationArgs.ap_Browser.am_CreateModuleExplorer(iArgs.ap_ModuleEntity, iArgs.ap_ModuleExplorerEntity, iArgs);
             this.ap_ModuleExplorer.am_CreateSubBrowserExplorerBarAndContentWindow(this._ModExpEntity, ModuleNumber, SBInterfaceReferenceID);
 
             if(!iArgs.ap_DisplayLoadingInformationPopup && this.ap_ModuleExplorer.ap_ContentWindow != null && this.ap_ModuleExplorer.ap_ContentWindow.ap_DataPresenter.ap_ToolBarTray != null)
             {
                 this.ap_ModuleExplorer.ap_ContentWindow.ap_DataPresenter.ap_ToolBarTray.ae_CommandClicked += this.toolBarTray_CommandClicked;
+            }
+
+            if(previousExplorer != null && previousExplorer != this.ap_ModuleExplorer)
+            {
+                previousExplorer.ae_SearchStarted -= this.ap_ModuleExplorer_ae_SearchStarted;
+
+                if(this._LayoutRoot != null)
+                {
+                    this._LayoutRoot.Children.Remove(previousExplorer);
+                }
+
+                previousExplorer.Dispose();
+                this._ModuleExplorerAddedToLayout = false;
             }
 
             if(this._LayoutRoot != null && !this._ModuleExplorerAddedToLayout)
@@ -785,7 +799,7 @@ namespace OBMERA.Core.WPF.Base
             {
                 if(this.ap_ModuleExplorer == null)
                 {
-                    this._LoadRecordsMethod = new AB_MethodSignatureHelper(new object[] { searchParentKeys, parentKeys, false }, MethodInfo.GetCurrentMethod());
+                    this._LoadRecordsMethod = new AB_MethodSignatureHelper(new object[] { searchParentKeys, parentKeys, true }, MethodInfo.GetCurrentMethod());
                     return;
                 }
 
