@@ -83,6 +83,7 @@ namespace OBMERA.Core.WPF.Base
             : this(SB_InterfaceEntity, messageConsole, allowOpenMode)
         {
             ap_ShowRecordCount = showRecordCount;
+            Header = ap_ShowRecordCount ? ap_SBinterfaceEntity.Name + " (?)" : ap_SBinterfaceEntity.Name;
         }
 
         #endregion Public Constructors
@@ -197,6 +198,11 @@ namespace OBMERA.Core.WPF.Base
 
         private void _GetRecordCount_WorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                logger.am_WriteLog("Unknown", AB_LogLevel.Error, "AB_SubBrowserTabItem._GetRecordCount_WorkerCompleted", e.Error.Message);
+                return;
+            }
             AB_SelectReturnArgs returnArgs = e.Result as AB_SelectReturnArgs;
             if (returnArgs != null && returnArgs.ap_ReturnCode == "OK")
             {
