@@ -951,6 +951,7 @@ namespace OBMERA.Core.WPF.Base
                     null,
                     out strTemp))
                 {
+                    _UseLastKnownWindowState = false;
                     switch (strTemp)
                     {
                         case "Normal":
