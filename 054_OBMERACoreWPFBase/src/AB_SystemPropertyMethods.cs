@@ -182,7 +182,7 @@ namespace OBMERA.Core.WPF.Base
                 {
                     if(ap_CommandLineStartUpArgs[i].ToUpper() == ArgName.ToUpper())
                     {
-                        if(i + 1 < ap_CommandLineStartUpArgs.Length && !ap_CommandLineStartUpArgs[i+1].Contains('/'))
+                        if(i + 1 < ap_CommandLineStartUpArgs.Length && !ap_CommandLineStartUpArgs[i+1].StartsWith("/"))
                         {
                             return ap_CommandLineStartUpArgs[i + 1];
                         }
@@ -372,7 +372,7 @@ namespace OBMERA.Core.WPF.Base
         public ResourceDictionary am_LoadResourceDictionary(string ResourceDictionary)
         {
             ResourceDictionary TemplateResourceToMerge = null;
-            System.IO.MemoryStream memstrm = new System.IO.MemoryStream(System.Text.Encoding.Default.GetBytes(ResourceDictionary));
+            System.IO.MemoryStream memstrm = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(ResourceDictionary));
 
             TemplateResourceToMerge = (ResourceDictionary)System.Windows.Markup.XamlReader.Load((System.IO.Stream)memstrm);
             return TemplateResourceToMerge;
@@ -534,7 +534,7 @@ namespace OBMERA.Core.WPF.Base
         public ResourceDictionary am_CreateResourceDictionaryFromString(string Resource)
         {
             ResourceDictionary returnResource = null;
-            System.IO.MemoryStream memstrm = new System.IO.MemoryStream(System.Text.Encoding.Default.GetBytes(Resource));
+            System.IO.MemoryStream memstrm = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(Resource));
             returnResource = (ResourceDictionary)System.Windows.Markup.XamlReader.Load((System.IO.Stream)memstrm);
             return returnResource;
         }
@@ -559,6 +559,7 @@ namespace OBMERA.Core.WPF.Base
                 using (streamResourceInfo.Stream)
                 {
                     toReturn.BeginInit();
+                    toReturn.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
                     toReturn.StreamSource = streamResourceInfo.Stream;
                     toReturn.EndInit();
                 }
@@ -754,7 +755,7 @@ namespace OBMERA.Core.WPF.Base
 
             var resourceKey = (from potentialResource in _availableResources[componentToSearch]
                                where uriString.Contains(potentialResource.ToUpper())
-                               select potentialResource).SingleOrDefault();
+                               select potentialResource).FirstOrDefault();
 
             if (resourceKey != null)
             {
