@@ -20,8 +20,8 @@ namespace OBMERA.Core.WPF.Base
         public AB_Tab(object header, object content, bool isSelected = false)
             : this()
         {
-            _Header = header;
-            _Content = content;
+            Header = header;
+            Content = content;
             _IsSelected = isSelected;
         }
 
