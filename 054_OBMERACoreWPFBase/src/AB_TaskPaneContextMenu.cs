@@ -160,7 +160,7 @@ namespace OBMERA.Core.WPF.Base
                     _CheckLocation.IsChecked = true;
                     return;
                 }
-                else
+                else if (DockMenuItems.Contains(sender as MenuItem))
                     _CheckLocation.IsChecked = false;
             }
 
