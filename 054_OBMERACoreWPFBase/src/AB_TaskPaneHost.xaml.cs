@@ -321,6 +321,7 @@ namespace OBMERA.Core.WPF.Base
                     }
                     else
                     {
+                        this.am_HideFloatedTaskPaneShownTaskPane();
                         this.am_ShowFloatedTaskPane(TppToActivate, null);
                     }
 
