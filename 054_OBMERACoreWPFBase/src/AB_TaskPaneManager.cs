@@ -338,12 +338,12 @@ namespace OBMERA.Core.WPF.Base
 
             //SET IsClosed Property of Distributed objects
             List<AB_TaskPaneStatePersistor> Tpsp = AB_FrameworkViewModel.ap_SystemEntity.TaskPaneStatePersisterObjects;
-            if (Tpsp == null)
-                return;
-
-            AB_TaskPaneStatePersistor IClosed = Tpsp.FirstOrDefault(o => o.CommandID == commandId);
-            if (IClosed != null)
-                IClosed.IsClosed = true;
+            if (Tpsp != null)
+            {
+                AB_TaskPaneStatePersistor IClosed = Tpsp.FirstOrDefault(o => o.CommandID == commandId);
+                if (IClosed != null)
+                    IClosed.IsClosed = true;
+            }
 
             if (wasClosed)
                 return;
@@ -510,7 +510,8 @@ namespace OBMERA.Core.WPF.Base
                     if (_TaskPanesAndLocationsToLoad == null)
                         _TaskPanesAndLocationsToLoad = new Dictionary<string, Tuple<AB_TaskPanePresenter, Dock?>>();
 
-                    _TaskPanesAndLocationsToLoad.Add(TaskPaneHolder.ap_CommandID, new Tuple<AB_TaskPanePresenter, Dock?>(TaskPaneHolder.ap_TaskPane, TaskPaneLocation));
+                    if (!_TaskPanesAndLocationsToLoad.ContainsKey(TaskPaneHolder.ap_CommandID))
+                        _TaskPanesAndLocationsToLoad.Add(TaskPaneHolder.ap_CommandID, new Tuple<AB_TaskPanePresenter, Dock?>(TaskPaneHolder.ap_TaskPane, TaskPaneLocation));
                 }
             }
         }
