@@ -59,6 +59,10 @@ namespace OBMERA.Core.WPF.Base
 
         private void _MergeTheme(AB_ThemeEntity ThemeEntity)
         {
+            if (this.ap_CurrentTheme != null)
+            {
+                Application.Current.Resources.MergedDictionaries.Remove(this.ap_CurrentTheme.ap_ThemeResources);
+            }
             this.ap_CurrentTheme = ThemeEntity;
             Application.Current.Resources.MergedDictionaries.Add(ThemeEntity.ap_ThemeResources);
         }
