@@ -450,7 +450,8 @@ namespace OBMERA.Core.WPF.Base
                     ap_Meridiem = AB_Meridiem.PM;
                     break;
                 case Key.Left:
-                    PART_Seconds.Focus();
+                    if (ap_SecondsVisibility == Visibility.Visible) PART_Seconds.Focus();
+                    else PART_Minutes.Focus();
                     break;
                 case Key.Right:
                     break;
@@ -478,6 +479,7 @@ namespace OBMERA.Core.WPF.Base
 
         private void IncrementDecrementTime(bool increment)
         {
+            if (IsReadOnly) return;
             if (currentlySelectedTextBox == null) PART_Hours.Focus();
 
             if (PART_Hours == currentlySelectedTextBox)
