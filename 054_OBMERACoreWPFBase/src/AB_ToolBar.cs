@@ -153,9 +153,10 @@ namespace OBMERA.Core.WPF.Base
         #region SELECTION AND OPEN STATES
         public virtual void am_ZeroSelected()
         {
-            foreach (AB_CommandBarElementEntity Item in Items)
+            foreach (var Entity in Items)
             {
-                if (Item.Command.IsOverridden) continue;
+                AB_CommandBarElementEntity Item = Entity as AB_CommandBarElementEntity;
+                if (Item == null || Item.Command.IsOverridden) continue;
 
                 switch (Item.ZeroItemsSelected)
                 {
@@ -202,9 +203,10 @@ namespace OBMERA.Core.WPF.Base
         }
         public virtual void am_MultipleSelected()
         {
-            foreach (AB_CommandBarElementEntity  Item in  this.Items)
+            foreach (var Entity in  this.Items)
             {
-                if (Item.Command.IsOverridden ) continue;
+                AB_CommandBarElementEntity Item = Entity as AB_CommandBarElementEntity;
+                if (Item == null || Item.Command.IsOverridden ) continue;
 
                 switch (Item.MultipleItemsSelected)
                 {
@@ -226,9 +228,10 @@ namespace OBMERA.Core.WPF.Base
         }
         public virtual void am_NewState()
         {
-            foreach (AB_CommandBarElementEntity Item in Items)
+            foreach (var Entity in Items)
             {
-                if (Item.Command.IsOverridden) continue;
+                AB_CommandBarElementEntity Item = Entity as AB_CommandBarElementEntity;
+                if (Item == null || Item.Command.IsOverridden) continue;
 
                 switch (Item.NewState)
                 {
@@ -252,9 +255,10 @@ namespace OBMERA.Core.WPF.Base
         public virtual void am_OpenState()
         {
 
-            foreach (AB_CommandBarElementEntity  Item in Items)
+            foreach (var Entity in Items)
             {
-                if (Item.Command.IsOverridden) continue;
+                AB_CommandBarElementEntity Item = Entity as AB_CommandBarElementEntity;
+                if (Item == null || Item.Command.IsOverridden) continue;
 
                 setStateForCommandBarElements(Item, Item.OpenState);
 
@@ -264,9 +268,10 @@ namespace OBMERA.Core.WPF.Base
        
         public virtual void am_DisplayState()
         {
-            foreach (AB_CommandBarElementEntity  Item in Items)
+            foreach (var Entity in Items)
             {
-                if (Item.Command.IsOverridden) continue;
+                AB_CommandBarElementEntity Item = Entity as AB_CommandBarElementEntity;
+                if (Item == null || Item.Command.IsOverridden) continue;
                 setStateForCommandBarElements(Item, Item.DisplayState);
 
             }
