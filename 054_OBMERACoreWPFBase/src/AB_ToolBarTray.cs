@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -38,6 +39,8 @@ namespace OBMERA.Core.WPF.Base
         private bool _HaveToolbarsToAdd = false;
 
         private bool _AddDynamicToolbars = false;
+
+        private static readonly ConditionalWeakTable<AB_CommandBarElementEntity, object> _CollapsedSeparators = new ConditionalWeakTable<AB_CommandBarElementEntity, object>();
 
         public ObservableCollection<AB_CommandBarEntity> ap_CurrentCommandBars
         {
@@ -300,6 +303,8 @@ namespace OBMERA.Core.WPF.Base
             {
                 foreach (ToolBar tBar in ToolBars)
                 {
+                    if (tBar == _SwitchToolbar && !_Disposed)
+                        continue;
                     tBar.RemoveHandler(Button.ClickEvent, new RoutedEventHandler(_ToolbarButton_OnClick));
                     System.Windows.Data.BindingOperations.ClearAllBindings(tBar);
                     tBar.ItemsSource = null;
@@ -513,13 +518,23 @@ namespace OBMERA.Core.WPF.Base
                     Boolean firstTime = true;
                     foreach (AB_CommandBarElementEntity cbee in cbe.CommandBarElements)
                     {
-                        if (cbee.Command.Visiblity == Visibility.Visible)
+                        object collapsedMarker;
+                        Boolean collapsedHere = _CollapsedSeparators.TryGetValue(cbee, out collapsedMarker);
+                        if (cbee.Command.Visiblity == Visibility.Visible || collapsedHere)
                         {
                             if ((cbee.ElementType != null && cbee.ElementType == "SEPARATOR" && prevElemType == "SEPARATOR") || ((cbee.ElementType != null && cbee.ElementType == "SEPARATOR") && firstTime))
                             {
                                 cbee.Command.IsOverridden = true;
                                 cbee.Command.IsVisible = false;
                                 cbee.Command.Visiblity = Visibility.Collapsed;
+                                if (!collapsedHere)
+                                    _CollapsedSeparators.Add(cbee, new object());
+                            }
+                            else if (collapsedHere)
+                            {
+                                cbee.Command.IsVisible = true;
+                                cbee.Command.Visiblity = Visibility.Visible;
+                                _CollapsedSeparators.Remove(cbee);
                             }
                             firstTime = false;
                             prevElemType = cbee.ElementType;
