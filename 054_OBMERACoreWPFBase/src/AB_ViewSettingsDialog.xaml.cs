@@ -169,8 +169,14 @@ namespace OBMERA.Core.WPF.Base
                 }
                 CurrentViewColumn.PropertyChanged += new PropertyChangedEventHandler(viewColumn_PropertyChanged);
             }
-            ap_ArrangedColumns = new ObservableCollection<AB_ViewColumnEntity>(NonSortedVisibleColumns.OrderBy(column => column.DisplaySequence));
-            ap_SortedColumns = new ObservableCollection<AB_ViewColumnEntity>(SortedVisibleColumns.OrderBy(column=> column.SortPosition));
+            foreach (AB_ViewColumnEntity Column in NonSortedVisibleColumns.OrderBy(column => column.DisplaySequence))
+            {
+                ap_ArrangedColumns.Add(Column);
+            }
+            foreach (AB_ViewColumnEntity Column in SortedVisibleColumns.OrderBy(column=> column.SortPosition))
+            {
+                ap_SortedColumns.Add(Column);
+            }
             AutoWidthCheckBox.IsChecked = IsWidthAtCurrentSizeStored;
         }
         void viewColumn_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -283,7 +289,7 @@ namespace OBMERA.Core.WPF.Base
                         if (ArrangeColumnsDataGrid.SelectedItems.Contains(CurrentColumn))
                         {
                             AB_ViewColumnEntity PrecedingColumn = ap_ArrangedColumns[i - 1];
-                            if(PrecedingColumn.IsFrozen == CurrentColumn.IsFrozen)
+                            if(PrecedingColumn.IsFrozen == CurrentColumn.IsFrozen && !ArrangeColumnsDataGrid.SelectedItems.Contains(PrecedingColumn))
                             {
                                 ap_ArrangedColumns.Move(i, i-1);
                             }
@@ -303,7 +309,7 @@ namespace OBMERA.Core.WPF.Base
                     if (ArrangeColumnsDataGrid.SelectedItems.Contains(CurrentColumn))
                     {
                         AB_ViewColumnEntity SubsequentColumn = ap_ArrangedColumns[i + 1];
-                        if (SubsequentColumn.IsFrozen == CurrentColumn.IsFrozen)
+                        if (SubsequentColumn.IsFrozen == CurrentColumn.IsFrozen && !ArrangeColumnsDataGrid.SelectedItems.Contains(SubsequentColumn))
                         {
                             ap_ArrangedColumns.Move(i, i + 1);
                         }
@@ -439,7 +445,7 @@ namespace OBMERA.Core.WPF.Base
                 for (int i = 1; i < ap_SortedColumns.Count; i++)
                 {
                     AB_ViewColumnEntity Column = ap_SortedColumns[i];
-                    if (SortedColumnsDataGrid.SelectedItems.Contains(Column))
+                    if (SortedColumnsDataGrid.SelectedItems.Contains(Column) && !SortedColumnsDataGrid.SelectedItems.Contains(ap_SortedColumns[i - 1]))
                     {
                         ap_SortedColumns.Move(i, i - 1);
                     }
@@ -455,7 +461,7 @@ namespace OBMERA.Core.WPF.Base
                 for (int i = ap_SortedColumns.Count - 2; i >= 0; i--)
                 {
                     AB_ViewColumnEntity Column = ap_SortedColumns[i];
-                    if (SortedColumnsDataGrid.SelectedItems.Contains(Column))
+                    if (SortedColumnsDataGrid.SelectedItems.Contains(Column) && !SortedColumnsDataGrid.SelectedItems.Contains(ap_SortedColumns[i + 1]))
                     {
                         ap_SortedColumns.Move(i, i + 1);
                     }
@@ -610,7 +616,11 @@ namespace OBMERA.Core.WPF.Base
             {
                 Column.PropertyChanged -= new PropertyChangedEventHandler(viewColumn_PropertyChanged);
             }
-            ap_UserView.ViewColumns = ap_BaseView.ViewColumns;
+            ap_UserView.ViewColumns = new ObservableCollection<AB_ViewColumnEntity>();
+            foreach (AB_ViewColumnEntity ViewColumn in ap_BaseView.ViewColumns)
+            {
+                ap_UserView.ViewColumns.Add((AB_ViewColumnEntity)(object)ViewColumn.am_CreateDeepCopy());
+            }
             _CreateColumnLists();
         }
         private void CheckBox_Checked(object sender, RoutedEventArgs e)
