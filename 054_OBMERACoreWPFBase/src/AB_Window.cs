@@ -78,6 +78,8 @@ namespace OBMERA.Core.WPF.Base
 
         private Action<Window> _BackgroundCloseSplashMethod;
 
+        private readonly object _SplashLock = new object();
+
         /// <summary>
         /// Gets or sets the type of the splash window. If null then no splash window will be shown.
         /// </summary>
@@ -112,7 +114,7 @@ namespace OBMERA.Core.WPF.Base
         /// </summary>
         public void am_CloseSplash()
         {
-            _CloseCalled = true;
+            lock (_SplashLock) _CloseCalled = true;
             _CloseSplash();
         }
 
@@ -123,7 +125,9 @@ namespace OBMERA.Core.WPF.Base
         /// </summary>
         private void _CloseSplash()
         {
-            if ((_SplashUpLongEnough && _CloseCalled) && !_SplashClosed)
+            bool ShouldClose;
+            lock (_SplashLock) ShouldClose = (_SplashUpLongEnough && _CloseCalled) && !_SplashClosed;
+            if (ShouldClose)
             {
                 if (!_SplashWindow.Dispatcher.CheckAccess())
                 {
@@ -173,7 +177,7 @@ namespace OBMERA.Core.WPF.Base
         /// <param name="e">The <see cref="System.Timers.ElapsedEventArgs"/> instance containing the event data.</param>
         private void _SplashTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            _SplashUpLongEnough = true;
+            lock (_SplashLock) _SplashUpLongEnough = true;
             _CloseSplash();
             if (_SplashTimer != null)
             {
@@ -671,6 +675,7 @@ namespace OBMERA.Core.WPF.Base
                 if (disposing)
                 {
                     _RemoveEvents();
+                    _WindowClosed(this);
 
                     bool found = false;
                     foreach (Window window in Application.Current.Windows)
