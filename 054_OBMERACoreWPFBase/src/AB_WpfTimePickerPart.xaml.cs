@@ -81,7 +81,7 @@ namespace OBMERA.Core.WPF.Base
 			}
 			set
 			{
-				if (value <= 24 && value >= 0)
+				if (value < 24 && value >= 0)
 				{
 					//Save the new value.
 					String text = value.ToString();
@@ -93,7 +93,7 @@ namespace OBMERA.Core.WPF.Base
 				}
 				else
 				{
-					throw new ArgumentOutOfRangeException("The value for the hours textblock must be between 0 and 24");
+					throw new ArgumentOutOfRangeException("The value for the hours textblock must be between 0 and 23");
 				}
 			}
 		}
@@ -215,7 +215,7 @@ namespace OBMERA.Core.WPF.Base
 			try
 			{
 				int input = int.Parse(CurrentText);
-				if (input > 24)
+				if (input > 23)
 					CurrentText = OldValue;
 				else if (input < 0)
 					CurrentText = OldValue;
@@ -239,6 +239,10 @@ namespace OBMERA.Core.WPF.Base
 				//Always create a new object because AB_WpfTimePickerPart
 				//registers its callback to handle a new object and not
 				//internal changes on the DP with the same object.
+				TimeSpan current = ap_Value ?? new TimeSpan(12, 0, 0);
+				PART_TxtBxHours.Text = _CheckHours(PART_TxtBxHours.Text, current.Hours.ToString());
+				PART_TxtBxMinutes.Text = _CheckMinutesAndSeconds(PART_TxtBxMinutes.Text, current.Minutes.ToString());
+				PART_TxtBxSeconds.Text = _CheckMinutesAndSeconds(PART_TxtBxSeconds.Text, current.Seconds.ToString());
 				ap_Value = new TimeSpan(int.Parse(PART_TxtBxHours.Text),
 										int.Parse(PART_TxtBxMinutes.Text),
 										int.Parse(PART_TxtBxSeconds.Text));
