@@ -25,7 +25,7 @@ namespace OBMERA.Core.WPF.Base.Converters
                 object value = values.Length > 0 ? values[0] : null;
                 var dmc = values.Length > 1 ? values[1] as AB_RecordMode? : null;
                 var accessors = parameter as IEnumerable<AB_RecordMode>;
-                return (dmc != null) && ((accessors == null || !accessors.Any() || accessors.Contains(dmc.Value)) && value != null && ValueAdditionalValidation?.Invoke(value) == true) ? TrueVisibility : FalseVisibility;
+                return (dmc != null) && ((accessors == null || !accessors.Any() || accessors.Contains(dmc.Value)) && value != null && ValueAdditionalValidation?.Invoke(value) != false) ? TrueVisibility : FalseVisibility;
             }
             return FalseVisibility;
         }
