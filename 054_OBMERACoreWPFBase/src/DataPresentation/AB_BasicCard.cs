@@ -28,14 +28,14 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         public static readonly DependencyProperty ap_HeaderProperty = DependencyProperty.Register("ap_Header", typeof(object), typeof(AB_BasicCard), new PropertyMetadata());
         public object ap_Header
         {
-            get { return GetValue(ap_HeaderProperty) as ContentPresenter; }
+            get { return GetValue(ap_HeaderProperty); }
             set { SetValue(ap_HeaderProperty, value); }
         }
 
         public static readonly DependencyProperty ap_ContentProperty = DependencyProperty.Register("ap_Content", typeof(object), typeof(AB_BasicCard), new PropertyMetadata());
         public object ap_Content
         {
-            get { return GetValue(ap_ContentProperty) as ContentPresenter; }
+            get { return GetValue(ap_ContentProperty); }
             set { SetValue(ap_ContentProperty, value); }
         }
 
@@ -77,6 +77,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             try
             {
                 DependencyObject parentObject = VisualTreeHelper.GetParent(this);
+                while (parentObject != null && !(parentObject is ListBoxItem))
+                    parentObject = VisualTreeHelper.GetParent(parentObject);
                 if (parentObject is ListBoxItem)
                     return (ListBoxItem)(parentObject);
                 else
