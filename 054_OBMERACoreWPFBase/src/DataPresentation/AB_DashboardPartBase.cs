@@ -353,7 +353,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
                     }
                     else if (ap_CurrentZoomState == AB_DashboardViews.Maximized)
                     {
-                        ae_MinimizeRequested(this, new EventArgs());
+                        if (ae_MinimizeRequested != null) ae_MinimizeRequested(this, new EventArgs());
                         ap_MaximizeImage = new BitmapImage(new Uri("/OBMERA.Core.WPF.Base;component/images/maximize.png", UriKind.Relative));
                         ap_CurrentZoomState = AB_DashboardViews.Default;
 
@@ -419,7 +419,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
                     }
                     else if (ap_CurrentZoomState == AB_DashboardViews.Zoomed)
                     {
-                        ae_ZoomOutRequested(this, new EventArgs());
+                        if (ae_ZoomOutRequested != null) ae_ZoomOutRequested(this, new EventArgs());
                         ap_ZoomImage = new BitmapImage(new Uri("/OBMERA.Core.WPF.Base;component/images/zoomicon.png", UriKind.Relative));
                         ap_CurrentZoomState = AB_DashboardViews.Default;
 
@@ -446,6 +446,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
                 // scale the transform of this control to fit the printable area of the printer
                 double scale = Math.Min(capabilities.PageImageableArea.ExtentWidth / this.ActualWidth,
                                 capabilities.PageImageableArea.ExtentHeight / this.ActualHeight);
+                Transform oldTransform = this.LayoutTransform;
                 this.LayoutTransform = new ScaleTransform(scale, scale);
 
                 // measure and arrange the control
@@ -454,7 +455,17 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
                 this.Measure(sz);
                 this.Arrange(new Rect(new Point(capabilities.PageImageableArea.OriginWidth, capabilities.PageImageableArea.OriginHeight), sz));
 
-                printDlg.PrintVisual(this, this.ap_Title);
+                try
+                {
+                    printDlg.PrintVisual(this, this.ap_Title);
+                }
+                finally
+                {
+                    // restore the on-screen transform and layout
+                    this.LayoutTransform = oldTransform;
+                    this.InvalidateMeasure();
+                    this.InvalidateArrange();
+                }
             }
         }
 
