@@ -17,7 +17,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         {
             get
             {
-                return GetValue(ap_HeaderProperty) as ContentPresenter;
+                return GetValue(ap_HeaderProperty);
             }
             set
             {
@@ -31,7 +31,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         {
             get
             {
-                return GetValue(ap_ContentProperty) as ContentPresenter;
+                return GetValue(ap_ContentProperty);
             }
             set
             {
@@ -53,6 +53,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         {
             InitializeComponent();
             this.Loaded += new RoutedEventHandler(AB_EffectCard_Loaded);
+            this.Unloaded += new RoutedEventHandler(AB_EffectCard_Unloaded);
             this.KeyDown += new KeyEventHandler(AB_EffectCard_KeyDown);
 
             this.MouseEnter += new MouseEventHandler(AB_EffectCard_MouseEnter);
@@ -67,8 +68,22 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             if (e.Key == Key.Return)
                 _RunSelectedBehavior();
         }
+        private void AB_EffectCard_Unloaded(object sender, RoutedEventArgs e)
+        {
+            ButtonClose.Click -= new RoutedEventHandler(ButtonClose_Click);
+            if (_ParentListBoxItem != null)
+            {
+                _ParentListBoxItem.Selected -= new RoutedEventHandler(_ParentListBoxItem_Selected);
+                _ParentListBoxItem.Unselected -= new RoutedEventHandler(_ParentListBoxItem_Unselected);
+                _ParentListBoxItem.GotFocus -= new RoutedEventHandler(_ParentListBoxItem_GotFocus);
+                _ParentListBoxItem.LostFocus -= new RoutedEventHandler(_ParentListBoxItem_LostFocus);
+            }
+            if (_ParentListBox != null)
+                _ParentListBox.SelectionChanged -= new SelectionChangedEventHandler(_ParentListBox_SelectionChanged);
+        }
         private void AB_EffectCard_Loaded(object sender, RoutedEventArgs e)
         {
+            AB_EffectCard_Unloaded(sender, e);
             ButtonClose.Click += new RoutedEventHandler(ButtonClose_Click);
             _ParentListBoxItem = _GetParentListBoxItem();
             if (_ParentListBoxItem != null)
