@@ -31,7 +31,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         public static readonly DependencyProperty ap_UnfilteredAddressProperty = DependencyProperty.Register("ap_UnfilteredAddress", typeof(String), typeof(AB_GoogleMapTab), new UIPropertyMetadata("", _FullAddrChanged));
 
         //Hack - Navigate only once all address part properties have changed
-        private static List<DependencyProperty> _AddrPartProps = new List<DependencyProperty>();
+        private List<DependencyProperty> _AddrPartProps = new List<DependencyProperty>();
 
         static void _FullAddrChanged(DependencyObject depObj, DependencyPropertyChangedEventArgs e)
         {
@@ -45,10 +45,10 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             catch (Exception) { }
         }
         /// <summary>
-        /// Adds each distinct part property that changed to the static _AddrPartProps. Once five
-        /// distinct parts have changed, or any four when ap_IgnoreAddress2ForNavigating is true, it
-        /// clears the list and navigates. The list is static, so changes on every instance count
-        /// toward the same set. WPF raises no callback when a part is set to its current value, so
+        /// Adds each distinct part property that changed to the instance's _AddrPartProps. Once five
+        /// distinct parts have changed, or the four other than Address2 when ap_IgnoreAddress2ForNavigating
+        /// is true, it clears the list and navigates. Each instance keeps its own list, so changes on
+        /// one instance do not count toward another. WPF raises no callback when a part is set to its current value, so
         /// such a set never counts.
         /// </summary>
         static void _AddrPartChanged(DependencyObject depObj, DependencyPropertyChangedEventArgs e)
@@ -57,15 +57,16 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             {
                 if (depObj is AB_GoogleMapTab)
                 {
-                    if (!_AddrPartProps.Contains(e.Property))
+                    AB_GoogleMapTab tab = (AB_GoogleMapTab)depObj;
+                    if (!tab._AddrPartProps.Contains(e.Property))
                     {
-                        _AddrPartProps.Add(e.Property);
+                        tab._AddrPartProps.Add(e.Property);
                     }
                     // For example, with the flag set, changes to Address1, City, State and
                     // PostalCode reach four and navigate without Address2.
-                    if (_AddrPartProps.Count == 5 || (_AddrPartProps.Count == 4 && ((AB_GoogleMapTab)depObj).ap_IgnoreAddress2ForNavigating))
+                    if (tab._AddrPartProps.Count == 5 || (tab.ap_IgnoreAddress2ForNavigating && tab._AddrPartProps.Count(p => p != ap_Address2Property) == 4))
                     {
-                        _AddrPartProps.Clear();
+                        tab._AddrPartProps.Clear();
                         ((AB_GoogleMapTab)depObj)._DoNavigation();
                     }
                 }
@@ -103,6 +104,13 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             _WebBrowser.Visibility = System.Windows.Visibility.Collapsed;
             Content = _WebBrowser;
             Loaded += AB_GoogleMapTab_Loaded;
+            Unloaded += AB_GoogleMapTab_Unloaded;
+        }
+
+        void AB_GoogleMapTab_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if(_ParentTabControl!=null) _ParentTabControl.SelectionChanged -= _ParentTabControl_SelectionChanged;
+            _ParentTabControl = null;
         }
 
         /// <summary>
@@ -111,6 +119,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         /// </summary>
         void AB_GoogleMapTab_Loaded(object sender, RoutedEventArgs e)
         {
+            if(_ParentTabControl!=null) _ParentTabControl.SelectionChanged -= _ParentTabControl_SelectionChanged;
             _ParentTabControl = _GetTabControl(this);
             if(_ParentTabControl!=null) _ParentTabControl.SelectionChanged += _ParentTabControl_SelectionChanged;
         }
@@ -165,7 +174,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
                 else
                 {                
                     // Trimmed values are written back to the properties. A value that trimming
-                    // changes therefore raises _AddrPartChanged and adds to the shared list.
+                    // changes therefore raises _AddrPartChanged and adds to this instance's list.
                     ap_Address1 = _Trim(ap_Address1);
                     ap_Address2 = _Trim(ap_Address2);
                     ap_City = _Trim(ap_City);
