@@ -99,6 +99,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             MD5CryptoServiceProvider _md5 = new MD5CryptoServiceProvider();
             String eventDescriptor = String.Concat(eventName, ",", eventHandler.GetHashCode(), ",", arg == null ? 0 : arg.GetHashCode());
             byte[] hashData = _md5.ComputeHash(Encoding.ASCII.GetBytes(eventDescriptor));
+            ((IDisposable)_md5).Dispose();
             StringBuilder sb = new StringBuilder(hashData.Length);
             foreach (byte b in hashData) sb.Append(b.ToString("X2"));
             String eventHash = sb.ToString();
@@ -197,7 +198,6 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 
         protected void Dispose(bool DisposeCalled)
         {
-            _Disposed = true;
             if (!_Disposed)
             {
                 _Disposed = true;

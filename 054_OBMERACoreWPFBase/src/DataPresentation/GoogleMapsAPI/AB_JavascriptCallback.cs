@@ -144,7 +144,9 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 		public string am_Subscribe(string eventName, System.Action<AB_JavascriptEventArg> eventHandler, object arg = null)
 		{
 			string hashString = eventName + "," + eventHandler.GetHashCode() + "," + (arg == null ? 0 : arg.GetHashCode());
-			byte[] hash = new MD5CryptoServiceProvider().ComputeHash(Encoding.ASCII.GetBytes(hashString));
+			byte[] hash;
+			using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+				hash = md5.ComputeHash(Encoding.ASCII.GetBytes(hashString));
 			StringBuilder sb = new StringBuilder(hash.Length);
 			foreach (byte b in hash) sb.Append(b.ToString("X2"));
 			string handlerID = sb.ToString();
