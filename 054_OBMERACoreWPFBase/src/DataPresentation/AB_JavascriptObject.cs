@@ -86,6 +86,12 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
                     callbackObj.PropertyChanged += new PropertyChangedEventHandler(callbackObj_PropertyChanged);
                     _webBrowser.ObjectForScripting = callbackObj;
                 }
+                else if (value != null)
+                {
+                    var existingCallback = _webBrowser.ObjectForScripting as AB_JavascriptCallback;
+                    existingCallback.PropertyChanged -= callbackObj_PropertyChanged;
+                    existingCallback.PropertyChanged += callbackObj_PropertyChanged;
+                }
             }
         }
 
@@ -269,7 +275,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             // CHeck if the js proto object has been linked to the javascript object
             if (_javascriptObject == null) throw new InvalidOperationException("AB_JavascriptObject object has not been linked to a javascript object");
 
-            dynamic type = _jsObjType ?? _javascriptObject.getType();
+            dynamic type = _jsObjType ?? am_GetType(_javascriptObject);
             return type.InvokeMember(methodName, BindingFlags.InvokeMethod, null, _javascriptObject, args);
         }
 
@@ -426,9 +432,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 
                     if (WebBrowser != null && WebBrowser.ObjectForScripting is AB_JavascriptCallback)
                     {
-                        var callbackObj = new AB_JavascriptCallback();
+                        var callbackObj = WebBrowser.ObjectForScripting as AB_JavascriptCallback;
                         callbackObj.PropertyChanged -= callbackObj_PropertyChanged;
-                        callbackObj.Dispose();
                     }
 
                     _javascriptObject = null;

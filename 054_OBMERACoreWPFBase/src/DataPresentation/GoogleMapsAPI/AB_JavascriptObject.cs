@@ -199,7 +199,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
             if (_javascriptObject == null)
                 throw new InvalidOperationException("AB_JavascriptObject object has not been linked to a javascript object");
 
-            return (_jsObjType ?? _javascriptObject.getType()).InvokeMember(methodName, System.Reflection.BindingFlags.InvokeMethod, null, _javascriptObject, args);
+            return (_jsObjType ?? am_GetType(_javascriptObject)).InvokeMember(methodName, System.Reflection.BindingFlags.InvokeMethod, null, _javascriptObject, args);
         }
 
         public T am_Call<T>(string methodName, params object[] args)
