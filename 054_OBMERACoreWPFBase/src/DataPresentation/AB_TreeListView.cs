@@ -252,6 +252,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 
             //Drag Drop
             ap_Tree.PreviewMouseLeftButtonDown += AB_TreeListView_PreviewMouseLeftButtonDown;
+            ap_Tree.PreviewMouseRightButtonDown += AB_TreeListView_PreviewMouseLeftButtonDown;
             ap_Tree.PreviewMouseMove += AB_TreeListView_PreviewMouseMove;
 
             ap_Tree.ap_Parent = this;
@@ -486,7 +487,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
         {
             get
             {
-                return GetValue(TextPropertyProperty).ToString();
+                return (string)GetValue(TextPropertyProperty);
             }
             set
             {
@@ -660,7 +661,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 
         public IList am_GetSelectedItems()
         {
-            return new List<object> { ap_SelectedItem };
+            return ap_SelectedItem == null ? new List<object>() : new List<object> { ap_SelectedItem };
         }
 
         public object am_GetSelectedItem()
