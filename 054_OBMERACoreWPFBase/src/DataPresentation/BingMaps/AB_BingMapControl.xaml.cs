@@ -146,11 +146,13 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.BingMaps
         public virtual void am_GeocodeAddress(string address)
         {
             // Make a proxy geocoding service request
-            using (GeocodeServiceClient geocodeService = new GeocodeServiceClient(_CustomBinding(),_EndPointAddress))
+            GeocodeServiceClient geocodeService = new GeocodeServiceClient(_CustomBinding(),_EndPointAddress);
             {
                 // Hook up an event handler for completion of the request
                 geocodeService.GeocodeCompleted += (o, e) =>
                 {
+                    // Release the client once the request has completed
+                    if (geocodeService.State == CommunicationState.Faulted) geocodeService.Abort(); else geocodeService.Close();
                     // If there are no errors and we have some geocode results
                     if (e.Error == null && e.Result.Results.Length > 0)
                     {
