@@ -345,6 +345,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.Dashboard
 
             foreach (AB_DashboardPart dashboardPart in ap_DashboardParts)
             {
+                if (dashboardPart != null && ap_DashboardLayout.Children.Contains(dashboardPart)) continue;
                 am_AddDashboardPart(dashboardPart);
             }
         }
