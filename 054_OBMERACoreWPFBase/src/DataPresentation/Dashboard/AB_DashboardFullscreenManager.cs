@@ -123,7 +123,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.Dashboard
 			var partsSource = returnNonExpandableParts ? ap_DashboardParts : new ObservableCollection<AB_DashboardFullscreenPart>(ap_AvailableDashboardParts);
 
 			if(ap_ActiveDashboardPart == null) return null;
-			else if(partsSource.Count() == 1) return ap_ActiveDashboardPart;
+			else if(partsSource.Count() <= 1) return ap_ActiveDashboardPart;
 			
 			var indexOfCurrentWidget = partsSource.IndexOf(ap_ActiveDashboardPart) + 1;
 			if(!(indexOfCurrentWidget < partsSource.Count)) indexOfCurrentWidget = 0;
@@ -135,7 +135,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.Dashboard
 			var partsSource = returnNonExpandableParts ? ap_DashboardParts : new ObservableCollection<AB_DashboardFullscreenPart>(ap_AvailableDashboardParts);
 
 			if(ap_ActiveDashboardPart == null) return null;
-			else if(partsSource.Count == 1) return ap_ActiveDashboardPart;
+			else if(partsSource.Count <= 1) return ap_ActiveDashboardPart;
 
 			var currWidgetIndex = partsSource.IndexOf(ap_ActiveDashboardPart) - 1;
 			if(currWidgetIndex < 0) currWidgetIndex = partsSource.Count - 1;	// Last widget
