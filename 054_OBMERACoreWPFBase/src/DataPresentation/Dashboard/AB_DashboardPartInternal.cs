@@ -45,6 +45,10 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.Dashboard
 				OriginalParentCollection = panelParent.Children;
 				OriginalParentChildIndex = OriginalParentCollection.IndexOf(Content);
 			}
+			else if(parent is ContentPresenter && (parent as ContentPresenter).TemplatedParent is ContentControl && ((parent as ContentPresenter).TemplatedParent as ContentControl).Content == Content)
+			{
+				OriginalParent = (parent as ContentPresenter).TemplatedParent as ContentControl;
+			}
 			else if(parent is FrameworkElement) OriginalParent = parent as FrameworkElement;
 		}
 
