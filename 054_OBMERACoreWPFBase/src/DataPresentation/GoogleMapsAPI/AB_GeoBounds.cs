@@ -92,7 +92,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 
             foreach (AB_GeoBounds b in bounds.Skip(1))
             {
-                _javascriptObject = _javascriptObject.union(b.ap_SouthWest.ap_LatLng.ap_javascriptObject, b.ap_NorthEast.ap_LatLng.ap_javascriptObject);
+                _javascriptObject = _javascriptObject.union(b.ap_javascriptObject);
                 _jsObjType = AB_JavascriptObject.am_GetType(_javascriptObject);
             }
         }
