@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Xml;
@@ -18,7 +19,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 
         public static GeocodeResponse am_GeocodeCoordinates(double lat, double lng, bool sensor, string bounds = null, string region = null, string language = null, Dictionary<string, string> extraParameters = null)
         {
-            return am_SendRequest(BaseUrl + "latlng=" + Uri.EscapeUriString(Convert.ToString(lat)) + "," + Uri.EscapeUriString(Convert.ToString(lng)), sensor, bounds, region, language, extraParameters);
+            return am_SendRequest(BaseUrl + "latlng=" + Uri.EscapeUriString(Convert.ToString(lat, CultureInfo.InvariantCulture)) + "," + Uri.EscapeUriString(Convert.ToString(lng, CultureInfo.InvariantCulture)), sensor, bounds, region, language, extraParameters);
         }
 
         private static GeocodeResponse am_SendRequest(string url, bool sensor, string bounds = null, string region = null, string language = null, Dictionary<string, string> extraParameters = null)
