@@ -131,10 +131,10 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
             if (window.ap_IsVisible && window.ap_Map.ap_OneInfoWindowAtATime)
             {
                 // Hide any other visible info windows (but one) because map is in one-info-window-per-a-time mode
-                foreach (var wr in ap_Map.ap_Markers.Select(wr => wr.Target as AB_GoogleMarker).Where(m => m.ap_InfoWindow != null))
+                foreach (var wr in ap_Map.ap_Markers.Select(wr => wr.Target as AB_GoogleMarker).Where(m => m != null && m.ap_InfoWindow != null))
                 {
                     var anotherWindow = wr.ap_InfoWindow.Target as AB_GoogleInfoWindow;
-                    if (anotherWindow != this && anotherWindow.ap_IsVisible)
+                    if (anotherWindow != null && anotherWindow != this && anotherWindow.ap_IsVisible)
                         anotherWindow.ap_IsVisible = false;
                 }
             }
