@@ -107,16 +107,12 @@ namespace OBMERA.Core.WPF.Base
 
             Unloaded += AB_Navigator_Unloaded;
             _frameworkViewModel = new AB_FrameworkViewModel();
-            AB_FrameworkViewModel.ae_SelectNavigatorFavoritesCompleted += _SelectNavigatorFavoritesCompleted;
-            AB_FrameworkViewModel.ae_NavigatorFavoriteAdded += new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteAdded);
-            AB_FrameworkViewModel.ae_NavigatorFavoriteDeleted += new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteDeleted);
+            _SubscribeFavoritesEvents();
         }
 
         ~AB_Navigator()
         {
-            AB_FrameworkViewModel.ae_SelectNavigatorFavoritesCompleted -= _SelectNavigatorFavoritesCompleted;
-            AB_FrameworkViewModel.ae_NavigatorFavoriteAdded -= new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteAdded);
-            AB_FrameworkViewModel.ae_NavigatorFavoriteDeleted -= new AB_FrameworkViewModel.ad_NavigatorFavoritesChanged(_NavigatorFavoriteDeleted);
+            _UnsubscribeFavoritesEvents();
         }
 
         private void _SubscribeFavoritesEvents()

@@ -17,11 +17,8 @@ namespace OBMERA.Core.WPF.Base
 {
     class AB_StyleHelper
     {
-        // Types named by x:Type in BasedOn, stored under the string recorded for them.
-        private readonly Dictionary<string, Type> _BasedOnTypes = new Dictionary<string, Type>();
-
         #region PrivateMethods
-        private void _AddToKeysDictionary(XDocument xd, Dictionary<Object, string> StyleKeysWithBasedOnStyleValues)
+        private void _AddToKeysDictionary(XDocument xd, Dictionary<Object, Object> StyleKeysWithBasedOnStyleValues)
         {
             // The root's namespace declarations are kept because a Style element parsed on its own
             // loses them and could not resolve its prefixes.
@@ -36,7 +33,7 @@ namespace OBMERA.Core.WPF.Base
             foreach (var el in xd.Root.Elements("{http://schemas.microsoft.com/winfx/2006/xaml/presentation}Style"))
             {
                 Object _KeyElementValue = null;
-                string _BasedOnValue = null;
+                Object _BasedOnValue = null;
 
                 // The key is the x:Key string when one is present; otherwise the element is parsed
                 // so its TargetType becomes a Type, which is the implicit key WPF uses for such
@@ -48,30 +45,7 @@ namespace OBMERA.Core.WPF.Base
                 {
                     _Value = el.Attribute("TargetType");
                     if (_Value != null)
-                    {
-                        foreach (XAttribute _Attribute in _XmlnsDefs)
-                        {
-                            // For a parse outside the dictionary, the two clr-namespace mappings
-                            // get an assembly name added so their types can be found; other
-                            // declarations are copied unchanged.
-                            if (_Attribute.Value == "clr-namespace:OBMERA.Core.WPF.Base")
-                                el.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.WPF.Base;assembly=OBMERA.Core.WPF.Base");
-                            else if (_Attribute.Value == "clr-namespace:OBMERA.Core.Silverlight.Base")
-                                 el.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.Silverlight.Base;assembly=OBMERA.Core.Silverlight.Base");
-                            else el.SetAttributeValue(_Attribute.Name,_Attribute.Value);
-                        }
-                        // A style that fails to parse is skipped without error, because its key
-                        // stays null and no pair is recorded for it.
-                        try
-                        {
-                            Style _Style = XamlReader.Parse(el.ToString()) as Style;
-                            _KeyElementValue = _Style.TargetType;
-                        }
-                        catch
-                        {
-
-                        }
-                    }
+                        _KeyElementValue = _ParseTargetType(el, _XmlnsDefs);
                 }
                 _Value = el.Attribute("BasedOn");
                 if (_Value != null)
@@ -84,12 +58,9 @@ namespace OBMERA.Core.WPF.Base
                     int _TypeStart = _Value.Value.IndexOf('{', _Value.Value.IndexOf('{') + 1);
                     if (_TypeStart > 0)
                     {
-                        Type _BasedOnType = _ResolveBasedOnType(el, _XmlnsDefs, _Value.Value.Substring(_TypeStart, _Value.Value.LastIndexOf('}') - _TypeStart).Trim());
+                        Type _BasedOnType = _ParseTargetType(new XElement(el.Name, new XAttribute("TargetType", _Value.Value.Substring(_TypeStart, _Value.Value.LastIndexOf('}') - _TypeStart).Trim())), _XmlnsDefs);
                         if (_BasedOnType != null)
-                        {
-                            _BasedOnValue = _BasedOnType.AssemblyQualifiedName;
-                            _BasedOnTypes[_BasedOnValue] = _BasedOnType;
-                        }
+                            _BasedOnValue = _BasedOnType;
                     }
                 }
                 // Styles without BasedOn, or whose key could not be determined, are not recorded.
@@ -108,21 +79,26 @@ namespace OBMERA.Core.WPF.Base
         }
 
 
-        private Type _ResolveBasedOnType(XElement el, List<XAttribute> xmlnsDefs, string typeExtension)
+        // Parses a Style element outside its dictionary and gives its TargetType.
+        private Type _ParseTargetType(XElement el, List<XAttribute> xmlnsDefs)
         {
-            var _TypeElement = new XElement(el.Name, new XAttribute("TargetType", typeExtension));
             foreach (XAttribute _Attribute in xmlnsDefs)
             {
+                // For a parse outside the dictionary, the two clr-namespace mappings
+                // get an assembly name added so their types can be found; other
+                // declarations are copied unchanged.
                 if (_Attribute.Value == "clr-namespace:OBMERA.Core.WPF.Base")
-                    _TypeElement.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.WPF.Base;assembly=OBMERA.Core.WPF.Base");
+                    el.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.WPF.Base;assembly=OBMERA.Core.WPF.Base");
                 else if (_Attribute.Value == "clr-namespace:OBMERA.Core.Silverlight.Base")
-                    _TypeElement.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.Silverlight.Base;assembly=OBMERA.Core.Silverlight.Base");
-                else _TypeElement.SetAttributeValue(_Attribute.Name, _Attribute.Value);
+                     el.SetAttributeValue(_Attribute.Name, "clr-namespace:OBMERA.Core.Silverlight.Base;assembly=OBMERA.Core.Silverlight.Base");
+                else el.SetAttributeValue(_Attribute.Name,_Attribute.Value);
             }
+            // A style that fails to parse is skipped without error, because its key
+            // stays null and no pair is recorded for it.
             try
             {
-                Style _Style = XamlReader.Parse(_TypeElement.ToString()) as Style;
-                return _Style != null ? _Style.TargetType : null;
+                Style _Style = XamlReader.Parse(el.ToString()) as Style;
+                return _Style.TargetType;
             }
             catch
             {
@@ -133,7 +109,7 @@ namespace OBMERA.Core.WPF.Base
         #endregion
         public void am_ReconcileControlStyles(List<string> ResourceDictionaries)
         {
-            var StyleKeysWithBasedOnStyleValues = new Dictionary<Object, string>();
+            var StyleKeysWithBasedOnStyleValues = new Dictionary<Object, Object>();
             foreach (var Resource in ResourceDictionaries)
             {
                 XDocument xd = XDocument.Parse(Resource);
@@ -146,17 +122,13 @@ namespace OBMERA.Core.WPF.Base
         /// Only styles found in the application's resources under both keys are considered, and one
         /// is replaced only when its BasedOn is a different instance.
         /// </summary>
-        private void _EnsureCorrectBasedOnProperties(Dictionary<Object, string> StyleKeysWithBasedOnStyleValues)
+        private void _EnsureCorrectBasedOnProperties(Dictionary<Object, Object> StyleKeysWithBasedOnStyleValues)
         {
             ResourceDictionary _RS = new ResourceDictionary();
             foreach (var KeyBasedOn in StyleKeysWithBasedOnStyleValues)
             {
                 Style _RSStyle = Application.Current.Resources[KeyBasedOn.Key] as Style;
-                Object _BasedOnKey = KeyBasedOn.Value;
-                Type _BasedOnType;
-                if (_BasedOnTypes.TryGetValue(KeyBasedOn.Value, out _BasedOnType))
-                    _BasedOnKey = _BasedOnType;
-                Style _BasedOnStyle = Application.Current.Resources[_BasedOnKey] as Style;
+                Style _BasedOnStyle = Application.Current.Resources[KeyBasedOn.Value] as Style;
                 if (_RSStyle!=null && _BasedOnStyle !=null && _RSStyle.BasedOn !=_BasedOnStyle)
                 {
                     // A new Style is built instead of editing BasedOn because a style already in
