@@ -48,27 +48,27 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 
             if (overviewMapControl != null)
             {
-                obj["overviewMapControl"] = (bool)overviewMapControl ? "true" : "false";
+                obj["overviewMapControl"] = (bool)overviewMapControl;
             }
             if (panControl != null)
             {
-                obj["panControl"] = (bool)panControl ? "true" : "false";
+                obj["panControl"] = (bool)panControl;
             }
             if (rotateControl != null)
             {
-                obj["rotateControl"] = (bool)rotateControl ? "true" : "false";
+                obj["rotateControl"] = (bool)rotateControl;
             }
             if (scaleControl != null)
             {
-                obj["scaleControl"] = (bool)scaleControl ? "true" : "false";
+                obj["scaleControl"] = (bool)scaleControl;
             }
             if (streetViewControl != null)
             {
-                obj["streetViewControl"] = (bool)streetViewControl ? "true" : "false";
+                obj["streetViewControl"] = (bool)streetViewControl;
             }
             if (zoomControl != null)
             {
-                obj["zoomControl"] = (bool)zoomControl ? "true" : "false";
+                obj["zoomControl"] = (bool)zoomControl;
             }
 
             _javascriptObject = AB_JavascriptObject.am_InvokeScript("am_ConstructMap", obj.ap_javascriptObject);
@@ -101,27 +101,27 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 
             if (overviewMapControl != null)
             {
-                obj["overviewMapControl"] = (bool)overviewMapControl ? "true" : "false";
+                obj["overviewMapControl"] = (bool)overviewMapControl;
             }
             if (panControl != null)
             {
-                obj["panControl"] = (bool)panControl ? "true" : "false";
+                obj["panControl"] = (bool)panControl;
             }
             if (rotateControl != null)
             {
-                obj["rotateControl"] = (bool)rotateControl ? "true" : "false";
+                obj["rotateControl"] = (bool)rotateControl;
             }
             if (scaleControl != null)
             {
-                obj["scaleControl"] = (bool)scaleControl ? "true" : "false";
+                obj["scaleControl"] = (bool)scaleControl;
             }
             if (streetViewControl != null)
             {
-                obj["streetViewControl"] = (bool)streetViewControl ? "true" : "false";
+                obj["streetViewControl"] = (bool)streetViewControl;
             }
             if (zoomControl != null)
             {
-                obj["zoomControl"] = (bool)zoomControl ? "true" : "false";
+                obj["zoomControl"] = (bool)zoomControl;
             }
             _javascriptObject = AB_JavascriptObject.am_InvokeScript("am_ConstructMap", obj.ap_javascriptObject);
             if (_javascriptObject == null)
