@@ -31,7 +31,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 				if (value == null)
 				{
 					am_Call("setMap", null);
-					_map.ap_Markers.Remove(_map.ap_Markers.SingleOrDefault(wr => wr.Target == this));
+					_map?.ap_Markers.Remove(_map.ap_Markers.SingleOrDefault(wr => wr.Target == this));
+					_map = null;
 				}
 				else
 				{

@@ -51,7 +51,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 				if (value == null)
 				{
 					am_Call("setMap", null);                                                // remove polyline from web UI
-					_map.ap_Polylines.Remove(_map.ap_Polylines.SingleOrDefault(wr => wr.Target == this));
+					_map?.ap_Polylines.Remove(_map.ap_Polylines.SingleOrDefault(wr => wr.Target == this));
+					_map = null;
 				}
 				else
 					throw new System.InvalidOperationException("ap_Map can only be set to null to remove polyline from map");
