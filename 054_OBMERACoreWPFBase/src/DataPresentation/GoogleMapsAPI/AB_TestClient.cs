@@ -17,10 +17,12 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
             try
             {
 				var request = base.GetWebRequest(address);
-				var response = request.GetResponse();
-				if(response != null && response.ResponseUri != null && response.ResponseUri.Host != null && address.Host.ToLowerInvariant().Contains(response.ResponseUri.Host.ToLowerInvariant()))
-					return true;
-				return false;
+				using (var response = request.GetResponse())
+				{
+					if(response != null && response.ResponseUri != null && response.ResponseUri.Host != null && address.Host.ToLowerInvariant().Contains(response.ResponseUri.Host.ToLowerInvariant()))
+						return true;
+					return false;
+				}
 			}
             catch (Exception)
             {
