@@ -499,8 +499,12 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.HtmlEditor
 		
 		
 		//----------------------------------- Access Key Event ---------------------------
+		private static bool _AccessKeyEventRegistered;
+
 		private static void _RegisterAccessKeyEvent()
 		{
+			if (_AccessKeyEventRegistered) return;
+			_AccessKeyEventRegistered = true;
 			EventManager.RegisterClassHandler(typeof(UIElement), AccessKeyManager.AccessKeyPressedEvent, new AccessKeyPressedEventHandler(OnAccessKeyPressed));
 		}
 
