@@ -135,6 +135,12 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.HtmlEditor
                     break;
                 case "ap_DocumentIsReady":
                     this.FireDocumentIsReadyEvent(new System.ComponentModel.PropertyChangedEventArgs(e.PropertyName));
+                    if (this.ap_DocumentIsReady && _RequestedDefaultValue != null)
+                    {
+                        string pendingContent = _RequestedDefaultValue;
+                        _RequestedDefaultValue = null;
+                        this.SetContent(pendingContent, true);
+                    }
                     break;
             } // end'switch (e.PropertyName)'
         } // end'_htmlEditor_PropertyChanged(object, PropertyChangedEventArgs)'
