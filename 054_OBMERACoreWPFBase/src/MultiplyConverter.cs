@@ -24,8 +24,8 @@ namespace OBMERA.Core.WPF.Base
                 double doubleValue = 1;
                 for (int i = 0; i < values.Length; i++)
                 {
-                    if (values[i] != null)
-                        doubleValue *= (double)values[i];
+                    if (values[i] is IConvertible)
+                        doubleValue *= System.Convert.ToDouble(values[i], culture);
                 }
                 return doubleValue;
             }
