@@ -49,6 +49,7 @@ namespace OBMERA.Core.WPF.Base.OptionDialog
             ap_UserID = AB_DataPropertyController.ap_UserId;
             InitializeComponent();
             this.Loaded += AB_OptionDialog_Loaded;
+            this.Closed += AB_OptionDialog_Closed;
         }
 
         public AB_OptionDialog(int systemNumber, int moduleNumber, string moduleName)
