@@ -16,16 +16,18 @@ namespace OBMERA.Core.WPF.Base.OptionDialog
 
         private void OpenBtn_Click(object sender, RoutedEventArgs e)
         {
-            var folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
-            if (string.IsNullOrEmpty(this.ap_OptionEntity.OptionUserValue)) folderBrowserDialog.RootFolder = Environment.SpecialFolder.Personal;
-            else
-                folderBrowserDialog.SelectedPath = this.ap_OptionEntity.OptionUserValue;
-
-            var dialogResult = folderBrowserDialog.ShowDialog();
-
-            if (dialogResult == System.Windows.Forms.DialogResult.OK)
+            using (var folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog())
             {
-                this.ap_OptionEntity.OptionUserValue = folderBrowserDialog.SelectedPath;
+                if (string.IsNullOrEmpty(this.ap_OptionEntity.OptionUserValue)) folderBrowserDialog.RootFolder = Environment.SpecialFolder.Personal;
+                else
+                    folderBrowserDialog.SelectedPath = this.ap_OptionEntity.OptionUserValue;
+
+                var dialogResult = folderBrowserDialog.ShowDialog();
+
+                if (dialogResult == System.Windows.Forms.DialogResult.OK)
+                {
+                    this.ap_OptionEntity.OptionUserValue = folderBrowserDialog.SelectedPath;
+                }
             }
         }
     }
