@@ -139,7 +139,9 @@ namespace OBMERA.Core.WPF.Base.QueryBuilder {
         private void EnableControls(bool IsEnabled) {
             if ((this.ap_FilterEntity.Ordinal != 0)) {
                 this.comboBox_Conjunction.IsEnabled = IsEnabled;
-                this.comboBox_Conjunction.SelectedIndex = 0;
+                if ((this.comboBox_Conjunction.SelectedIndex < 0)) {
+                    this.comboBox_Conjunction.SelectedIndex = 0;
+                }
                 this.ap_FilterEntity.Opperator = this.comboBox_Conjunction.SelectedItem as string;
             }
             else {
