@@ -135,6 +135,7 @@ namespace OBMERA.Core.WPF.Base.QueryBuilder {
             if (((System.Linq.Enumerable.Sum(this.ap_FilterList, (System.Func<AB_FilterEntity, int>)(item => item.RightParen)) 
                         + System.Linq.Enumerable.Sum(this.ap_FilterList, (System.Func<AB_FilterEntity, int>)(item => item.LeftParen))) != 0)) {
                 System.Windows.MessageBox.Show("Parentheses do not match");
+                return;
             }
             else {
                 this.ap_Query = this.sc.am_GetQuery(this.ap_FilterList, this.ap_SortList);
