@@ -103,6 +103,21 @@ namespace WpfBase.Tests
         }
 
         [Fact]
+        public void QueryBuilder_ParenthesisClosedOnARowWithoutAField_KeepsTheGroupedRow()
+        {
+            // The window's balance check counts the second row's ")" although the row has no field and is left out.
+            AB_Query query = _BuildQuery(new List<AB_FilterEntity>
+            {
+                _Filter(null, "Name", "Contains", "a", leftParen: -1),
+                _Filter("and", null, null, null, rightParen: 1),
+            }, null);
+
+            AB_QueryWhereClause root = query.ap_WhereClauses[0].ap_WhereList[0];
+            Assert.Equal("TestCustomerEntity.Name", root.ap_Field);
+            Assert.Equal("%a%", root.ap_Value);
+        }
+
+        [Fact]
         public void GridPaste_CleansNumbersAndAppliesTheColumnsCharacterCasing()
         {
             // Accounting text pasted into a number column: spaces, % and $ go, (n) becomes -n.

@@ -38,7 +38,7 @@ namespace OBMERA.Core.WPF.Base.QueryBuilder {
             fe.Ordinal = this.ap_FilterList.Count;
             fe.ModuleList = this.sc.am_GetValidModules();
             fe.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._FilterChanged);
-            fe.Module = System.Linq.Enumerable.First<OBMERA.Core.NORSAVAN.Base.AB_BusinessObjectEntityBase>(fe.ModuleList);
+            fe.Module = System.Linq.Enumerable.FirstOrDefault<OBMERA.Core.NORSAVAN.Base.AB_BusinessObjectEntityBase>(fe.ModuleList);
             fe.ap_ComparisonList = comparisons;
             this.ap_FilterList.Add(fe);
             AB_FilterEntry entry = new AB_FilterEntry(fe);
@@ -53,7 +53,7 @@ namespace OBMERA.Core.WPF.Base.QueryBuilder {
             se.Ordinal = this.ap_SortList.Count;
             se.ModuleList = this.sc.am_GetValidModules();
             se.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._SortChanged);
-            se.Module = System.Linq.Enumerable.First<OBMERA.Core.NORSAVAN.Base.AB_BusinessObjectEntityBase>(se.ModuleList);
+            se.Module = System.Linq.Enumerable.FirstOrDefault<OBMERA.Core.NORSAVAN.Base.AB_BusinessObjectEntityBase>(se.ModuleList);
             se.FieldList = this.sc.am_GetFields(se.Module);
             this.ap_SortList.Add(se);
             AB_SortEntry entry = new AB_SortEntry(se);

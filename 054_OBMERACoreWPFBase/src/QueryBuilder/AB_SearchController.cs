@@ -8,7 +8,7 @@ namespace OBMERA.Core.WPF.Base.QueryBuilder
 	class AB_SearchController
 	{
 		AB_BusinessObjectEntityBase _Enity = null;
-		Dictionary<string, AB_BusinessObjectEntityBase> ap_Entities;
+		Dictionary<string, AB_BusinessObjectEntityBase> ap_Entities = new Dictionary<string, AB_BusinessObjectEntityBase>();
 		public AB_Query ap_Query = null;
 
 		public AB_SearchController() { }
@@ -159,6 +159,7 @@ namespace OBMERA.Core.WPF.Base.QueryBuilder
 					while (ParenCount != 0 && BailOut == false)
 					{
 						i++;
+						if (i == token_list.Count) token_list.Add(")");
 
 						if (token_list[i] is string && (string)token_list[i] == "(")
 						{
