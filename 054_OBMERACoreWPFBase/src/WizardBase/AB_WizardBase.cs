@@ -82,8 +82,7 @@ namespace OBMERA.Core.WPF.Base.WizardBase
          get { return _SharedObjectType; }
          set
          {
-            if (value == typeof(AB_WizardSharedObjectBase)
-                    || (value.BaseType != null && value.BaseType == typeof(AB_WizardSharedObjectBase)) || (value.BaseType.BaseType != null && value.BaseType.BaseType == typeof(AB_WizardSharedObjectBase)))
+            if (typeof(AB_WizardSharedObjectBase).IsAssignableFrom(value))
             { _SharedObjectType = value; }
             else
             { throw new ArgumentException("The shared object type must be of AB_WizardSharedObjectBase or must inherit from AB_WizardSharedObjectBase"); }
@@ -119,7 +118,7 @@ namespace OBMERA.Core.WPF.Base.WizardBase
               DependencyProperty.Register("ap_WizardContent", typeof(object), typeof(AB_WizardBase));
       public object ap_WizardContent
       {
-         get { return GetValue(ap_WizardContentProperty) as ContentPresenter; }
+         get { return GetValue(ap_WizardContentProperty); }
          set { SetValue(ap_WizardContentProperty, value); }
       }
 
@@ -388,7 +387,7 @@ namespace OBMERA.Core.WPF.Base.WizardBase
 
             foreach (string ParentStepID in ParentsAndTheirChildren.Keys)
             {
-               AB_WizardStep ParentStep = _Steps[ParentStepID];
+               AB_WizardStep ParentStep = _Steps.ContainsKey(ParentStepID) ? _Steps[ParentStepID] : null;
                if (ParentStep != null)
                {
                   ParentStep.ap_ChildSteps = ParentsAndTheirChildren[ParentStepID];
@@ -642,7 +641,7 @@ namespace OBMERA.Core.WPF.Base.WizardBase
                NavButton = _BtnClose;
                break;
          }
-         _NavBtn_Click(NavButton, new RoutedEventArgs(Button.ClickEvent, NavButton));
+         if (NavButton != null) _NavBtn_Click(NavButton, new RoutedEventArgs(Button.ClickEvent, NavButton));
       }
       private void _NavBtn_Click(object sender, RoutedEventArgs e)
       {
