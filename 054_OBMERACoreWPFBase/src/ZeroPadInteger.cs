@@ -13,11 +13,13 @@ namespace OBMERA.Core.WPF.Base
         {
             if (value.Length >= length) return value;
             StringBuilder valueBuilder = new StringBuilder();
+            bool negative = value.Length > 0 && value[0] == '-';
+            if (negative) valueBuilder.Append("-");
             int padLength = length - value.Length;
             for (int i = 0; i < padLength; i++)
                 valueBuilder.Append("0");
 
-            valueBuilder.Append(value);
+            valueBuilder.Append(negative ? value.Substring(1) : value);
             return valueBuilder.ToString();
         }
 
