@@ -145,6 +145,7 @@ namespace OBMERA.Core.WPF.Base
               SearchQuery, int.MaxValue, false, 0, 0);
             apSearchInputArgs.ap_MiscellaneousInput = AB_SystemController.ap_HistoryExpiration.ToString();
             
+            _DisposeFwVm(_SelectionFwVm);
             _SelectionFwVm = _CreateFwVm();
             _SelectionFwVm.am_SelectHistoryServiceAsync(apSearchInputArgs);
         }
@@ -162,7 +163,7 @@ namespace OBMERA.Core.WPF.Base
 
             if (MainListBox.ItemsSource.Equals(_LoadingList))
             {                
-                (MainListBox.ItemsSource as IList).Clear(); //Set back to default            
+                MainListBox.ItemsSource = null; //Set back to default            
             }
 
             //Load the collection with the result
@@ -186,7 +187,17 @@ namespace OBMERA.Core.WPF.Base
                 else
                 {
                     foreach (AB_HistoryEntity Entity in SelectReturnArgs.ap_OutputRecords)
+                    {
+                        if (_ResultEntities.Any(r => r.FileObjectKey.TrimEnd() == Entity.FileObjectKey.TrimEnd() && r.FileObjectName.TrimEnd() == Entity.FileObjectName.TrimEnd())) continue;
+                        try
+                        {
+                            Entity.Image = AB_FrameworkViewModel.am_GetModuleEntity((int)Entity.ModuleNumber).Image;
+                        }
+                        catch
+                        {
+                        }
                         _ResultEntities.Add(Entity);
+                    }
                 }
                 am_PopulateDictionary(EntityRecords);
                 _CreateHistoryFolders(_ResultEntities);
