@@ -51,6 +51,7 @@ namespace OBMERA.Core.WPF.Base
         private AB_TaskPaneContextMenu _DropDownMenuContextMenu = new AB_TaskPaneContextMenu();
 
         private Menu _DropDownMenu;
+        private System.Collections.ObjectModel.ObservableCollection<MenuItem> _DropDownMenuItems;
         private Button _BtnAutoHide;
         private Button _BtnClose;
         private Dock? _Location = null;
@@ -186,7 +187,6 @@ namespace OBMERA.Core.WPF.Base
                     //If  linked detail is not regisgterd, register detail first
                     if (!_DetailTypes.ContainsKey(TaskPaneEntity.DetailType))
                     {
-                        _DetailTypes.Add(TaskPaneEntity.DetailType, TaskPaneEntity.DetailType);
                         //Detail is passed in the form DetailObject1,DetailObject2,DetailObject3
                         //We should register the event with the corresponding detail registered
                         //This will guarantee that data is updated on any accepted change
@@ -196,6 +196,7 @@ namespace OBMERA.Core.WPF.Base
                             if (DetailsHolderObject != null)
                             {
                                 DetailsHolderObject.ae_RecordIo += AB_TaskPanePresenter_ae_RecordIo;
+                                _DetailTypes.Add(TaskPaneEntity.DetailType, TaskPaneEntity.DetailType);
                             }
                         }
                         else
@@ -205,6 +206,7 @@ namespace OBMERA.Core.WPF.Base
                                 if (TaskPaneEntity.ModuleNumber != null)
                                 {
                                     AB_DetailController.am_GetDetailsHolderObject(TaskPaneEntity.DetailType, AB_FrameworkViewModel.am_GetModuleEntity((int)TaskPaneEntity.ModuleNumber)).ae_RecordIo += AB_TaskPanePresenter_ae_RecordIo;
+                                    _DetailTypes.Add(TaskPaneEntity.DetailType, TaskPaneEntity.DetailType);
                                 }
                             }
                             catch (Exception ex)
@@ -316,10 +318,14 @@ namespace OBMERA.Core.WPF.Base
             {
 
                 MenuItem MI = _DropDownMenu.Items[0] as MenuItem;
+                _DropDownMenuContextMenu.ae_MenuItemClicked -= new EventHandler<AB_ContextMenuClickEventArgs>(_MenuItemClicked);
                 _DropDownMenuContextMenu.ae_MenuItemClicked += new EventHandler<AB_ContextMenuClickEventArgs>(_MenuItemClicked);
-                System.Collections.ObjectModel.ObservableCollection<MenuItem> ObVMenuItems = _DropDownMenuContextMenu.ItemsSource as System.Collections.ObjectModel.ObservableCollection<MenuItem>;
-                _DropDownMenuContextMenu.ItemsSource = null;
-                MI.ItemsSource = ObVMenuItems;
+                if (_DropDownMenuItems == null)
+                {
+                    _DropDownMenuItems = _DropDownMenuContextMenu.ItemsSource as System.Collections.ObjectModel.ObservableCollection<MenuItem>;
+                    _DropDownMenuContextMenu.ItemsSource = null;
+                }
+                MI.ItemsSource = _DropDownMenuItems;
 
             }
         }
