@@ -120,10 +120,11 @@ namespace WPF.SystemM
 		{
 			if ( treeListView != null )
 			{
-				var copyItems = e.Result as ObservableCollection<SystemTreeEntity>;
+				var copyItems = e.Error == null ? e.Result as ObservableCollection<SystemTreeEntity> : null;
 				if ( copyItems != null )
 				{
 					treeListView.ItemsSource = copyItems;
+					treeListView.UpdateLayout();
 				}
 
 				foreach ( TreeViewItem item in
@@ -131,7 +132,7 @@ namespace WPF.SystemM
 						.Select(
 							item => treeListView.ItemContainerGenerator.ContainerFromItem( item ) as TreeViewItem ) )
 				{
-					item.IsExpanded = true;
+					if ( item != null ) item.IsExpanded = true;
 				}
 			}
 			IsWorking = false;
@@ -145,7 +146,7 @@ namespace WPF.SystemM
 					systemEntityQry, systemEntityQry.am_BuildDefaultQuery( AB_BuildQueryOptions.IgnoreActiveFlag ),
 					999, true ) );
 
-			this.Dispatcher.BeginInvoke( (Action) ( () =>
+			this.Dispatcher.Invoke( (Action) ( () =>
 			{
 				_systems = new List<AB_SystemEntity>( sysRetArgs.ap_RecordSet );
 			} ) );
@@ -159,7 +160,7 @@ namespace WPF.SystemM
 				new AB_SelectInputArgs<AB_ApplicationEntity>( "FWAPV01SY", AB_SearchMethods.Query, appEntityQry,
 					appEntityQry.am_BuildDefaultQuery(), int.MaxValue, true ) ) as AB_SelectReturnArgs<AB_ApplicationEntity>;
 
-			this.Dispatcher.BeginInvoke(
+			this.Dispatcher.Invoke(
 				(Action) ( () => { _ApplicaitonEntitiesCollection = new List<AB_ApplicationEntity>( (IEnumerable<AB_ApplicationEntity>) adras.ap_OutputRecords ); } ) );
 		}
 
@@ -171,7 +172,7 @@ namespace WPF.SystemM
 				new AB_SelectInputArgs<AB_ModuleEntity>( "FWMDV01SY", AB_SearchMethods.Query, modEntityQry,
 					modEntityQry.am_BuildDefaultQuery(), int.MaxValue, true ) ) as AB_SelectReturnArgs<AB_ModuleEntity>;
 
-			this.Dispatcher.BeginInvoke(
+			this.Dispatcher.Invoke(
 				(Action) ( () => { _ModuleEntitiesCollection = new List<AB_ModuleEntity>( (IEnumerable<AB_ModuleEntity>) mdras.ap_OutputRecords ); } ) );
 		}
 
@@ -224,11 +225,11 @@ namespace WPF.SystemM
 							"Application",
 							value.ap_UniqueKey,
 							2,
-							( sysList.Count > 1 ? false : true ),
+							( sysList.Count > 1 || ( systemNumber < 90000000 && value.ApplicationNumber >= 90000000 ) ? false : true ),
 							parent,
 							comments )
 						{
-							IsChangeable = ( sysList.Count > 1 ? false : true ),
+							IsChangeable = ( sysList.Count > 1 || ( systemNumber < 90000000 && value.ApplicationNumber >= 90000000 ) ? false : true ),
 							OriginalIsChecked = ( parent.IsChecked == true )
 						};
 						node.PropertyChanged += node_PropertyChanged;
@@ -271,11 +272,11 @@ namespace WPF.SystemM
 							"Module",
 							value.ap_UniqueKey,
 							2,
-							( sysList.Count > 1 ? false : true ),
+							( sysList.Count > 1 || ( systemNumber < 90000000 && value.ModuleNumber >= 90000000 ) ? false : true ),
 							parent,
 							comments
 							)
-						{ IsChangeable = ( sysList.Count > 1 ? false : true ), OriginalIsChecked = ( parent.IsChecked == true ) };
+						{ IsChangeable = ( sysList.Count > 1 || ( systemNumber < 90000000 && value.ModuleNumber >= 90000000 ) ? false : true ), OriginalIsChecked = ( parent.IsChecked == true ) };
 						node.PropertyChanged += node_PropertyChanged;
 						parent.Children.Add( node );
 						LoadChildren( node, systemNumber );
@@ -404,7 +405,8 @@ namespace WPF.SystemM
 								var ApplicationEntityDel = new AB_ApplicationEntity();
 								ApplicationEntityDel.ApplicationNumber = childItem.Id;
 								var inputArgsApp = new AB_PermDeleteInputArgs<AB_ApplicationEntity>( ApplicationEntityDel, "", "", "" );
-								ap_ApplicationMVM.am_Delete( inputArgsApp );
+								var appResult = ap_ApplicationMVM.am_Delete( inputArgsApp );
+								if ( appResult.ap_ReturnCode != "OK" || appResult.ap_Messages.Count > 0 ) e.Result = appResult.ap_Messages;
 							}
 						}
 						if ( childItem.ObjectType == "Module" )
@@ -414,7 +416,8 @@ namespace WPF.SystemM
 								var ModuleEntityDel = new AB_ModuleEntity();
 								ModuleEntityDel.ModuleNumber = childItem.Id;
 								var inputArgsApp = new AB_PermDeleteInputArgs<AB_ModuleEntity>( ModuleEntityDel, "", "", "" );
-								ap_ModuleMVM.am_Delete( inputArgsApp );
+								var modResult = ap_ModuleMVM.am_Delete( inputArgsApp );
+								if ( modResult.ap_ReturnCode != "OK" || modResult.ap_Messages.Count > 0 ) e.Result = modResult.ap_Messages;
 							}
 						}
 					}
