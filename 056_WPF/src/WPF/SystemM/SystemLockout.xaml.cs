@@ -97,7 +97,7 @@ namespace WPF.SystemM
             else
             {
                 this.IsEnabled = true;
-                MessageBox.Show(e.ap_UpdateReturnArgs.ap_Messages[0].Text, "Unable to Lockout System", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(e.ap_UpdateReturnArgs != null ? e.ap_UpdateReturnArgs.ap_Messages[0].Text : "The system could not be locked.", "Unable to Lockout System", MessageBoxButton.OK, MessageBoxImage.Hand);
             }  
         }
 
