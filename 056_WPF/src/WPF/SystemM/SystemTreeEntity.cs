@@ -125,7 +125,6 @@ namespace WPF.SystemM
 
 			if ( value == _isChecked )
 			{
-				if ( traverse ) SetIsChecked( value, true );
 				return;
 			}
 
@@ -137,9 +136,9 @@ namespace WPF.SystemM
 				{
 					Parent.SetIsChecked( true, false );
 				}
-				if ( Parent.Children.Any( o => o.IsChecked == true ) )
+				else if ( Parent.Children.Any( o => o.IsChecked == true ) )
 				{
-					Parent.SetIsChecked( true, false );
+					Parent.SetIsChecked( null, false );
 				}
 				else if ( Parent.Children.All( o => o.IsChecked != true ) )
 				{
