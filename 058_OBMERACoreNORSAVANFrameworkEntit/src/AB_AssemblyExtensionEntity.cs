@@ -214,8 +214,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 		[Display(Name = "CREATESYSTEMUSER", ResourceType = typeof(DescriptionResource)),
 		System.ComponentModel.DataAnnotations.StringLength((System.Int32)10),
 		AB_Length(10, "BasicLengthError"),
-		DataMember(),
-		AB_CreateUser()]
+		DataMember()]
 		public System.String CreateSystemUser
 		{
 			get { return am_GetPropertyValue<System.String>(CreateSystemUserProperty); }
