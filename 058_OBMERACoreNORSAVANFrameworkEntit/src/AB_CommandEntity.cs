@@ -313,6 +313,11 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
       return comEntity != null && this.CommandID != null && comEntity.CommandID == this.CommandID;
     }
 
+    public override int GetHashCode()
+    {
+      return this.CommandID != null ? this.CommandID.GetHashCode() : base.GetHashCode();
+    }
+
     public override AB_EntityInfo ap_EntityInfo
     {
       get { return _EntityInfo; }
