@@ -662,7 +662,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 propertyType = AB_PropertyTypes.TimeSpan;
 
             }
-            else if (type.Contains(@"NUMERIC"))
+            else if (type.ToUpper().Contains(@"NUMERIC"))
             {
                 if (fieldDecimals == 0)
                     propertyType = AB_PropertyTypes.Integer;
@@ -827,7 +827,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 else
                 {
 
-                    if (Type.Contains(@"NUMERIC"))
+                    if (Type.ToUpper().Contains(@"NUMERIC"))
                     {
                         typeDesc = @"Signed";
                     }
@@ -881,7 +881,11 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 
                 if (!_VisualizationSet)
                 {
-                    if (Type.Contains(@"NUMERIC"))
+                    if (Type == null)
+                    {
+                        return "TextBox";
+                    }
+                    else if (Type.Contains(@"NUMERIC"))
                     {
                         return "TextBox";
                     }
@@ -1535,6 +1539,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                     || AddField
                     || IsKeyModified
                     || FieldLengthModified
+                    || FieldDecimalsModified
                     || DatabaseFieldNameModified
                     || ColumnDescriptionModified
                     || EntityPropertyNameModified
