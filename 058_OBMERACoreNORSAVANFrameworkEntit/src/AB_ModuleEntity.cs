@@ -60,7 +60,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 
         public bool GetIsValidAssemblyName(string inputString)
         {
-            bool myResult = !Regex.IsMatch(inputString, @"[^\w|.|_]");
+            bool myResult = !Regex.IsMatch(inputString, @"[^\w._]");
             return (myResult);
         }
 
@@ -321,7 +321,11 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
         public string ModuleParameters
         {
             get { return this.am_GetPropertyValue<string>(ModuleParametersProperty); }
-            set { this.am_SetPropertyValue<string>(ModuleParametersProperty, value); }
+            set
+            {
+                this.am_SetPropertyValue<string>(ModuleParametersProperty, value);
+                _ModuleParametersAttributes = null;
+            }
         }
 
         /// <summary>
@@ -351,7 +355,9 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
             }
             else
             {
-                ModuleParameters = AB_ModuleExtensions.am_Serialize<AB_ModuleParametersAttributes>(_ModuleParametersAttributes);
+                var attributes = _ModuleParametersAttributes;
+                ModuleParameters = AB_ModuleExtensions.am_Serialize<AB_ModuleParametersAttributes>(attributes);
+                _ModuleParametersAttributes = attributes;
             }
         }
 

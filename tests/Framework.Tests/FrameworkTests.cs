@@ -176,5 +176,16 @@ namespace Framework.Tests
             Assert.True(answered.Wait(30000));
             Assert.Equal("Job 1", Assert.Single(favorites.SelectReturnArgs.ap_OutputRecords.Cast<AB_FoldersFavoritesEntity>()).FolderName);
         }
+
+        [Fact]
+        public void Module_parameters_set_anew_are_read_back_as_the_new_attributes()
+        {
+            AB_ModuleEntity module = new AB_ModuleEntity { ModuleParameters = "{\"Fragment\":\"first\"}" };
+            Assert.Equal("first", module.ap_ModuleParametersAttributes.Fragment);
+
+            module.ModuleParameters = "{\"Fragment\":\"second\"}";
+
+            Assert.Equal("second", module.ap_ModuleParametersAttributes.Fragment);
+        }
     }
 }
