@@ -23,7 +23,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                             foreach (var item in OptionValues)
                             {
                                 if (item.OptionValueID == OptionValueID)
-                                    return true;
+                                    return item.Default == true;
                             }
                         }
                         break;
