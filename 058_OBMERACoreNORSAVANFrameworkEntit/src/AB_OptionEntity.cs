@@ -136,9 +136,9 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity {
                     DescriptionHint = value;
                 }
 
-                if (!string.IsNullOrEmpty(NameLabel))
+                if (!string.IsNullOrEmpty(value))
                 {
-                    string newTag = NameLabel.Replace(" ", "_").ToUpper();
+                    string newTag = (NameLabel ?? string.Empty).Replace(" ", "_").ToUpper();
                     if ((OptionTag == newTag) || (OptionTag == null))
                     {
                         OptionTag = value.Replace(" ", "_").ToUpper();
@@ -853,7 +853,8 @@ protected override void am_ValidateProperty(string propertyName, AB_ValidationLo
                 errorMessages = new ObservableCollection<AB_Message>();
                 if (MinValue != null)
                 {
-                  if (int.Parse(MinValue) > int.Parse(DefaultValue))
+                  int minParsed, defaultParsed;
+                  if (int.TryParse(MinValue, out minParsed) && int.TryParse(DefaultValue, out defaultParsed) && minParsed > defaultParsed)
                   {
                     var msg = AB_ResourceHelper.am_GetMessage(ap_EntityInfo.ap_PrimaryMessageResourceManager, ap_EntityInfo.ap_SecondaryMessageResourceManager, resourceItem, DefaultValueProperty.ap_Description);
                     errorMessages.Add(msg);
@@ -863,7 +864,8 @@ protected override void am_ValidateProperty(string propertyName, AB_ValidationLo
                 }
                 if (MaxValue != null)
                 {
-                  if (int.Parse(MaxValue) < int.Parse(DefaultValue))
+                  int maxParsed, defaultParsed;
+                  if (int.TryParse(MaxValue, out maxParsed) && int.TryParse(DefaultValue, out defaultParsed) && maxParsed < defaultParsed)
                   {
                     var msg = AB_ResourceHelper.am_GetMessage(ap_EntityInfo.ap_PrimaryMessageResourceManager, ap_EntityInfo.ap_SecondaryMessageResourceManager, resourceItem, DefaultValueProperty.ap_Description);
                     errorMessages.Add(msg);
