@@ -483,9 +483,11 @@ public override string ap_Title
       switch (this.ap_TitleMode)
       {
         case AB_TitleMode.BrowseSub:
+          sb.AppendFormat("{0} ", global::NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleSubbrowser);
+          break;
         case AB_TitleMode.ModeUpdate:
         case AB_TitleMode.ModeMaint:
-          sb.AppendFormat("{0} ", global::NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleNew);
+          sb.AppendFormat("{0} ", global::NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleOpen);
           break;
         case AB_TitleMode.ModeDisplay:
           sb.AppendFormat("{0} ", global::NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleDisplay);
