@@ -135,7 +135,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
             get { return am_GetPropertyValue<Int32?>(ModuleNumberProperty); }
             set 
 			{ 
-				if ((ModuleNumber != value) && (this.QueryViewField != null))
+				if ((ModuleNumber != value) && (this.QueryViewField != null) && (this.QueryViewField.ModuleNumber != value))
 				{
 					this.QueryViewField = null;
 				}
