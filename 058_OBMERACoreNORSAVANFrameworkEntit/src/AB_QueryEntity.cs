@@ -453,7 +453,13 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 if (value != _ViewFields)
                 {
                     if (_ViewFields != null)
+                    {
                         _ViewFields.CollectionChanged -= _ViewFields_CollectionChanged;
+                        foreach (AB_QueryViewFieldEntity @field in _ViewFields)
+                        {
+                            @field.PropertyChanged -= field_PropertyChanged;
+                        }
+                    }
 
                     _ViewFields = value;
                     _FireChangedForViewFields();
