@@ -680,7 +680,10 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
             if (!System.IO.Directory.Exists(SystemGenerationPath + @"\@GenerationInfo\"))
                 System.IO.Directory.CreateDirectory(SystemGenerationPath + @"\@GenerationInfo\");
 
-            this.GenerationConfigurationPath = AcceleratorExportPath.Insert(AcceleratorExportPath.IndexOf(".xml"), "GenerationConfiguration");
+            int YXExtensionIndex = AcceleratorExportPath.LastIndexOf(".xml", StringComparison.OrdinalIgnoreCase);
+            if (YXExtensionIndex < 0)
+                YXExtensionIndex = AcceleratorExportPath.Length;
+            this.GenerationConfigurationPath = AcceleratorExportPath.Insert(YXExtensionIndex, "GenerationConfiguration");
             YXPlaceHoldersDoc.Save(GenerationConfigurationPath);
         }
 
