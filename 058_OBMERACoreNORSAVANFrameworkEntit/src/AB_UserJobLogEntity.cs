@@ -790,7 +790,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity {
 			get {
 				string myDate = SignOnDate.ToString() + " " + SignOnTime.ToString().PadLeft(6, '0');
 				DateTime myOutput;
-				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
+				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
 					return null;
 
 				return (myOutput.ToString());
@@ -808,7 +808,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity {
 			get {
 				string myDate = SignOnDate.ToString() + " " + SignOnTime.ToString().PadLeft(6, '0');
 				DateTime myOutput;
-				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
+				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
 					return null;
 
 				return (myOutput);
@@ -858,7 +858,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity {
 			get {
 				string myDate = SignOffDate.ToString() + " " + SignOffTime.ToString().PadLeft(6, '0');
 				DateTime myOutput;
-				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
+				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
 					return null;
 
 				return (myOutput.ToString());
@@ -878,7 +878,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity {
 			get {
 				string myDate = ActivityDate.ToString() + " " + ActivityTime.ToString().PadLeft(6, '0');
 				DateTime myOutput;
-				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
+				if (DateTime.TryParseExact(myDate, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
 					return null;
 
 				return (myOutput.ToString());
@@ -896,7 +896,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity {
 			get {
 				string myDate = ActivityDate.ToString() + " " + ActivityTime.ToString().PadLeft(6, '0');
 				DateTime myOutput;
-				if (DateTime.TryParseExact(myDate, "yyyyMMdd Hmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
+				if (DateTime.TryParseExact(myDate, "yyyyMMdd Hmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out myOutput) == false)
 					return null;
 
 				return (myOutput);

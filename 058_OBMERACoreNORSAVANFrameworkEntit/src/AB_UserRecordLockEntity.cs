@@ -359,7 +359,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 var res = LockDate.ToString() + " " + ttime;
 
                 DateTime result;
-                if (!DateTime.TryParseExact(res, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out result))
+                if (!DateTime.TryParseExact(res, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out result))
                 {
                     return null;
                 }
@@ -388,7 +388,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 var res = SignOnDate.ToString() + " " + ttime;
 
                 DateTime result;
-                if (!DateTime.TryParseExact(res, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out result))
+                if (!DateTime.TryParseExact(res, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out result))
                 {
                     return null;
                 }
@@ -415,7 +415,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                 var res = SignOnDate.ToString() + " " + ttime;		
 				
 				DateTime result;
-                if (!DateTime.TryParseExact(res, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out result))
+                if (!DateTime.TryParseExact(res, "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out result))
                 {
                     return null;
                 }
