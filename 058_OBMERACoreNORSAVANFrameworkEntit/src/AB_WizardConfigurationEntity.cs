@@ -121,9 +121,15 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
             set
             {
                 am_SetPropertyValue(IsSSLProperty, value);
-                UriBuilder builder = new UriBuilder(FrameworkAddress);
-                builder.Scheme = value ? SslScheme : DefaultScheme;
-                FrameworkAddress = builder.ToString();
+                if (FrameworkAddress != null)
+                {
+                    UriBuilder builder = new UriBuilder(FrameworkAddress);
+                    bool isDefaultPort = builder.Uri.IsDefaultPort;
+                    builder.Scheme = value ? SslScheme : DefaultScheme;
+                    if (isDefaultPort)
+                        builder.Port = -1;
+                    FrameworkAddress = builder.ToString();
+                }
 
                 FrameworkBindingSecurityMode = IsSSL ? SecurityMode.Transport : SecurityMode.None;
                 if (!IsSSL)
