@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Windows;
@@ -27,16 +28,25 @@ namespace OBMERA.CF.RefactorToolUI
 
             string versionNumber = "6.1.1.0";
             string oldVersionNumber = "6.0.0.0";
-            ViewModel.UpdateCodeForVersion("C:\\VendorSystems\\AcceleratorStandardsPluginsAndSolutionDemos\\StandardsConfiguration\\AdventureWorks\\StandardsConfiguration.xml", "C:\\DockingTabTestSystem\\@GenerationInfo\\Docking Tab Test SystemGenerationConfiguration.xml", versionNumber, oldVersionNumber, false);
+            try
+            {
+                ViewModel.UpdateCodeForVersion("C:\\VendorSystems\\AcceleratorStandardsPluginsAndSolutionDemos\\StandardsConfiguration\\AdventureWorks\\StandardsConfiguration.xml", "C:\\DockingTabTestSystem\\@GenerationInfo\\Docking Tab Test SystemGenerationConfiguration.xml", versionNumber, oldVersionNumber, false);
+            }
+            catch (System.Exception except)
+            {
+                MessageBox.Show(except.Message);
+            }
         }
         public void RunForMaintenance(string versionNumber, string oldVersionNumber)
         {
+            List<System.Exception> errors = new List<System.Exception>();
             try
             {
                 ViewModel.UpdateCodeForVersion(null, "C:\\VendorCore\\AcceleratorForDotNet\\AcceleratorWorkflow\\@GenerationInfo\\Accelerator WorkflowGenerationConfiguration.xml", versionNumber, oldVersionNumber, false);
             }
             catch (System.Exception except1)
             {
+                errors.Add(except1);
             }
             try
             {
@@ -44,6 +54,7 @@ namespace OBMERA.CF.RefactorToolUI
             }
             catch (System.Exception except2)
             {
+                errors.Add(except2);
             }
             try
             {
@@ -51,6 +62,7 @@ namespace OBMERA.CF.RefactorToolUI
             }
             catch (System.Exception except3)
             {
+                errors.Add(except3);
             }
             try
             {
@@ -58,6 +70,7 @@ namespace OBMERA.CF.RefactorToolUI
             }
             catch (System.Exception except4)
             {
+                errors.Add(except4);
             }
             try
             {
@@ -65,6 +78,11 @@ namespace OBMERA.CF.RefactorToolUI
             }
             catch (System.Exception except5)
             {
+                errors.Add(except5);
+            }
+            if (errors.Count > 0)
+            {
+                throw new AggregateException(errors);
             }
         }
     }
