@@ -6,10 +6,12 @@ namespace OBMERA.CF.BuildToolScheduler
     {
         public string LoadConfig()
         {
-            var fileStream = new FileStream("config.txt", FileMode.Open, FileAccess.Read);
-            var config = new StreamReader(fileStream).ReadToEnd();
-            fileStream.Close();
-            return config;
+            using (var fileStream = new FileStream("config.txt", FileMode.Open, FileAccess.Read))
+            {
+                var config = new StreamReader(fileStream).ReadToEnd();
+                fileStream.Close();
+                return config;
+            }
         }
     }
 }
