@@ -35,7 +35,11 @@ namespace OBMERA.CF.BuildToolScheduler
             }
 
             mm.Body = sb.ToString();
-            smtp.Send(mm);
+            using (smtp)
+            using (mm)
+            {
+                smtp.Send(mm);
+            }
         }
     }
 }
