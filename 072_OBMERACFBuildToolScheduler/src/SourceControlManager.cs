@@ -18,8 +18,10 @@ namespace OBMERA.CF.BuildToolScheduler
                 {
                     continue;
                 }
-                var process = Process.Start(new ProcessStartInfo(tortoiseProcPath, $"/command:update /path:\"{dir}\" /closeonend:1") { CreateNoWindow = true, UseShellExecute = false });
-                process.WaitForExit();
+                using (var process = Process.Start(new ProcessStartInfo(tortoiseProcPath, $"/command:update /path:\"{dir}\" /closeonend:1") { CreateNoWindow = true, UseShellExecute = false }))
+                {
+                    process.WaitForExit();
+                }
             }
         }
     }
