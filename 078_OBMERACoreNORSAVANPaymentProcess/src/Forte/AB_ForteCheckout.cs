@@ -58,7 +58,7 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
                 };
             }
             catch( Exception ex ) {
-                return ex.Message;
+                throw new InvalidOperationException("Unable to compute the form signature.", ex);
             }
         }
 
@@ -76,15 +76,15 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
         public static string ap_GetUTCTime( bool isProduction = false ) {
             var request = WebRequest.CreateHttp(isProduction ? URL_GetUTC_Production : URL_GetUTC_Test);
 
-            var response = request.GetResponse() as HttpWebResponse;
-
             string output;
-            using( var reader = new StreamReader(response.GetResponseStream()) ) {
-                output = reader.ReadToEnd();
-                reader.Close();
-            }
+            using( var response = request.GetResponse() as HttpWebResponse ) {
+                using( var reader = new StreamReader(response.GetResponseStream()) ) {
+                    output = reader.ReadToEnd();
+                    reader.Close();
+                }
 
-            response.Close();
+                response.Close();
+            }
 
             return parseUTC(output);
         }
@@ -96,15 +96,15 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
         public static async Task<string> ap_GetUTCTimeAsync( bool isProduction = false ) {
             var request = WebRequest.CreateHttp(isProduction ? URL_GetUTC_Production : URL_GetUTC_Test);
 
-            var response = await request.GetResponseAsync();
-
             string output;
-            using( var reader = new StreamReader(response.GetResponseStream()) ) {
-                output = await reader.ReadToEndAsync();
-                reader.Close();
-            }
+            using( var response = await request.GetResponseAsync() ) {
+                using( var reader = new StreamReader(response.GetResponseStream()) ) {
+                    output = await reader.ReadToEndAsync();
+                    reader.Close();
+                }
 
-            response.Close();
+                response.Close();
+            }
 
             return parseUTC(output);
         }
