@@ -5,7 +5,7 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
 
     public class AB_Forte_RangedAmount : AB_Forte_AmountBase {
         public AB_Forte_RangedAmount( decimal low, decimal high, decimal? defaultAmt ) {
-            ap_TotalAmt = low.ToString("C") + "-" + high.ToString("C") + (defaultAmt.HasValue ? ";" + defaultAmt.Value.ToString("C") : "");
+            ap_TotalAmt = low.ToString("F2", System.Globalization.CultureInfo.InvariantCulture) + "-" + high.ToString("F2", System.Globalization.CultureInfo.InvariantCulture) + (defaultAmt.HasValue ? ";" + defaultAmt.Value.ToString("F2", System.Globalization.CultureInfo.InvariantCulture) : "");
         }
     }
 
