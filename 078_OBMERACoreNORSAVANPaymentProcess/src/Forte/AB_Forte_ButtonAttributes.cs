@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
     /// <summary>
@@ -380,7 +381,7 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
                 attributeParts.Add(ShippingPhoneNumberAttr.ap_Attributes);
 
                 if( ScheduleStartDate.HasValue )
-                    attributeParts.Add(am_KV("schedule_start_date", ScheduleStartDate.Value.ToString("MM/dd/yyyy")));
+                    attributeParts.Add(am_KV("schedule_start_date", ScheduleStartDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)));
                 attributeParts.Add(ScheduleStartDateAttr.ap_Attributes);
 
                 if( ScheduleFreqency.HasValue ) {
@@ -396,6 +397,7 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
 
                 if( ScheduleQuantity.HasValue && ScheduleFreqency != CHECKOUT_SCHEDULE_FREQUENCY.once )
                     attributeParts.Add(am_KV("schedule_quantity", ScheduleQuantity.Value.ToString()));
+                attributeParts.Add(ScheduleQuantityAttr.ap_Attributes);
 
                 if( ScheduleContinuous.HasValue && ScheduleContinuous == true )
                     attributeParts.Add(am_KV("schedule_continuous", "true"));
