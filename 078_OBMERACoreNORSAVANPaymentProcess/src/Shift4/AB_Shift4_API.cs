@@ -99,8 +99,8 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Shift4
             where Tres : AB_ResponseBase
         {
             // Log normal log messages.
-            ap_Logger.am_WriteLog(GetType().Name, AB_LogLevel.INFO, "Request", request.am_FormatLogEntry());
-            ap_Logger.am_WriteLog(GetType().Name, AB_LogLevel.INFO, "Response", response.am_FormatLogEntry());
+            ap_Logger.am_WriteLog(GetType().Name, ap_NormalLogLevel, "Request", request.am_FormatLogEntry());
+            ap_Logger.am_WriteLog(GetType().Name, ap_NormalLogLevel, "Response", response.am_FormatLogEntry());
 
             // Write trace messages if necessary.
             if (ap_UseDiagnosticTracing)
@@ -119,8 +119,8 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Shift4
             };
 
             // Log error log messages.
-            ap_Logger.am_WriteLog(GetType().Name, AB_LogLevel.ERROR, "Request", request.am_FormatLogEntry());
-            ap_Logger.am_WriteLog(GetType().Name, AB_LogLevel.ERROR, "Response", response.am_FormatLogEntry());
+            ap_Logger.am_WriteLog(GetType().Name, ap_ErrorLogLevel, "Request", request.am_FormatLogEntry());
+            ap_Logger.am_WriteLog(GetType().Name, ap_ErrorLogLevel, "Response", response.am_FormatLogEntry());
 
             // Write trace messages if necessary.
             if (ap_UseDiagnosticTracing)
