@@ -24,6 +24,7 @@ namespace NORSAVAN.SystemAppModDataAccessLayer
 		#region Fields
         protected static SystemAppModMaps _SystemAppModMaps = new SystemAppModMaps();
         protected static AB_DataMapContainer _DataMapContainer;
+        private static readonly object _SequenceNumberLock = new object();
         #endregion
 
 		#region Constructors
@@ -302,6 +303,8 @@ namespace NORSAVAN.SystemAppModDataAccessLayer
             base.am_TranslateQueryPropertiesToDbValues(testQuery);
             try
             {
+                lock (_SequenceNumberLock)
+                {
                 if (theEntity.SequenceNumber == null || theEntity.SequenceNumber == 0)
                 {
                     ObservableCollection<SystemAppModEntity> records = queryHndlr.am_ExecuteQuery(testQuery, ap_DataMaps, typeof(SystemAppModEntity)).ap_ResultSet as ObservableCollection<SystemAppModEntity>;
@@ -316,6 +319,7 @@ namespace NORSAVAN.SystemAppModDataAccessLayer
                 }
                 var retVal = base.am_Insert(InputArgs);
                 return retVal;
+                }
             }
             catch (Exception e)
             {

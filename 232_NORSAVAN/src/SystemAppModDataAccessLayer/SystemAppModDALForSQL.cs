@@ -19,6 +19,7 @@ namespace NORSAVAN.SystemAppModDataAccessLayer
 
         protected static AB_DataMapContainer _DataMapContainer;
         protected static SystemAppModMaps _SystemAppModMaps; 
+        private static readonly object _SequenceNumberLock = new object();
         #endregion
 
         #region StaticConstructor
@@ -260,6 +261,8 @@ namespace NORSAVAN.SystemAppModDataAccessLayer
             am_TranslateQueryPropertiesToDbValues(Qry);
             try
             {
+                lock (_SequenceNumberLock)
+                {
                 if (Entity.SequenceNumber == 0 || Entity.SequenceNumber == null)
                 {
                     AB_QueryReturnArgs QueryResultArgs = QueryHandler.am_ExecuteQuery(Qry, ap_DataMaps, typeof(NORSAVAN.SystemAppModDataEntity.SystemAppModEntity));
@@ -278,6 +281,7 @@ namespace NORSAVAN.SystemAppModDataAccessLayer
                 else
                 {
                     return base.am_Insert(InputArgs);
+                }
                 }
 
             }
