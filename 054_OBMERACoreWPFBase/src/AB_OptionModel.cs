@@ -97,9 +97,8 @@ namespace OBMERA.Core.WPF.Base {
 
         public bool am_SetUserValue(object OptionValue, string OptionTag, int? UserID, int? SystemNumber, int? ModuleNumber) {
             var OptionViewModel = new global::NORSAVAN.OptionViewModel.OptionViewModel();
-            // The value is stored as its ToString text, so true is saved as "True". A null
-            // OptionValue throws before any call is made.
-            var result = OptionViewModel.am_SetUserOptionValue(OptionValue.ToString(), UserID, OptionTag, SystemNumber, ModuleNumber);
+            // The value is stored as its ToString text, so true is saved as "True".
+            var result = OptionViewModel.am_SetUserOptionValue(OptionValue?.ToString(), UserID, OptionTag, SystemNumber, ModuleNumber);
 
             return result != null && result.ap_ReturnCode == "OK";
         }

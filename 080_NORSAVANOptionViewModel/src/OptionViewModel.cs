@@ -306,7 +306,7 @@ namespace NORSAVAN.OptionViewModel
 
         public AB_ProcessRequestReturnArgs<AB_OptionEntity> am_SetUserOptionValue(object OptionValue, int? UserID, string OptionTag, int? SystemNumber, int? ModuleNumber)
         {
-            AB_OptionEntity currentEntity = new AB_OptionEntity() { UserID = UserID, OptionTag = OptionTag, SystemNumber = SystemNumber, ModuleNumber = ModuleNumber, OptionUserValue = OptionValue.ToString() };
+            AB_OptionEntity currentEntity = new AB_OptionEntity() { UserID = UserID, OptionTag = OptionTag, SystemNumber = SystemNumber, ModuleNumber = ModuleNumber, OptionUserValue = OptionValue?.ToString() };
             AB_ProcessRequestInputArgs<AB_OptionEntity> InputArgs = new AB_ProcessRequestInputArgs<AB_OptionEntity>("SetValue", currentEntity, false, false);
             AB_ProcessRequestReturnArgs processRequestOutput = am_ProcessRequest(InputArgs);
             return processRequestOutput as AB_ProcessRequestReturnArgs<AB_OptionEntity>;
