@@ -17,6 +17,7 @@ namespace NORSAVAN.SystemWinExtDataAccessLayer
     {
         protected static AB_DataMapContainer _DataMapContainer;
         protected static SystemWinExtMaps _SystemWinExtMaps;
+        private static readonly object _InsertLock = new object();
 
         // Static Constructor
         static SystemWinExtDALForSQL()
@@ -161,6 +162,8 @@ namespace NORSAVAN.SystemWinExtDataAccessLayer
 
             try
             {
+                lock (_InsertLock)
+                {
                 ObservableCollection<SystemWinExtEntity> TempSystemEntities =
                     iAB_QueryHandler.am_ExecuteQuery(TempQuery, ap_DataMaps,
                             typeof (SystemWinExtEntity)).ap_ResultSet as ObservableCollection<SystemWinExtEntity>;
@@ -171,6 +174,7 @@ namespace NORSAVAN.SystemWinExtDataAccessLayer
                     TempInsertEntity.SystemNumber = 1;
 
                 return base.am_Insert(InputArgs);
+                }
             }
             catch (Exception e)
             {
