@@ -206,6 +206,12 @@ namespace NORSAVAN.SystemMDataAccessLayer
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_Insert", ex.Message + "\nQuery:\n" + sContNuPlRe);
 
+                //Only close connection if TransactionObject is null. If TransactionObject is not null, then it will be closed outside of this method.
+                if (InputArgs.ap_TransactionObject == null)
+                {
+                    Cnn?.Close();
+                }
+
                 if (Debugger.IsAttached) { Debugger.Break(); }
 
                 List<AB_Message> Messages = new List<AB_Message>();
@@ -289,6 +295,7 @@ namespace NORSAVAN.SystemMDataAccessLayer
             catch (Exception ex)
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_Update", ex.Message + "\nQuery:\n" + sPlRe);
+                Cnn?.Close();
                 throw;
             }
         }
@@ -485,6 +492,7 @@ namespace NORSAVAN.SystemMDataAccessLayer
             catch (Exception ex)
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_PermDeleteEntity", ex.Message + "\nQuery:\n" + permSb.ToString());
+                Cnn?.Close();
                 throw;
             }
         }

@@ -161,6 +161,9 @@ namespace NORSAVAN.SystemMDataAccessLayer
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_Insert", ex.Message + "\nQuery:\n" + sqlString);
 
+                if (InputArgs.ap_TransactionObject == null)
+                    conn?.Close();
+
                 if (System.Diagnostics.Debugger.IsAttached)
                 {
                     System.Diagnostics.Debugger.Break();
@@ -237,6 +240,7 @@ namespace NORSAVAN.SystemMDataAccessLayer
             catch (Exception ex)
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_Update", ex.Message + "\nQuery:\n" + sqlString);
+                conn?.Close();
 
                 throw;
             }
@@ -418,6 +422,7 @@ namespace NORSAVAN.SystemMDataAccessLayer
             catch (Exception ex)
             {
                 AB_DataPropertyController.am_ReportError(this.ToString(), "am_PermDeleteEntity", ex.Message + "\nQuery:\n" + sqlStringBld.ToString());
+                conn?.Close();
 
                 throw;
             }
