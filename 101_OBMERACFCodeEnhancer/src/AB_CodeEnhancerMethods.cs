@@ -351,7 +351,7 @@ namespace OBMERA.CF.CodeEnhancer
         {
             return
                 Directory.GetFiles(moduleDirectory,
-                    starAllModuleEntity.DataMapsItemClassName + ProjectFileExtension,
+                    starAllModuleEntity.DataMapsProjectName + ProjectFileExtension,
                     SearchOption.AllDirectories).ToList();
         }
 
