@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Collections.ObjectModel;
@@ -36,6 +37,8 @@ namespace OBMERA.CF.CodeEnhancer
         public static AB_PropertyMetadata<ObservableCollection<AB_GenerationViewColumnEntity>> DatabaseFieldsProperty;
 
         private ObservableCollection<AB_GenerationViewColumnEntity> _entityFields;
+
+        private List<AB_GenerationViewColumnEntity> _entityFieldsSnapshot;
 
         public static AB_PropertyMetadata<ObservableCollection<AB_GenerationViewColumnEntity>> EntityFieldsProperty;
 
@@ -253,6 +256,7 @@ namespace OBMERA.CF.CodeEnhancer
                         EntityFields.CollectionChanged -= EntityFields_CollectionChanged;
                     }
                     _entityFields = value;
+                    _entityFieldsSnapshot = value == null ? null : value.ToList();
                     am_FirePropertyChanged("EntityFields");
                 }
             }
@@ -296,12 +300,27 @@ namespace OBMERA.CF.CodeEnhancer
                             item.PropertyChanged -= new PropertyChangedEventHandler(item_PropertyChanged);
                         }
                     }
+                    else if (_entityFieldsSnapshot != null)
+                    {
+                        foreach (AB_GenerationViewColumnEntity item in _entityFieldsSnapshot)
+                        {
+                            item.PropertyChanged -= new PropertyChangedEventHandler(item_PropertyChanged);
+                        }
+                        if (_entityFields != null)
+                        {
+                            foreach (AB_GenerationViewColumnEntity item in _entityFields)
+                            {
+                                item.PropertyChanged += new PropertyChangedEventHandler(item_PropertyChanged);
+                            }
+                        }
+                    }
                     break;
                 case NotifyCollectionChangedAction.Move:
                     break;
                 default:
                     break;
             }
+            _entityFieldsSnapshot = _entityFields == null ? null : _entityFields.ToList();
         }
 
         void item_PropertyChanged(object sender, PropertyChangedEventArgs e)
