@@ -55,6 +55,8 @@ namespace OBMERA.CF.CodeEnhancer
 		private string _systemName;
 
 		private AB_GenerationData _systemGenerationData;
+
+		private static readonly object _schemaDataLock = new object();
 		#endregion
 
 		#region Regex Constants
@@ -62,10 +64,10 @@ namespace OBMERA.CF.CodeEnhancer
 		private const string DATAMAPS_ENTITYPROPERTYNAME_REGEX = "(?<=(?<!\\/\\/)\\s+\\w+.am_AddDataMap(.*?).)(?<DBPropName>{0})(?=Property)";
 		private const string WPF_PROPERTY_REGEX = "\\s+<(?!!--).*?ap_PropertyMetaData=.*?{0}+Property.*?/>";
 		private const string WPF_PROPERTYNAME_REGEX = "(?<=\\s+<(?!!--).*?ap_PropertyMetaData=.*?){0}(?=Property.*?/>)";
-		private const string ADD_ATTRIBUTE_REGEX = "(?<=(\\s*\\[.*?\\])*)\\s(?=(?:public\\s|private\\s|protected\\s)\\s*(?:readonly\\s+)?(?<type>\\w+\\??)\\s+({0})\\w+((.*?)(\\n?))*(public\\s)\\s*(static\\s)\\s*(AB_PropertyMetadata)((.*?)|\\s?)*(;))";
+		private const string ADD_ATTRIBUTE_REGEX = "(?<=(\\s*\\[.*?\\])*)\\s(?=(?:public\\s|private\\s|protected\\s)\\s*(?:readonly\\s+)?(?<type>\\w+\\??)\\s+({0})\\b((.*?)(\\n?))*(public\\s)\\s*(static\\s)\\s*(AB_PropertyMetadata)((.*?)|\\s?)*(;))";
 		private const string ATTRIBUTE_REGEX = "\\s\\[(?<attribute>{0})(\\((?<length>.*?)\\))?\\]\\s*(?=(\\s*\\[.*?\\])*\\s*(?:public\\s|private\\s|protected\\s)\\s*(?:readonly\\s+)?(?:\\w+\\??)\\s+(?<property>{1})\\s)";
 		private const string ATTRIBUTE_LENGTH_REGEX = "(?<=\\[{0}\\().*?(?=\\)\\](\\s*\\[.*?\\])*\\s*(?:public\\s+|private\\s+|protected\\s+)(?:readonly\\s+)?\\w+\\??\\s+{1}\\s)";
-		private const string PROPERTY_REGEX = "(\\s*\\[.*?\\])*\\s*(?:public\\s+|private\\s+|protected\\s+)(?:readonly\\s+)?\\w+\\??\\s+{0}((.*?)(\\n?))*public\\s+static\\s+AB_PropertyMetadata((.*?)|\\s?)*(;)";
+		private const string PROPERTY_REGEX = "(\\s*\\[.*?\\])*\\s*(?:public\\s+|private\\s+|protected\\s+)(?:readonly\\s+)?\\w+\\??\\s+{0}\\b((.*?)(\\n?))*public\\s+static\\s+AB_PropertyMetadata((.*?)|\\s?)*(;)";
 		private const string PROPERTY_DESCRIPTION_REGEX = "(?<=public\\s+static\\s+AB_PropertyMetadata.*?{0}.*?Properties.DescriptionResource.)\\w+(?=.*?;)";
 		private const string MAPS_PROPERTY_REGEX = "(?<!\\/\\/)\\s+\\w+.am_AddDataMap(.*?)\"(?<DBPropName>{0})\"(.*?);";
 		private const string AFTER_ALL_PROPERTIES_REGEX = "(?<=public\\s+static\\s+AB_PropertyMetadata.*?;\\s+)\\n";
@@ -77,10 +79,10 @@ namespace OBMERA.CF.CodeEnhancer
 		private const string DROPDOWN_PROPERTYTYPE_REGEX = "\\w+\\??(?=(?<!DependencyProperty)\\s+{0})";
 		private const string DROPDOWN_DEPENDENCYPROPERTY_TYPE_REGEX = "(?<=public\\s+static\\s+(readonly\\s+)?DependencyProperty\\s+{0}Property.*?\\\"{0}\\\"\\s*,\\s*typeof\\s*\\()\\w+\\??";
 		private const string DROPDOWN_DEPENDENCYPROPERTY_GETVALUE_TYPE_REGEX = "(?<=\\()\\w+\\??(?=\\)\\s*GetValue\\s*\\(\\s*{0}Property)";
-		private const string MVC_DETAIL_PROPERTYNAME_REGEX = "(?<=am_FieldControl\\(model => model.){0}";
-		private const string MVC_DETAIL_PROPERTY_REGEX = "\\s*@Html.am_FieldControl\\(model => model.{0}.*";
-		private const string MVC_EXPBAR_PROPERTYNAME_REGEX = "(?<=am_FieldControl\\(model => model.){0}";
-		private const string MVC_EXPBAR_PROPERTY_REGEX = "\\s*@Html.am_FieldControl\\(model => model.{0}.*";
+		private const string MVC_DETAIL_PROPERTYNAME_REGEX = "(?<=am_FieldControl\\(model => model.){0}\\b";
+		private const string MVC_DETAIL_PROPERTY_REGEX = "\\s*@Html.am_FieldControl\\(model => model.{0}\\b.*";
+		private const string MVC_EXPBAR_PROPERTYNAME_REGEX = "(?<=am_FieldControl\\(model => model.){0}\\b";
+		private const string MVC_EXPBAR_PROPERTY_REGEX = "\\s*@Html.am_FieldControl\\(model => model.{0}\\b.*";
 		private const string MVC_DROPDOWN_PROPERTY_REGEX = "(?<= ViewBag.DisplayMember = \"){0}(?=\";)";
 		private const string IDENTITY_PARAM_NAME = "isIdentityField";
 		private const string COMPUTERD_PARAM_NAME = "isComputedField";
@@ -173,6 +175,7 @@ namespace OBMERA.CF.CodeEnhancer
 				if (value != _directoryToSearch)
 				{
 					_directoryToSearch = value;
+					_systemName = null;
 					FirePropertyChanged("DirectoryToSearch");
 				}
 			}
@@ -431,7 +434,11 @@ namespace OBMERA.CF.CodeEnhancer
 
 		void loadModulesBW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			ObservableCollection<AB_GeneratedModuleEntity> modules = e.Result as ObservableCollection<AB_GeneratedModuleEntity>;
+			if (e.Error != null)
+			{
+				AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.ERR, MethodInfo.GetCurrentMethod().Name, "Exception thrown.  Message: " + e.Error.ToString());
+			}
+			ObservableCollection<AB_GeneratedModuleEntity> modules = e.Error == null ? e.Result as ObservableCollection<AB_GeneratedModuleEntity> : null;
 
 			Modules = modules;
 			IsSystemLoading = false;
@@ -508,7 +515,7 @@ namespace OBMERA.CF.CodeEnhancer
 				try
 				{
 					var projName = Path.GetFileNameWithoutExtension(proj);
-					var moduleName = StarAllModuleEntity.DataMapsProjectName.Split('*').Aggregate(projName, (current, s) => current.Replace(s, string.Empty));
+					var moduleName = StarAllModuleEntity.DataMapsProjectName.Split('*').Aggregate(projName, (current, s) => !string.IsNullOrEmpty(s) ? current.Replace(s, string.Empty) : current);
 
 					var tableName = AB_CodeEnhancerMethods.am_GetTableNameForDataMapsProject(proj);
 					AB_GeneratedModuleEntity projectEntity;
@@ -586,30 +593,33 @@ namespace OBMERA.CF.CodeEnhancer
 					"Unable to determine Data Access Layer Class type for: " + moduleEntity.ModuleName);
 			}
 			
-			if(dalBaseType != null)
+			lock (_schemaDataLock)
 			{
-				//Set the connection info for this specific DAL.
-				var dal = Activator.CreateInstance(dalBaseType);
-				var identifier = dalBaseType.GetProperty("ap_DataSourceIdentifier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dal, null) as string;
-				SetConnectionInfo(identifier);
-			}
+				if(dalBaseType != null)
+				{
+					//Set the connection info for this specific DAL.
+					var dal = Activator.CreateInstance(dalBaseType);
+					var identifier = dalBaseType.GetProperty("ap_DataSourceIdentifier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dal, null) as string;
+					SetConnectionInfo(identifier);
+				}
 
-			var reader = new OBMERA.CF.SchemaReaderBusinessProcess.AB_SchemaReaderBP();
-			ObservableCollection<AB_GenerationViewColumnEntity> databaseFields = null;
-			if (AB_SchemaDataController.ServerType == AB_ServerTypes.SqlServer)
-			{
-				databaseFields = reader.am_GetColumns(moduleEntity.TableName, AB_SchemaDataController.Collection, true);
-			}
-			else if (AB_SchemaDataController.ServerType == AB_ServerTypes.MySQL)
-			{
-				databaseFields = reader.am_GetColumns(moduleEntity.TableName, AB_SchemaDataController.Collection, true);
-			}
-			else if (AB_SchemaDataController.ServerType == AB_ServerTypes.AccessOleDb)
-			{
-				databaseFields = reader.am_GetColumns(moduleEntity.TableName, moduleEntity.Schema, true);
-			}
+				var reader = new OBMERA.CF.SchemaReaderBusinessProcess.AB_SchemaReaderBP();
+				ObservableCollection<AB_GenerationViewColumnEntity> databaseFields = null;
+				if (AB_SchemaDataController.ServerType == AB_ServerTypes.SqlServer)
+				{
+					databaseFields = reader.am_GetColumns(moduleEntity.TableName, AB_SchemaDataController.Collection, true);
+				}
+				else if (AB_SchemaDataController.ServerType == AB_ServerTypes.MySQL)
+				{
+					databaseFields = reader.am_GetColumns(moduleEntity.TableName, AB_SchemaDataController.Collection, true);
+				}
+				else if (AB_SchemaDataController.ServerType == AB_ServerTypes.AccessOleDb)
+				{
+					databaseFields = reader.am_GetColumns(moduleEntity.TableName, moduleEntity.Schema, true);
+				}
 
-			moduleEntity.DatabaseFields = databaseFields;
+				moduleEntity.DatabaseFields = databaseFields;
+			}
 			moduleEntity.IsDatabaseFieldsLoading = false;
 		}
 
@@ -828,11 +838,14 @@ namespace OBMERA.CF.CodeEnhancer
 
 		public void SaveIgnoredChanges()
 		{
+			var shownModuleNames = Modules.Select(module => module.ModuleName).ToList();
+			var keptItems = (IgnoreChangeList?.IgnoreChangeItems ?? Enumerable.Empty<IgnoreChangeItem>())
+										   .Where(item => !shownModuleNames.Contains(item.ModuleName)).ToList();
 			IgnoreChangeList = new IgnoreChangeList
 			{
-				IgnoreChangeItems = Modules.SelectMany(module => module.EntityFields, (module, field) => new { module, field })
+				IgnoreChangeItems = keptItems.Concat(Modules.SelectMany(module => module.EntityFields, (module, field) => new { module, field })
 										   .Where(c => c.field.IgnoreChanges)
-										   .Select(c => new IgnoreChangeItem(c.module.ModuleName, c.field.ViewField)).ToList()
+										   .Select(c => new IgnoreChangeItem(c.module.ModuleName, c.field.ViewField))).ToList()
 			};
 
 			var serializer = new XmlSerializer(IgnoreChangeList.GetType());
@@ -1092,7 +1105,10 @@ namespace OBMERA.CF.CodeEnhancer
 			UpdateDatamapsForModule(pathToDatamaps, moduleToUpdate);
 			UpdateDetailerForModule(pathToDetailer, moduleToUpdate);
 			UpdateExplorerBarForModule(pathToExplorerBar, moduleToUpdate);
-			UpdateDropdownForModule(pathToDropdown, moduleToUpdate);
+			if (File.Exists(pathToDropdown))
+			{
+				UpdateDropdownForModule(pathToDropdown, moduleToUpdate);
+			}
 			UpdateMVCForModule(moduleToUpdate);
 		}
 
@@ -1563,7 +1579,7 @@ namespace OBMERA.CF.CodeEnhancer
 			//	am_SetPropertyValue(<TYPE>)(<PROPNAME>Property, value);
 			//	public static AB_PropertyMetadata[<TYPE> <PROPNAME>Property = am_CreatePropertyMetaData < <TYPE> >("<PROPNAME>", ResourceFile.<RESXDESC>, dbTrueEquivalent, dbFalseEquivalent);
 
-			//(\s*\[.*?\])*\s*(?:public\s+|private\s+|protected\s+)(?:readonly\s+)?\w+\??\s+FIELDNAME((.*?)(\n?))*public\s+static\s+AB_PropertyMetadata((.*?)|\s?)*(;)
+			//(\s*\[.*?\])*\s*(?:public\s+|private\s+|protected\s+)(?:readonly\s+)?\w+\??\s+FIELDNAME\b((.*?)(\n?))*public\s+static\s+AB_PropertyMetadata((.*?)|\s?)*(;)
 			string deleteRegexString = string.Format(PROPERTY_REGEX, fieldToDelete.EntityPropertyName);
 			int numOfReplacements;
 			entityFileText = RegexReplace(entityFileText, deleteRegexString, string.Empty, out numOfReplacements);
@@ -1597,7 +1613,7 @@ namespace OBMERA.CF.CodeEnhancer
 			{
 				code.AppendLine("\t\t[AB_ApplyDateFormat]");
 				code.AppendLine("\t\t[DataType(DataType.Date)]");
-				code.AppendLine("\t\t[DisplayFormat(DataformatString=\"{0:d}\", ApplyFormatInEditMode=true)]");
+				code.AppendLine("\t\t[DisplayFormat(DataFormatString=\"{0:d}\", ApplyFormatInEditMode=true)]");
 			}
 
 			//Set Column Description
