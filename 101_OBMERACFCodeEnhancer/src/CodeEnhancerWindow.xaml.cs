@@ -112,6 +112,11 @@ namespace OBMERA.CF.CodeEnhancer
         /// </summary>
         private void PostGenerationToolWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            foreach (var item in EntityFieldsDataGrid.ap_SelectedItems.OfType<AB_GenerationViewColumnEntity>())
+            {
+                item.PropertyChanged -= SelectedItem_PropertyChanged;
+            }
+
             CodeEnhancerController.Instance.SaveSettings();
         }
 
@@ -267,12 +272,12 @@ namespace OBMERA.CF.CodeEnhancer
         }
 
         /// <summary>
-        /// Items are forwarded one at a time, and only when IsChangeDetected is true. The Accept
-        /// button's own rule checks AllDatabaseChangesApplied and IgnoreChanges instead.
+        /// Items are forwarded one at a time, and only when they match the Accept button's rule:
+        /// AllDatabaseChangesApplied is false and IgnoreChanges is false.
         /// </summary>
         private void acceptBtn_Click(object sender, RoutedEventArgs e)
         {
-            foreach (AB_GenerationViewColumnEntity entity in EntityFieldsDataGrid.ap_SelectedItems.Cast<AB_GenerationViewColumnEntity>().Where(entity => entity.IsChangeDetected))
+            foreach (AB_GenerationViewColumnEntity entity in EntityFieldsDataGrid.ap_SelectedItems.Cast<AB_GenerationViewColumnEntity>().Where(entity => entity.AllDatabaseChangesApplied == false && entity.IgnoreChanges == false))
             {
                 CodeEnhancerController.Instance.AcceptChangesForField(entity);
             }
