@@ -168,7 +168,7 @@ namespace WPF.OptionTab
                 // Example: C:\img\Gear.png becomes C:\img\Gear, the last backslash sits at 6, so
                 // Substring(7) leaves Gear; with no backslash the index is 0 and the name is kept
                 // whole.
-                detail.ImageName = dialog.FileName.Replace(".png","");
+                detail.ImageName = System.IO.Path.ChangeExtension(dialog.FileName, null);
 
                 int index = detail.ImageName.LastIndexOf('\\') + 1;
 
@@ -178,7 +178,7 @@ namespace WPF.OptionTab
             {
                 // Any failure while deriving the name is shown in an error box instead of escaping
                 // the handler.
-                System.Windows.MessageBox.Show(DescriptionResource.ERROR, MessageResource.INVALIDIMAGE,
+                System.Windows.MessageBox.Show(MessageResource.INVALIDIMAGE, DescriptionResource.ERROR,
                     System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
             }
         }

@@ -140,7 +140,7 @@ namespace WPF.OptionTab
 			}
 			catch (Exception)
 			{
-				MessageBox.Show(NORSAVAN.AcceleratorShared.Properties.DescriptionResource.ERROR, NORSAVAN.AcceleratorShared.Properties.MessageResource.INVALIDIMAGE, MessageBoxButton.OK, MessageBoxImage.Error);
+				MessageBox.Show(NORSAVAN.AcceleratorShared.Properties.MessageResource.INVALIDIMAGE, NORSAVAN.AcceleratorShared.Properties.DescriptionResource.ERROR, MessageBoxButton.OK, MessageBoxImage.Error);
 			}
 	}
 
