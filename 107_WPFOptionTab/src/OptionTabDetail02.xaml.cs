@@ -134,7 +134,7 @@ namespace WPF.OptionTab
 			{
 				Microsoft.Win32.OpenFileDialog FileOk = sender as Microsoft.Win32.OpenFileDialog;
 				AB_OptionTabEntity OptionTabEnt = ap_CurrentEntity as AB_OptionTabEntity;
-				OptionTabEnt.ImageName = FileOk.FileName.Replace(".png", "");
+				OptionTabEnt.ImageName = System.IO.Path.GetFileNameWithoutExtension(FileOk.FileName);
 				int index = OptionTabEnt.ImageName.LastIndexOf('\\') + 1;
 				OptionTabEnt.ImageName = OptionTabEnt.ImageName.Substring(index);
 			}
