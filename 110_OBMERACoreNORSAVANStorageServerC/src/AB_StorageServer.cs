@@ -52,8 +52,8 @@ namespace OBMERA.Core.NORSAVAN.StorageServerClient {
 			}
 		}
 		protected static string UrlDecode(string encoded) {
-			return Regex.Replace(Regex.Replace(encoded, @"\+", " "), "%([0-9a-fA-F][0-9a-fA-F])", (m) => {
-				return (((char)Convert.ToInt32(m.Groups[1].Value, 16))).ToString();
+			return Regex.Replace(Regex.Replace(encoded, @"\+", " "), "(%[0-9a-fA-F][0-9a-fA-F])+", (m) => {
+				return Encoding.UTF8.GetString(m.Value.Split(new[] { '%' }, StringSplitOptions.RemoveEmptyEntries).Select(h => Convert.ToByte(h, 16)).ToArray());
 			});
 		}
 
