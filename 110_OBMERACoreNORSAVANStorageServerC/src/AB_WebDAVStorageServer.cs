@@ -94,10 +94,15 @@ namespace OBMERA.Core.NORSAVAN.StorageServerClient {
 						m += ex.Message;
 					}
 					On_ae_UploadFileCompleted(new AB_UploadFileCompletedEventArgs(result, _parentUploadWorker, _parentArgs, m));
+					if (_waitHandle != null) {
+						_waitHandle.Set();
+					}
 				}
 			}
 			if (_waitHandle != null) {
 				_waitHandle.WaitOne();
+				_waitHandle.Dispose();
+				_waitHandle = null;
 			}
 		}
 
@@ -124,6 +129,9 @@ namespace OBMERA.Core.NORSAVAN.StorageServerClient {
 			string destinationStorageDirectory = string.IsNullOrWhiteSpace(destinationLinkSourceURL) ? _storageDirectory : _getStorageDirectory(destinationLinkSourceURL, destinationFilename);
 			string filename = !string.IsNullOrWhiteSpace(destinationFilename) ? destinationFilename : _originalFilename ?? _filename;
 			string destinationFilePath = String.Join("/", destinationStorageDirectory, filename);
+			if (!string.IsNullOrWhiteSpace(destinationLinkSourceURL)) {
+				CreateDirectory(destinationStorageDirectory, destinationLinkSourceURL);
+			}
 			AB_WebDAVClientResponse r = client.MOVE(_storageURL, destinationFilePath, allowOverwrite);
 			if ((int)r.StatusCode > 299) {
 				throw new ApplicationException(r.StatusDescription);

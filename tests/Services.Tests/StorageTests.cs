@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using OBMERA.Core.NORSAVAN.StorageServerClient;
 using Xunit;
 
@@ -68,6 +70,27 @@ namespace Services.Tests
             {
                 listener.Stop();
                 File.Delete(local);
+            }
+        }
+
+        [Fact]
+        public void BlockingUploadOfAMissingLocalFileReportsTheFailureAndReturns()
+        {
+            var listener = StartDav(out string url, new Dictionary<string, byte[]>());
+            try
+            {
+                var server = AB_StorageServer.ForFileUnderURL("missing.txt", url + "dav", null, null, "/module:12/Customer/42/");
+                AB_UploadFileCompletedEventArgs done = null;
+                server.ae_UploadFileCompleted += (s, e) => done = e;
+
+                var upload = Task.Run(() => server.UploadFile("file://" + Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), null, null, true));
+
+                Assert.True(upload.Wait(10000));
+                Assert.Equal(HttpStatusCode.InternalServerError, done.ap_Status);
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
 
