@@ -118,10 +118,10 @@ namespace NORSAVAN.ApplicationWinExtDataEntity
 			ClosedImageProperty = am_CreatePropertyMetaData<String>("ClosedImage", "", null);
 			OpenImageProperty = am_CreatePropertyMetaData<String>("OpenImage", "", null);
 			SmallBitmapProperty = am_CreatePropertyMetaData<String>("SmallBitmap", "", null);
-			ResizeSmallBitmapProperty = am_CreatePropertyMetaData<String>("ResizeSmallBitmap", NORSAVAN.AcceleratorShared.Properties.DescriptionResource.ACTIVECHANGEJOBNUMBER, null);
-			LargeBitmapProperty = am_CreatePropertyMetaData<String>("LargeBitmap", NORSAVAN.AcceleratorShared.Properties.DescriptionResource.ACTIVECHANGEDATE, null);
-			ResizeLargeBitmapProperty = am_CreatePropertyMetaData<String>("ResizeLargeBitmap", NORSAVAN.AcceleratorShared.Properties.DescriptionResource.ACCESSEVENTID, null);
-			SecurityComponentProperty = am_CreatePropertyMetaData<String>("SecurityComponent", NORSAVAN.AcceleratorShared.Properties.DescriptionResource.RULEID, null);
+			ResizeSmallBitmapProperty = am_CreatePropertyMetaData<String>("ResizeSmallBitmap", "", null);
+			LargeBitmapProperty = am_CreatePropertyMetaData<String>("LargeBitmap", "", null);
+			ResizeLargeBitmapProperty = am_CreatePropertyMetaData<String>("ResizeLargeBitmap", "", null);
+			SecurityComponentProperty = am_CreatePropertyMetaData<String>("SecurityComponent", "", null);
 			SystemFlagProperty = am_CreatePropertyMetaData<String>("SystemFlag", NORSAVAN.AcceleratorShared.Properties.DescriptionResource.SYSTEMFLAG, null);
 			CreateDateProperty = am_CreatePropertyMetaData<Nullable<Int32>>("CreateDate", NORSAVAN.AcceleratorShared.Properties.DescriptionResource.CREATEDATE, null);
 			CreateTimeProperty = am_CreatePropertyMetaData<Nullable<Int32>>("CreateTime", NORSAVAN.AcceleratorShared.Properties.DescriptionResource.CREATETIME, null);
