@@ -1072,9 +1072,10 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDAL
 
         public AB_AddSystemUserGroupReturnArgs am_AddSystemUserGroup(AB_AddSystemUserGroupInputArgs InputArgs)
         {
+            AB_AddSystemUserGroupReturnArgs returnArgs = new AB_AddSystemUserGroupReturnArgs();
             try
             {
-                AB_AddSystemUserGroupReturnArgs returnArgs = 
+                returnArgs = 
                     (((AB_IFrameWorkDaltavoServiceAgent)am_GetIDataInterface(AB_DataPropertyController.ap_FrameworkLsaOperationTimeout)))
                     .AddSystemUserGroup(InputArgs);
                 am_ReleaseProxy(_ErrorOccurred);
@@ -1084,7 +1085,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDAL
                 am_ReleaseProxy(true);
                 AB_DataPropertyController.am_ReportError(this.GetType().Name, "am_AddSystemUserGroup", "Error Calling Framework LSA Exception Details: " + e.ToString());
             }
-            return new AB_AddSystemUserGroupReturnArgs();
+            return returnArgs;
         }
 
         public AB_SelectAllModuleInfoReturnArgs am_SelectAllModuleInfo(AB_SelectAllModuleInfoInputArgs InputArgs)
@@ -1360,10 +1361,11 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDAL
             try
             {
                 AB_IFrameWorkDaltavoServiceAgent agent = (AB_IFrameWorkDaltavoServiceAgent)am_GetIDataInterface(AB_DataPropertyController.ap_FrameworkLsaOperationTimeout);
+                bool errorOccurred;
                 agent.ProcessRequest(InputArgs.ap_UserID, "",
                         "OBMERA_GET_OP_VAL", xmlAsString,false, false, "", 0, 0, "",
-                        "", "", "", out xmlOutput, out retCode, out _ErrorOccurred);
-                am_ReleaseProxy(_ErrorOccurred);
+                        "", "", "", out xmlOutput, out retCode, out errorOccurred);
+                am_ReleaseProxy(errorOccurred);
             }
             catch (System.Exception e)
             {
@@ -1411,11 +1413,12 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDAL
             try
             {
                 AB_IFrameWorkDaltavoServiceAgent agent = (AB_IFrameWorkDaltavoServiceAgent)am_GetIDataInterface(AB_DataPropertyController.ap_FrameworkLsaOperationTimeout);
+                bool errorOccurred;
                 agent.ProcessRequest(InputArgs.ap_UserID, "",
                         "OBMERA_SET_OP_VAL", xmlAsString,false, false, "", 0, 0,
                         "", "", "",
-                        "", out xmlOutput, out retCode,out _ErrorOccurred);
-                am_ReleaseProxy(_ErrorOccurred);
+                        "", out xmlOutput, out retCode,out errorOccurred);
+                am_ReleaseProxy(errorOccurred);
             }
             catch (System.Exception e)
             {
@@ -1465,7 +1468,8 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDAL
                 //SecurityToken is not valid
                 string retCode = "Security Token Invalid";
                 string retString = "ER";
-                return new AB_ValidateUserReturnArgs();
+                return new AB_ValidateUserReturnArgs(new AB_SystemEntity(),
+                    new System.Collections.Generic.List<AB_Message>() { new AB_Message(retCode) }, retString);
             }
             else
             {
