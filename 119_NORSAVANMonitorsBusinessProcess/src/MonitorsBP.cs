@@ -69,7 +69,7 @@ namespace NORSAVAN.MonitorsBusinessProcess
                             new List<AB_Message>() { new AB_Message("Could not convert provided NEWCOMMAND parameter to an instance of AB_MonitorCommand. Operation cannot continue. NEWCOMMAND Value: " + inputArgs.ap_MiscellaneousInputParameters["NEWCOMMAND"]) }, null);
                     }
 
-                    return SetMonitorCommand(inputArgs.ap_InputEntity as MonitorsEntity, inputArgs.ap_MiscellaneousInputParameters["NEWCOMMAND"]);
+                    return SetMonitorCommand(inputArgs.ap_InputEntity as MonitorsEntity, _newCommand);
 
                 case "UPDATEMONITORSTATUS":
                     if (inputArgs.ap_MiscellaneousInputParameters == null || !inputArgs.ap_MiscellaneousInputParameters.ContainsKey("NEWSTATUS"))
