@@ -56,6 +56,8 @@ namespace WPF.Attachment
 		
 		private AttachmentVM _VisualStateManager;
 		
+		private int _ThumbnailLoadID;
+		
 		private void RG_SetParentProperties()
 		{
 			// The thumbnail starts hidden with no link, so the bindings set up by
@@ -98,42 +100,62 @@ namespace WPF.Attachment
 				//Set the Thumbnail Properties
 				ThumbnailVisibility = Visibility.Visible;
 				ThumbnailSource = new Uri(rg_Entity.RetrievalURL);
-				try {
-					BitmapImage bitMap = new BitmapImage();
-					// The response is copied in chunks of up to 1,048,576 bytes until Read returns
-					// 0, so images of any size end up whole in mStream.
-					int BufferSize = 1048576;
-					WebRequest wRequest =  WebRequest.Create(ThumbnailSource);
-					wRequest.Timeout = Timeout.Infinite;
-					System.IO.BinaryReader reader = new BinaryReader(wRequest.GetResponse().GetResponseStream());
-					MemoryStream mStream = new MemoryStream();
-					byte[] buffer = new byte[BufferSize];
-					int bytesRead = reader.Read(buffer, 0, BufferSize);
-					while (bytesRead > 0)
-					{
-						mStream.Write(buffer, 0, bytesRead);
-						bytesRead = reader.Read(buffer, 0, BufferSize);
-					}
-		 			bitMap.BeginInit();
-					// The entire mStream must be accessible until EndInit() is called.
-					mStream.Seek(0, SeekOrigin.Begin);
-					// Because StreamSource is read during EndInit, the stream is rewound first.
-					// Otherwise the decoder would start at its end.
-					bitMap.StreamSource = mStream;
-					bitMap.EndInit();
-					// If any step in the try block throws, only the image is cleared.
-					// ThumbnailVisibility stays Visible and ThumbnailSource stays set, so the
-					// hyperlink still points at the address.
-					Image_Thumbnail.Source = bitMap;
-				}
-				catch
+				Image_Thumbnail.Source = null;
+				Uri rg_Source = ThumbnailSource;
+				int rg_LoadID = ++_ThumbnailLoadID;
+				ThreadPool.QueueUserWorkItem(rg_State =>
 				{
-					//Clear the Image
-					Image_Thumbnail.Source = null;
-				}
+					MemoryStream mStream = new MemoryStream();
+					try {
+						// The response is copied in chunks of up to 1,048,576 bytes until Read returns
+						// 0, so images of any size end up whole in mStream.
+						int BufferSize = 1048576;
+						WebRequest wRequest =  WebRequest.Create(rg_Source);
+						using (WebResponse wResponse = wRequest.GetResponse())
+						using (System.IO.BinaryReader reader = new BinaryReader(wResponse.GetResponseStream()))
+						{
+							byte[] buffer = new byte[BufferSize];
+							int bytesRead = reader.Read(buffer, 0, BufferSize);
+							while (bytesRead > 0)
+							{
+								mStream.Write(buffer, 0, bytesRead);
+								bytesRead = reader.Read(buffer, 0, BufferSize);
+							}
+						}
+					}
+					catch
+					{
+						mStream = null;
+					}
+					Dispatcher.BeginInvoke(new Action(() =>
+					{
+						if (rg_LoadID != _ThumbnailLoadID)
+							return;
+						try {
+							BitmapImage bitMap = new BitmapImage();
+		 					bitMap.BeginInit();
+							// The entire mStream must be accessible until EndInit() is called.
+							mStream.Seek(0, SeekOrigin.Begin);
+							// Because StreamSource is read during EndInit, the stream is rewound first.
+							// Otherwise the decoder would start at its end.
+							bitMap.StreamSource = mStream;
+							bitMap.EndInit();
+							// If any step in the try block throws, only the image is cleared.
+							// ThumbnailVisibility stays Visible and ThumbnailSource stays set, so the
+							// hyperlink still points at the address.
+							Image_Thumbnail.Source = bitMap;
+						}
+						catch
+						{
+							//Clear the Image
+							Image_Thumbnail.Source = null;
+						}
+					}));
+				});
 			}
 			else
 			{
+				_ThumbnailLoadID++;
 				//Set the Thumbnail Properties
 				ThumbnailVisibility = Visibility.Collapsed;
 				ThumbnailSource = null;
