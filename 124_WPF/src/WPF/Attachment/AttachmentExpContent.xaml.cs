@@ -182,10 +182,10 @@ namespace WPF.Attachment
             }
             else
             {
-                var args = e.Result as AB_FileAttachmentWorkerArgs;
+                var args = e.Cancelled ? null : e.Result as AB_FileAttachmentWorkerArgs;
                 if (e.Cancelled)
                 {
-                    am_AddMessages(new List<AB_Message>().am_AddMessage("Cancelled upload of " + args.AttachmentEntity.AttachmentTitle), true);
+                    am_AddMessages(new List<AB_Message>().am_AddMessage("Cancelled upload"), true);
                 }
                 else
                 {
