@@ -11,6 +11,7 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
         private ISheet _CurrentSheet;
         private IRow _CurrentRow;
         private ICell _CurrentCell;
+        private readonly System.Collections.Generic.Dictionary<System.Tuple<IWorkbook, short>, ICellStyle> _FormatStyles = new System.Collections.Generic.Dictionary<System.Tuple<IWorkbook, short>, ICellStyle>();
 
         public IWorkbook ap_CurrentWorkbook
         {
@@ -195,7 +196,7 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
                 }
                 else
                 {
-                    cell.SetCellValue(value.ToString());
+                    cell.SetCellValue(value == null ? string.Empty : value.ToString());
                 }
             }
         }
@@ -214,8 +215,7 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
                 cell = _CurrentCell;
             }
             cell.SetCellValue(value);
-            ICellStyle cellStyle = workbook.CreateCellStyle();
-            cellStyle.DataFormat = formatId;
+            ICellStyle cellStyle = am_GetFormatStyle(workbook, formatId);
             cell.CellStyle = cellStyle;
         }
 
@@ -231,8 +231,7 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
                 cell = _CurrentCell;
             }
             cell.SetCellValue(value);
-            ICellStyle cellStyle = workbook.CreateCellStyle();
-            cellStyle.DataFormat = formatId;
+            ICellStyle cellStyle = am_GetFormatStyle(workbook, formatId);
             cell.CellStyle = cellStyle;
         }
 
@@ -248,9 +247,21 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
                 cell = _CurrentCell;
             }
             cell.SetCellValue(value);
-            ICellStyle cellStyle = workbook.CreateCellStyle();
-            cellStyle.DataFormat = formatId;
+            ICellStyle cellStyle = am_GetFormatStyle(workbook, formatId);
             cell.CellStyle = cellStyle;
+        }
+
+        private ICellStyle am_GetFormatStyle(IWorkbook workbook, short formatId)
+        {
+            var key = System.Tuple.Create(workbook, formatId);
+            ICellStyle style;
+            if (!_FormatStyles.TryGetValue(key, out style))
+            {
+                style = workbook.CreateCellStyle();
+                style.DataFormat = formatId;
+                _FormatStyles[key] = style;
+            }
+            return style;
         }
 
         public void am_SetCellFormula(string formula, ICell cell = null)
