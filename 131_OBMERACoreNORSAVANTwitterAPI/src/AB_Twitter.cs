@@ -33,6 +33,9 @@ namespace OBMERA.Core.NORSAVAN.TwitterAPI
     		get {
     			if (_TwitterService == null) {
     				_TwitterService = new TwitterService (_ConsumerKey, _ConsumerSecret);
+    				if (IsAuthorized) {
+    					_TwitterService.AuthenticateWith (AccessToken.Token, AccessToken.TokenSecret);
+    				}
     			}
     			return _TwitterService;
     		}
@@ -47,7 +50,7 @@ namespace OBMERA.Core.NORSAVAN.TwitterAPI
             _StoreAccessToken = storeAccessToken;
             _RetrieveAccessToken = retrieveAccessToken;
     		_RequestToken = null;
-    		AccessToken = null;
+    		_AccessToken = null;
         }
         
     	
