@@ -34,6 +34,8 @@ namespace OBMERA.CF.Generator.WPF {
          var solutions = AB_GenerationDataHolder.ap_GenerationData.GenerationDataCollection.Where(solnm => solnm.Type == "Module" && solnm.IsChecked == true).Select(solnm => solnm.ApplicationSolutionName).Distinct().ToList();
          foreach (var solutioName in solutions) {
             am_ProcessSolution(solutioName);
+            if (_backgroundWorker.CancellationPending)
+               return;
          }
 
          //Build
@@ -363,7 +365,9 @@ namespace OBMERA.CF.Generator.WPF {
                   try {
                      _linkDropDown(FKModule, PKModule, relationship, backgroundWorker);
                   }
-                  catch { }
+                  catch (Exception e) {
+                     AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.Error, System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message.ToString());
+                  }
                }
             }
          }
@@ -407,16 +411,16 @@ namespace OBMERA.CF.Generator.WPF {
          
          if ( ! detailViewHasDD) {
             try {
-               // add assembly reference
-               lines.Insert(1, _getDDNameSpace(PKModule.WPFModuleProjectName));
-
                // Add dropdown field
                string _DDfieldName = string.Format("Field_{0}", _getDDFieldName(fieldName, lines));
 
-               var matchInsert = lines.First(x => x.Contains(string.Format("x:Name=\"Field_{0}\"",
+               var matchInsert = lines.FirstOrDefault(x => x.Contains(string.Format("x:Name=\"Field_{0}\"",
                                                            relationship.KeyMaps.First().Key)));
 
                if (matchInsert != null) {
+                  // add assembly reference
+                  lines.Insert(1, _getDDNameSpace(PKModule.WPFModuleProjectName));
+
                   string regexCheck = string.Format(PropertyMetadataRegex, fieldName);
                   string apPropertyMetaData = string.Empty;
 
