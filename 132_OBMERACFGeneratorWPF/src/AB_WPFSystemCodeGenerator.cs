@@ -352,10 +352,12 @@ namespace OBMERA.CF.Generator.WPF
             string systemPath = System.IO.Path.Combine(AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath, AB_GenerationDataHolder.ap_GenerationData.WPFProjectSystemName + ".exe");
             if (File.Exists(systemPath))
             {
-                Process systemProcess = new Process();
+                using (Process systemProcess = new Process())
+                {
                 systemProcess.StartInfo = new ProcessStartInfo(systemPath);
                 systemProcess.StartInfo.WorkingDirectory = AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath;
                 systemProcess.Start();
+                }
             }
         }
     }
