@@ -230,6 +230,8 @@ namespace OBMERA.Core.MVC.LOB.Controllers
 
       List<string> PropertyNamesWithStaticAuditStamps = entity.ap_EntityInfo.ap_AuditStamps.ap_AllAuditStamps.Keys.ToList();
 
+      if (ret.ap_RecordSet == null) return viewColumns;
+
       foreach (var viewColumn in ret.ap_RecordSet.OrderBy(c => c.DisplaySequence))
       {
         AB_IPropertyMetadata metadata = null;
@@ -487,8 +489,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
 
       if (prop == null) return null;
 
-      object[] attrs = t.GetProperty(propertyName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public)
-                        .GetCustomAttributes(typeof (AB_TemplateColumnAttribute), false);
+      object[] attrs = prop.GetCustomAttributes(typeof (AB_TemplateColumnAttribute), false);
 
       object value = prop.GetValue(fromObject, null);
 
