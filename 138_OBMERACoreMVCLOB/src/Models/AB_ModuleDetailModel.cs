@@ -52,7 +52,7 @@ namespace OBMERA.Core.MVC.LOB.Models
         public string pCmdID
         {
             get { return ap_CommandID; }
-            set { ap_CommandID = value.ToUpper(); }
+            set { ap_CommandID = value?.ToUpper(); }
         }
         public string pDrabevikSrc
         {
