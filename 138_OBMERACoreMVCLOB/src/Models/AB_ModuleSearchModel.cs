@@ -46,7 +46,7 @@ namespace OBMERA.Core.MVC.LOB.Models
         {
             get
             {
-                _MaxCount = length;
+                if (length != 0) _MaxCount = length;
                 if (_MaxCount == -1)
                 {
                     //display all the records
