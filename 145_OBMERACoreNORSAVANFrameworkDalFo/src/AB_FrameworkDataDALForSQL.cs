@@ -238,7 +238,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                 return new AB_CanRecoverUserAccountReturnArgs(AB_ReturnCodes.ER, new List<AB_Message>() { new AB_Message("One of Email Address, User ID, or User Guid is required") }, null, false);
             }
 
-            if (!(string.IsNullOrWhiteSpace(InputArgs.ap_Email) == false ^ string.IsNullOrWhiteSpace(InputArgs.ap_UserID) == false ^ InputArgs.ap_UserGuid.HasValue))
+            if ((string.IsNullOrWhiteSpace(InputArgs.ap_Email) ? 0 : 1) + (string.IsNullOrWhiteSpace(InputArgs.ap_UserID) ? 0 : 1) + (InputArgs.ap_UserGuid.HasValue ? 1 : 0) != 1)
             {
                 return new AB_CanRecoverUserAccountReturnArgs(AB_ReturnCodes.ER, new List<AB_Message>() { new AB_Message("Only specify one of Email, User ID, or User Guid") }, null, false);
             }
@@ -270,6 +270,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
             }
 
             if (string.IsNullOrWhiteSpace(InputArgs.ap_UserSecurityAnswer)){
+                u.UserSecurityAnswer = null;
                 return new AB_CanRecoverUserAccountReturnArgs(AB_ReturnCodes.OK, null, u, false);
             }
 
@@ -907,24 +908,29 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
 
                 }
 
-                oCon.Open();
-                IDataReader oReader = oCmd.ExecuteReader();
-
-                while (oReader.Read())
+                using (oCon)
+                using (oCmd)
                 {
-                    AB_NavigatorItemEntity item = new AB_NavigatorItemEntity()
+                    oCon.Open();
+                    using (IDataReader oReader = oCmd.ExecuteReader())
                     {
-                        ap_SystemNumber = oReader.GetInt32(0),
-                        ap_UserID = oReader.GetString(1).Trim(),
-                        ap_ApplicationNumber = oReader.GetInt32(2),
-                        ap_ModuleNumber = oReader.GetInt32(3),
-                        ap_SequenceNumber = oReader.GetInt32(4),
-                        ap_Type = oReader.GetString(5)
-                    };
+                        while (oReader.Read())
+                        {
+                            AB_NavigatorItemEntity item = new AB_NavigatorItemEntity()
+                            {
+                                ap_SystemNumber = oReader.GetInt32(0),
+                                ap_UserID = oReader.GetString(1).Trim(),
+                                ap_ApplicationNumber = oReader.GetInt32(2),
+                                ap_ModuleNumber = oReader.GetInt32(3),
+                                ap_SequenceNumber = oReader.GetInt32(4),
+                                ap_Type = oReader.GetString(5)
+                            };
 
-                    favorites.Add(item);
+                            favorites.Add(item);
+                        }
+                    }
+                    oCon.Close();
                 }
-                oCon.Close();
                 ao = new AB_NavigatorFavoritesReturnArgs { ap_RecordSet = favorites, ap_ReturnCode = "OK" };
             }
             catch (Exception e)
@@ -1178,23 +1184,28 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                     ((iDB2Command)oCmd).Parameters.AddWithValue("@Type", "R");
                 }
 
-                oCon.Open();
-                IDataReader oReader = oCmd.ExecuteReader();
-
-                while (oReader.Read())
+                using (oCon)
+                using (oCmd)
                 {
-                    AB_NavigatorItemEntity item = new AB_NavigatorItemEntity()
+                    oCon.Open();
+                    using (IDataReader oReader = oCmd.ExecuteReader())
                     {
-                        ap_SystemNumber = oReader.GetInt32(0),
-                        ap_UserID = oReader.GetString(1).Trim(),
-                        ap_ApplicationNumber = oReader.GetInt32(2),
-                        ap_ModuleNumber = oReader.GetInt32(3),
-                        ap_SequenceNumber = oReader.GetInt32(4),
-                        ap_Type = oReader.GetString(5)
-                    };
-                    recent.Add(item);
+                        while (oReader.Read())
+                        {
+                            AB_NavigatorItemEntity item = new AB_NavigatorItemEntity()
+                            {
+                                ap_SystemNumber = oReader.GetInt32(0),
+                                ap_UserID = oReader.GetString(1).Trim(),
+                                ap_ApplicationNumber = oReader.GetInt32(2),
+                                ap_ModuleNumber = oReader.GetInt32(3),
+                                ap_SequenceNumber = oReader.GetInt32(4),
+                                ap_Type = oReader.GetString(5)
+                            };
+                            recent.Add(item);
+                        }
+                    }
+                    oCon.Close();
                 }
-                oCon.Close();
                 ao = new AB_NavigatorRecentReturnArgs { ap_RecordSet = recent, ap_ReturnCode = "OK" };
             }
             catch (Exception e)
@@ -1245,11 +1256,15 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                 }
 
 
-                oCon.Open();
+                using (oCon)
+                using (oCmd)
+                {
+                    oCon.Open();
 
-                oCmd.ExecuteNonQuery();
+                    oCmd.ExecuteNonQuery();
 
-                oCon.Close();
+                    oCon.Close();
+                }
 
                 ao = new AB_NavigatorRecentReturnArgs { ap_ReturnCode = "OK" };
 
@@ -1443,15 +1458,20 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                     oCmd = new iDB2Command("select FWLCVRMJ,FWLCVRMN,FWLCVRRV,FWLCVRBD,FWLCDTMJ,FWLCDTMN,FWLCDTRV,FWLCDTBD FROM FWLC FETCH FIRST 1 ROWS ONLY", oCon);
                 }
 
-                oCon.Open();
-                IDataReader oReader = oCmd.ExecuteReader();
-
-                while (oReader.Read())
+                using (oCon)
+                using (oCmd)
                 {
-                    ao.ap_DatabaseVersion = string.Format("{0}.{1}.{2}.{3}", oReader.GetInt16(0), oReader.GetInt16(1), oReader.GetInt16(2), oReader.GetInt16(3));
-                    ao.ap_AcceleratorDataVersion = string.Format("{0}.{1}.{2}.{3}", oReader.GetInt16(4), oReader.GetInt16(5), oReader.GetInt16(6), oReader.GetInt16(7));
+                    oCon.Open();
+                    using (IDataReader oReader = oCmd.ExecuteReader())
+                    {
+                        while (oReader.Read())
+                        {
+                            ao.ap_DatabaseVersion = string.Format("{0}.{1}.{2}.{3}", oReader.GetInt16(0), oReader.GetInt16(1), oReader.GetInt16(2), oReader.GetInt16(3));
+                            ao.ap_AcceleratorDataVersion = string.Format("{0}.{1}.{2}.{3}", oReader.GetInt16(4), oReader.GetInt16(5), oReader.GetInt16(6), oReader.GetInt16(7));
+                        }
+                    }
+                    oCon.Close();
                 }
-                oCon.Close();
 
                 ao.ap_ReturnCode = "OK";
             }

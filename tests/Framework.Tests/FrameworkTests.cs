@@ -68,6 +68,21 @@ namespace Framework.Tests
             Assert.Equal(MessageResource.InvalidUsernameOrPassword, result.ap_Messages[0].Text);
         }
 
+        // Asking without an answer shows the user's question; the stored answer must not come back with it.
+        [Fact]
+        public void Recovery_asked_without_an_answer_does_not_return_the_stored_answer()
+        {
+            var user = new NORSAVAN.UsersDataEntity.UsersEntity { UserID = "RECOVER1", PasswordEncrypted = "Secret123", FirstName = "Jane", LastName = "Roe", UserSecurityQuestion = "Pet?", UserSecurityAnswer = "Rex" };
+            Assert.Equal("OK", new AB_FrameworkDataBP().am_RegisterUserService(new AB_RegisterUserInputArgs(1, user)).ap_ReturnCode);
+
+            AB_CanRecoverUserAccountReturnArgs asked = new AB_FrameworkDataBP().am_CanRecoverUserAccountService(new AB_CanRecoverUserAccountInputArgs(userid: "RECOVER1"));
+            Assert.Equal("OK", asked.ap_ReturnCode);
+            Assert.Equal("Pet?", asked.ap_UserEntity.UserSecurityQuestion);
+
+            AB_CanRecoverUserAccountReturnArgs answered = new AB_FrameworkDataBP().am_CanRecoverUserAccountService(new AB_CanRecoverUserAccountInputArgs(userid: "RECOVER1", answer: asked.ap_UserEntity.UserSecurityAnswer));
+            Assert.False(answered.ap_IsRecoverable);
+        }
+
         // A site opens a job log entry at each log-on, as 338 AB_ValidatedUser does, with its process id as job number:
         // two log-ons of one user in the same second each get theirs (of three in a row, two fall in one second).
         [Fact]
