@@ -64,7 +64,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL {
 				// replace '&' to '_' so can be displayed by mobile modules.
 				cbe.CommandBarDescription = cbe.CommandBarDescription.Replace("&", "_");
 				cbe.CommandBarName = cbe.CommandBarName.Replace("&", "_");
-				ObservableCollection<AB_CommandBarElementEntity> commandBarElements = ((IEnumerable<AB_CommandBarElementEntity>)(cache.CommandBarElements)).Where(c => c.CommandBarNumber == cbe.CommandBarNumber).am_ToObservable();
+				ObservableCollection<AB_CommandBarElementEntity> commandBarElements = ((IEnumerable<AB_CommandBarElementEntity>)(cache.CommandBarElements ?? new ObservableCollection<AB_CommandBarElementEntity>())).Where(c => c.CommandBarNumber == cbe.CommandBarNumber).am_ToObservable();
 				if (commandBarElements.Any()) {
 					cbe.CommandBarElements = commandBarElements;
 					foreach (AB_CommandBarElementEntity cbee in cbe.CommandBarElements) {
@@ -81,11 +81,11 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL {
 									AB_CommandEntity command = ((IEnumerable<AB_CommandEntity>)(cache.Commands)).FirstOrDefault(c => c.CommandID == cbee.CommandID);
 									if (command != null) {
 										cbee.Command = command.am_CreateDeepCopy<AB_CommandEntity>();
-										cbee.CommandName = cbee.Command.CommandName;
-										cbee.Commanddescription = cbee.Command.CommandDescription;
 										cbee.Command.CommandDescription = cbee.Command.CommandDescription.Replace("&", "_");
 										cbee.Command.CommandName = cbee.Command.CommandName.Replace("&", "_");
 										this.am_SetMultilingualNameAndDesc(cbee.Command.ap_EntityInfo.ap_AllProperties[AB_CommandEntity.CommandDescriptionProperty.ap_PropertyName], cbee.Command.ap_EntityInfo.ap_AllProperties[AB_CommandEntity.CommandNameProperty.ap_PropertyName], cbee.Command, "COMMAND", cbee.Command.CommandID, InputArgs.ap_CultureInfoName);
+										cbee.CommandName = cbee.Command.CommandName;
+										cbee.Commanddescription = cbee.Command.CommandDescription;
 										// use Bitmap for WPF and WEB instead of Icon
 										if (!string.IsNullOrEmpty(cbee.Command.Bitmap)) {
 											cbee.Command.CommandImage = cbee.Command.Bitmap;
@@ -157,11 +157,12 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL {
 			AB_SelectAllModuleInfoReturnArgs allModuleInfoReturnArgs = ((AB_SelectAllModuleInfoReturnArgs)(objects[1]));
 			allModuleInfoReturnArgs.ap_ModuleReferenceViewsReturnArgs = this.am_SelectModuleExplorerViews(new AB_SelectModExpViewsInputArgs(null, inputArgs.ap_ExplorerBarComponentName, inputArgs.ap_ParentSbInterfaceComponentForLoadingViews) {
 																																			   ap_CultureInfoName = inputArgs.ap_CultureInfoName
+																																			   , ap_ClientType = inputArgs.ap_ClientType
 																																		   });
 			if (inputArgs.ap_SelectViewColumnsForDefaultView && (allModuleInfoReturnArgs.ap_ModuleReferenceViewsReturnArgs.ap_RecordSet != null)) {
 				foreach (AB_ModuleExplorerViewEntity moduleExplorerView in allModuleInfoReturnArgs.ap_ModuleReferenceViewsReturnArgs.ap_RecordSet) {
-					if ((moduleExplorerView.ReferenceExtension == inputArgs.ap_ParentSbInterfaceComponentForLoadingViews)
-								|| ((string.IsNullOrEmpty(moduleExplorerView.ReferenceExtension) && string.IsNullOrEmpty(inputArgs.ap_ParentSbInterfaceComponentForLoadingViews)) && moduleExplorerView.DefaultView)) {
+					if (((moduleExplorerView.ReferenceExtension == inputArgs.ap_ParentSbInterfaceComponentForLoadingViews)
+								|| (string.IsNullOrEmpty(moduleExplorerView.ReferenceExtension) && string.IsNullOrEmpty(inputArgs.ap_ParentSbInterfaceComponentForLoadingViews))) && moduleExplorerView.DefaultView) {
 						AB_SelectViewColumnsReturnArgs selectViewColumnsReturnArgs = this.am_SelectViewColumns(new AB_SelectViewColumnsInputArgs(inputArgs.ap_ModuleEntity, null, null, null, null, inputArgs.ap_UserID) {
 																																   ap_ViewName = moduleExplorerView.ViewName
 																															   });
@@ -275,7 +276,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL {
 					viewEntities.Add(viewEntity);
 				}
 			}
-			return new AB_SelectModExpViewsReturnArgs(new List<AB_Message>(), "OK", viewEntities);
+			return new AB_SelectModExpViewsReturnArgs(explorerViewReferencesReturnArgs.ap_Messages ?? new List<AB_Message>(), explorerViewReferencesReturnArgs.ap_ReturnCode, viewEntities);
 		}
 	}
 }
