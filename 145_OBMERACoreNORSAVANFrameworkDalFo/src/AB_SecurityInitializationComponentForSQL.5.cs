@@ -99,8 +99,8 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                         {
                             var modViewSelectArgs = new AB_SelectInputArgs<AB_ModuleExplorerViewEntity>(new AB_ModuleExplorerViewEntity() { ActiveFlag = "A" }, null, null, null) { ap_MaxCount = Int32.MaxValue - 1 };
                             var selectModExview = ap_ViewsDal.am_Select(modViewSelectArgs);
-                            modExpViewEntities = selectModExview.ap_IsSuccess ? selectModExview.ap_OutputRecords as ObservableCollection<AB_ModuleExplorerViewEntity> : new ObservableCollection<AB_ModuleExplorerViewEntity>();
-                            ap_ViewColumnCache.Set("AllModuleExplorerViews", modExpViewEntities, ap_ViewColumnCache.am_GetPolicy(), cachingKey);
+                            modExpViewEntities = selectModExview.ap_IsSuccess ? selectModExview.ap_OutputRecords as ObservableCollection<AB_ModuleExplorerViewEntity> : null;
+                            if (null != modExpViewEntities) ap_ViewColumnCache.Set("AllModuleExplorerViews", modExpViewEntities, ap_ViewColumnCache.am_GetPolicy(), cachingKey);
                         }
 
                         if (null == viewColumnEntities)
@@ -108,16 +108,16 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                             //Get the shared view columns.
                             var viewColsselectArgs = new AB_SelectInputArgs<AB_ViewColumnEntity>(new AB_ViewColumnEntity() { ActiveFlag = "A", User = "" }, null, null, null) { ap_View = "FWSV", ap_MaxCount = Int32.MaxValue - 1, ap_Filter = false };
                             var selectViewCols = ap_ViewColumnsDal.am_Select(viewColsselectArgs);
-                            viewColumnEntities = selectViewCols.ap_IsSuccess ? selectViewCols.ap_OutputRecords as ObservableCollection<AB_ViewColumnEntity> : new ObservableCollection<AB_ViewColumnEntity>();
-                            ap_ViewColumnCache.Set("AllSharedViewColumns", viewColumnEntities, ap_ViewColumnCache.am_GetPolicy(), cachingKey);
+                            viewColumnEntities = selectViewCols.ap_IsSuccess ? selectViewCols.ap_OutputRecords as ObservableCollection<AB_ViewColumnEntity> : null;
+                            if (null != viewColumnEntities) ap_ViewColumnCache.Set("AllSharedViewColumns", viewColumnEntities, ap_ViewColumnCache.am_GetPolicy(), cachingKey);
                         }
 
                         if (!string.IsNullOrWhiteSpace(userName) && null == userOverrideviewColumnEntities)
                         {
                             var userViewColsselectArgs = new AB_SelectInputArgs<AB_ViewColumnEntity>(new AB_ViewColumnEntity() { ActiveFlag = "A", User = userName }, null, null, null) { ap_View = "FWSV", ap_MaxCount = Int32.MaxValue - 1, ap_Filter = false };
                             var selectUserViewCols = ap_ViewColumnsDal.am_Select(userViewColsselectArgs);
-                            userOverrideviewColumnEntities = selectUserViewCols.ap_IsSuccess ? selectUserViewCols.ap_OutputRecords as ObservableCollection<AB_ViewColumnEntity> : new ObservableCollection<AB_ViewColumnEntity>();
-                            ap_ViewColumnCache.Set("AllUserOverrideViewColumns", userOverrideviewColumnEntities, ap_ViewColumnCache.am_GetPolicy(), cachingKey);
+                            userOverrideviewColumnEntities = selectUserViewCols.ap_IsSuccess ? selectUserViewCols.ap_OutputRecords as ObservableCollection<AB_ViewColumnEntity> : null;
+                            if (null != userOverrideviewColumnEntities) ap_ViewColumnCache.Set("AllUserOverrideViewColumns", userOverrideviewColumnEntities, ap_ViewColumnCache.am_GetPolicy(), cachingKey);
 
                         }
                     }
@@ -162,6 +162,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                                     viewCols = selectViewCols.ap_OutputRecords as ObservableCollection<AB_ViewColumnEntity>;
                                 }
                             }
+                            viewCols = viewCols ?? new ObservableCollection<AB_ViewColumnEntity>();
                             ObservableCollection<AB_ViewColumnEntity> visibleViewCols = viewCols;
                             if (InputArgs.ap_DoNotShowExtendedColumns) visibleViewCols = viewCols.Where(vc => !vc.ViewField.StartsWith("X")).am_ToObservable();
                             #region Set up the Views
@@ -218,6 +219,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
                             }
                         }
 
+                        viewCols = viewCols ?? new ObservableCollection<AB_ViewColumnEntity>();
                         ObservableCollection<AB_ViewColumnEntity> visibleViewCols = viewCols;
                         if (InputArgs.ap_DoNotShowExtendedColumns) visibleViewCols = viewCols.Where(vc => !vc.ViewField.StartsWith("X")).am_ToObservable();
 
