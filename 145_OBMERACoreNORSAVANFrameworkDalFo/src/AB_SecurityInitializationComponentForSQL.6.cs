@@ -98,6 +98,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
             {
                ReturnArgs.ap_ReturnCode = DeleteArgs.ap_ReturnCode;
                ReturnArgs.ap_Messages = DeleteArgs.ap_Messages;
+               return ReturnArgs;
             }
 
 
