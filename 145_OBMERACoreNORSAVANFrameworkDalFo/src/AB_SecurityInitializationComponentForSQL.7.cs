@@ -134,7 +134,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL{
                             //Remove orig "command group" entry (recorded as COM-256)
                             foreach (FrameworkAuthEntity z in currentEntities) {
                                 frameworkAuths.ap_OutputRecords.Remove(z);
-                                foreach (FrameworkAuthEntity y in abGroup.ap_OutputRecords as ObservableCollection<FrameworkAuthEntity>) {
+                                foreach (FrameworkAuthEntity y in (abGroup.ap_OutputRecords as ObservableCollection<FrameworkAuthEntity>).Where(c => Convert.ToString(c.GroupID) == Convert.ToString(z.FrameworkObjectKey))) {
                                     
                                     //Add framework entity but with "command" instead of "comand group"
                                     FrameworkAuthEntity AddEntity = new FrameworkAuthEntity() {
