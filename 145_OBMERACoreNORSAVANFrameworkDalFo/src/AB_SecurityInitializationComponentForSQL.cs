@@ -292,7 +292,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
             {
                 am_CreateNewInitRecords(SystemEntity);
                 vReturnArgs = am_SelectInitSettings(SystemEntity);
-                if (vReturnArgs.ap_ReturnCode != "OK" && vReturnArgs.ap_RecordCount != 8) // indicates we were unable to create the records
+                if (vReturnArgs.ap_ReturnCode != "OK" || vReturnArgs.ap_RecordCount != 8) // indicates we were unable to create the records
                     throw new System.InvalidOperationException("Could not create Initialization Settings entries for new system.  Return Code=" + vReturnArgs.ap_ReturnCode + " Record Count=" + vReturnArgs.ap_RecordCount);
             }
             foreach (var oInitSetting in vReturnArgs.ap_RecordSet)
@@ -357,11 +357,18 @@ namespace OBMERA.Core.NORSAVAN.FrameworkDalForSQL
             var settings = new[] { "FWBR", "FWRW", "FWSB", "FWFA", "FWRA", "FWSA", "FWSM", "FWSV" };
             var description = new[] { "Command Bars", "Search Views", "Sub Modules", "User Security", "Record Security", "Applications", "Modules", "View Columns" };
             int counter = 0;
+            var existing = am_SelectInitSettings(SysEntity).ap_RecordSet;
             foreach (var setting in settings)
             {
+                if (existing != null && existing.Any(e => e.Name == setting))
+                {
+                    counter++;
+                    continue;
+                }
                 var oAB_InitSettingEntity = new global::NORSAVAN.InitSettingDataEntity.InitSettingEntity()
                 {
                     SystemNumber = SysEntity.SystemNumber,
+                    User = "",
                     InitializationType = "STARTUP",
                     Name = setting,
                     SequenceNumber = counter,
