@@ -38,7 +38,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
       		r.AppendFormat("{0}", Properties.MessageResource.TitleSubbrowser);
       		break;
       		default:
-      		r.AppendFormat("{0} ", Properties.MessageResource.TitleOpen);
+      		r.AppendFormat("{0}", Properties.MessageResource.TitleOpen);
       		break;
       	}
       	if (!string.IsNullOrWhiteSpace(Question)) {

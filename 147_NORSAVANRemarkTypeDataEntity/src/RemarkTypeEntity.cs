@@ -452,7 +452,7 @@ namespace NORSAVAN.RemarkTypeDataEntity
 						}
 						default:
 						{
-							b.AppendFormat("{0} ", AcceleratorShared.Properties.MessageResource.TitleOpen);
+							b.AppendFormat("{0}", AcceleratorShared.Properties.MessageResource.TitleOpen);
 							break;
 						}
 					}

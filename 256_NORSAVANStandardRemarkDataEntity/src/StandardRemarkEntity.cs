@@ -550,9 +550,9 @@ namespace NORSAVAN.StandardRemarkDataEntity {
 						case AB_TitleMode.SubBrowser:
 							sb.AppendFormat("{0}", AcceleratorShared.Properties.MessageResource.TitleSubbrowser);
 							break;
-						// Any other mode falls back to the Open text, followed here by a space.
+						// Any other mode falls back to the Open text.
 						default:
-							sb.AppendFormat("{0} ", AcceleratorShared.Properties.MessageResource.TitleOpen);
+							sb.AppendFormat("{0}", AcceleratorShared.Properties.MessageResource.TitleOpen);
 							break;
 					}
 					// With a null or empty Name the title is the mode label alone. Example:
