@@ -118,8 +118,7 @@ namespace WPF.Users
                     }
                 }
                 // Refresh user list
-                if (!numberOfFailures)
-                    this.am_RefreshList();
+                this.am_RefreshList();
             }
         }
         private bool _RemoveEntity(AB_BusinessObjectEntityBase EntityToRemove)
