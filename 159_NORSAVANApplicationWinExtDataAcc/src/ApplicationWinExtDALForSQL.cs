@@ -174,6 +174,8 @@ namespace NORSAVAN.ApplicationWinExtDataAccessLayer
 		}
 
 
+		private static readonly object _InsertLock = new object();
+
 		//Begin Scope "Override" For  "Scope_200"
 		public override AB_InsertReturnArgs am_Insert(AB_InsertInputArgs InputArgs)
 		{
@@ -186,6 +188,8 @@ namespace NORSAVAN.ApplicationWinExtDataAccessLayer
 			lv_Query.ap_RecordLimt = 1; // Last Record
 			am_TranslateQueryPropertiesToDbValues(lv_Query);
 
+			lock (_InsertLock)
+			{
 			try
 			{
 				ObservableCollection<ApplicationWinExtEntity> lv_Collection = lv_QueryHandler.am_ExecuteQuery(lv_Query,ap_DataMaps,typeof(ApplicationWinExtEntity)).ap_ResultSet as ObservableCollection<ApplicationWinExtEntity>;
@@ -205,6 +209,7 @@ namespace NORSAVAN.ApplicationWinExtDataAccessLayer
 			{
 
 				return new AB_InsertReturnArgs("ER", new List<AB_Message>() { new AB_Message( ex.Message) });
+			}
 			}
 		}
 		//End Scope For "Scope_200"
