@@ -119,15 +119,16 @@ namespace NORSAVAN.MSG_MessageViewModel
 			{
 				tcs.SetResult(args.ap_ReturnArgs);
 			};
-			this.ae_ProcessRequestAsyncCompleted += handler;
+			var recipVM = new MSG_MessageRecipientVM();
+			recipVM.ae_ProcessRequestAsyncCompleted += handler;
 			try
 			{
-				this._MarkAsReadRemotelyAsync(message, username);
+				this._MarkAsReadRemotelyAsync(message, username, recipVM);
 				return await tcs.Task;
 			}
 			finally
 			{
-				this.ae_ProcessRequestAsyncCompleted -= handler;
+				recipVM.ae_ProcessRequestAsyncCompleted -= handler;
 			}
 		}
 		private void _MarkAsRead(MSG_MessageEntity message, String username)
@@ -137,7 +138,7 @@ namespace NORSAVAN.MSG_MessageViewModel
 			this._MarkAsReadRemotelyAsync(message, username);
 			this._MarkAsReadLocally(message, username);
 		}
-		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, String username)
+		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, String username, MSG_MessageRecipientVM recipVM = null)
 		{
 			var messageRecipient = new MSG_MessageRecipientEntity()
 			{
@@ -146,7 +147,7 @@ namespace NORSAVAN.MSG_MessageViewModel
 			};
 
 			var getArgs = new AB_ProcessRequestInputArgs<MSG_MessageRecipientEntity>("MESSAGE_MARKASREAD", messageRecipient);
-			var recipVM = new MSG_MessageRecipientVM();
+			recipVM = recipVM ?? new MSG_MessageRecipientVM();
 			recipVM.am_ProcessRequestAsync(getArgs);
 
 			return;

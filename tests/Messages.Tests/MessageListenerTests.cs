@@ -156,6 +156,19 @@ namespace Messages.Tests
             Assert.Equal("hello", Assert.Single(result.ap_RecordSet, m => m.Subject == _Subject).Body);
         }
 
+        [Fact]
+        public void Mark_as_read_completes_for_a_received_message()
+        {
+            string to = _NewUser("MR");
+            _Send("ADMIN", to, "unread");
+            MSG_MessageEntity received = Assert.Single(_Inbox(to));
+
+            var marking = new MSG_MessageVM().am_MarkAsRead(received, to);
+
+            Assert.True(marking.Wait(TimeSpan.FromSeconds(30)), "am_MarkAsRead did not complete");
+            Assert.NotNull(marking.Result);
+        }
+
         private MessageListener _Listener(List<AB_ListenerPollEventArgs<MSG_MessageEntity>> updates)
         {
             var listener = new MessageListener { Subject = _Subject };

@@ -104,16 +104,17 @@ namespace NORSAVAN.MSG_MessageViewModel
 
             var tcs = new System.Threading.Tasks.TaskCompletionSource<AB_ProcessRequestReturnArgs>();
             EventHandler<AB_ProcessRequestEventArgs> handler = (sender, args) => { tcs.SetResult(args.ap_ReturnArgs); };
-            this.ae_ProcessRequestAsyncCompleted += handler;
+            var recipientVM = new MSG_MessageRecipientVM();
+            recipientVM.ae_ProcessRequestAsyncCompleted += handler;
             try
             {
-                this._MarkAsReadRemotelyAsync(message, username);
+                this._MarkAsReadRemotelyAsync(message, username, recipientVM);
                 var result = await tcs.Task;
                 return result;
             }
             finally
             {
-                this.ae_ProcessRequestAsyncCompleted -= handler;
+                recipientVM.ae_ProcessRequestAsyncCompleted -= handler;
             }
         }
 
@@ -127,13 +128,18 @@ namespace NORSAVAN.MSG_MessageViewModel
 
 		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, string username)
 		{
+			this._MarkAsReadRemotelyAsync(message, username, new MSG_MessageRecipientVM());
+		}
+
+		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, string username, MSG_MessageRecipientVM recipientVM)
+		{
 			var recipient = new MSG_MessageRecipientEntity()
 			{
 				MessageId = message.MessageId,
 				RecipientUsername = username
 			};
 			var inputArgs = new AB_ProcessRequestInputArgs<MSG_MessageRecipientEntity>("MESSAGE_MARKASREAD", recipient);
-			new MSG_MessageRecipientVM().am_ProcessRequestAsync(inputArgs);
+			recipientVM.am_ProcessRequestAsync(inputArgs);
 		}
 
 		private void _MarkAsReadLocally(MSG_MessageEntity message, string username)
