@@ -122,7 +122,16 @@ namespace OBMERA.CF.ServiceWamGenerator
 
         private void _GenerateWS1Components()
         {
-            List<AB_Ws1CodeGenerator> WhWamGens = this._ReadWamExport(_PathToDataExport);
+            List<AB_Ws1CodeGenerator> WhWamGens;
+            try
+            {
+                WhWamGens = this._ReadWamExport(_PathToDataExport);
+            }
+            catch (Exception IOE)
+            {
+                MessageBox.Show("Could not read the export file: " + _PathToDataExport + ".  " + IOE.Message);
+                return;
+            }
 
             AB_DaltavoAutomator La = new AB_DaltavoAutomator();
             // On failure the method returns without calling _FinishedWithRefactoring, so the
@@ -273,7 +282,18 @@ namespace OBMERA.CF.ServiceWamGenerator
 
                 // Reached only when all earlier steps succeeded; the generated counter increases
                 // only after am_CreateWAM returns.
-                La.am_CreateWAM(ws1Gen.ap_ComponentPrefix + ws1Gen.ap_WamComponentPostText, ws1Gen.ap_WS1_Description, WsCode, true);
+                try
+                {
+                    La.am_CreateWAM(ws1Gen.ap_ComponentPrefix + ws1Gen.ap_WamComponentPostText, ws1Gen.ap_WS1_Description, WsCode, true);
+                }
+                catch (Exception IOE)
+                {
+                    La.am_WriteReport(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() +
+                        " - Could not create " + ws1Gen.ap_ComponentPrefix + ws1Gen.ap_WamComponentPostText +
+                        " Exception Message: " + IOE.Message, _PathToReport);
+                    _NumObjectsIgorned++;
+                    continue;
+                }
                 _NumObjectsGenerated++;
             }
             _EndTime = DateTime.Now;
