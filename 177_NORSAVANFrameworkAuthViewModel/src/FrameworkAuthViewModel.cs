@@ -181,7 +181,7 @@ public	 class FrameworkAuthViewModel : AB_ViewModel<FrameworkAuthEntity>
 
         private void LoadRecordsForUserGroupbw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            LoadSecurityTreeViewReturnArgs returnArgs = e.Result as LoadSecurityTreeViewReturnArgs;
+            LoadSecurityTreeViewReturnArgs returnArgs = e.Error == null ? e.Result as LoadSecurityTreeViewReturnArgs : new LoadSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<AB_Message>() { new AB_Message(e.Error.Message) }, null, null);
 
             // raise the event
             if (this.LoadRecordsForUserGroupCompleted != null)
@@ -235,7 +235,7 @@ public	 class FrameworkAuthViewModel : AB_ViewModel<FrameworkAuthEntity>
 
 		private void SaveSecurityTreeViewAsyncbw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			SaveSecurityTreeViewReturnArgs returnArgs = e.Result as SaveSecurityTreeViewReturnArgs;
+			SaveSecurityTreeViewReturnArgs returnArgs = e.Error == null ? e.Result as SaveSecurityTreeViewReturnArgs : new SaveSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<AB_Message>() { new AB_Message(e.Error.Message) });
 
 			// raise the event
 			if (this.SaveSecurityTreeViewCompleted != null)

@@ -183,7 +183,7 @@ namespace NORSAVAN.FrameworkAuthViewModel
 
     private void LoadRecordsForUserGroupbw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      LoadSecurityTreeViewReturnArgs lclReturnArgs = e.Result as LoadSecurityTreeViewReturnArgs;
+      LoadSecurityTreeViewReturnArgs lclReturnArgs = e.Error == null ? e.Result as LoadSecurityTreeViewReturnArgs : new LoadSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<OBMERA.Core.NORSAVAN.DataController.AB_Message>() { new OBMERA.Core.NORSAVAN.DataController.AB_Message(e.Error.Message) }, null, null);
 
       if (LoadRecordsForUserGroupCompleted != null)
       {
@@ -257,7 +257,7 @@ namespace NORSAVAN.FrameworkAuthViewModel
 
     private void SaveSecurityTreeViewAsyncbw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      SaveSecurityTreeViewReturnArgs lclReturnArgs = e.Result as SaveSecurityTreeViewReturnArgs;
+      SaveSecurityTreeViewReturnArgs lclReturnArgs = e.Error == null ? e.Result as SaveSecurityTreeViewReturnArgs : new SaveSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<OBMERA.Core.NORSAVAN.DataController.AB_Message>() { new OBMERA.Core.NORSAVAN.DataController.AB_Message(e.Error.Message) });
 
       if (SaveSecurityTreeViewCompleted != null)
       {
