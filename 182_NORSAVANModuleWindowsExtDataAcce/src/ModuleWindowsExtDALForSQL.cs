@@ -17,6 +17,7 @@ namespace NORSAVAN.ModuleWindowsExtDataAccessLayer
     {
         protected static AB_DataMapContainer _DataMapContainer;
         protected static ModuleWindowsExtMaps _ModuleWindowsExtMaps;
+        private static readonly object _InsertLock = new object();
 
         static ModuleWindowsExtDALForSQL()
         {
@@ -137,6 +138,8 @@ namespace NORSAVAN.ModuleWindowsExtDataAccessLayer
 
             am_TranslateQueryPropertiesToDbValues(query);
 
+            lock (_InsertLock)
+            {
             try
             {
                 ObservableCollection<ModuleWindowsExtEntity> TempWindowsCollection =
@@ -155,6 +158,7 @@ namespace NORSAVAN.ModuleWindowsExtDataAccessLayer
             catch (Exception exception)
             {
                 return (new AB_InsertReturnArgs("ER", new List<AB_Message>() { new AB_Message(exception.Message) }));
+            }
             }
         }
     }

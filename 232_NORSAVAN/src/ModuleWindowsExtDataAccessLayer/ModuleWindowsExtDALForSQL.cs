@@ -26,6 +26,7 @@ namespace NORSAVAN.ModuleWindowsExtDataAccessLayer
         //RFID-195:VariableInitializationStart
         protected static AB_DataMapContainer _DataMapContainer;
         protected static ModuleWindowsExtMaps _ModuleWindowsExtMaps;
+        private static readonly object _InsertLock = new object();
         //RFID-195:VariableInitializationEnd
 
         //RFID-170:StaticInitializationStart
@@ -143,6 +144,8 @@ namespace NORSAVAN.ModuleWindowsExtDataAccessLayer
             query.ap_RecordLimt = 1;
             //this assures that our field names are a good fit for the query.
             base.am_TranslateQueryPropertiesToDbValues(query);
+            lock (_InsertLock)
+            {
             try
             {
                 AB_QueryReturnArgs queryResult = queryProcessor.am_ExecuteQuery(query, base.ap_DataMaps, typeof(ModuleWindowsExtEntity));
@@ -161,6 +164,7 @@ namespace NORSAVAN.ModuleWindowsExtDataAccessLayer
             catch (Exception ex)
             {
                 return new AB_InsertReturnArgs("ER", new List<AB_Message>() { new AB_Message(ex.Message) });
+            }
             }
         }
 
