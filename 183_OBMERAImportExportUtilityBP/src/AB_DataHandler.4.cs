@@ -439,7 +439,7 @@ namespace OBMERA.ImportExportUtility.BP
                 }
                 else
                 {
-                    var stdModInterface = _exportDals.SbInterfaceDalForSql.am_Select(stdBaseIntInputArgs) as
+                    var stdModInterface = _importDals.SbInterfaceDalForSql.am_Select(stdBaseIntInputArgs) as
                         AB_SelectReturnArgs<AB_StandardBaseInterfaceEntity>;
                     messagesCol.AddRange(stdModInterface.ap_Messages);
 
