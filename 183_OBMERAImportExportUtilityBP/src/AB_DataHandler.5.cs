@@ -82,7 +82,7 @@ namespace OBMERA.ImportExportUtility.BP
       this._exportDals.CommandBarDalForSql.ap_ConnectionParms.Password = AB_DataController.ap_ImportConnectionParms.Password;
       this._exportDals.CommandBarDalForSql.ap_ConnectionParms.Collection = AB_DataController.ap_ImportConnectionParms.Collection;
       this._exportDals.CommandBarDalForSql.ap_ConnectionParms.DataBaseType = AB_DataController.ap_ImportConnectionParms.DataBaseType;
-      this._exportDals.CommandBarDalForSql.ap_ConnectionParms.Database = AB_DataController.ap_ImportConnectionParms.DataSource;
+      this._exportDals.CommandBarDalForSql.ap_ConnectionParms.Database = AB_DataController.ap_ImportConnectionParms.Database;
       this._exportDals.CommandBarDalForSql.ap_ConnectionParms.DataSource = AB_DataController.ap_ImportConnectionParms.DataSource;
       foreach (AB_CommandBarEntity abCommandBarEntity in (this._exportDals.CommandBarDalForSql.am_Select(selectInputArgs1) as AB_SelectReturnArgs<AB_CommandBarEntity>).ap_RecordSet)
       {
@@ -129,7 +129,7 @@ namespace OBMERA.ImportExportUtility.BP
       {
         codeTableEntity.ObjectEntities = (ObservableCollection<ObjectEntity>) null;
         codeTableEntity.PropTypeEntities = (ObservableCollection<PropTypeEntity>) null;
-        codeTableEntity.ObjectEntities = (ObservableCollection<ObjectEntity>) null;
+        codeTableEntity.PropCodeValueEntities = (ObservableCollection<PropCodeValueEntity>) null;
       }
       AB_BatchInsertInputArgs<PropCodeTableEntity> di4 = new AB_BatchInsertInputArgs<PropCodeTableEntity>(propCodeTableEntities);
       AB_BatchInsertReturnArgs abBatchInsertReturnArgs4 = this._importDals.PropCodeTableDalForSql.am_BatchInsert(di4);
