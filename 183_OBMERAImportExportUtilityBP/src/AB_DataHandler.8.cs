@@ -652,11 +652,11 @@ namespace OBMERA.ImportExportUtility.BP
 
                             if (batchInsertReturnArgs.ap_ReturnCode != "OK")
                             {
-                                string returnCodes = string.Join(", ", selectReturnArgs.ap_Messages);
+                                string returnCodes = string.Join(", ", batchInsertReturnArgs.ap_Messages);
                                 AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name,
                                                                             AB_LogLevel.Error,
                                                                             MethodInfo.GetCurrentMethod().Name,
-                                                                            "Message");
+                                                                            returnCodes);
 
                             }
                         }
