@@ -167,7 +167,7 @@ namespace OBMERA.ImportExportUtility.BP
                     if (_InitSettingDalForSql == null)
                     {
                         _InitSettingDalForSql = new InitSettingDALForSQL { ap_RecreateConnnectionOnEveryCommand = true };
-                        _InitSettingDalForSql.am_ConnectionParmsManualOverride(AB_DataController.ap_ExportConnectionParms,false);
+                        _InitSettingDalForSql.am_ConnectionParmsManualOverride(AB_DataController.ap_ImportConnectionParms,false);
                     }
 
                     return _InitSettingDalForSql;
