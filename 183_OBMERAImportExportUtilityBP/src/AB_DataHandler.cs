@@ -323,7 +323,7 @@ namespace OBMERA.ImportExportUtility.BP
 
             foreach (var propCodeTableEntity in propCodeTableEntities)
             {
-                propCodeTableEntity.ObjectEntities = null;
+                propCodeTableEntity.PropCodeValueEntities = null;
                 propCodeTableEntity.PropTypeEntities = null;
                 propCodeTableEntity.ObjectEntities = null;
             }
