@@ -314,7 +314,7 @@ namespace OBMERA.CF.ServiceWamGenerator
                 string UC_CodeLine = CodeLine.ToUpper();
                 if (UC_CodeLine.Contains("BX1.FETCH") && UC_CodeLine.Contains("INVOKE METHOD"))
                 {
-                    string[] parts = CodeLine.Split(' ');
+                    string[] parts = CodeLine.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     List<string> FieldNames = new List<string>();
                     foreach (string part in parts)
                     {

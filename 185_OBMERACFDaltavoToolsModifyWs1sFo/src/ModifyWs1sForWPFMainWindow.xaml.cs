@@ -69,6 +69,12 @@ namespace OBMERA.CF.DaltavoTools.ModifyWs1sForUseWithWPF
             {
                 MessageBox.Show("Can't find Daltavo Window.  Make sure daltavo is open and not minimized");
                 _CompleteRefactorSuccess = false;
+                this.Dispatcher.Invoke(new Action(() =>
+                {
+                    btn_Start.Visibility = Visibility.Visible;
+                    btn_Stop.Visibility = Visibility.Hidden;
+                    this.Topmost = false;
+                }));
                 return;
             }
 
@@ -211,7 +217,7 @@ namespace OBMERA.CF.DaltavoTools.ModifyWs1sForUseWithWPF
 
                 if (tempcaps.Contains(@"BX1.FETCH") && tempcaps.Contains("INVOKE METHOD"))
                 {
-                    var words = l.Split(' ');
+                    var words = l.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     var PrimaryKeys = new List<string>();
 
                     foreach (var w in words)
