@@ -569,7 +569,7 @@ namespace NORSAVAN.FrameworkAuthDataEntity
                             sb.AppendFormat("{0}", NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleSubbrowser);
                             break;
                         default:
-                            sb.AppendFormat("{0} ", NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleOpen);
+                            sb.AppendFormat("{0}", NORSAVAN.AcceleratorShared.Properties.MessageResource.TitleOpen);
                             break;
                     }
                     // Appended with a leading space only when the key has visible characters; for
