@@ -339,7 +339,14 @@ namespace NORSAVAN.ModuleMBusinessProcess
                     {
                         ModuleNumber = moduleEntity.ModuleNumber
                     };
-                    appModModuleDAL.am_PermDeleteEntity(new AB_PermDeleteInputArgs<SystemAppModEntity>(sysModEntityInputDelete) { ap_TransactionObject = transaction });
+                    var sysModDeleteResult = appModModuleDAL.am_PermDeleteEntity(new AB_PermDeleteInputArgs<SystemAppModEntity>(sysModEntityInputDelete) { ap_TransactionObject = transaction });
+                    if (!sysModDeleteResult.ap_IsSuccess)
+                    {
+                        permDeleteReturnArgs.ap_ReturnCode = AB_ReturnCodes.code_1.ToString();
+                        permDeleteReturnArgs.ap_Messages.Add(new AB_Message($"Failed to delete system module records for deleted module. Module Number: {moduleEntity.ModuleNumber}"));
+                        permDeleteReturnArgs.ap_Messages.AddRange(sysModDeleteResult.ap_Messages);
+                        return permDeleteReturnArgs;
+                    }
 
                     //Find the modules that have this module as parent and set their parent to NULL
                     var sysModEntityInputSelect = new SystemAppModEntity()
@@ -349,6 +356,13 @@ namespace NORSAVAN.ModuleMBusinessProcess
 
                     var appModInputSelect = new AB_SelectInputArgs<SystemAppModEntity>(sysModEntityInputSelect) { ap_TransactionObject = transaction };
                     var appModChildResult = appModModuleDAL.am_Select(appModInputSelect as AB_SelectInputArgs);
+                    if (!appModChildResult.ap_IsSuccess)
+                    {
+                        permDeleteReturnArgs.ap_ReturnCode = AB_ReturnCodes.code_1.ToString();
+                        permDeleteReturnArgs.ap_Messages.Add(new AB_Message($"Failed to select child modules of deleted module. Module Number: {moduleEntity.ModuleNumber}"));
+                        permDeleteReturnArgs.ap_Messages.AddRange(appModChildResult.ap_Messages);
+                        return permDeleteReturnArgs;
+                    }
 
                     if (appModChildResult.ap_IsSuccess && appModChildResult.ap_OutputRecords.Count > 0)
                     {
@@ -364,7 +378,14 @@ namespace NORSAVAN.ModuleMBusinessProcess
                                 ap_MiscellaneousInput = "IGNORE_DAL_OVERRIDE_UPDATE_CODE"
                             };
 
-                            appModModuleDAL.am_Update(sysModInputUpdate);
+                            var sysModChildUpdateResult = appModModuleDAL.am_Update(sysModInputUpdate);
+                            if (!sysModChildUpdateResult.ap_IsSuccess)
+                            {
+                                permDeleteReturnArgs.ap_ReturnCode = AB_ReturnCodes.code_1.ToString();
+                                permDeleteReturnArgs.ap_Messages.Add(new AB_Message($"Failed to clear parent module of child module. Module Number: {appModModule.ModuleNumber}"));
+                                permDeleteReturnArgs.ap_Messages.AddRange(sysModChildUpdateResult.ap_Messages);
+                                return permDeleteReturnArgs;
+                            }
                         }
                     }
 
