@@ -24,7 +24,7 @@ namespace OBMERA.Core.NORSAVAN.WebDAVClient
             if (this.Credentials != null)
             {
                 String settingUPAMaccess = (Credentials as NetworkCredential).UserName + ":" + (Credentials as NetworkCredential).Password;
-                settingUPAMaccess = Convert.ToBase64String(Encoding.Default.GetBytes(settingUPAMaccess));
+                settingUPAMaccess = Convert.ToBase64String(Encoding.UTF8.GetBytes(settingUPAMaccess));
                 req.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
                 req.Headers["Authorization"] = "Basic " + settingUPAMaccess;
             }

@@ -56,7 +56,7 @@ namespace OBMERA.Core.NORSAVAN.WebDAVClient
             {
                 req.Credentials = _credentials;
                 String settingUPAMaccess = _credentials.UserName + ":" + _credentials.Password;
-                settingUPAMaccess = Convert.ToBase64String(Encoding.Default.GetBytes(settingUPAMaccess));
+                settingUPAMaccess = Convert.ToBase64String(Encoding.UTF8.GetBytes(settingUPAMaccess));
                 req.AuthenticationLevel = AuthenticationLevel.MutualAuthRequested;
                 req.Headers["Authorization"] = "Basic " + settingUPAMaccess;
             }
