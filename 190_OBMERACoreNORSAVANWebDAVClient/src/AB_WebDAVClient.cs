@@ -101,14 +101,16 @@ namespace OBMERA.Core.NORSAVAN.WebDAVClient
                 if(ex is WebException && (ex as WebException).Response is HttpWebResponse)
                 {
                     var w = ex as WebException;
-                    var resp = w.Response as HttpWebResponse;
-                    _logger.am_WriteLog(GetType().Name, AB_LogLevel.Debug, "am_DoesFolderExist", req.Method + " " + req.RequestUri + " " + (int)resp.StatusCode + " " + resp.StatusDescription + " ex: " + w.Message);
-                    switch (resp.StatusCode)
+                    using (var resp = w.Response as HttpWebResponse)
                     {
-                        case HttpStatusCode.NotFound:
-                            return false;
-                        default:
-                            return null;
+                        _logger.am_WriteLog(GetType().Name, AB_LogLevel.Debug, "am_DoesFolderExist", req.Method + " " + req.RequestUri + " " + (int)resp.StatusCode + " " + resp.StatusDescription + " ex: " + w.Message);
+                        switch (resp.StatusCode)
+                        {
+                            case HttpStatusCode.NotFound:
+                                return false;
+                            default:
+                                return null;
+                        }
                     }
                 }
                 _logger.am_WriteLog("AB_WebDAVClient", AB_LogLevel.Error, "am_DoesFolderExist", req.Method + " " + req.RequestUri.ToString() + ": " + ex.Message);
@@ -195,7 +197,7 @@ namespace OBMERA.Core.NORSAVAN.WebDAVClient
         /// <returns></returns>
         public AB_WebDAVClientResponse DELETE_File(string filePath)
         {
-            HttpWebRequest req = _MakeRequest(ap_ServerURL + filePath, "DELETE");
+            HttpWebRequest req = _MakeRequest(ap_ServerURL + "/" + filePath.TrimStart('/'), "DELETE");
             try
             {
                 using (var resp = req.GetResponse() as HttpWebResponse)
@@ -281,7 +283,7 @@ namespace OBMERA.Core.NORSAVAN.WebDAVClient
                     client.UseDefaultCredentials = true;
                 }
 
-                return client.UploadString(new Uri(ap_ServerURL + filePath), "PUT", contents);
+                return client.UploadString(new Uri(ap_ServerURL + "/" + filePath.TrimStart('/')), "PUT", contents);
             }                
             
         }
