@@ -43,9 +43,9 @@ namespace OBMERA.CF.PureTextCodeGenerator
             {
                 var _Platform = (from xItems in _projectXML.Root.Elements(_getElementNameWithNamespace("PropertyGroup"))
                                  from xItem in xItems.Elements(this._getElementNameWithNamespace("Platform"))
-                                 select xItem).SingleOrDefault();
+                                 select xItem).FirstOrDefault();
 
-                return _Platform.Value;
+                return _Platform == null ? "AnyCPU" : _Platform.Value;
             }
         }
 
