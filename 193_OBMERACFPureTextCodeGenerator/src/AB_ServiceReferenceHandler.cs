@@ -54,9 +54,13 @@ namespace OBMERA.CF.PureTextCodeGenerator
             try
             {
                 // Check to ensure we get a success response
-                var stream = WebRequest.Create(serviceURI).GetResponse().GetResponseStream();
-                if (stream != null)
-                    isSucess = new StreamReader(stream).ReadToEnd().Contains("You have created a service.");
+                using (var response = WebRequest.Create(serviceURI).GetResponse())
+                using (var stream = response.GetResponseStream())
+                {
+                    if (stream != null)
+                        using (var reader = new StreamReader(stream))
+                            isSucess = reader.ReadToEnd().Contains("You have created a service.");
+                }
             }
             catch (Exception ex)
             {
@@ -150,11 +154,34 @@ namespace OBMERA.CF.PureTextCodeGenerator
             }
 
             var process = new Process {StartInfo = p};
+            var outputBuilder = new StringBuilder();
+            process.OutputDataReceived += (sender, e) =>
+            {
+                if (e.Data != null)
+                    lock (outputBuilder)
+                        outputBuilder.AppendLine(e.Data);
+            };
             process.Start();
+            process.BeginOutputReadLine();
 
-            process.WaitForExit((int)new TimeSpan(0, 0, 30).TotalMilliseconds);
+            if (process.WaitForExit((int)new TimeSpan(0, 0, 30).TotalMilliseconds))
+            {
+                process.WaitForExit();
+            }
+            else
+            {
+                try
+                {
+                    process.Kill();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
 
-            var output = process.StandardOutput.ReadToEnd();
+            string output;
+            lock (outputBuilder)
+                output = outputBuilder.ToString();
 
             // Ensure the reference was created.
             if (!File.Exists(directoryPath + "\\Reference.cs"))
@@ -237,7 +264,10 @@ namespace OBMERA.CF.PureTextCodeGenerator
                 CreateNoWindow = true,
             };
 
-            return Process.Start(start);
+            var process = Process.Start(start);
+            if (process != null)
+                process.BeginOutputReadLine();
+            return process;
         }
 
         public bool am_AreAnyServiceHostsRunning()
