@@ -69,7 +69,7 @@ namespace OBMERA.CF.PureTextCodeGenerator
                 if (!ap_SolutionFolders.ContainsKey(solutionFolder))
                     am_AddSolutionFolder(solutionFolder);
 
-                var nestedProjectStartIndex = ap_FileContents.IndexOf("GlobalSection(NestedProjects) = preSolution") + "GlobalSection(NestedProjects) = preSolution".Length;
+                var nestedProjectStartIndex = _getNestedProjectsInsertIndex();
                 ap_FileContents = ap_FileContents.Insert(nestedProjectStartIndex, Environment.NewLine + "\t\t" + project.ap_ProjectGUID + " = {" + ap_SolutionFolders[solutionFolder].FolderGUID + "}");
             }
         }
@@ -90,9 +90,23 @@ namespace OBMERA.CF.PureTextCodeGenerator
                 if (!ap_SolutionFolders.ContainsKey(parentFolderName))
                     am_AddSolutionFolder(parentFolderName);
 
-                var nestedProjectStartIndex = ap_FileContents.IndexOf("GlobalSection(NestedProjects) = preSolution") + "GlobalSection(NestedProjects) = preSolution".Length;
+                var nestedProjectStartIndex = _getNestedProjectsInsertIndex();
                 ap_FileContents = ap_FileContents.Insert(nestedProjectStartIndex, Environment.NewLine + "\t\t{" + solutionGuid + "} = {" + ap_SolutionFolders[parentFolderName].FolderGUID + "}");
             }
+        }
+
+        private int _getNestedProjectsInsertIndex()
+        {
+            const string nestedHeader = "GlobalSection(NestedProjects) = preSolution";
+            var index = ap_FileContents.IndexOf(nestedHeader);
+            if (index < 0)
+            {
+                // Create the nested projects section before the end of the global block
+                var endGlobalIndex = ap_FileContents.LastIndexOf("EndGlobal");
+                ap_FileContents = ap_FileContents.Insert(endGlobalIndex, "\t" + nestedHeader + Environment.NewLine + "\tEndGlobalSection" + Environment.NewLine);
+                index = ap_FileContents.IndexOf(nestedHeader);
+            }
+            return index + nestedHeader.Length;
         }
 
         public Dictionary<string, AB_SolutionFolder> ap_SolutionFolders
