@@ -581,6 +581,7 @@ namespace NORSAVAN.FrameworkAuthBusinessProcess
             _FrameworkAuthEntities = inputArgs.FrameworkAuthEntities.ToList();
             _FrameworkAuthEntitiesToDelete = new List<FrameworkAuthEntity>();
             _NewSystem = false;
+            _SaveMessages = new List<AB_Message>();
             _SuspendUpdateToFWIN = true;
 
             foreach (var entity in inputArgs.EntitiesToSave)
@@ -592,10 +593,12 @@ namespace NORSAVAN.FrameworkAuthBusinessProcess
 
             am_AfterInsertUpdateDelete(inputArgs, new AB_ReturnArgsBase());
 
-            return new SaveSecurityTreeViewReturnArgs("OK", new List<AB_Message>());
+            return new SaveSecurityTreeViewReturnArgs(_SaveMessages.Count > 0 ? "ER" : "OK", _SaveMessages);
         }
 
         private bool _NewSystem { get; set; }
+
+        private List<AB_Message> _SaveMessages { get; set; }
 
         private int? UserGroupId { get; set; }
 
@@ -676,6 +679,7 @@ namespace NORSAVAN.FrameworkAuthBusinessProcess
             catch (Exception exception)
             {
                 AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, $"Error occurred while saving security tree: {exception.ToString()}");
+                _SaveMessages?.Add(new AB_Message(exception.Message));
             }
         }
 
@@ -848,8 +852,8 @@ namespace NORSAVAN.FrameworkAuthBusinessProcess
             if (newFaEntity != null)
             {
                 node.Id = newFaEntity.AuthorizationID ?? 0;
+                _FrameworkAuthEntities.Add(newFaEntity);
             }
-            _FrameworkAuthEntities.Add(newFaEntity);
             AB_LoggerFactory.am_GetLogger().am_WriteLog("Unknown", AB_LogLevel.Info, "Insert return code " + insertResult.ap_ReturnCode, MethodBase.GetCurrentMethod());
             if (insertResult.ap_ReturnCode != "OK")
             {
