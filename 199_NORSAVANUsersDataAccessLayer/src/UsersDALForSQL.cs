@@ -204,7 +204,7 @@ namespace NORSAVAN.UsersDataAccessLayer
                         }
                     }
                 }
-                else
+                else if (!ujSelRt.ap_IsSuccess)
                 {
                     return;
                 }
@@ -546,7 +546,7 @@ namespace NORSAVAN.UsersDataAccessLayer
 
             bool PasswordMatch = ent.PasswordEncrypted == AB_PasswordSecurity.am_EncryptNewPassword(ent.UserGuid, ent.HashType, InputArgs.ap_Password);
 
-            bool PasswordAnswerMatch = !string.IsNullOrWhiteSpace(ent.UserSecurityAnswer) && (ent.UserSecurityAnswer == AB_PasswordSecurity.am_EncryptNewPassword(ent.UserGuid, ent.HashType, InputArgs.ap_Password.ToUpperInvariant()) || ent.UserSecurityAnswer.ToUpperInvariant() == InputArgs.ap_Password.ToUpperInvariant());
+            bool PasswordAnswerMatch = !string.IsNullOrWhiteSpace(ent.UserSecurityAnswer) && (ent.UserSecurityAnswer == AB_PasswordSecurity.am_EncryptNewPassword(ent.UserGuid, ent.HashType, InputArgs.ap_Password.ToUpperInvariant()));
 
             if (!PasswordMatch && !PasswordAnswerMatch)
             {
