@@ -1233,7 +1233,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForWams
 
             if (IsAsync && ae_GetTitleAsyncCompleted != null)
             {
-                ae_GetTitleAsyncCompleted(this, new AB_GetTitleCompletedEventArgs() { ap_GetTitleReturnArgs = fra, ap_UserState = e.UserState });
+                ae_GetTitleAsyncCompleted(this, new AB_GetTitleCompletedEventArgs() { ap_GetTitleReturnArgs = fra, ap_UserState = (e.UserState as AB_WebClientUserStateObject).ap_UserState });
             }
         }
         #endregion 
@@ -1383,7 +1383,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForWams
 
             if (IsAsync && ae_GetMessageAsyncCompleted != null)
             {
-                ae_GetMessageAsyncCompleted(this, new AB_GetMessageCompletedEventArgs() { ap_GetMessageReturnArgs = ReturnArgs, ap_UserState = e.UserState });
+                ae_GetMessageAsyncCompleted(this, new AB_GetMessageCompletedEventArgs() { ap_GetMessageReturnArgs = ReturnArgs, ap_UserState = (e.UserState as AB_WebClientUserStateObject).ap_UserState });
             }
         }
         #endregion 
