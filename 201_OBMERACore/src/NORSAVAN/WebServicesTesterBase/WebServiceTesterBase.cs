@@ -86,6 +86,7 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
         internal void PerformSelectRequest(object RoundNumber)
         {
             AB_SelectReturnArgs a = null;
+            object proxy = _WebServiceInstance;
             // The round arrives boxed as object and must be an int, or the cast throws before the
             // try.
             ResultInfo ri = new ResultInfo(SvcName, "Select", (int)RoundNumber);
@@ -95,7 +96,7 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
                 // Every request thread of this tester uses the same proxy instance. A result that
                 // is not AB_SelectReturnArgs leaves a null, and the next line then throws into the
                 // catch.
-                a = _SelectMethod.Invoke(_WebServiceInstance, new object[] { _View, _SelectionEntity, this.SelectionMethod, MaxCount, this.Filter, "UserName", "Password" }) as AB_SelectReturnArgs;
+                a = _SelectMethod.Invoke(proxy, new object[] { _View, _SelectionEntity, this.SelectionMethod, MaxCount, this.Filter, "UserName", "Password" }) as AB_SelectReturnArgs;
                 ri.EndTime = DateTime.Now.TimeOfDay;
                 ri.RecordCount = a.ap_RecordCount;
                 ri.Status = a.ap_ReturnCode;
@@ -111,7 +112,11 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
                 else
                   ri.Status = "Web Service Error:  " + e.Message;
 
-                CreateWebServiceInstance();
+                ICommunicationObject oldProxy = proxy as ICommunicationObject;
+                if (_WebServiceInstance == proxy)
+                    CreateWebServiceInstance();
+                if (oldProxy != null)
+                    try { oldProxy.Close(); } catch { oldProxy.Abort(); }
             }
 
             lock (LockObj)
@@ -142,7 +147,7 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
         /// <summary>
         /// Seconds between two times of day. For example, 10:00:01.250 to 10:00:01.750 gives 0.5.
         /// </summary>
-        public double TimeElapsed { get { return (EndTime - StartTime).TotalSeconds; } }
+        public double TimeElapsed { get { return (EndTime >= StartTime ? EndTime - StartTime : EndTime - StartTime + TimeSpan.FromDays(1)).TotalSeconds; } }
         public string Status { get; set; }
 
     }
