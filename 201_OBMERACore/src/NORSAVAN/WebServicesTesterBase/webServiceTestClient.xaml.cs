@@ -95,10 +95,10 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
             else
                 ap_Field_ThreadToStart.ap_Field.Text = ConfigurationManager.AppSettings["DefaultThreadsToStart"];
 
-            if (String.IsNullOrEmpty(ConfigurationManager.AppSettings["DefaultThreadsToStart"]))
+            if (String.IsNullOrEmpty(ConfigurationManager.AppSettings["DefaultMaxCount"]))
                 ap_Field_MaxCount.ap_Field.Text = "25";
             else
-                ap_Field_MaxCount.ap_Field.Text = ConfigurationManager.AppSettings["DefaultThreadsToStart"];
+                ap_Field_MaxCount.ap_Field.Text = ConfigurationManager.AppSettings["DefaultMaxCount"];
 
         }
         #endregion 
@@ -183,6 +183,11 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
             }
             // System.Timers.Timer rejects an interval of zero or less, so Time Between Requests
             // must be positive.
+            if (_TimeBetweenReqsInterval <= 0)
+            {
+                MessageBox.Show("Time Betweeb request must be a positive int");
+                return false;
+            }
             _TimeBetweenRequests = new System.Timers.Timer(_TimeBetweenReqsInterval);
 
             try
@@ -223,6 +228,7 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
         private double _TestLengthInterval;
         private System.Timers.Timer _TimeBetweenRequests;
         private System.Timers.Timer _LengthOfTest;
+        private readonly object _TimerLock = new object();
         #region Single Service Tests
         private AB_WebServiceTesterBase _CurrentTester;
 
@@ -300,7 +306,11 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
 
             //increment round number
             _RoundNumber++;
-            _TimeBetweenRequests.Start();
+            lock (_TimerLock)
+            {
+                if (_LengthOfTest.Enabled)
+                    _TimeBetweenRequests.Start();
+            }
         }
 
         private void TestAll()
@@ -308,9 +318,10 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
             _CurrentThreads = new List<Thread>();
             foreach (AB_WebServiceTesterBase wt in _Testers)
             {
-                // These threads are unnamed and all start as round 1. The join and abort loops
-                // match on "RequestThread" and pass over them.
+                // These threads all start as round 1 and are named so the join and abort loops
+                // match them on "RequestThread".
                 Thread t = new Thread(new ParameterizedThreadStart(wt.PerformSelectRequest));
+                t.Name = "RequestThread";
                 _CurrentThreads.Add(t);
             }
 
@@ -354,8 +365,11 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
             // Null when the test length was zero or less and no earlier test built this timer.
             if (_LengthOfTest != null)
             {
-                _LengthOfTest.Stop();
-                _TimeBetweenRequests.Stop();
+                lock (_TimerLock)
+                {
+                    _LengthOfTest.Stop();
+                    _TimeBetweenRequests.Stop();
+                }
             }
 
             if (firstIn)
@@ -429,7 +443,11 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
 
             //increment round number
             _RoundNumber++;
-            _TimeBetweenRequests.Start();
+            lock (_TimerLock)
+            {
+                if (_LengthOfTest.Enabled)
+                    _TimeBetweenRequests.Start();
+            }
         }
 
         private void StartThreads_Single()
