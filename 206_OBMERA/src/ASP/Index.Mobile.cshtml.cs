@@ -70,7 +70,7 @@ WriteLiteral(">\r\n");
     }
     catch (Exception e)
     {
-        Html.DisplayFor(m => e);
+        Write(Html.DisplayFor(m => e));
     }
     if (style == "SubBrowser")
     {
