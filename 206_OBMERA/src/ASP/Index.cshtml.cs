@@ -397,7 +397,7 @@ WriteLiteral("></iframe>\r\n");
                 ; if (!moduleUrl.Contains(".pdf")) { moduleUrl += ".pdf"; };
                 if (!moduleUrl.StartsWith("//") && !moduleUrl.StartsWith("http:") && !moduleUrl.StartsWith("https:") && !moduleUrl.Contains(":\\"))
                 {
-                    moduleUrl = new Uri(System.IO.Path.Combine(System.Web.HttpContext.Current.Request.ApplicationPath, moduleUrl)).ToString();
+                    moduleUrl = new Uri(System.IO.Path.Combine(System.Web.HttpContext.Current.Request.ApplicationPath, moduleUrl), UriKind.RelativeOrAbsolute).ToString();
                 }
                 ViewBag.Title = Model.ModuleDescription;
 
