@@ -108,7 +108,7 @@ public override void Execute()
         string messagesScriptBody = "";
         if (scopedMessages != null && scopedMessages.Count > 0)
         {
-            messagesScriptBody = string.Join("\\n", scopedMessages.OrderBy(msg => msg.MessageNumber).Select(msg => msg.MessageType + ": " + msg.Text));
+            messagesScriptBody = string.Join("\\n", scopedMessages.OrderBy(msg => msg.MessageNumber).Select(msg => HttpUtility.JavaScriptStringEncode(msg.MessageType + ": " + msg.Text)));
         }
 
         Html.EnableClientValidation(true);
@@ -135,7 +135,7 @@ WriteLiteral(">\r\n        window.setTimeout(function() { alert(\"");
 
     
     #line 24 "Views/Shared/_EntityBoilerplate.cshtml"
-                                      Write(messagesScriptBody);
+                                      Write(Html.Raw(messagesScriptBody));
 
     
     #line default
