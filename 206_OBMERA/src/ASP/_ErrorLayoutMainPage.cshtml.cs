@@ -141,8 +141,8 @@ WriteLiteral("\n  <script type=\"text/javascript\">\n    var obmera;\n    if (ty
 " != \'object\') {\n  \t  throw new Error(\"obmera.core already exists and is not " +
 "an object.\");\n    }\n    if (!obmera.core.mvc) {\r\n  \t  obmera.core.mvc = {};" +
 "\n    } else if (typeof obmera.core.mvc != \'object\') {\r\n  \t  throw new Error(" +
-"\"obmera.core.mvc already exists and is not an object.\");\n    }\n  \n    a4d" +
-"n.core.mvc.ap_RootDir = \"");
+"\"obmera.core.mvc already exists and is not an object.\");\n    }\n  \n    obmera" +
+".core.mvc.ap_RootDir = \"");
 
 
             
@@ -403,7 +403,7 @@ WriteLiteral("\n  <!-- end scripts-->\n\n  <script type=\"text/javascript\">\n  
 "/ IE 8 chokes on the else block, which is a bit more general\n            $(" +
 "\"input[autofocus=autofocus]\").eq(0).focus();\n        }\n        else {\n    " +
 "        // Set focus for browsers that don\'t support autofocus attribute\n    " +
-"        $(\'[autofocus]:not[:focus]\').eq(0).focus();\n        }\n\n     });" +
+"        $(\'[autofocus]:not(:focus)\').eq(0).focus();\n        }\n\n     });" +
 "\n  </script>\n\n  <!--[if lt IE 7 ]>\n    <script");
 
 WriteAttribute("src", Tuple.Create(" src=\"", 5733), Tuple.Create("\"", 5781)
