@@ -225,7 +225,7 @@ WriteLiteral(">\r\n\r\n    obmera.core.mvc.am_FolderManage = function (diId) {\r
 "                   obmera.core.mvc.am_LoadFolders($(\"#Nav_Folders\"));\r\n\r\n                  " +
 "  $(\".FolderManage a[data-fid=\\\"\" + fid + \"\\\"]\").closest(\"li\").remove();\r\n            " +
 "        $(\"#ManageFolderTree li a:first\").click();\r\n                },\r\n\r\n               " +
-" error: function (xhr, ajaxOptions, thrownError) {\r\n                    var err = thrown" +
+" error: function (xhr, ajaxOptions, thrownError) {\r\n                    alert(\"The folder could not be deleted.\");\r\n                    var err = thrown" +
 "Error;\r\n                }\r\n            });\r\n        });\r\n\r\n\r\n        $(\"#ManageFolderTr" +
 "ee ul\").hide();\r\n\r\n        $(\"#ManageFolderTree li\").prepend(\"<span class=\'TreeHandle\'><" +
 "/span>\");\r\n\r\n        $(\"#ManageFolderTree li:has(ul)\").children(\":first-child\").addClass(" +
@@ -269,7 +269,7 @@ WriteLiteral("\r\n        $(\"#ManageFolderTree li a\").on(\"click\", function()
 "enameFolder\").on(\"click\", function() {\r\n            $(this).hide();\r\n            $(\"." +
 "CancelRenameFolder, .RenameFolder\").toggle();\r\n            $(\"#ManageFolderName\").toggl" +
 "eClass(\"showInline\");\r\n            $(\"#ManageFolderNameDisplay\").toggle();\r\n\r\n        " +
-"    var fid = $(\"#ManageFolderTree li a.folderselected\").data(\"fid\");\r\n            var" +
+"    var fid = $(\"#ManageFolderTree li a.folderselected\").data(\"fid\");\r\n            var oldName = $(\"#ManageFolderTree li a.folderselected span\").html();\r\n            var" +
 " name = $(\"#ManageFolderName\").val();\r\n            $(\"#ManageFolderNameDisplay\").html" +
 "(name);\r\n            $(\"#ManageFolderTree li a.folderselected span\").html(name);\r\n       " +
 "     $.ajax({\r\n                url: obmera.core.mvc.ap_RootDir + \"TaskPane/RenameFolder\"," +
@@ -277,7 +277,7 @@ WriteLiteral("\r\n        $(\"#ManageFolderTree li a\").on(\"click\", function()
 "\r\n                cache: false,\r\n                traditional: true,\r\n                succ" +
 "ess: function (data, textStatus, jqXhr) {\r\n                    \r\n                },\r\n\r\n" +
 "                error: function (xhr, ajaxOptions, thrownError) {\r\n                    v" +
-"ar err = thrownError;\r\n                }\r\n            });\r\n        });\r\n\r\n        div.ov" +
+"ar err = thrownError;\r\n                    $(\".FolderManage a[data-fid=\\\"\" + fid + \"\\\"] span\").html(oldName);\r\n                    if ($(\"#ManageFolderTree li a.folderselected\").data(\"fid\") == fid) {\r\n                        $(\"#ManageFolderNameDisplay\").html(oldName);\r\n                        $(\"#ManageFolderName\").val(oldName);\r\n                    }\r\n                    alert(\"The folder could not be renamed.\");\r\n                }\r\n            });\r\n        });\r\n\r\n        div.ov" +
 "erlay({\r\n\r\n            // some mask tweaks suitable for modal dialogs\r\n            mask" +
 ": {\r\n                color: \'#000000\',\r\n                loadSpeed: 200,\r\n              " +
 "  opacity: 0.8\r\n            },\r\n            load: true,\r\n            closeOnClick: false" +
