@@ -102,7 +102,7 @@ namespace ASP
 "                     obmera.core.mvc.am_LoadFolders($(\"#Nav_Folders\"));\r\n                    " +
 "else\r\n                        obmera.core.mvc.am_LoadFolders($(\"li[data-fid=\\\"\" + parentFolder +" +
 " \"\\\"]\"));\r\n                },\r\n                error: function (xhr, ajaxOptions, thr" +
-"ownError) {\r\n                    var err = thrownError;\r\n                }\r\n            });" +
+"ownError) {\r\n                    alert(\'The record could not be added. \' + thrownError);\r\n                }\r\n            });" +
 "\r\n        });\r\n\r\n        div.overlay({\r\n\r\n            // some mask tweaks suitable for modal di" +
 "alogs\r\n            mask: {\r\n                color: \'#000000\',\r\n                loadSpeed: 20" +
 "0,\r\n                opacity: 0.8\r\n            },\r\n            load: true,\r\n            closeOnC" +
