@@ -99,7 +99,7 @@ WriteLiteral(" id=\"NewFolderName\"");
 
 WriteLiteral(" />\r\n        </div>\r\n        <br/>\r\n        <div>\r\n            <label");
 
-WriteLiteral(" for=\"NewFolderName\"");
+WriteLiteral(" for=\"NewFolderParentFolder\"");
 
 WriteLiteral(">Parent Folder</label>\r\n            <select");
 
