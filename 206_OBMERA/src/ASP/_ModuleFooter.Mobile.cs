@@ -219,7 +219,11 @@ namespace ASP
 
             // Add the stock button behavior
             if (commandBarCaller == "DETAIL" || commandBarCaller == "SUB-MODULE")
+            {
             	footer.Buttons.Add(2, Html.am_GetListButton());
+                if (buttonCSSClass != "")
+                    footer.Buttons[2].CSSClass = buttonCSSClass;
+            }
             else if (style == "GridList")
             {
                 // Custom List Button
