@@ -57,7 +57,7 @@ public _Views_Shared__RecordHeader_Mobile_cshtml()
     }
     AB_ModuleEntity pageModule = Model ?? (ViewBag.Module as AB_ModuleEntity);
     string style = ViewBag.Style as string;
-    ObservableCollection<AB_CommandBarEntity> detailCommandBars = helper.am_GetCommandBars(Model, "DETAIL", false);
+    ObservableCollection<AB_CommandBarEntity> detailCommandBars = helper.am_GetCommandBars(pageModule, "DETAIL", false);
     AB_ToolBarTray pageToolbarTray = new AB_ToolBarTray(detailCommandBars, AB_CommandBarType.TOOLBAR, "DETAIL", true);
     List<AB_StandardBaseInterfaceEntity> headerSubModules = ViewBag.SubBrowsers as List<AB_StandardBaseInterfaceEntity>;
     string displayHeaderBar = "";
@@ -281,7 +281,7 @@ WriteLiteral("                <li>\r\n                    <a");
 WriteAttribute("href", Tuple.Create(" href=\"", 3621), Tuple.Create("\"", 3680)
             
             #line 112 "..\..\Views\Shared\_RecordHeader.Mobile.cshtml"
-, Tuple.Create(Tuple.Create("", 3628), Tuple.Create<System.Object, System.Int32>(Html.DetailRecordUrl(Model.ModuleNumber, uniqueKey)
+, Tuple.Create(Tuple.Create("", 3628), Tuple.Create<System.Object, System.Int32>(Html.DetailRecordUrl(pageModule.ModuleNumber, uniqueKey)
             
             #line default
             #line hidden
@@ -294,7 +294,7 @@ WriteLiteral("                        ");
 
             
             #line 113 "..\..\Views\Shared\_RecordHeader.Mobile.cshtml"
-                   Write(Html.am_ModuleImage(Model, new { cssClass = "ui-li-icon" }));
+                   Write(Html.am_ModuleImage(pageModule, new { cssClass = "ui-li-icon" }));
 
             
             #line default
@@ -305,7 +305,7 @@ WriteLiteral("                        ");
 
             
             #line 114 "..\..\Views\Shared\_RecordHeader.Mobile.cshtml"
-                   Write(Model.ModuleName);
+                   Write(pageModule.ModuleName);
 
             
             #line default
@@ -334,7 +334,7 @@ WriteLiteral("                <li>\r\n                    <a");
 WriteAttribute("href", Tuple.Create(" href=\"", 3994), Tuple.Create("\"", 4138)
             
             #line 120 "..\..\Views\Shared\_RecordHeader.Mobile.cshtml"
-, Tuple.Create(Tuple.Create("", 4001), Tuple.Create<System.Object, System.Int32>(Url.Action("SubBrowser", "Main", new { parentModuleId = Model.ModuleNumber, uniqueKey = ViewBag.UniqueKey, moduleId = subModule.ModuleNumber })
+, Tuple.Create(Tuple.Create("", 4001), Tuple.Create<System.Object, System.Int32>(Url.Action("SubBrowser", "Main", new { parentModuleId = pageModule.ModuleNumber, uniqueKey = ViewBag.UniqueKey, moduleId = subModule.ModuleNumber })
             
             #line default
             #line hidden
