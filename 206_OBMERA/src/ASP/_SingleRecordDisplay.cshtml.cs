@@ -135,7 +135,7 @@ WriteLiteral(">\r\n");
                     }
                     catch (Exception e)
                     {
-                        Html.DisplayFor(m => e);
+                        Write(Html.DisplayFor(m => e));
                     }
                 }
                 else
