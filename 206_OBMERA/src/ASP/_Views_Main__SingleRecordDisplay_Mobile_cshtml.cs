@@ -59,7 +59,7 @@ WriteLiteral(">\r\n");
                 }
                 catch (Exception ex)
                 {
-                    Html.DisplayFor(m => ex);
+                    Write(Html.DisplayFor(m => ex));
                 }
             WriteLiteral("    </div>\r\n");
 
