@@ -336,7 +336,9 @@ namespace OBMERA.Core.MVC.Shared
                 am_LookupViewsFor(am_GetModuleByModuleNumber(moduleNumber));
                 _subBrowsers.TryGetValue(moduleNumber, out subBrowser);
             }
-            return _subBrowserSequence[moduleNumber].Select(num => _subBrowsers[moduleNumber][num]).ToList();
+            if (subBrowser == null || !_subBrowserSequence.TryGetValue(moduleNumber, out List<int> subBrowserSequence))
+                return new List<AB_StandardBaseInterfaceEntity>();
+            return subBrowserSequence.Select(num => subBrowser[num]).ToList();
         }
 
         public List<AB_StandardBaseInterfaceEntity> am_GetSubBrowsersForModuleNumber(string moduleNumber)
@@ -1407,6 +1409,7 @@ namespace OBMERA.Core.MVC.Shared
                         },
                         null, null, attachmentType, systemNumber);
                     doneEvent.WaitOne();
+                    doneEvent.Dispose();
                 });
             };
             var t = new Thread(() => methodToCall());

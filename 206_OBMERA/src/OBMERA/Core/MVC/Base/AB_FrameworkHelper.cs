@@ -195,7 +195,7 @@ namespace OBMERA.Core.MVC.Base
     /// <returns></returns>
     public AB_ModuleEntity am_GetModuleByModuleName(string moduleName)
     {
-      return ap_NavigatorModules.DefaultIfEmpty(null).FirstOrDefault(m => m.ModuleName.Equals(moduleName));
+      return ap_NavigatorModules.FirstOrDefault(m => m.ModuleName.Equals(moduleName));
     }
 
     /// <summary>
@@ -208,7 +208,7 @@ namespace OBMERA.Core.MVC.Base
     /// <returns></returns>
     public AB_ModuleEntity am_GetModuleByModuleNumber(int moduleNumber)
     {
-      var result = ap_NavigatorModules.DefaultIfEmpty(null).FirstOrDefault(m => m.ModuleNumber == moduleNumber);
+      var result = ap_NavigatorModules.FirstOrDefault(m => m.ModuleNumber == moduleNumber);
       lock (ap_SystemEntity) // Lock may be unnecessary if only reading, especially after preload.  Leave it just in case
       {
         if (result == null && ap_SystemEntity != null && ap_SystemEntity.ModuleCollection != null)
@@ -285,7 +285,9 @@ namespace OBMERA.Core.MVC.Base
         am_LookupViewsFor(am_GetModuleByModuleNumber(moduleNumber));
         _subBrowsers.TryGetValue(moduleNumber, out sbs);
       }
-      return _subBrowserSequence[moduleNumber].Select(num => _subBrowsers[moduleNumber][num]).ToList();
+      if (sbs == null || !_subBrowserSequence.TryGetValue(moduleNumber, out List<int> sbSequence))
+        return new List<AB_StandardBaseInterfaceEntity>();
+      return sbSequence.Select(num => sbs[num]).ToList();
     }
 
     /// <summary>
@@ -1193,6 +1195,7 @@ namespace OBMERA.Core.MVC.Base
           {
           }, null, null, attachmentType, systemNumber);
           doneEvent.WaitOne();
+          doneEvent.Dispose();
         });
       };
 
