@@ -188,7 +188,7 @@ namespace OBMERA.Core.MVC.Base
                         ReuseDisplayFormat = new NumberFormat(Format, NumberFormat.COMPLEX_FORMAT);
                         _CachedCustomDispFormats.Add(Format, ReuseDisplayFormat);
                     }
-                    if (tmp_double != 0)
+                    if (Double.TryParse(CellContent, out tmp_double))
                     {
                         Cell = new Number(ExcelColumnIndex, ExcelRowIndex, tmp_double);
                     }
@@ -204,7 +204,7 @@ namespace OBMERA.Core.MVC.Base
                         ReuseDisplayFormat = new NumberFormat(Format, NumberFormat.COMPLEX_FORMAT);
                         _CachedCustomDispFormats.Add(Format, ReuseDisplayFormat);
                     }
-                    if (tmp_double != 0)
+                    if (Double.TryParse(CellContent, out tmp_double))
                     {
                         Cell = new Number(ExcelColumnIndex, ExcelRowIndex, tmp_double);
                     }
