@@ -225,6 +225,7 @@ namespace OBMERA.Core.MVC.Base.Controllers {
             List<string> auditStampsList;
             if (sclRet.ap_RecordSet != null && sclRet.ap_RecordSet.Any()) auditStampsList = sclRet.ap_RecordSet[0].ap_EntityInfo.ap_AuditStamps.ap_AllAuditStamps.Keys.ToList();
             else auditStampsList = entity.ap_EntityInfo.ap_AuditStamps.ap_AllAuditStamps.Keys.ToList();
+            if (sclRet.ap_RecordSet == null) return dataEntityColumns;
             foreach (var col in sclRet.ap_RecordSet.OrderBy(c=>c.DisplaySequence)) {
                 AB_IPropertyMetadata propertyMetaDataInstance = null;
                 if (!propertyMetaData.TryGetValue(col.ViewField, out propertyMetaDataInstance)) {
