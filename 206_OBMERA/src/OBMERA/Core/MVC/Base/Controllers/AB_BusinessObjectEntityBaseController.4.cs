@@ -36,7 +36,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
           expBarSearchEntity.SetProperties(facet);
         }
       }
-      dbView = dbView ?? am_DefaultViewName(module.ModuleNumber);
+      dbView = dbView ?? (module != null ? am_DefaultViewName(module.ModuleNumber) : am_DefaultViewName());
       if (pagingEntity != null && pagingEntityKey != null
           && pagingEntity.ap_UniqueKey.Trim() == pagingEntityKey.Trim())
       {
@@ -92,10 +92,10 @@ namespace OBMERA.Core.MVC.Base.Controllers
         inputs.ap_Query = searchEntity.am_BuildDefaultQuery();
       }
       inputs.ap_MaxCount = (int)maxCount;
-      inputs.ap_ModuleDescription = module.ModuleDescription;
+      inputs.ap_ModuleDescription = module?.ModuleDescription;
       inputs.ap_AddMessage = true;
       inputs.ap_AddTitle = true;
-      inputs.ap_ModuleName = module.ModuleName;
+      inputs.ap_ModuleName = module?.ModuleName;
       inputs.ap_Category = inputs.ap_AdvancedParameters.ap_Category = category;
       inputs = am_CustomizeSelectInputArgs(search_mode, inputs, module, dbView, category, maxCount, pagingEntityKey,
               searchMethod, searchEntity, expBarSearchEntity);
@@ -120,7 +120,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
           };
         }
       }
-      if (output.ap_RecordCount == 0) this.am_DebugLog($"am_Select: module={module.ModuleNumber}, view={inputs.ap_View}; " +
+      if (output.ap_RecordCount == 0) this.am_DebugLog($"am_Select: module={module?.ModuleNumber}, view={inputs.ap_View}; " +
               $"ReturnCode={output.ap_ReturnCode}, messages={string.Join("; ", output.am_MessageList())}");
       if (output.ap_ReturnCode.Equals("ER")) throw new ApplicationException(string.Join("\n", output.am_MessageList()));
       return output;
