@@ -198,7 +198,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
 			catch(Exception)
 			{
 				if(parentInfo != null)
-					return parentInfo;
+					throw;
 			}
 			
 			return null;
