@@ -36,8 +36,8 @@ namespace OBMERA.Core.MVC.Base.Controllers
 				ap_Logger.am_WriteLog(this.GetType().Name, AB_LogLevel.DEBUG, "Index", $"Module /Index called with no module number. {this.Request.RawUrl}");
 			}
 
-			var currentModule = modulenum.HasValue ? ap_FrameworkHelper.ap_ViewModel.am_GetModuleEntity(modulenum.Value) : null;
-			if (currentModule == null)
+			var currentModule = modulenum.HasValue && ap_FrameworkHelper != null ? ap_FrameworkHelper.ap_ViewModel.am_GetModuleEntity(modulenum.Value) : null;
+			if (currentModule == null && ap_FrameworkHelper != null)
 			{
 				if (modulenum.HasValue)
 					ap_Logger.am_WriteLog(this.GetType().Name, AB_LogLevel.DEBUG, "Index", $"Module number {modulenum} not returned by am_GetModuleEntity. {this.Request.RawUrl}");
