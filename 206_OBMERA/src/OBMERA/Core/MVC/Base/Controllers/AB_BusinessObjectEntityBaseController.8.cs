@@ -108,7 +108,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
             // Despite its name, this sequence holds true for each filled key. For {"", " "} the
             // count is 0 and RecordNotFound is returned. For {"", "A1"} the count is 1, and
             // am_Delete receives both entries, blank one included.
-            IEnumerable<bool> empty = record_unique_keys.Select( str => !string.IsNullOrWhiteSpace(str));
+            IEnumerable<bool> empty = (record_unique_keys ?? new string[0]).Select( str => !string.IsNullOrWhiteSpace(str));
             if (empty.Count(isFilled => isFilled) == 0)
                 return PartialView("RecordNotFound");
 
@@ -224,6 +224,9 @@ namespace OBMERA.Core.MVC.Base.Controllers
                     return this.AB_JsonResult("OK", "", html, false, null, false, null, null, JsonRequestBehavior.AllowGet, null, new { ap_DialogID = sas.ap_DialogID });
                 }
             }
+
+            if (validatedUser == null)
+                return RedirectToAction("Index","Home");
 
             // The saved filters are what am_GetExpBarData returns later, when ExpBarSearch draws
             // the sidebar for this module.
