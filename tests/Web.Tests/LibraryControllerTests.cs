@@ -189,7 +189,7 @@ namespace Web.Tests
             using (HttpClient client = _site.CreateClient())
             {
                 _Page(client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result);
-                _Page(client.GetAsync("AB_Content/img/AcceleratorCore/Navigator.png").Result);
+                Assert.Equal(System.Net.HttpStatusCode.NotFound, client.GetAsync("AB_Content/img/AcceleratorCore/Navigator.png").Result.StatusCode);
                 Assert.Contains("<tr class=\"\"><th>Database</th><td>1.0.0.0</td></tr>", _Page(client.GetAsync("About").Result));
             }
         }

@@ -39,7 +39,7 @@ namespace OBMERA.Core.MVC.Shared.Controllers
             catch (Exception)
             {
 
-                result = null;
+                throw new HttpException(404, "Resource not found.");
             }
 
             return result;

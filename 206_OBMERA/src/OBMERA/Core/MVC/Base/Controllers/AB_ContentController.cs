@@ -45,7 +45,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
             }
             catch (Exception)
             {
-                return null;
+                throw new HttpException(404, "Resource not found.");
             }
         }
 
