@@ -118,7 +118,9 @@ namespace OBMERA.Core.MVC.Base.Controllers
                     ap_Logger.am_WriteLog(GetType().Name, AB_LogLevel.Warn, "RecordDetails", "Module /RecordDetails called with no module number. " + Request.RawUrl );
                 }
 
-                var modEntityC = this.am_GetModuleEntity(string.IsNullOrWhiteSpace(modulenum) ? (int?)null : Convert.ToInt32(modulenum));
+                int parsedModuleNum = 0;
+                var isModuleNumValid = string.IsNullOrWhiteSpace(modulenum) || int.TryParse(modulenum, out parsedModuleNum);
+                var modEntityC = isModuleNumValid ? this.am_GetModuleEntity(string.IsNullOrWhiteSpace(modulenum) ? (int?)null : parsedModuleNum) : null;
 
                 // Bug 45937 : [System Error] Nullreference error is displayed when tampering URL in Detail page (removed url from message text) 
                 if (modEntityC == null)
