@@ -357,7 +357,8 @@ namespace OBMERA.Core.MVC.Base.Controllers.ModuleControllers
                 return this.AB_JsonResult("OK");
             }
 
-            return this.AB_JsonErrorResult(deleteResult.ap_Messages.FirstOrDefault().Text);
+            var firstMessage = deleteResult != null ? deleteResult.ap_Messages.FirstOrDefault() : null;
+            return this.AB_JsonErrorResult(firstMessage != null ? firstMessage.Text : "Delete failed");
         }
 
         [HttpPost]
