@@ -47,7 +47,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Action
 
 
             // Allow proxy servers to cache encoded and unencoded versions separately
-            Response.AppendHeader("Vary", "Content-Encoding");
+            Response.AppendHeader("Vary", "Accept-Encoding");
         }
     }
 }

@@ -58,7 +58,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Action
 					Response.AppendHeader("Content-Encoding", "deflate");
 				}
 			}
-			Response.AppendHeader("Vary", "Content-Encoding");
+			Response.AppendHeader("Vary", "Accept-Encoding");
 		}
 	}
 }
