@@ -18,22 +18,27 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Action
         public int PerRequestSleepMS { get; set; }
         public int CooldownMinutes { get; set; }
 
+        private static readonly object CountLock = new object();
 
         void IActionFilter.OnActionExecuting(ActionExecutingContext filterContext)
         {
             string actionName = filterContext.ActionDescriptor.ActionName;
             string callerCountKey = "AB_RequestThrottle." + actionName +
                                                                              "." + filterContext.HttpContext.Request.UserHostAddress + ".Count";
-            int? callerCount = filterContext.HttpContext.Cache[callerCountKey] as int?;
-            if (!callerCount.HasValue) callerCount = 0;
+            int? callerCount;
+            lock (CountLock)
+            {
+                callerCount = filterContext.HttpContext.Cache[callerCountKey] as int?;
+                if (!callerCount.HasValue) callerCount = 0;
+
+                filterContext.HttpContext.Cache.Insert(
+                    callerCountKey, callerCount + 1, null,
+                    Cache.NoAbsoluteExpiration, new System.TimeSpan(0, CooldownMinutes, 0),
+                    CacheItemPriority.Normal, null
+                );
+            }
 
             Thread.Sleep(this.PerRequestSleepMS * callerCount.Value);
-
-            filterContext.HttpContext.Cache.Insert(
-                callerCountKey, callerCount + 1, null,
-                Cache.NoAbsoluteExpiration, new System.TimeSpan(0, CooldownMinutes, 0),
-                CacheItemPriority.Normal, null
-            );
 
             this.OnActionExecuting(filterContext);
         }

@@ -22,6 +22,8 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Action
 		/// </summary>
 		public int CooldownMinutes { get; set; }
 
+		private static readonly object CountLock = new object();
+
 		/// <summary>
 		/// Create
 		/// </summary>
@@ -35,14 +37,19 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Action
 		{
 			string actionName = filterContext.ActionDescriptor.ActionName;
 			string key = "AB_RequestThrottle." + actionName + "." + filterContext.HttpContext.Request.UserHostAddress + ".Count";
-			int? count = filterContext.HttpContext.Cache[key] as int?;
-			if (!count.HasValue)
+			int? count;
+			lock (CountLock)
 			{
-				count = 0;
+				count = filterContext.HttpContext.Cache[key] as int?;
+				if (!count.HasValue)
+				{
+					count = 0;
+				}
+
+				filterContext.HttpContext.Cache.Insert(key, count + 1, null, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, this.CooldownMinutes, 0));
 			}
 
 			Thread.Sleep(this.PerRequestSleepMS * count.Value);
-			filterContext.HttpContext.Cache.Insert(key, count + 1, null, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, this.CooldownMinutes, 0));
 
 			this.OnActionExecuting(filterContext);
 		}
