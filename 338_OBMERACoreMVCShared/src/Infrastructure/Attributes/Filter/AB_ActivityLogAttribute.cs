@@ -52,7 +52,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Filter
                 { "%R", fc => string.Concat(fc.RouteData.Values["controller"].ToString(), "Controller.", fc.RouteData.Values["action"].ToString()) },
 
                 { "%>s", fc => fc.HttpContext.Response.StatusCode.ToString() },
-                { "%t", fc => fc.HttpContext.Timestamp.ToUniversalTime().ToString("[dd/MM/yyyy:hh:mm:ss 0000]") },
+                { "%t", fc => fc.HttpContext.Timestamp.ToUniversalTime().ToString("[dd/MM/yyyy:HH:mm:ss 0000]") },
                 { "%T", fc => (((long) fc.HttpContext.Items[ACTION_TIME] + (long) fc.HttpContext.Items[RESPONSE_TIME]) / 1000000L).ToString("F0")},
                 { "%u", fc => fc.HttpContext.User == null ? "-"
                                 : !string.IsNullOrWhiteSpace(fc.HttpContext.User.Identity.Name) ? fc.HttpContext.User.Identity.Name
@@ -82,7 +82,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Filter
             this.ap_LogFormat = logFormat;
             this._ap_Tokens = new List<string>();
 
-            var formats = Regex.Matches(this.ap_LogFormat, "%[a-z{}>%]+");
+            var formats = Regex.Matches(this.ap_LogFormat, "%[a-zA-Z{}>%-]+");
             foreach (Match fm in formats)
             {
                 if( this.ap_Formatters.ContainsKey(fm.Value) ) this._ap_Tokens.Add( fm.Value);
@@ -93,12 +93,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Filter
 
         protected string formatLogLine(ResultExecutedContext filterContext)
         {
-            var logline = ap_LogFormat;
-
-            foreach (var token in this._ap_Tokens)
-            {
-                logline = Regex.Replace(logline, token, ap_Formatters[token].Invoke(filterContext));
-            }
+            var logline = Regex.Replace(ap_LogFormat, "%[a-zA-Z{}>%-]+", m => this._ap_Tokens.Contains(m.Value) ? ap_Formatters[m.Value].Invoke(filterContext) : m.Value);
 
             return logline;
         }

@@ -80,7 +80,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 			{"%r", (fc) => fc.HttpContext.Request.HttpMethod + " " + fc.HttpContext.Request.RawUrl},
 			{"%R", (fc) => fc.RouteData.Values["controller"].ToString() + "Controller." + fc.RouteData.Values["action"].ToString()},//might be better to use the actual controller class name rather than the route values?
 			{"%>s", (fc) => fc.HttpContext.Response.StatusCode.ToString()},
-			{"%t", (fc) => fc.HttpContext.Timestamp.ToUniversalTime().ToString("[dd/MM/yyyy:hh:mm:ss 0000]")},
+			{"%t", (fc) => fc.HttpContext.Timestamp.ToUniversalTime().ToString("[dd/MM/yyyy:HH:mm:ss 0000]")},
 			{"%T", (fc) => (((long)fc.HttpContext.Items[ACTION_TIME] + (long)fc.HttpContext.Items[RESPONSE_TIME]) / 1000000L).ToString("F0")},//Same as %D but converted to seconds
 			{"%u", (fc) => fc.HttpContext.User == null ? "-" : !string.IsNullOrWhiteSpace(fc.HttpContext.User.Identity.Name) ? fc.HttpContext.User.Identity.Name : "-"},
 			{"%U", (fc) => fc.HttpContext.Request.Url.AbsolutePath},
@@ -104,7 +104,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 			ap_LogFormat = logFormat;
 
 			_ap_Tokens = new List<string>();
-			MatchCollection mc = Regex.Matches(ap_LogFormat, "%[a-z{}>%]+");
+			MatchCollection mc = Regex.Matches(ap_LogFormat, "%[a-zA-Z{}>%-]+");
 			foreach (Match token in mc)
 			{
 				if (ap_Formatters.ContainsKey(token.Value))
@@ -126,11 +126,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 		/// <returns></returns>
 		protected string formatLogLine(ResultExecutedContext filterContext)
 		{
-			string str = ap_LogFormat;
-			foreach( string token in _ap_Tokens)
-			{
-				str = Regex.Replace(str, token, ap_Formatters[token].Invoke(filterContext));
-			}
+			string str = Regex.Replace(ap_LogFormat, "%[a-zA-Z{}>%-]+", m => _ap_Tokens.Contains(m.Value) ? ap_Formatters[m.Value].Invoke(filterContext) : m.Value);
 			return str;
 		}
 
