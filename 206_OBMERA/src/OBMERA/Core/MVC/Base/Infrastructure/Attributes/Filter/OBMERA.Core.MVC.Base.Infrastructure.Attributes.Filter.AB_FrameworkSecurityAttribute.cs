@@ -74,7 +74,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 						{
 							return true;
 						}
-						var module = hlp.ap_NavigatorModules.DefaultIfEmpty(null).FirstOrDefault(m => m.ModuleNumber == modulenum);
+						var module = hlp.ap_NavigatorModules.DefaultIfEmpty(null).FirstOrDefault(m => m != null && m.ModuleNumber == modulenum);
 						if (module != null)
 						{
 							return true;
@@ -137,7 +137,8 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 			if (filterContext == null)
 				throw new ArgumentNullException("filterContext");
 
-			if (AuthorizeCore(httpContext) && am_CheckModuleSecurity(filterContext))
+			// the module check depends on the user of the current request, so module routes are not served from cache
+			if (AuthorizeCore(httpContext) && !filterContext.RouteData.Values.ContainsKey("modulenum"))
 			{
 				// allow this user to access the resource
 				return HttpValidationStatus.Valid;
