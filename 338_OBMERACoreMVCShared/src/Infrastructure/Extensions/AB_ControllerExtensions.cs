@@ -28,7 +28,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
             {
                 viewBag.DebugLog = new List<string>();
             }
-            viewBag.DebugLog.Add(string.Format("{0,5:d} [{1:O}] {2}", Process.GetCurrentProcess().Id, DateTime.Now.ToString(), message));
+            viewBag.DebugLog.Add(string.Format("{0,5:d} [{1:O}] {2}", Process.GetCurrentProcess().Id, DateTime.Now, message));
         }
 
         [Obsolete("The fh argument is no longer needed when controller is derived from AB_BaseController")]
@@ -135,7 +135,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
                 if (_NavigatorRecentEnableTracking == null)
                 {
                     bool out_enableTracking = true;
-                    bool.TryParse(ConfigurationManager.AppSettings["NavigatorRecent.EnableTracking"], out out_enableTracking);
+                    if (!bool.TryParse(ConfigurationManager.AppSettings["NavigatorRecent.EnableTracking"], out out_enableTracking)) out_enableTracking = true;
                     _NavigatorRecentEnableTracking = out_enableTracking;
                 }
                 return _NavigatorRecentEnableTracking.Value;
@@ -164,7 +164,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
                 AB_MvcApplicationExtensions.ap_Logger(HttpContext.Current.ApplicationInstance).am_WriteLog("AB_ControllerExtensions", AB_LogLevel.WARN, "am_DetailForm",
                 "am_DetailForm called with no module number. " + HttpContext.Current.Request.RawUrl);
             }
-            ae = am_GetModuleEntity(controller, Convert.ToInt32(modulenum), fh);
+            ae = am_GetModuleEntity(controller, !string.IsNullOrWhiteSpace(modulenum) ? (int?)Convert.ToInt32(modulenum) : null, fh);
 
             if (ae == null)
             {

@@ -28,7 +28,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Extensions
             {
                 controller.ViewBag.DebugLog = new List<string>();
             }
-            controller.ViewBag.DebugLog.Add(string.Format("{0,5:d} [{1:O}] {2}", Process.GetCurrentProcess().Id, DateTime.Now.ToString(), message));
+            controller.ViewBag.DebugLog.Add(string.Format("{0,5:d} [{1:O}] {2}", Process.GetCurrentProcess().Id, DateTime.Now, message));
         }
 
         /// <summary>
@@ -158,7 +158,8 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Extensions
                 {
                     bool enableTracking = true;
 
-                    bool.TryParse(ConfigurationManager.AppSettings["NavigatorRecent.EnableTracking"], out enableTracking);
+                    if (!bool.TryParse(ConfigurationManager.AppSettings["NavigatorRecent.EnableTracking"], out enableTracking))
+                        enableTracking = true;
 
                     _NavigatorRecentEnableTracking = enableTracking;
                 }
@@ -186,7 +187,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Extensions
                     HttpContext.Current.ApplicationInstance.ap_Logger().am_WriteLog("AB_ControllerExtensions", OBMERA.Core.NORSAVAN.Base.AB_LogLevel.Warning, "am_DetailForm", "am_DetailForm called with no module number. " + HttpContext.Current.Request.RawUrl);
                 }
 
-                AB_ModuleEntity module = controller.am_GetModuleEntity(new int?(Convert.ToInt32(modulenum)), fh);
+                AB_ModuleEntity module = controller.am_GetModuleEntity((string.IsNullOrWhiteSpace(modulenum)) ? new int?() : Convert.ToInt32(modulenum), fh);
                 if (module == null)
                 {
                     // we could not find the module!
