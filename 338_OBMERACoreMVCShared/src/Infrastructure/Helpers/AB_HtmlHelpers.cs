@@ -828,7 +828,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
           }
           else if (am_HasCoreImage("Accelerator." + imageName + ".png"))
           {
-            imageUrl = urlHelper.Action("img", "AB_Content", new { k = "AcceleratorCore/" + imageName + ".png" });
+            imageUrl = urlHelper.Action("img", "AB_Content", new { k = "Accelerator/" + imageName + ".png" });
           }
           else if (am_HasCoreImage("MVC." + imageName + ".png"))
           {
@@ -847,17 +847,20 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
       public static bool am_HasCoreImage(string id)
       {
         bool found;
-        try
+        lock (_am_HasCoreImage)
         {
-          if (_am_HasCoreImage.TryGetValue(id, out found)) return found;
-          found = ap_ManifestFiles.Any(f => f.EndsWith(id, StringComparison.InvariantCultureIgnoreCase));
-          _am_HasCoreImage.Add(id, found);
-          return found;
-        }
-        catch (Exception)
-        {
-          _am_HasCoreImage.Add(id, false);
-          return false;
+          try
+          {
+            if (_am_HasCoreImage.TryGetValue(id, out found)) return found;
+            found = ap_ManifestFiles.Any(f => f.EndsWith(id, StringComparison.InvariantCultureIgnoreCase));
+            _am_HasCoreImage[id] = found;
+            return found;
+          }
+          catch (Exception)
+          {
+            _am_HasCoreImage[id] = false;
+            return false;
+          }
         }
       }
 
@@ -1013,13 +1016,13 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
         if (mainView == null) return;
 
         // this section hasn't been defined yet - define it in the namespace containing the AB_MainView
-        if (viewPage.TempData[section + "SecDefined"] == null)
+        if (viewPage.Context.Items[section + "SecDefined"] == null)
         {
           mainView.DefineSection(section, () => mainView.WriteLiteral(content));
         }
 
         // declare that the section has been defined
-        viewPage.TempData[section + "SecDefined"] = true;
+        viewPage.Context.Items[section + "SecDefined"] = true;
       }
 
 

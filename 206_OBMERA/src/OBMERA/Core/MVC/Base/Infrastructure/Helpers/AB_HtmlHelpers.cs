@@ -478,7 +478,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         /// <returns>The given title with the prefix removed.</returns>
         public static MvcHtmlString am_ShortRecordTitle(this HtmlHelper html, AB_ModuleEntity module, string givenTitle)
         {
-            string optionalModulePrefix = @"^\s*?({ModuleName}|" + module.ModuleName + @")\s+Detail\s+(\(Display Only\))?[\s-]+";
+            string optionalModulePrefix = @"^\s*?({ModuleName}|" + System.Text.RegularExpressions.Regex.Escape(module.ModuleName ?? "") + @")\s+Detail\s+(\(Display Only\))?[\s-]+";
             string retVal = System.Text.RegularExpressions.Regex.Replace(givenTitle, optionalModulePrefix, "");
             var returnString = MvcHtmlString.Create(retVal);
 
@@ -1311,7 +1311,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                 }
                 else if (am_HasCoreImage("Accelerator." + imageName + ".png"))
                 {
-                    src = urlHelper.Action("img", "AB_Content", new { name = "AcceleratorCore/" + imageName + ".png" });
+                    src = urlHelper.Action("img", "AB_Content", new { name = "Accelerator/" + imageName + ".png" });
                 }
                 else if (am_HasCoreImage("MVC." + imageName + ".png"))
                 {
@@ -1337,19 +1337,22 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
         public static bool am_HasCoreImage(string id)
         {
             bool val;
-            try
+            lock (_am_HasCoreImage)
             {
-                if (_am_HasCoreImage.TryGetValue(id, out val))
-                    return val;
+                try
+                {
+                    if (_am_HasCoreImage.TryGetValue(id, out val))
+                        return val;
 
-                val = ap_ManifestFiles.Any(f => f.EndsWith(id, StringComparison.InvariantCultureIgnoreCase));
+                    val = ap_ManifestFiles.Any(f => f.EndsWith(id, StringComparison.InvariantCultureIgnoreCase));
 
-                _am_HasCoreImage.Add(id, val);
-            }
-            catch (Exception)
-            {
-                _am_HasCoreImage.Add(id, false);
-                val = false;
+                    _am_HasCoreImage[id] = val;
+                }
+                catch (Exception)
+                {
+                    _am_HasCoreImage[id] = false;
+                    val = false;
+                }
             }
 
             return val;
@@ -1613,13 +1616,13 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Helpers
                 return;
 
             // Only ever call defineSection once, else we get "can only call defineSection once per page" error
-            if (viewPage.TempData[section + "SecDefined"] == null)
+            if (viewPage.Context.Items[section + "SecDefined"] == null)
             {
                 // Rendering the page writes to the HttpContext, and the content
                 // is just the result of the Render.
                 child.DefineSection(section, () => child.WriteLiteral(content));
             }
-            viewPage.TempData[section + "SecDefined"] = true; //mark defined!
+            viewPage.Context.Items[section + "SecDefined"] = true; //mark defined!
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
