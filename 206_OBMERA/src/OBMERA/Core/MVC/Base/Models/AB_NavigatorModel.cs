@@ -77,7 +77,7 @@ namespace OBMERA.Core.MVC.Base.Models
             }
 			
 			if (ap_CurrentModule != null) {
-				Sections.Insert(1, new AB_NavigatorSectionModel("_ModuleSearch", ap_CurrentModule, false, "AcceleratorCore/Find_24_24_32.png", "Search"));
+				Sections.Insert(Math.Min(1, Sections.Count), new AB_NavigatorSectionModel("_ModuleSearch", ap_CurrentModule, false, "AcceleratorCore/Find_24_24_32.png", "Search"));
 			}
         }
     }
