@@ -152,7 +152,7 @@ namespace OBMERA.Core.MVC.Base.Models
 
 					// get the sub nodes and replace the old with it
 					var newnodes = parser.ParseFragment(html2, docment.DocumentElement);
-					var oldnode = ((INonElementParentNode)docment).GetElementById(sliderSpec.SliderID);
+					var oldnode = ho;
 					oldnode.Replace(newnodes[1]);
 				}
 
@@ -252,7 +252,18 @@ namespace OBMERA.Core.MVC.Base.Models
             }
 
 			//write file
-			File.WriteAllText(viewDirectoryFullName, content, Encoding.UTF8);
+			var tempFileName = viewDirectoryFullName + "." + Guid.NewGuid().ToString("N") + ".tmp";
+			File.WriteAllText(tempFileName, content, Encoding.UTF8);
+			try
+			{
+				File.Move(tempFileName, viewDirectoryFullName);
+			}
+			catch (IOException)
+			{
+				File.Delete(tempFileName);
+				if (!File.Exists(viewDirectoryFullName))
+					throw;
+			}
 
 			// clean out old versions
 			_ClearOldVersions(di, (entity.Version ?? 0) - 3);
@@ -260,7 +271,7 @@ namespace OBMERA.Core.MVC.Base.Models
 
 		private void _ClearOldVersions(DirectoryInfo folder, Int32 maxVersion) {
 			// each old file
-			foreach (var fi in folder.GetFiles("*.v*.cshtml"))
+			foreach (var fi in folder.GetFiles(ap_PartialViewName.Substring(0, ap_PartialViewName.LastIndexOf(".v")) + ".v*.cshtml"))
 			{
 				// does it line up?
 				int currentCount;
