@@ -108,6 +108,15 @@ namespace OBMERA.Core.MVC.Base.Models
         }
 
         /// <summary>
+        /// Gets a hash code based on the Guid value, consistent with Equals
+        /// </summary>
+        /// <returns></returns>
+        public override int GetHashCode()
+        {
+            return _Guid.GetHashCode();
+        }
+
+        /// <summary>
         /// converts an AB_Uniqueid from a Guid
         /// </summary>
         /// <param name="guid"></param>
