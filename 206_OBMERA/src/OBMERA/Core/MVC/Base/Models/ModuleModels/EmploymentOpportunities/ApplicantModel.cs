@@ -121,7 +121,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
             }
 
             BestContactTime = Applicant?.BestContactTime is TimeSpan time
-                ? time.ToString(@"hh\:mm")
+                ? time.ToString(@"h\:mm")
                 : ContactTimeOptions.First().Value;
             ContactTimeOptions.ForEach(sli => sli.Selected = sli.Value == BestContactTime);
         }
@@ -400,7 +400,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                 existingApplicant = _LoadApplicant(Applicant.ApplicantPassword);
             }
             Applicant.IsDeleted = "N";
-            if (TimeSpan.TryParseExact(BestContactTime, @"hh\:mm", null, out TimeSpan time))
+            if (TimeSpan.TryParseExact(BestContactTime, new[] { @"hh\:mm", @"h\:mm" }, null, out TimeSpan time))
             {
                 Applicant.BestContactTime = time;
             }
