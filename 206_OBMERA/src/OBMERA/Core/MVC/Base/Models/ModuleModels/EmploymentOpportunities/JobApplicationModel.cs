@@ -238,7 +238,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                         }
                         if (reportUploadErrors != null)
                         {
-                            reportUploadErrors(new AB_FrameworkHelper.AttachDocumentReturnArgs{ InsertReturnArgs = result, IsError = true }, sourceFile.AttachmentURL, jobApplicationFilesModule, jobApplicationFilesSubmodule, jobApplicationId, "COPY " + sourceFile.Title);
+                            reportUploadErrors(new AB_FrameworkHelper.AttachDocumentReturnArgs{ InsertReturnArgs = result, IsError = result.ap_ReturnCode != AB_ReturnCodes.Success.ToString() }, sourceFile.AttachmentURL, jobApplicationFilesModule, jobApplicationFilesSubmodule, jobApplicationId, "COPY " + sourceFile.Title);
                         }
                     }
 
