@@ -37,7 +37,8 @@ namespace OBMERA.Core.NORSAVAN.PDFGenerator
             if (keepHtml) {
                 htmlFile = outputPath.Replace(".pdf",".html");
             } else {
-                htmlFile = am_GetBaseTempFileName() + ".html";
+                htmlFile = Path.Combine(am_GetBaseTempFileName(), "index.html");
+                Directory.CreateDirectory(Path.GetDirectoryName(htmlFile));
             }
 
             if (!File.Exists(templatePath)) throw new ArgumentException("Can't find template at " + templatePath, "templatePath");
@@ -59,7 +60,8 @@ namespace OBMERA.Core.NORSAVAN.PDFGenerator
                 if (!keepHtml)
                 {
                     File.Delete(htmlFile);
-                    foreach (string file in copiedFiles) File.Delete(file);
+                    foreach (string file in copiedFiles) if (!file.StartsWith("http:")) File.Delete(file);
+                    Directory.Delete(Path.GetDirectoryName(htmlFile), true);
                 }
             }
         }
@@ -122,7 +124,7 @@ namespace OBMERA.Core.NORSAVAN.PDFGenerator
 
             var logger = OBMERA.Core.NORSAVAN.Base.AB_LoggerFactory.am_GetLogger();
 
-            foreach (string sourcePath in sourcePaths)
+            foreach (string sourcePath in sourcePaths.Distinct())
             {
                 string sourcePathPath = sourcePath;
                 if (sourcePathPath.StartsWith("//"))
