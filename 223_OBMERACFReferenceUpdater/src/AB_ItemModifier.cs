@@ -64,7 +64,7 @@ namespace OBMERA.CF.ReferenceUpdater
             if (IntPtr.Size == 4)
             {
                 // 32-bit code
-                var localMachine = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\.NETFramework\AssemblyFolders\Accelerator For .Net");
+                using (var localMachine = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\.NETFramework\AssemblyFolders\Accelerator For .Net"))
                 if (localMachine != null)
                 {
                     // GetValue with an empty name reads the key's default value.
@@ -74,7 +74,7 @@ namespace OBMERA.CF.ReferenceUpdater
             else
             {
                 // 64-bit code
-                var localMachine = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\.NETFramework\AssemblyFolders\Accelerator For .Net");
+                using (var localMachine = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\.NETFramework\AssemblyFolders\Accelerator For .Net"))
                 if (localMachine != null)
                 {
                     norsavanPath = (String)localMachine.GetValue("");
