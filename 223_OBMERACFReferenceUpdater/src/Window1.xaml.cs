@@ -92,6 +92,7 @@ namespace OBMERA.CF.ReferenceUpdater
             // Clear Items
             this.listView_Projects.ItemsSource = null;
             _ProjectFiles = null;
+            _ItemsToAnalyze = null;
             btn_UpdateRefs.IsEnabled = false;
             // Both buttons stay disabled until the scan completes, so neither a second scan nor an
             // update can start against a half-built list.
@@ -298,6 +299,15 @@ namespace OBMERA.CF.ReferenceUpdater
 
         void _UpdateRefsBw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.txtBlock_Status.Text = "Update References stopped: " + e.Error.Message;
+                MessageBox.Show("Updating References stopped before all items were processed: " + e.Error.Message);
+                btn_UpdateRefs.IsEnabled = true;
+                btn_OpenFolder.IsEnabled = true;
+                return;
+            }
+
             // Report Completion
             this.txtBlock_Status.Text = "Update References Complete";
             // The elapsed time runs from the button click to this handler, so it includes worker
