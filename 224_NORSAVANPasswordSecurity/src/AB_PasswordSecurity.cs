@@ -138,14 +138,18 @@ namespace NORSAVAN.PasswordSecurity
             {
                 cleartextPassword = "";
             }
-            HashAlgorithm hashProc = (HashAlgorithm)Activator.CreateInstance(Type.GetType(hashComponent));
+            Type hashType = Type.GetType(hashComponent);
+            HashAlgorithm hashProc = hashType == null ? null : (HashAlgorithm)Activator.CreateInstance(hashType);
             if (hashProc == null)
             {
                 throw new Exception("Hash algorithm not set");
 
             }
 
-            return Convert.ToBase64String(hashProc.ComputeHash(System.Text.Encoding.UTF8.GetBytes(cleartextPassword)));
+            using (hashProc)
+            {
+                return Convert.ToBase64String(hashProc.ComputeHash(System.Text.Encoding.UTF8.GetBytes(cleartextPassword)));
+            }
 
         }
     }
