@@ -104,6 +104,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             foreach (byte b in hashData) sb.Append(b.ToString("X2"));
             String eventHash = sb.ToString();
             Action<AB_JavascriptEventArgs> actionFunc = null;
+            for (int salt = 1; _eventHandlers.TryGetValue(eventHash, out actionFunc) && !(actionFunc.Equals(eventHandler) && Equals(_eventArgs[eventHash], arg)); salt++)
+                eventHash = sb.ToString() + "," + salt;
             if (!_eventHandlers.TryGetValue(eventHash, out actionFunc))
             {
                 _eventHandlers.Add(eventHash, eventHandler);

@@ -152,6 +152,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 			string handlerID = sb.ToString();
 
 			Action<AB_JavascriptEventArg> handler;
+			for (int salt = 1; _eventHandlers.TryGetValue(handlerID, out handler) && !(handler.Equals(eventHandler) && Equals(_eventArgs[handlerID], arg)); salt++)
+				handlerID = sb.ToString() + "," + salt;
 			if (!_eventHandlers.TryGetValue(handlerID, out handler))
 			{
 				_eventHandlers.Add(handlerID, eventHandler);
