@@ -355,9 +355,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
             }
             else
             {
-                var attributes = _ModuleParametersAttributes;
-                ModuleParameters = AB_ModuleExtensions.am_Serialize<AB_ModuleParametersAttributes>(attributes);
-                _ModuleParametersAttributes = attributes;
+                this.am_SetPropertyValue<string>(ModuleParametersProperty, AB_ModuleExtensions.am_Serialize<AB_ModuleParametersAttributes>(_ModuleParametersAttributes));
             }
         }
 

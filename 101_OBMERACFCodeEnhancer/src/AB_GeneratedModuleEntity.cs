@@ -306,13 +306,6 @@ namespace OBMERA.CF.CodeEnhancer
                         {
                             item.PropertyChanged -= new PropertyChangedEventHandler(item_PropertyChanged);
                         }
-                        if (_entityFields != null)
-                        {
-                            foreach (AB_GenerationViewColumnEntity item in _entityFields)
-                            {
-                                item.PropertyChanged += new PropertyChangedEventHandler(item_PropertyChanged);
-                            }
-                        }
                     }
                     break;
                 case NotifyCollectionChangedAction.Move:

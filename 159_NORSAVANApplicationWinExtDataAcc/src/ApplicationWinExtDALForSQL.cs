@@ -39,6 +39,7 @@ namespace NORSAVAN.ApplicationWinExtDataAccessLayer
 		//		"Domain": "WinExt",
 		//		"Entity": "ApplicationWinExt",
 		protected static NORSAVAN.ApplicationWinExtDataMaps.ApplicationWinExtMaps _ApplicationWinExtMaps;
+		private static readonly object _InsertLock = new object();
 		//End Scope For "GTGR-13385"
 
 		private static void RG_StaticInitialize()
@@ -173,8 +174,6 @@ namespace NORSAVAN.ApplicationWinExtDataAccessLayer
 			return base.am_SetDatabaseParms();
 		}
 
-
-		private static readonly object _InsertLock = new object();
 
 		//Begin Scope "Override" For  "Scope_200"
 		public override AB_InsertReturnArgs am_Insert(AB_InsertInputArgs InputArgs)

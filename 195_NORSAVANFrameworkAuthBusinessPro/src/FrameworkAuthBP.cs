@@ -679,7 +679,7 @@ namespace NORSAVAN.FrameworkAuthBusinessProcess
             catch (Exception exception)
             {
                 AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, $"Error occurred while saving security tree: {exception.ToString()}");
-                _SaveMessages?.Add(new AB_Message(exception.Message));
+                _SaveMessages.Add(new AB_Message(exception.Message));
             }
         }
 

@@ -135,10 +135,10 @@ namespace NORSAVAN.MSG_MessageViewModel
 		{
 			if (message == null || string.IsNullOrWhiteSpace(username)) return;
 
-			this._MarkAsReadRemotelyAsync(message, username);
+			this._MarkAsReadRemotelyAsync(message, username, new MSG_MessageRecipientVM());
 			this._MarkAsReadLocally(message, username);
 		}
-		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, String username, MSG_MessageRecipientVM recipVM = null)
+		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, String username, MSG_MessageRecipientVM recipVM)
 		{
 			var messageRecipient = new MSG_MessageRecipientEntity()
 			{
@@ -147,7 +147,6 @@ namespace NORSAVAN.MSG_MessageViewModel
 			};
 
 			var getArgs = new AB_ProcessRequestInputArgs<MSG_MessageRecipientEntity>("MESSAGE_MARKASREAD", messageRecipient);
-			recipVM = recipVM ?? new MSG_MessageRecipientVM();
 			recipVM.am_ProcessRequestAsync(getArgs);
 
 			return;

@@ -86,8 +86,8 @@ namespace OBMERA.Core.WPF.Base.DataPresentation.GoogleMapsAPI
 			markerOptions["map"] = map.ap_javascriptObject;
 			markerOptions["position"] = position.ap_LatLng.ap_javascriptObject;
 			markerOptions["visible"] = true;
-			if (!string.IsNullOrWhiteSpace(icon) && System.IO.File.Exists(AB_GoogleMarker.ap_IconBaseUrl + System.IO.Path.DirectorySeparatorChar + icon)) markerOptions["icon"] = AB_GoogleMarker.ap_IconBaseUrl + System.IO.Path.DirectorySeparatorChar + icon;
-			if (!string.IsNullOrWhiteSpace(shadow) && System.IO.File.Exists(AB_GoogleMarker.ap_IconBaseUrl + System.IO.Path.DirectorySeparatorChar + shadow)) markerOptions["shadow"] = AB_GoogleMarker.ap_IconBaseUrl + System.IO.Path.DirectorySeparatorChar + shadow;
+			if (!string.IsNullOrWhiteSpace(icon) && System.IO.File.Exists(System.IO.Path.Combine(AB_GoogleMarker.ap_IconBaseUrl, icon))) markerOptions["icon"] = System.IO.Path.Combine(AB_GoogleMarker.ap_IconBaseUrl, icon);
+			if (!string.IsNullOrWhiteSpace(shadow) && System.IO.File.Exists(System.IO.Path.Combine(AB_GoogleMarker.ap_IconBaseUrl, shadow))) markerOptions["shadow"] = System.IO.Path.Combine(AB_GoogleMarker.ap_IconBaseUrl, shadow);
 			if (zIndex.HasValue) markerOptions["zIndex"] = zIndex;
 
 			_javascriptObject = AB_JavascriptObject.am_InvokeScript("am_ConstructObject", "Marker", markerOptions.ap_javascriptObject);

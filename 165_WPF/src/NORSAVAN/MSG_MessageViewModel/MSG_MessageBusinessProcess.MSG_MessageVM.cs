@@ -122,14 +122,9 @@ namespace NORSAVAN.MSG_MessageViewModel
         {
 			if (message == null || string.IsNullOrWhiteSpace(username)) { return; }
 
-			this._MarkAsReadRemotelyAsync(message, username);
+			this._MarkAsReadRemotelyAsync(message, username, new MSG_MessageRecipientVM());
 			this._MarkAsReadLocally(message, username);
         }
-
-		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, string username)
-		{
-			this._MarkAsReadRemotelyAsync(message, username, new MSG_MessageRecipientVM());
-		}
 
 		private void _MarkAsReadRemotelyAsync(MSG_MessageEntity message, string username, MSG_MessageRecipientVM recipientVM)
 		{

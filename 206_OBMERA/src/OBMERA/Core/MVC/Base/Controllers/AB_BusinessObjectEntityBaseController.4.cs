@@ -36,7 +36,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
           expBarSearchEntity.SetProperties(facet);
         }
       }
-      dbView = dbView ?? (module != null ? am_DefaultViewName(module.ModuleNumber) : am_DefaultViewName());
+      dbView = dbView ?? am_DefaultViewName(module?.ModuleNumber);
       if (pagingEntity != null && pagingEntityKey != null
           && pagingEntity.ap_UniqueKey.Trim() == pagingEntityKey.Trim())
       {

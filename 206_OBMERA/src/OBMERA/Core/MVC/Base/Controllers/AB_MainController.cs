@@ -118,9 +118,8 @@ namespace OBMERA.Core.MVC.Base.Controllers
                     ap_Logger.am_WriteLog(GetType().Name, AB_LogLevel.Warn, "RecordDetails", "Module /RecordDetails called with no module number. " + Request.RawUrl );
                 }
 
-                int parsedModuleNum = 0;
-                var isModuleNumValid = string.IsNullOrWhiteSpace(modulenum) || int.TryParse(modulenum, out parsedModuleNum);
-                var modEntityC = isModuleNumValid ? this.am_GetModuleEntity(string.IsNullOrWhiteSpace(modulenum) ? (int?)null : parsedModuleNum) : null;
+                int parsedModuleNum;
+                var modEntityC = string.IsNullOrWhiteSpace(modulenum) ? this.am_GetModuleEntity((int?)null) : int.TryParse(modulenum, out parsedModuleNum) ? this.am_GetModuleEntity(parsedModuleNum) : null;
 
                 // Bug 45937 : [System Error] Nullreference error is displayed when tampering URL in Detail page (removed url from message text) 
                 if (modEntityC == null)
