@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using OBMERA.Core.NORSAVAN.Base;
+using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using NORSAVAN.FrameworkAuthDataEntity;
@@ -183,7 +184,7 @@ namespace NORSAVAN.FrameworkAuthViewModel
 
     private void LoadRecordsForUserGroupbw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      LoadSecurityTreeViewReturnArgs lclReturnArgs = e.Error == null ? e.Result as LoadSecurityTreeViewReturnArgs : new LoadSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<OBMERA.Core.NORSAVAN.DataController.AB_Message>() { new OBMERA.Core.NORSAVAN.DataController.AB_Message(e.Error.Message) }, null, null);
+      LoadSecurityTreeViewReturnArgs lclReturnArgs = e.Error == null ? e.Result as LoadSecurityTreeViewReturnArgs : new LoadSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<AB_Message>() { new AB_Message(e.Error.Message) }, null, null);
 
       if (LoadRecordsForUserGroupCompleted != null)
       {
@@ -257,7 +258,7 @@ namespace NORSAVAN.FrameworkAuthViewModel
 
     private void SaveSecurityTreeViewAsyncbw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      SaveSecurityTreeViewReturnArgs lclReturnArgs = e.Error == null ? e.Result as SaveSecurityTreeViewReturnArgs : new SaveSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<OBMERA.Core.NORSAVAN.DataController.AB_Message>() { new OBMERA.Core.NORSAVAN.DataController.AB_Message(e.Error.Message) });
+      SaveSecurityTreeViewReturnArgs lclReturnArgs = e.Error == null ? e.Result as SaveSecurityTreeViewReturnArgs : new SaveSecurityTreeViewReturnArgs(AB_ReturnCodes.ER.ToString(), new List<AB_Message>() { new AB_Message(e.Error.Message) });
 
       if (SaveSecurityTreeViewCompleted != null)
       {

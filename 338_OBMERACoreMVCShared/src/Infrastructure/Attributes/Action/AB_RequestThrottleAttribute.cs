@@ -18,7 +18,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Action
         public int PerRequestSleepMS { get; set; }
         public int CooldownMinutes { get; set; }
 
-        private static readonly object CountLock = new object();
+        private static readonly object _CountLock = new object();
 
         void IActionFilter.OnActionExecuting(ActionExecutingContext filterContext)
         {
@@ -26,7 +26,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Action
             string callerCountKey = "AB_RequestThrottle." + actionName +
                                                                              "." + filterContext.HttpContext.Request.UserHostAddress + ".Count";
             int? callerCount;
-            lock (CountLock)
+            lock (_CountLock)
             {
                 callerCount = filterContext.HttpContext.Cache[callerCountKey] as int?;
                 if (!callerCount.HasValue) callerCount = 0;

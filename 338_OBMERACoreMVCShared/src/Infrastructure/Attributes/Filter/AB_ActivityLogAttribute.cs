@@ -24,6 +24,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Filter
         private const string ACTION_TIME = "OBMERA.Activity.ActionTime";
         private const string RESPONSE_STOPWATCH = "OBMERA.Activity.ResponseStopwatch";
         private const string RESPONSE_TIME = "OBMERA.Activity.ResponseTime";
+        private const string TOKEN_PATTERN = "%[a-zA-Z{}>%-]+";
 
         protected string ap_LogFormat { get; private set; }
         private List<string> _ap_Tokens { get; set; }
@@ -82,7 +83,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Filter
             this.ap_LogFormat = logFormat;
             this._ap_Tokens = new List<string>();
 
-            var formats = Regex.Matches(this.ap_LogFormat, "%[a-zA-Z{}>%-]+");
+            var formats = Regex.Matches(this.ap_LogFormat, TOKEN_PATTERN);
             foreach (Match fm in formats)
             {
                 if( this.ap_Formatters.ContainsKey(fm.Value) ) this._ap_Tokens.Add( fm.Value);
@@ -93,7 +94,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Filter
 
         protected string formatLogLine(ResultExecutedContext filterContext)
         {
-            var logline = Regex.Replace(ap_LogFormat, "%[a-zA-Z{}>%-]+", m => this._ap_Tokens.Contains(m.Value) ? ap_Formatters[m.Value].Invoke(filterContext) : m.Value);
+            var logline = Regex.Replace(ap_LogFormat, TOKEN_PATTERN, m => this._ap_Tokens.Contains(m.Value) ? ap_Formatters[m.Value].Invoke(filterContext) : m.Value);
 
             return logline;
         }

@@ -22,7 +22,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Action
 		/// </summary>
 		public int CooldownMinutes { get; set; }
 
-		private static readonly object CountLock = new object();
+		private static readonly object _CountLock = new object();
 
 		/// <summary>
 		/// Create
@@ -38,7 +38,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Action
 			string actionName = filterContext.ActionDescriptor.ActionName;
 			string key = "AB_RequestThrottle." + actionName + "." + filterContext.HttpContext.Request.UserHostAddress + ".Count";
 			int? count;
-			lock (CountLock)
+			lock (_CountLock)
 			{
 				count = filterContext.HttpContext.Cache[key] as int?;
 				if (!count.HasValue)

@@ -47,6 +47,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 		private const string ACTION_TIME = "OBMERA.Activity.ActionTime";
 		private const string RESPONSE_STOPWATCH = "OBMERA.Activity.ResponseStopwatch";
 		private const string RESPONSE_TIME = "OBMERA.Activity.ResponseTime";
+		private const string TOKEN_PATTERN = "%[a-zA-Z{}>%-]+";
 
 		/// <summary>
 		/// The raw unparsed %tokened literal log output format string
@@ -104,7 +105,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 			ap_LogFormat = logFormat;
 
 			_ap_Tokens = new List<string>();
-			MatchCollection mc = Regex.Matches(ap_LogFormat, "%[a-zA-Z{}>%-]+");
+			MatchCollection mc = Regex.Matches(ap_LogFormat, TOKEN_PATTERN);
 			foreach (Match token in mc)
 			{
 				if (ap_Formatters.ContainsKey(token.Value))
@@ -126,7 +127,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 		/// <returns></returns>
 		protected string formatLogLine(ResultExecutedContext filterContext)
 		{
-			string str = Regex.Replace(ap_LogFormat, "%[a-zA-Z{}>%-]+", m => _ap_Tokens.Contains(m.Value) ? ap_Formatters[m.Value].Invoke(filterContext) : m.Value);
+			string str = Regex.Replace(ap_LogFormat, TOKEN_PATTERN, m => _ap_Tokens.Contains(m.Value) ? ap_Formatters[m.Value].Invoke(filterContext) : m.Value);
 			return str;
 		}
 

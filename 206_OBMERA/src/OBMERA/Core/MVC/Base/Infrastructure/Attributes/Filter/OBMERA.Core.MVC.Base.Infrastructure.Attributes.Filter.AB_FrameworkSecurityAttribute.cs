@@ -74,7 +74,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 						{
 							return true;
 						}
-						var module = hlp.ap_NavigatorModules.DefaultIfEmpty(null).FirstOrDefault(m => m != null && m.ModuleNumber == modulenum);
+						var module = hlp.ap_NavigatorModules.FirstOrDefault(m => m.ModuleNumber == modulenum);
 						if (module != null)
 						{
 							return true;

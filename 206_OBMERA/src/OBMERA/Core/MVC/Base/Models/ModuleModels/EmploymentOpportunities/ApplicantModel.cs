@@ -400,7 +400,7 @@ namespace OBMERA.Core.MVC.Base.Models.ModuleModels.EmploymentOpportunities
                 existingApplicant = _LoadApplicant(Applicant.ApplicantPassword);
             }
             Applicant.IsDeleted = "N";
-            if (TimeSpan.TryParseExact(BestContactTime, new[] { @"hh\:mm", @"h\:mm" }, null, out TimeSpan time))
+            if (TimeSpan.TryParseExact(BestContactTime, @"h\:mm", null, out TimeSpan time))
             {
                 Applicant.BestContactTime = time;
             }
