@@ -48,7 +48,7 @@ namespace OBMERA.CF.ServiceWamModifier
             NumWamsModified = 0;
             // Read in WAM names
             WamsToModify = File.ReadAllText(PathToWamData);
-            WamsToModifyArray = WamsToModify.Split('\n');
+            WamsToModifyArray = WamsToModify.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             ModifyWams();
             MessageBox.Show("Succesfully modified " + NumWamsModified.ToString() + " out of " + WamsToModifyArray.Length.ToString() + " WS1's.");          
         }
@@ -81,7 +81,8 @@ namespace OBMERA.CF.ServiceWamModifier
                             }
                             else if (WamSourceByLine[j].Contains(TextToChange2))
                             {
-                                ModifiedText2 = WamSourceByLine[j].Substring(0, 36) + "MIWBSID(#WBSID) " + WamSourceByLine[j].Substring(36);
+                                int textTwoEnd = WamSourceByLine[j].IndexOf(TextToChange2) + TextToChange2.Length;
+                                ModifiedText2 = WamSourceByLine[j].Substring(0, textTwoEnd) + " MIWBSID(#WBSID)" + WamSourceByLine[j].Substring(textTwoEnd);
                                 WamSourceByLine[j] = ModifiedText2;
                                 numTextTwoInstancesModified += 1;
                                 if (numTextTwoInstancesModified == 2)
@@ -100,9 +101,17 @@ namespace OBMERA.CF.ServiceWamModifier
                         {
                             WamSource += s + "\n";
                         }
+                        WamSource = WamSource.Remove(WamSource.Length - 1);
                         //Write the newly modified wam back.
-                        DaltavoAutomator.am_SetExistingWAMText(WamsToModifyArray[i], WamSource, true, true);
-                        ++NumWamsModified;
+                        if (isTextOneModified || numTextTwoInstancesModified > 0)
+                        {
+                            DaltavoAutomator.am_SetExistingWAMText(WamsToModifyArray[i], WamSource, true, true);
+                            ++NumWamsModified;
+                        }
+                        else
+                        {
+                            DaltavoAutomator.am_CloseComponent();
+                        }
                     }
                 }
             }
