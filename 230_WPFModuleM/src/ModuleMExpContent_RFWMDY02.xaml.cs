@@ -286,6 +286,7 @@ namespace WPF.ModuleM
                 using (new AB_LogicalOperationScope("Set expanded flag and event handler - " + ap_DataPresenter.ap_TreeList.ap_Guid))
                 {
                     ap_DataPresenter.ap_TreeList.ap_Expanded = false;
+                    ap_DataPresenter.ap_TreeList.ItemExpanded -= tree_ItemExpanded;
                     ap_DataPresenter.ap_TreeList.ItemExpanded += tree_ItemExpanded;
                 }
                 AB_TreeListViewLevelSetting levelSetting = ap_DataPresenter.ap_TreeList.ap_LevelSettings.FirstOrDefault(o => o.ap_Level == 0);
@@ -530,7 +531,7 @@ namespace WPF.ModuleM
             {
                 am_RefreshList();
             }
-            else
+            else if (e.ap_UpdateReturnArgs != null)
             {
                 ap_InitializationArgs.ap_Browser.ap_MessageConsole.am_AddMessages(e.ap_UpdateReturnArgs.ap_Messages, true);
             }
@@ -542,7 +543,7 @@ namespace WPF.ModuleM
             {
                 am_RefreshList();
             }
-            else
+            else if (e.ap_ReturnArgs != null)
             {
                 ap_InitializationArgs.ap_Browser.ap_MessageConsole.am_AddMessages(e.ap_ReturnArgs.ap_Messages, true);
             }
