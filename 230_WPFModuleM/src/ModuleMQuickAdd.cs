@@ -142,6 +142,7 @@ namespace WPF.ModuleM
                 ApplicationDD.Visibility = System.Windows.Visibility.Collapsed;
                 ModuleDD.Visibility = System.Windows.Visibility.Collapsed;
                 ParentModuleDD.Visibility = System.Windows.Visibility.Collapsed;
+                return;
             }
 
             else if (toBeAdded != null && (toBeAdded.SystemNumber != null && toBeAdded.SystemNumber != 0))
