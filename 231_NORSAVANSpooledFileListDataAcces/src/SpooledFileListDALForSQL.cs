@@ -151,8 +151,9 @@ namespace NORSAVAN.SpooledFileListDataAccessLayer
                 return rtn;
             }
 
-            var con = new iDB2Connection(connStr);
-            var cmd = new iDB2Command("A4DNSPLFHR", con);
+            using (var con = new iDB2Connection(connStr))
+            using (var cmd = new iDB2Command("A4DNSPLFHR", con))
+            {
             cmd.CommandType = CommandType.StoredProcedure;
 
             var spooledFileUser = !string.IsNullOrEmpty(inArgs.EntityWithSelectionParams.UserName) ? inArgs.EntityWithSelectionParams.UserName.ToUpperInvariant() : "*CURRENT";
@@ -169,8 +170,7 @@ namespace NORSAVAN.SpooledFileListDataAccessLayer
             cmd.CommandText = "A4DNSELECTFWSH";
 
 
-            var rdr = cmd.ExecuteReader();
-
+            using (var rdr = cmd.ExecuteReader())
             while (rdr.Read())
             {
                 var ent=new SpooledFileListEntity()
@@ -282,6 +282,7 @@ namespace NORSAVAN.SpooledFileListDataAccessLayer
                 rtn.Add(ent);
             }
             con.Close();
+            }
             return rtn;
         }
        
@@ -375,6 +376,7 @@ namespace NORSAVAN.SpooledFileListDataAccessLayer
             {
                 var cacheFile = _GetCacheFileName(guid);
                 var serializer = new DataContractJsonSerializer(typeof(IEnumerable<SpooledFileListEntity>));
+                Directory.CreateDirectory(Path.GetDirectoryName(cacheFile));
 
                 using (var stream = new FileStream(cacheFile, FileMode.Create))
                 {
@@ -384,6 +386,7 @@ namespace NORSAVAN.SpooledFileListDataAccessLayer
             catch (Exception ex)
             {
                 logger.am_WriteLog("Unknown", AB_LogLevel.Error, "_Serialize", string.Format("Error occurred serializing cache : {0}", ex));
+                throw;
             }
         }
 
