@@ -126,8 +126,11 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                         moduleEntity, moduleEntity.am_BuildDefaultQuery(), InputArgs.ap_MaxCount, InputArgs.ap_Filter)) as AB_SelectReturnArgs<AB_ModuleEntity>;
                     if (moduleReturnArgs.ap_RecordCount != 1 && Debugger.IsAttached)
                         Debugger.Break();
-                    entityToComplete.ReferenceName = moduleReturnArgs.ap_RecordSet[0].ModuleName;
-                    entityToComplete.ReferenceDescription = moduleReturnArgs.ap_RecordSet[0].ModuleDescription;
+                    if (moduleReturnArgs.ap_RecordCount > 0)
+                    {
+                        entityToComplete.ReferenceName = moduleReturnArgs.ap_RecordSet[0].ModuleName;
+                        entityToComplete.ReferenceDescription = moduleReturnArgs.ap_RecordSet[0].ModuleDescription;
+                    }
                     break;
                 case "SYSTEM":
                     _DAL = new SystemMDALForSQL();
@@ -139,8 +142,11 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                         sysEntity, sysEntity.am_BuildDefaultQuery(), InputArgs.ap_MaxCount, InputArgs.ap_Filter)) as AB_SelectReturnArgs<AB_SystemEntity>;
                     if (sysReturnArgs.ap_RecordCount != 1 && Debugger.IsAttached)
                         Debugger.Break();
-                    entityToComplete.ReferenceName = sysReturnArgs.ap_RecordSet[0].SystemName;
-                    entityToComplete.ReferenceDescription = sysReturnArgs.ap_RecordSet[0].SystemDescription;
+                    if (sysReturnArgs.ap_RecordCount > 0)
+                    {
+                        entityToComplete.ReferenceName = sysReturnArgs.ap_RecordSet[0].SystemName;
+                        entityToComplete.ReferenceDescription = sysReturnArgs.ap_RecordSet[0].SystemDescription;
+                    }
                     break;
                 case "APPLICATION":
                     _DAL = new ApplicationMDALForSQL();
@@ -154,8 +160,11 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                         ) as AB_SelectReturnArgs<AB_ApplicationEntity>;
                     if (appReturnArgs.ap_RecordCount != 1 && Debugger.IsAttached)
                         Debugger.Break();
-                    entityToComplete.ReferenceName = appReturnArgs.ap_RecordSet[0].ApplicationName;
-                    entityToComplete.ReferenceDescription = appReturnArgs.ap_RecordSet[0].ApplicationDescription;
+                    if (appReturnArgs.ap_RecordCount > 0)
+                    {
+                        entityToComplete.ReferenceName = appReturnArgs.ap_RecordSet[0].ApplicationName;
+                        entityToComplete.ReferenceDescription = appReturnArgs.ap_RecordSet[0].ApplicationDescription;
+                    }
                     break;
             }
         }
@@ -191,6 +200,7 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
         private AB_ProcessRequestReturnArgs CopyCommandBars(AB_ProcessRequestInputArgs InputArgs)
         {
             string returnCode = "OK";
+            List<AB_Message> retMessages = new List<AB_Message>();
             // the misc input will contain the source type and number, the target type and number and the copy flag seperated by a delimiter
             // Source type | source number | target type | target number | copy command bars
             string[] inputParameters = InputArgs.ap_MiscellaneousInput.Split(new string[]{ "<^>" },StringSplitOptions.None);
@@ -266,11 +276,16 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                     entityInSet.ReferenceNumber = targetReferenceNumber;
                     entityInSet.ReferenceType = targetReferenceType;
                     
-                    this.am_Insert(new AB_InsertInputArgs<AssignmentRefEntity>(entityInSet, string.Empty, string.Empty, string.Empty));
+                    AB_InsertReturnArgs ib = this.am_Insert(new AB_InsertInputArgs<AssignmentRefEntity>(entityInSet, string.Empty, string.Empty, string.Empty));
+                    if (ib.ap_ReturnCode != "OK")
+                    {
+                        returnCode = ib.ap_ReturnCode;
+                        retMessages.AddRange(ib.ap_Messages);
+                    }
                 }
 
             }
-            return new AB_ProcessRequestReturnArgs<AssignmentRefEntity>(returnCode, new List<AB_Message>(),
+            return new AB_ProcessRequestReturnArgs<AssignmentRefEntity>(returnCode, retMessages,
                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new System.Collections.ObjectModel.ObservableCollection<AssignmentRefEntity>());
         }
 

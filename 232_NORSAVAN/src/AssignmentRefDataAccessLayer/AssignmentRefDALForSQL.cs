@@ -121,8 +121,11 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                     {
                         Debugger.Break();  // Should always find one
                     }
-                    entityToComplete.ReferenceName = moduleResults.ap_RecordSet[0].ModuleName;
-                    entityToComplete.ReferenceDescription = moduleResults.ap_RecordSet[0].ModuleDescription;
+                    if (moduleResults.ap_RecordCount > 0)
+                    {
+                        entityToComplete.ReferenceName = moduleResults.ap_RecordSet[0].ModuleName;
+                        entityToComplete.ReferenceDescription = moduleResults.ap_RecordSet[0].ModuleDescription;
+                    }
                     break;
 
                 case "SYSTEM":
@@ -136,8 +139,11 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                     {
                         Debugger.Break();  // Should always find one
                     }
-                    entityToComplete.ReferenceName = systemResults.ap_RecordSet[0].SystemName;
-                    entityToComplete.ReferenceDescription = systemResults.ap_RecordSet[0].SystemDescription;
+                    if (systemResults.ap_RecordCount > 0)
+                    {
+                        entityToComplete.ReferenceName = systemResults.ap_RecordSet[0].SystemName;
+                        entityToComplete.ReferenceDescription = systemResults.ap_RecordSet[0].SystemDescription;
+                    }
                     break;
 
                 case "APPLICATION":
@@ -151,8 +157,11 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                     {
                         Debugger.Break();  // Should always find one
                     }
-                    entityToComplete.ReferenceName = appResults.ap_RecordSet[0].ApplicationName;
-                    entityToComplete.ReferenceDescription = appResults.ap_RecordSet[0].ApplicationDescription;
+                    if (appResults.ap_RecordCount > 0)
+                    {
+                        entityToComplete.ReferenceName = appResults.ap_RecordSet[0].ApplicationName;
+                        entityToComplete.ReferenceDescription = appResults.ap_RecordSet[0].ApplicationDescription;
+                    }
                     break;
             }
         }
@@ -197,6 +206,7 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
         private AB_ProcessRequestReturnArgs CopyCommandBars(AB_ProcessRequestInputArgs InputArgs)
         {
             string retVal = "OK";
+            List<AB_Message> returnMsgs = new List<AB_Message>();
 
             string[] parms = InputArgs.ap_MiscellaneousInput.Split(new string[] { "<^>" }, StringSplitOptions.None);
             string entityType = parms[0];
@@ -262,10 +272,15 @@ namespace NORSAVAN.AssignmentRefDataAccessLayer
                     entity.ReferenceNumber = target;
                     entity.ReferenceType = targetType;
 
-                    am_Insert(new AB_InsertInputArgs<AssignmentRefEntity>(entity, "", "", ""));
+                    AB_InsertReturnArgs insertResult = am_Insert(new AB_InsertInputArgs<AssignmentRefEntity>(entity, "", "", ""));
+                    if (insertResult.ap_ReturnCode != "OK")
+                    {
+                        retVal = insertResult.ap_ReturnCode;
+                        returnMsgs.AddRange(insertResult.ap_Messages);
+                    }
                 }
             }
-            return new AB_ProcessRequestReturnArgs<AssignmentRefEntity>(retVal, new List<AB_Message>(), new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AssignmentRefEntity>());
+            return new AB_ProcessRequestReturnArgs<AssignmentRefEntity>(retVal, returnMsgs, new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AssignmentRefEntity>());
         }
 
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs InputArgs)
