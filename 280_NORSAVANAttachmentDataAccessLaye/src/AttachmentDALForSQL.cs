@@ -165,6 +165,10 @@ namespace NORSAVAN.AttachmentDataAccessLayer
                     uniqueskeys.Add("@UniqueKey" + uniqueskeys.Count);
                     uniqueKeyValues.Add(uk.Trim());
                 }
+                if (uniqueskeys.Count == 0)
+                {
+                    return new AB_ProcessRequestReturnArgs<AB_AttachmentEntity>("OK", null, new Dictionary<string, AB_ProcessRequestReturnArg>(), null);
+                }
                 var inList = string.Join(", ", uniqueskeys.ToArray());
 
                 sqlText = sqlText.Replace("@UniqueKeys", inList).Replace("@ModNum", ModNum.ToString());

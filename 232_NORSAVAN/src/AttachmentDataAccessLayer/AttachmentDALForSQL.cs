@@ -130,6 +130,8 @@ namespace NORSAVAN.AttachmentDataAccessLayer
 					ukeyValues.Add(uKey.Trim());
 					expandedUkeysList.Add("@UniqueKey" + expandedUkeysList.Count.ToString());
 				}
+				if (expandedUkeysList.Count == 0)
+					return new AB_ProcessRequestReturnArgs<AB_AttachmentEntity>("OK", null, new Dictionary<string, AB_ProcessRequestReturnArg>(), null);
 				string ukeys = string.Join(", ", expandedUkeysList.ToArray());
 
 				selectString = selectString.Replace("@UniqueKeys", ukeys);
