@@ -334,7 +334,7 @@ namespace NORSAVAN.CommandBarDataAccessLayer
 
                 case "CopyCommandBarElements":
                     _CopyCommandBarElements(InputArgs.ap_InputEntity as AB_CommandBarEntity, int.Parse(InputArgs.ap_MiscellaneousInput));
-                    return new AB_ProcessRequestReturnArgs<AB_CommandBarEntity>("OK", null, new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_CommandBarEntity>());
+                    return new AB_ProcessRequestReturnArgs<AB_CommandBarEntity>(_copyReturnCode, null, new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_CommandBarEntity>());
 
                 default:
                     break;
@@ -342,6 +342,7 @@ namespace NORSAVAN.CommandBarDataAccessLayer
             return base.am_ProcessRequest(InputArgs);
         }
         CommandBarElementsDALForSQL _cbeDAL;
+        private string _copyReturnCode = "OK";
         public CommandBarElementsDALForSQL _CommandBarElementsDALForSQL
         {
             get
@@ -367,6 +368,7 @@ namespace NORSAVAN.CommandBarDataAccessLayer
             AB_SelectReturnArgs<AB_CommandBarElementEntity> retargs = _CommandBarElementsDALForSQL.am_Select(inputargs) as AB_SelectReturnArgs<AB_CommandBarElementEntity>;
 
             List<AB_CommandBarElementEntity> cbeasempty = new List<AB_CommandBarElementEntity>();
+            _copyReturnCode = "OK";
 
             foreach (AB_CommandBarElementEntity item in retargs.ap_RecordSet)
             {
@@ -379,7 +381,9 @@ namespace NORSAVAN.CommandBarDataAccessLayer
             foreach (AB_CommandBarElementEntity item in cbeasempty)
             {
                 AB_InsertInputArgs<AB_CommandBarElementEntity> Inputargs = new AB_InsertInputArgs<AB_CommandBarElementEntity>(item, "", "", "");
-                AB_InsertReturnArgs<AB_CommandBarElementEntity> insertreturn = _CommandBarElementsDALForSQL.am_Insert(Inputargs) as AB_InsertReturnArgs<AB_CommandBarElementEntity>;
+                AB_InsertReturnArgs insertreturn = _CommandBarElementsDALForSQL.am_Insert(Inputargs);
+                if (insertreturn.ap_ReturnCode != "OK" && _copyReturnCode == "OK")
+                    _copyReturnCode = insertreturn.ap_ReturnCode;
             }
         }
 
