@@ -27,6 +27,10 @@ namespace NORSAVAN.FoldersDataAccessLayer
         /// Local reference to the Folders Data Map object
         /// </summary>
         protected static FoldersMaps _FoldersMaps = new FoldersMaps();
+        /// <summary>
+        /// Serialises the read of the highest FolderID and the insert that uses it
+        /// </summary>
+        private static readonly object _FolderIDLock = new object();
         #endregion
         #region Constructors
         /// <summary>
@@ -139,6 +143,7 @@ namespace NORSAVAN.FoldersDataAccessLayer
             Selectquery.am_AddOrderBy(AB_FoldersFavoritesEntity.FolderIDProperty.ap_PropertyName, Sequence.DESC);
             Selectquery.ap_RecordLimt = 1;
             am_TranslateQueryPropertiesToDbValues(Selectquery);
+            lock (_FolderIDLock)
             try
             {
                 AB_QueryReturnArgs Results = SQLHandler.am_ExecuteQuery(Selectquery, ap_DataMaps,
