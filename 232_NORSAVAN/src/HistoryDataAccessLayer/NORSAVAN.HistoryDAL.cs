@@ -77,7 +77,7 @@ namespace NORSAVAN.HistoryDataAccessLayer
                 case "FWHSV01":
                     inputArgs.ap_Query.am_AddOrderBy("SystemNumber");
                     inputArgs.ap_Query.am_AddOrderBy("UserName");
-                    inputArgs.ap_Query.am_AddOrderBy("LastVisitiedDate");
+                    inputArgs.ap_Query.am_AddOrderBy("LastVisitedDate");
                     inputArgs.ap_Query.am_AddOrderBy("LastVisitedTime");
                     inputArgs.ap_Query.am_AddOrderBy("HistoryID");
                     break;
