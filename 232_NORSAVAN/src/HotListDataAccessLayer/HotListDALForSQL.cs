@@ -18,6 +18,7 @@ namespace NORSAVAN.HotListDataAccessLayer
         #region  --- Variables ---
         protected static AB_DataMapContainer _DataMapContainer;
         protected static HotListMaps _HotListMaps;
+        private static readonly object _InsertLock = new object();
         #endregion
 
 
@@ -132,6 +133,7 @@ namespace NORSAVAN.HotListDataAccessLayer
             fvl_query.ap_FieldMaps = ap_DataMaps;
             fvl_query.ap_RecordLimt = 1;
             am_TranslateQueryPropertiesToDbValues(fvl_query);
+            lock(_InsertLock)
             try
             {
                 var fvl_result = fvl_sqlHandler.am_ExecuteQuery(fvl_query,ap_DataMaps,typeof(AB_HotListEntity),InputArgs.ap_UserID,InputArgs.ap_Password);
