@@ -227,10 +227,11 @@ namespace NORSAVAN.InitSettingDataAccessLayer
 		/// <returns></returns>
 		public AB_UpdateReturnArgs am_UpdateLastChanged(AB_InputArgsBase inputArgs, List<string> namesToUpdate)
 		{
+			DateTime now = DateTime.Now;
 			InitSettingEntity entityToUpdate = new InitSettingEntity()
 			{
-				LastChangeDate = Int32.Parse(DateTime.Now.ToString("yyyyMMdd")),
-				LastChangeTime = Int32.Parse(DateTime.Now.ToString("HHmmss")),
+				LastChangeDate = Int32.Parse(now.ToString("yyyyMMdd")),
+				LastChangeTime = Int32.Parse(now.ToString("HHmmss")),
 			};
 
 			entityToUpdate.am_RecordAllChangedProperties();
