@@ -133,7 +133,7 @@ namespace NORSAVAN.ModuleExplorerDataAccessLayer
                 }
 
                 AB_UpdateReturnArgs updateReturnArgs = base.am_Update(InputArgs);
-                updateReturnArgs.ap_ReturnCode = extensionReturnArgsBase.ap_ReturnCode;
+                if (updateReturnArgs.ap_ReturnCode == "OK") updateReturnArgs.ap_ReturnCode = extensionReturnArgsBase.ap_ReturnCode;
                 if(updateReturnArgs.ap_Messages == null)
                 {
                     updateReturnArgs.ap_Messages = new List<AB_Message>();
@@ -166,7 +166,7 @@ namespace NORSAVAN.ModuleExplorerDataAccessLayer
                 AB_ReturnArgsBase extensionReturnArgsBase = new AB_ReturnArgsBase(extensionReturnArgs.ap_ReturnCode, extensionReturnArgs.ap_Messages);
 
                 AB_InsertReturnArgs insertReturnArgs = base.am_Insert(InputArgs);
-                insertReturnArgs.ap_ReturnCode = extensionReturnArgsBase.ap_ReturnCode;
+                if (insertReturnArgs.ap_ReturnCode == "OK") insertReturnArgs.ap_ReturnCode = extensionReturnArgsBase.ap_ReturnCode;
                 if (insertReturnArgs.ap_Messages == null)
                 {
                     insertReturnArgs.ap_Messages = new List<AB_Message>();
@@ -227,7 +227,7 @@ namespace NORSAVAN.ModuleExplorerDataAccessLayer
                 AB_ReturnArgsBase extensionReturnArgsBase = new AB_ReturnArgsBase(extensionReturnArgs.ap_ReturnCode, extensionReturnArgs.ap_Messages);
 
                 AB_PermDeleteReturnArgs returnArgs = base.am_PermDeleteEntity(InputArgs);
-                returnArgs.ap_ReturnCode = extensionReturnArgsBase.ap_ReturnCode;
+                if (returnArgs.ap_ReturnCode == "OK") returnArgs.ap_ReturnCode = extensionReturnArgsBase.ap_ReturnCode;
                 if (returnArgs.ap_Messages == null)
                 {
                     returnArgs.ap_Messages = new List<AB_Message>();
