@@ -323,8 +323,13 @@ namespace NORSAVAN.OptionDataAccessLayer
                         retmessages.Add(new AB_Message("Could not locate option value."));
                     }
                 }
+                else
+                {
+                    returnCode = "ER";
+                    retmessages.Add(new AB_Message("Could not locate option value."));
+                }
 
-                return new AB_ProcessRequestReturnArgs<AB_OptionEntity>("OK", retmessages, new Dictionary<string, AB_ProcessRequestReturnArg>(), newOption);
+                return new AB_ProcessRequestReturnArgs<AB_OptionEntity>(returnCode, retmessages, new Dictionary<string, AB_ProcessRequestReturnArg>(), newOption);
             }
         }
 
