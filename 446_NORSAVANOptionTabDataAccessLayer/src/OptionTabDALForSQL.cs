@@ -225,6 +225,7 @@ namespace NORSAVAN.OptionTabDataAccessLayer
             {
                 foreach (AB_OptionRefEntity item in refresult.ap_OutputRecords)
                 {
+                    if (GroupMap.ContainsKey(item.OptionGroupID)) continue;
                     OptionGroupIDList.Add(item.OptionGroupID);
 
                     AB_OptionTabEntity tabEntity = new AB_OptionTabEntity

@@ -171,6 +171,7 @@ namespace NORSAVAN.OptionTabDataAccessLayer
             {
                 foreach (AB_OptionRefEntity item in refSelectReturnArgs.ap_OutputRecords)
                 {
+                    if (groupDictionary.ContainsKey(item.OptionGroupID)) continue;
                     groupid.Add(item.OptionGroupID);
 
                     var optionTabEntity = new AB_OptionTabEntity
