@@ -173,6 +173,10 @@ namespace NORSAVAN.SystemMDataAccessLayer
                 logList.Add(new AB_Message("0 Records Inserted"));
                 return new AB_InsertReturnArgs("ER", logList);
             }
+            finally
+            {
+                insertCommand?.Dispose();
+            }
 
         }
 
@@ -243,6 +247,10 @@ namespace NORSAVAN.SystemMDataAccessLayer
                 conn?.Close();
 
                 throw;
+            }
+            finally
+            {
+                updateCommand?.Dispose();
             }
         }
 
