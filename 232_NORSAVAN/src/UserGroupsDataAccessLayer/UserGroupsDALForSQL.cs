@@ -209,6 +209,7 @@ namespace NORSAVAN.UserGroupsDataAccessLayer
         public override AB_PermDeleteReturnArgs am_PermDeleteEntity(AB_PermDeleteInputArgs InputArgs)
         {
             AB_PermDeleteReturnArgs permDeletRetun = base.am_PermDeleteEntity(InputArgs);
+            if (permDeletRetun.ap_ReturnCode != "OK") return permDeletRetun;
             if (_FADAL == null) _FADAL = new FrameworkAuthDALForSQL();
             FrameworkAuthEntity faEntity = new FrameworkAuthEntity() { GroupID = ((UserGroupsEntity)InputArgs.ap_InputEntity).GroupID };
             var inputArgs = new AB_SelectInputArgs<FrameworkAuthEntity>("FWFA", AB_SearchMethods.SELECTBYPARTIALINCLUDE, faEntity, faEntity.am_BuildDefaultQuery(), 9999, true);
