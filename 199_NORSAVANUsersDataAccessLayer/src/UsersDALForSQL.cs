@@ -350,7 +350,8 @@ namespace NORSAVAN.UsersDataAccessLayer
             }
 
             var updateRet = base.am_Update(InputArgs);
-            if (updateRet.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
+            if (updateRet.ap_ReturnCode == AB_ReturnCodes.OK.ToString()
+                && !string.IsNullOrWhiteSpace(upEnt.UserSecurityQuestion) && !string.IsNullOrWhiteSpace(upEnt.UserSecurityAnswer))
             {
                 var UserSecurityQuestionInsRet = _InsertOrUpdateSecurityQuestionAndAnswerInFWUQ(upEnt.UserIDID.Value, upEnt.UserSecurityQuestion, upEnt.UserSecurityAnswer);
 

@@ -326,7 +326,8 @@ namespace NORSAVAN.UsersDataAccessLayer
             }
  
             AB_UpdateReturnArgs returnArgs = base.am_Update(InputArgs);
-            if(returnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
+            if(returnArgs.ap_ReturnCode == AB_ReturnCodes.OK.ToString()
+                && !string.IsNullOrWhiteSpace(inputEntity.UserSecurityQuestion) && !string.IsNullOrWhiteSpace(inputEntity.UserSecurityAnswer))
             {
                 AB_InsertReturnArgs insertResult = _InsertOrUpdateSecurityQuestionAndAnswerInFWUQ((int)inputEntity.UserIDID, inputEntity.UserSecurityQuestion, inputEntity.UserSecurityAnswer);
                 if (!insertResult.ap_IsSuccess && insertResult.ap_Messages.Count > 0)
@@ -603,7 +604,7 @@ namespace NORSAVAN.UsersDataAccessLayer
                 }
             }
 
-            return new AB_RegisterUserReturnArgs(AB_ReturnCodes.OK, null, newUserEntity.UserIDID);
+            return new AB_RegisterUserReturnArgs(AB_ReturnCodes.OK, null, regUserEntity.UserIDID);
         }
 
 
