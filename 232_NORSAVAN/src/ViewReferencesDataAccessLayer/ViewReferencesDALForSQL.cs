@@ -135,6 +135,8 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
 
 					XDocument doc = XDocument.Parse(args.ap_InputXML);
 					IEnumerable<XElement> fields = doc.Root.Elements("ViewReferenceRecord");
+					string seqReturnCode = "OK";
+					List<AB_Message> seqMessages = new List<AB_Message>();
 
 					foreach (XElement elem in fields)
 					{
@@ -143,7 +145,7 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
 						AB_ViewReferenceEntity updateEntity = new AB_ViewReferenceEntity();
 						foreach (XAttribute attr in elem.Attributes())
 						{
-							if (int.TryParse(attr.Value, out convert))
+							if (updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].PropertyType != typeof(string) && int.TryParse(attr.Value, out convert))
 								updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].SetValue(updateEntity, convert, null);
 							else if (bool.TryParse(attr.Value, out convertBool))
 								updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].SetValue(updateEntity, convertBool, null);
@@ -151,10 +153,15 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
 								updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].SetValue(updateEntity, attr.Value, null);
 						}
 
-						this.am_Update(new AB_UpdateInputArgs<AB_ViewReferenceEntity>(updateEntity));
+						AB_UpdateReturnArgs seqResult = this.am_Update(new AB_UpdateInputArgs<AB_ViewReferenceEntity>(updateEntity));
+						if (seqResult.ap_ReturnCode != "OK")
+						{
+							seqReturnCode = seqResult.ap_ReturnCode;
+							seqMessages.AddRange(seqResult.ap_Messages);
+						}
 					}
-					return new AB_ProcessRequestReturnArgs<AB_ViewReferenceEntity>("OK",
-						new List<AB_Message>(),
+					return new AB_ProcessRequestReturnArgs<AB_ViewReferenceEntity>(seqReturnCode,
+						seqMessages,
 						new Dictionary<string, AB_ProcessRequestReturnArg>(),
 						new ObservableCollection<AB_ViewReferenceEntity>());
 
