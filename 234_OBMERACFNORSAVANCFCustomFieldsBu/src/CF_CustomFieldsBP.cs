@@ -80,9 +80,9 @@ namespace OBMERA.CF.NORSAVAN.CF_CustomFieldsBusinessProcess
 
                     allCFs = cfsSelectResult.ap_IsSuccess ? cfsSelectResult.ap_OutputRecords as ObservableCollection<CF_CustomFieldsEntity> : new ObservableCollection<CF_CustomFieldsEntity>();
 
-                    ap_CustomFieldsCache.Set("AllCustomFields", allCFs, ap_CustomFieldsCache.am_GetPolicy());
-
                     if (cfsSelectResult.ap_IsSuccess == false) return cfsSelectResult;
+
+                    ap_CustomFieldsCache.Set("AllCustomFields", allCFs, ap_CustomFieldsCache.am_GetPolicy());
                 }
 
                 var referenceNamespace = (inputArgs.ap_InputEntity as CF_CustomFieldsEntity).ReferenceNamespace;
@@ -97,13 +97,17 @@ namespace OBMERA.CF.NORSAVAN.CF_CustomFieldsBusinessProcess
         public override AB_UpdateReturnArgs am_Update(AB_UpdateInputArgs inputArgs)
         {
             am_InvalidateCache();
-            return base.am_Update(inputArgs);
+            var updateResult = base.am_Update(inputArgs);
+            am_InvalidateCache();
+            return updateResult;
         }
 
         public override AB_BatchUpdateReturnArgs am_BatchUpdate(AB_BatchUpdateInputArgs InputArgs)
         {
             am_InvalidateCache();
-            return base.am_BatchUpdate(InputArgs);
+            var updateResult = base.am_BatchUpdate(InputArgs);
+            am_InvalidateCache();
+            return updateResult;
         }
 
         public override AB_PermDeleteReturnArgs am_Delete(AB_PermDeleteInputArgs inputArgs)
