@@ -121,7 +121,7 @@ namespace OBMERA.CF.DependencyExtractor
                     importManager.AddNamespace("ns", "http://schemas.microsoft.com/developer/msbuild/2003");
                     foreach (var importElement in importDocument.XPathSelectElements("//ns:PropertyGroup", importManager).SelectMany(pgElem => pgElem.Descendants()))
                     {
-                        importedVariables.Add(importElement.Name.LocalName, importElement.Value);
+                        importedVariables[importElement.Name.LocalName] = importElement.Value;
                     }
                 }
                 catch (Exception)
@@ -176,7 +176,7 @@ namespace OBMERA.CF.DependencyExtractor
                         if (outputTypeElement != null)
                         {
                             var type = configGroupElement.XPathSelectElement(".//ns:OutputType",manager).Value.ToLower();
-                            outputFileExtension = type == "library" ? ".dll" : type == "winexe" ? ".exe" : "";
+                            outputFileExtension = type == "library" ? ".dll" : (type == "winexe" || type == "exe") ? ".exe" : "";
                         }
 
                         // get the build output path
@@ -185,7 +185,7 @@ namespace OBMERA.CF.DependencyExtractor
                         {
                             // Get the output path and append the relative path if needed
                             var outPath = Path.Combine(outputPathElement.Value.Replace('\\', Path.DirectorySeparatorChar), projectModel.ap_AssemblyName + outputFileExtension);
-                            if (outPath.StartsWith("."))
+                            if (!Path.IsPathRooted(outPath))
                             {
                                 outPath = Path.GetFullPath(Path.Combine(projectModel.ap_FolderPath, outPath));
                             }
@@ -213,7 +213,7 @@ namespace OBMERA.CF.DependencyExtractor
                             resolvedPath = Regex.Replace(resolvedPath, @"\$\((.+?)\)", new MatchEvaluator(fromDictionary));
                         }
                         resolvedPath = resolvedPath.Replace('\\', Path.DirectorySeparatorChar);
-                        if (resolvedPath.StartsWith("."))
+                        if (!Path.IsPathRooted(resolvedPath))
                         {
                             resolvedPath = Path.GetFullPath(Path.Combine(projectModel.ap_FolderPath, resolvedPath));
                         }
