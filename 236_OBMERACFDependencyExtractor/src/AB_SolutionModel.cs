@@ -38,7 +38,7 @@ namespace OBMERA.CF.DependencyExtractor
                     var assemblyName = match.Groups[2].Value;
 
                     var pathValue = match.Groups[3].Value;
-                    var resolvedPath = pathValue.StartsWith(".") ? Path.GetFullPath(Path.Combine(ap_FolderPath, pathValue)) : pathValue ;
+                    var resolvedPath = !Path.IsPathRooted(pathValue) && !pathValue.Contains("://") ? Path.GetFullPath(Path.Combine(ap_FolderPath, pathValue)) : pathValue ;
                     
                     var guid = Guid.Parse(match.Groups[4].Value);
 
