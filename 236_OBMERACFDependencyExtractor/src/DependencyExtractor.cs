@@ -127,7 +127,7 @@ namespace OBMERA.CF.DependencyExtractor
             
             worker.ReportProgress(0, "Found " + fileList.Count + " files");
 
-            if (worker.CancellationPending) return;
+            if (worker.CancellationPending) { e.Cancel = true; return; }
 
             var dependencyExtractor = new AB_DependencyExtractor();
             foreach (var fileName in fileList)
@@ -136,7 +136,7 @@ namespace OBMERA.CF.DependencyExtractor
                 try
                 {
                     dependencyExtractor.am_ProcessFile(fileName);
-                    if (worker.CancellationPending) return;
+                    if (worker.CancellationPending) { e.Cancel = true; return; }
                 }
                 catch (Exception ex)
                 {
@@ -152,31 +152,31 @@ namespace OBMERA.CF.DependencyExtractor
                 )
             );
             dependencyExtractor.am_BreakoutLayers(worker);
-            if (worker.CancellationPending) return;
+            if (worker.CancellationPending) { e.Cancel = true; return; }
 
             worker.ReportProgress(0, "Checking circular references (maxDepth==" + args.MaxDepth + ")");
             dependencyExtractor.am_DetectCircularReferences(args.Prefix, args.OutputPath, args.MaxDepth, worker);
-            if (worker.CancellationPending) return;
+            if (worker.CancellationPending) { e.Cancel = true; return; }
 
             if (args.UpdateSolutions)
             {
                 worker.ReportProgress(0, "Injecting project dependency sections into sln files");
                 dependencyExtractor.am_InjectDependenciesIntoSolutions();
             }
-            if (worker.CancellationPending) return;
+            if (worker.CancellationPending) { e.Cancel = true; return; }
 
             worker.ReportProgress(0, "Generating MSBuild file");
             dependencyExtractor.am_GenerateMSBuild(args.Prefix, args.OutputPath, args.RootPath, args.Configuration);
-            if (worker.CancellationPending) return;
+            if (worker.CancellationPending) { e.Cancel = true; return; }
 
             if (args.GenerateDiagrams)
             {
                 worker.ReportProgress(0, "Generating Dependency Graph file");
                 dependencyExtractor.am_GenerateDigraphDependency(args.Prefix, args.OutputPath, args.Configuration, int.MaxValue);
-                if (worker.CancellationPending) return;
+                if (worker.CancellationPending) { e.Cancel = true; return; }
                 worker.ReportProgress(0, "Generating Build Graph file");
                 dependencyExtractor.am_GenerateDigraphBuild(args.Prefix, args.OutputPath, args.Configuration, int.MaxValue);
-                if (worker.CancellationPending) return;
+                if (worker.CancellationPending) { e.Cancel = true; return; }
             }
 
             if (args.GenerateMsBuildDotBat)
@@ -184,7 +184,7 @@ namespace OBMERA.CF.DependencyExtractor
                 worker.ReportProgress(0, "Generating MSBuild.bat file");
                 dependencyExtractor.am_GenerateMsBuildDotbat(args.Prefix, args.OutputPath, args.RootPath);
                 dependencyExtractor.am_GenerateFoldersIgnore(args.Prefix, args.OutputPath, args.RootPath);
-                if (worker.CancellationPending) return;
+                if (worker.CancellationPending) { e.Cancel = true; return; }
             }
 
             var warningFileName = args.OutputPath + args.Prefix + "_WARNINGS.txt";
