@@ -311,9 +311,19 @@ namespace OBMERA.CF.Generator.ConfigurationEditor
                     break;
             }
 
-            // Always picks the first origin item whatever the stored value; on save
-            // GeneratedFromDALTAVO then becomes false unless the user picks the other item.
+            // Picks the first origin item, or the wizard item when the stored value is true, so
+            // saving without a change keeps GeneratedFromDALTAVO as it was.
             this.cbifromDOTNET.IsSelected = true;
+            if (object.Equals(this._GenerationStandards.GeneratedFromDALTAVO, true))
+            {
+                foreach (ComboBoxItem item in this.ddGeneratedFromDaltavo.Items.OfType<ComboBoxItem>())
+                {
+                    if (item.Content != null && item.Content.ToString() == "Accelerator for DALTAVO Wizard")
+                    {
+                        item.IsSelected = true;
+                    }
+                }
+            }
 
             // No case for the first item's text, so that stored value keeps whatever selection the
             // box already has.
@@ -436,8 +446,8 @@ namespace OBMERA.CF.Generator.ConfigurationEditor
                         {
                             // Every property passes in Standards mode; in System mode the edited
                             // value is compared with the company object's value for the same
-                            // property.
-                            if (this._editMode != EditMode.System || (property.GetValue(this._GenerationStandards, null) != property.GetValue(this._CompanyGenerationStandards, null)))
+                            // property, except a dropdown-backed one, whose box is only read below.
+                            if (this._editMode != EditMode.System || this._dropdowns.Contains(property.Name) || !object.Equals(property.GetValue(this._GenerationStandards, null), property.GetValue(this._CompanyGenerationStandards, null)))
                             {
                                 // In System mode a null or empty string is not written: the
                                 // company object's value of the same name is copied onto the
