@@ -63,13 +63,13 @@ namespace OBMERA.CF.RefactorTool
 
         public IEnumerable<string> GetVersionsBetween(string versionNumber, string previousVersionNumber, bool upgradeForMaster = false)
         {
-            IEnumerable<string> r_Versions = VersionUpgrades.Keys.Where(x => x.CompareTo(previousVersionNumber) > 0);
+            IEnumerable<string> r_Versions = VersionUpgrades.Keys.Where(x => new Version(x).CompareTo(new Version(previousVersionNumber)) > 0);
             if (upgradeForMaster)
             {
-                return r_Versions.OrderBy(x => x);
+                return r_Versions.OrderBy(x => new Version(x));
             }
 
-            return r_Versions.Where(x => x.CompareTo(versionNumber) <= 0).OrderBy(x => x);
+            return r_Versions.Where(x => new Version(x).CompareTo(new Version(versionNumber)) <= 0).OrderBy(x => new Version(x));
         }
 
         public bool IsAnyCodeUpgradesForVersions(string versionNumber, string previousVersionNumber)
@@ -230,10 +230,10 @@ namespace OBMERA.CF.RefactorTool
 
             if (Regex.IsMatch(r_FileContents, @"ap_MainTabControl[.]"))
             {
-                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.SelectedIndex", @"ap_MainTabControl.ap_SelectedIndex");
-                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.SelectedItem", @"ap_MainTabControl.ap_SelectedItem");
-                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.SelectionChanged", @"ap_MainTabControl.ae_SelectionChanged");
-                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.Items", @"ap_MainTabControl.ap_Tabs");
+                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.SelectedIndex\b", @"ap_MainTabControl.ap_SelectedIndex");
+                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.SelectedItem\b", @"ap_MainTabControl.ap_SelectedItem");
+                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.SelectionChanged\b", @"ap_MainTabControl.ae_SelectionChanged");
+                r_FileContents = Regex.Replace(r_FileContents, @"ap_MainTabControl.Items\b", @"ap_MainTabControl.ap_Tabs");
 
                 r_NeedsSave = true;
             }
@@ -526,14 +526,14 @@ namespace OBMERA.CF.RefactorTool
 
             if (Regex.IsMatch(r_FileContents, @"\[Required\]"))
             {
-                r_FileContents = Regex.Replace(r_FileContents, @"\[Required\]\s+[\n\r]+", "");
+                r_FileContents = Regex.Replace(r_FileContents, @"\[Required\][ \t]*\r?\n", "");
 
                 r_NeedsSave = true;
             }
 
             if (Regex.IsMatch(r_FileContents, @"\[StringLength\(\d+\)\]"))
             {
-                r_FileContents = Regex.Replace(r_FileContents, @"\[StringLength\(\d+\)\]\s+[\n\r]+", "");
+                r_FileContents = Regex.Replace(r_FileContents, @"\[StringLength\(\d+\)\][ \t]*\r?\n", "");
 
                 r_NeedsSave = true;
             }

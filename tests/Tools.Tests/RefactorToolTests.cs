@@ -54,6 +54,7 @@ namespace Tools.Tests
             string log = File.ReadAllText(Path.Combine(folder, "Upgrade.log"));
             Assert.Contains("version: 6.1.5.0", log);
             Assert.Contains("version: 6.4.2.0", log);
+            Assert.Equal(new[] { "6.4.2.0", "7.0.3.0" }, new RefactorToolVM().GetVersionsBetween("7.0.3.0", "6.1.10.0"));
         }
     }
 }
