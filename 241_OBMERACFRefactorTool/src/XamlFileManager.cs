@@ -13,7 +13,7 @@ namespace OBMERA.CF.RefactorTool
         public const string LAST_WPF_NAMESPACE = @"xmlns:(.*?)""(.*?)""(?=(\s|>))";
         public const string REGEX_REPLACE_AFTER_STRINGFORMAT = @"$0{0}";
         public const string WPF_CLASS_NAME_REGEX = @"(?<=[<|</]){0}(?=\W)";
-        public const string WPF_ATTRIBUTE_NAME_REGEX = "(?<=<{0}.*){1}=\".*\"(?=.*>)";
+        public const string WPF_ATTRIBUTE_NAME_REGEX = "(?<=<{0}.*){1}=\"[^\"]*\"(?=.*>)";
 
         public static string LoadFile(string fileName)
         {
