@@ -564,6 +564,7 @@ namespace WPF.ModuleM
         private void _HandleRemove(AB_Command Command, RoutedEventArgs e)
         {
             bool bError = false;
+            bool bRemoved = false;
 
             if (ap_MainDetailType != null)
             {
@@ -578,6 +579,10 @@ namespace WPF.ModuleM
                                 if (!_RemoveEntity(item))
                                 {
                                     bError = true;
+                                }
+                                else
+                                {
+                                    bRemoved = true;
                                 }
                             }
                         }
@@ -596,7 +601,7 @@ namespace WPF.ModuleM
                         else
                             return;
                     }
-                    if (!bError)
+                    if (!bError || bRemoved)
                     {
                         am_RefreshList();
                     }

@@ -72,6 +72,7 @@ namespace WPF.UserGroups {
         private void _HandleRemove(AB_Command Command, RoutedEventArgs e) {
 
             bool anyFailures = false;
+            bool anySuccess = false;
 
             if (this.ap_MainDetailType != null && this.ap_SelectedEntity != null) {
                 if (this.ap_NumSelected > 1) {
@@ -79,6 +80,8 @@ namespace WPF.UserGroups {
                         foreach (AB_BusinessObjectEntityBase selEntity in this.ap_DataPresenter.ap_SelectedItems) {
                             if (!_RemoveEntity(selEntity)) {
                                 anyFailures = true;
+                            } else {
+                                anySuccess = true;
                             }
                         }
                     } else {
@@ -94,7 +97,7 @@ namespace WPF.UserGroups {
                         return;
                     }
                 }
-                if (!anyFailures) {
+                if (!anyFailures || anySuccess) {
                     this.am_RefreshList();
                 }
             }

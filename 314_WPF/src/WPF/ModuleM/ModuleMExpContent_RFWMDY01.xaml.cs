@@ -270,6 +270,7 @@ namespace WPF.ModuleM
         {
 
             bool RemoveFailed = false;
+            bool RemoveSucceeded = false;
             if (this.ap_MainDetailType != null)
             {
                 if (this.ap_SelectedEntity != null)
@@ -290,6 +291,10 @@ namespace WPF.ModuleM
                                 if (this._RemoveEntity(boeb) == false)
                                 {
                                     RemoveFailed = true;
+                                }
+                                else
+                                {
+                                    RemoveSucceeded = true;
                                 }
                             }
 
@@ -321,7 +326,7 @@ namespace WPF.ModuleM
 
                     }
 
-                    if (RemoveFailed == false)
+                    if (RemoveFailed == false || RemoveSucceeded)
                     {
                         this.am_RefreshList();
                     }
