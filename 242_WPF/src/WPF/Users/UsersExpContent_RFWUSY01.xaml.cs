@@ -76,6 +76,7 @@ namespace WPF.Users
         private void _HandleRemove(AB_Command Command, RoutedEventArgs e)
         {
             bool HasFailure = false;
+            bool HasSuccess = false;
             if (this.ap_MainDetailType != null && this.ap_SelectedEntity != null)
             {
                 if (this.ap_NumSelected > 1)
@@ -87,6 +88,8 @@ namespace WPF.Users
                         {
                             if (!_RemoveEntity(selectedEntity))
                                 HasFailure = true;
+                            else
+                                HasSuccess = true;
                         }
                     }
                     else
@@ -105,7 +108,7 @@ namespace WPF.Users
                         return;
                 }
 
-                if (!HasFailure)  // trigger search to refresh the list if remove is successful
+                if (!HasFailure || HasSuccess)  // trigger search to refresh the list if any remove is successful
                     this.am_RefreshList();
             }
 
