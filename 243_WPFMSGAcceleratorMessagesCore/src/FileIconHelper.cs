@@ -15,6 +15,9 @@ namespace WPF.MSG_AcceleratorMessagesCore
 		[DllImport("shell32.dll", EntryPoint = "ExtractIconA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError=true)]
         private static extern IntPtr ExtractIcon(int hInst, string lpszExeFileName, int nIconIndex);
 
+		[DllImport("user32.dll", SetLastError = true)]
+		private static extern bool DestroyIcon(IntPtr hIcon);
+
 
 		public static ImageSource GetFileTypeImageSource(string fileType)
 		{
@@ -67,10 +70,9 @@ namespace WPF.MSG_AcceleratorMessagesCore
 				if (hIcon == IntPtr.Zero)
 					return null;
 
-                Icon ico = System.Drawing.Icon.FromHandle(hIcon);
-                var _icoimage = ico.ToBitmap();
-
                 var source = new System.Windows.Media.Imaging.BitmapImage();
+                using (Icon ico = System.Drawing.Icon.FromHandle(hIcon))
+                using (var _icoimage = ico.ToBitmap())
                 using (var memory = new MemoryStream())
                 {
                     _icoimage.Save(memory, ImageFormat.Png);
@@ -90,6 +92,8 @@ namespace WPF.MSG_AcceleratorMessagesCore
 					_key.Close();
 				if (_iconKey != null)
 					_iconKey.Close();
+				if (hIcon != IntPtr.Zero)
+					DestroyIcon(hIcon);
 			}
 		}
 	}
