@@ -64,13 +64,7 @@ namespace WPF.MSG_AcceleratorMessagesCore
 			get { return (IRecipientSelector)GetValue(RecipientSelectorProperty); }
 			set
 			{
-				if (RecipientSelector != null)
-					RecipientSelector.RecipientAdded -= _BubbleUpAddRecipientEvent;
-
 				SetValue(RecipientSelectorProperty, value);
-
-				if (value != null)
-					value.RecipientAdded += _BubbleUpAddRecipientEvent;
 			}
 		}
 		public static readonly DependencyProperty RecipientSelectorProperty =
@@ -78,7 +72,17 @@ namespace WPF.MSG_AcceleratorMessagesCore
 				new PropertyMetadata(new PropertyChangedCallback(_RecipientSelectorChanged)));
 		static void _RecipientSelectorChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
 		{
-			return;
+			MessageRecipientSelectorControl ctrl = obj as MessageRecipientSelectorControl;
+			if (ctrl == null)
+				return;
+
+			IRecipientSelector oldSelector = e.OldValue as IRecipientSelector;
+			if (oldSelector != null)
+				oldSelector.RecipientAdded -= ctrl._BubbleUpAddRecipientEvent;
+
+			IRecipientSelector newSelector = e.NewValue as IRecipientSelector;
+			if (newSelector != null)
+				newSelector.RecipientAdded += ctrl._BubbleUpAddRecipientEvent;
 		}
 		#endregion	// RecipientSelector (DependencyProperty)
 
@@ -110,7 +114,7 @@ namespace WPF.MSG_AcceleratorMessagesCore
 		#region Event Handlers
 		private void MessageRecipientSelectorControl_Loaded(object sender, RoutedEventArgs e)
 		{
-			_InitializeRecipientSelector();
+			_InitializeRecipientSelector(this.MessageReferenceEntity);
 		}
 		#endregion // Event Handlers
 
