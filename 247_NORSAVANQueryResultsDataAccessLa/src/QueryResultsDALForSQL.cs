@@ -234,7 +234,8 @@ namespace NORSAVAN.QueryResultsDataAccessLayer
             {
 
                 //Ensure a join is present for the target table.
-                if (targetMaps[v.ModuleNumber.Value].ap_FieldMaps[v.FieldName].ap_TargetFile !=
+                if (targetMaps[v.ModuleNumber.Value].ap_FieldMaps.ContainsKey(v.FieldName) &&
+                    targetMaps[v.ModuleNumber.Value].ap_FieldMaps[v.FieldName].ap_TargetFile !=
                                         targetMaps[v.ModuleNumber.Value].ap_PrimaryTable)
                 {
                     var reliesOnJoins = targetMaps[v.ModuleNumber.Value].ap_RelationshipMaps;
