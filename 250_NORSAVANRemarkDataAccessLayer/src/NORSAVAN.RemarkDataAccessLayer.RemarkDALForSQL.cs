@@ -130,7 +130,7 @@ namespace NORSAVAN.RemarkDataAccessLayer
 
             if (returnValue.ap_ReturnCode == "OK")
             {
-                insertRemarkNotes(returnValue.ap_OutputEntity as RemarkEntity);
+                insertRemarkNotes(returnValue.ap_OutputEntity as RemarkEntity, returnValue);
             }
 
             return returnValue;
@@ -138,10 +138,15 @@ namespace NORSAVAN.RemarkDataAccessLayer
 
         public override AB_UpdateReturnArgs am_Update(AB_UpdateInputArgs InputArgs)
         {
-            deleteRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity);
-            insertRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity);
+            var returnValue = base.am_Update(InputArgs);
 
-            return base.am_Update(InputArgs);
+            if (returnValue.ap_ReturnCode == "OK")
+            {
+                deleteRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity);
+                insertRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity, returnValue);
+            }
+
+            return returnValue;
         }
 
         public override AB_PermDeleteReturnArgs am_PermDeleteEntity(AB_PermDeleteInputArgs InputArgs)
@@ -235,7 +240,7 @@ namespace NORSAVAN.RemarkDataAccessLayer
             var result = _RemarkNotesDAL.am_PermDeleteEntity(inputArgs);
         }
 
-        private void insertRemarkNotes(RemarkEntity remarkEntity) 
+        private void insertRemarkNotes(RemarkEntity remarkEntity, AB_ReturnArgsBase returnValue) 
         {
             foreach (var remarkLine in _RemarkNotesHandler.ParseNotes(remarkEntity.RemarkNotesRaw))
             {
@@ -248,6 +253,13 @@ namespace NORSAVAN.RemarkDataAccessLayer
                                         };
 
                 var insertResult = _RemarkNotesDAL.am_Insert(new AB_InsertInputArgs<RemarkNotesEntity>(remarkNotesEntity, string.Empty, string.Empty, string.Empty));
+
+                if (insertResult.ap_ReturnCode != "OK")
+                {
+                    returnValue.ap_ReturnCode = insertResult.ap_ReturnCode;
+                    returnValue.ap_Messages.AddRange(insertResult.ap_Messages);
+                    return;
+                }
             }
         }
 
