@@ -50,7 +50,8 @@ namespace OBMERA.CF.WamSessionGroupNameChanger
         private void Button_Start_Click(object sender, RoutedEventArgs e)
         {
             WamsToModify = File.ReadAllText(PathToWamData);
-            WamsToModifyArray = WamsToModify.Split('\n');
+            WamsToModifyArray = WamsToModify.Replace("\r", "").Split('\n');
+            NumWamsModified = 0;
             ModifyWams();
             MessageBox.Show("Succesfully modified " + NumWamsModified.ToString() + " out of " + WamsToModifyArray.Length.ToString() + " WS1's.");
         }
