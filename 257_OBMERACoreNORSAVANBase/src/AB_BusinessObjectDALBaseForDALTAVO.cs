@@ -876,7 +876,10 @@ namespace OBMERA.Core.NORSAVAN.Base
             {
                 ReturnObject = AB_ProcessRequestReturnArgs.am_CreateGenericProcessRequestReturnArgs(ReturnCode, am_ParseMessages(Xml), am_ParseMethodReturnInfo(Xml), am_PopulateEntityFromXML(Xml), base.ap_TypeOfEntity);
             }
-            catch { }
+            catch
+            {
+                ReturnObject = AB_ProcessRequestReturnArgs.am_CreateGenericProcessRequestReturnArgs(ReturnCode, am_ParseMessages(Xml), null, (IList)Activator.CreateInstance(ap_TypeOfEntityCollection), base.ap_TypeOfEntity);
+            }
 
             return ReturnObject;
         }
