@@ -93,7 +93,10 @@ namespace OBMERA.Core.NORSAVAN.Base
         public static AB_IServiceAgentBase am_GetDataInterfaceProxy(string IDataInterfaceTypeFullName, TimeSpan OperationTimeoutLength)
         {
             AB_DiServiceCollector DISC;
-            _ServiceCollectors.TryGetValue(IDataInterfaceTypeFullName, out DISC);
+            lock (LockObject)
+            {
+                _ServiceCollectors.TryGetValue(IDataInterfaceTypeFullName, out DISC);
+            }
             AB_IServiceAgentBase proxy= DISC.am_GetDataInterfaceProxy(OperationTimeoutLength);
             return proxy;
         }
@@ -101,7 +104,10 @@ namespace OBMERA.Core.NORSAVAN.Base
         public static void am_ReleaseDataInterface(AB_IServiceAgentBase DataInterface, Boolean ErrorOccurred)
         {
             AB_DiServiceCollector DISC;
-            _ServiceCollectors.TryGetValue(DataInterface.GetType().FullName, out DISC);
+            lock (LockObject)
+            {
+                _ServiceCollectors.TryGetValue(DataInterface.GetType().FullName, out DISC);
+            }
             DISC.am_ReleaseDataInterfaceProxy(DataInterface, ErrorOccurred);
 
         }
@@ -109,9 +115,12 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
             if (_ServiceCollectors != null)
             {
-                foreach (AB_DiServiceCollector DISC in _ServiceCollectors.Values)
+                lock (LockObject)
                 {
-                    DISC.am_KillApps();
+                    foreach (AB_DiServiceCollector DISC in _ServiceCollectors.Values)
+                    {
+                        DISC.am_KillApps();
+                    }
                 }
             }
         }
