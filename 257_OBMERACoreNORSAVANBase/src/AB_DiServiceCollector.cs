@@ -163,6 +163,8 @@ namespace OBMERA.Core.NORSAVAN.Base
                 {
                     String str = ex.ToString();
                     logger.am_WriteLog("Unknown Module", AB_LogLevel.Error, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.CreateApps()", String.Format("Error Starting Process {0}", ex.ToString()));
+                    newProcess.Dispose();
+                    continue;
                 }
 
                 AB_ProcessHolder newProxyHolder = new AB_ProcessHolder(new EndpointAddress(ChannelAddressBase + serverNum), _ChannelFactory, _CreateChannelMethod, newProcess);
@@ -189,7 +191,10 @@ namespace OBMERA.Core.NORSAVAN.Base
                 sender.ap_HostProcess.Kill();
             }
             logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.newProxyHolder_ae_DataInterfaceErrorOccurred()", String.Format("Removing Proxy add address: {0}", sender.ap_ChannelAddress.ToString()));
-            _Proxies.Remove(sender.ap_ChannelAddress.ToString());
+            lock (GetDiLockObject)
+            {
+                _Proxies.Remove(sender.ap_ChannelAddress.ToString());
+            }
             CreateApps(1);
         }
 
@@ -229,6 +234,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                                 }
                                 catch (Exception ex)
                                 {
+                                    ph.ap_NumClients--;
                                     logger.am_WriteLog("Unknown Module", AB_LogLevel.Error, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector._GetDiProxy()", String.Format("Excepction Occured while creating channel to existing process {0} | {1}", ex.Message, ex.StackTrace));                                    
                                 }
                             }
@@ -290,7 +296,10 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
             logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_ReleaseDataInterfaceProxy()", String.Format("Entering method with arguments: ErrorOccured {0}", ErrorOccurred.ToString()));
             AB_ProcessHolder phTouse;
-            _Proxies.TryGetValue(((IClientChannel)Proxy).RemoteAddress.ToString(), out phTouse);
+            lock (GetDiLockObject)
+            {
+                _Proxies.TryGetValue(((IClientChannel)Proxy).RemoteAddress.ToString(), out phTouse);
+            }
             if (phTouse != null)
             {
                 if (ErrorOccurred)
@@ -307,7 +316,10 @@ namespace OBMERA.Core.NORSAVAN.Base
                 }
                 else
                 {
-                    phTouse.ap_NumClients--;
+                    lock (GetDiLockObject)
+                    {
+                        phTouse.ap_NumClients--;
+                    }
                 }
             }
 
@@ -337,6 +349,8 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
            
             logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_CleanupProcesses()", String.Format("Cleaning up Processes Begin"));
+            lock (GetDiLockObject)
+            {
             
             foreach (AB_ProcessHolder proxy in _Proxies.Values)
             {
@@ -378,6 +392,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                 {
                     logger.am_WriteLog("Unknown Module", AB_LogLevel.Warn, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_CleanupProcesses()", String.Format("Item {0} already removed.", Key));
                 }
+            }
             }
             logger.am_WriteLog("Unknown Module", AB_LogLevel.Trace, "OBMERA.Core.NORSAVAN.Base.AB_DiServiceCollector.am_CleanupProcesses()", String.Format("Cleaning up Process Completed"));
         }
@@ -422,6 +437,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
             HostProcess.ErrorDataReceived += new DataReceivedEventHandler(HostProcess_ErrorDataReceived);
             HostProcess.Exited += new EventHandler(HostProcess_Exited);
+            HostProcess.EnableRaisingEvents = true;
             _HostProcess = HostProcess;
             ap_ChannelAddress = Address;
             ap_ChannelFactory = ChannelFactory;
@@ -459,6 +475,15 @@ namespace OBMERA.Core.NORSAVAN.Base
                     {
                         break;
                     }
+                    ((IClientChannel)proxyChannel).Faulted -= new EventHandler(AB_ProcessHolder_Faulted);
+                    ((IClientChannel)proxyChannel).Abort();
+                    if (attempt >= 5)
+                    {
+                        throw new CommunicationException(String.Format("Remote interface test failed for process {0} at address {1}", _HostProcess.Id.ToString(), ap_ChannelAddress.ToString()));
+                    }
+                    proxyChannel = ap_ChannelMethod.Invoke(ap_ChannelFactory, new Object[] { ap_ChannelAddress }) as AB_IServiceAgentBase;
+                    ((IClientChannel)proxyChannel).OperationTimeout = _LSATimeout;
+                    Thread.Sleep(100);
                 }
                 catch (Exception ex)
                 {
@@ -508,6 +533,10 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void HostProcess_ErrorDataReceived(object sender, DataReceivedEventArgs e)
         {
+            if (e.Data == null)
+            {
+                return;
+            }
             logger.am_WriteLog("Unknown Module", AB_LogLevel.Error, "OBMERA.Core.NORSAVAN.Base.AB_ProxyHolder.HostProcess_ErrorDataReceived()", String.Format("HostProcess.ErrorDataReceived with Message {0}", e.Data));
             if (ae_DataInterfaceErrorOccurred != null)
             {
