@@ -89,7 +89,7 @@ namespace NORSAVAN.MonitorsViewModel
 						}
 					break;
 					case AB_SelectionState.NoSelectionsExist:
-						MonitorsEntity d = currentSelectedItems.Cast<MonitorsEntity>().FirstOrDefault();
+						MonitorsEntity d = focusedItem;
 						if(d != null)
 						{
 							am_SetCommandState(
