@@ -136,7 +136,8 @@ namespace WPF.UserGroups.Security
                 if (value != _ObjectType)
                 {
                     _ObjectType = value;
-                    NotifyChanged("ObjectType");
+                    NotifyChanged("ap_ObjectType");
+                    NotifyChanged("ap_ImageURI");
                 }
             }
         }
@@ -148,7 +149,7 @@ namespace WPF.UserGroups.Security
                 if (value != _ObjectKey)
                 {
                     _ObjectKey = value;
-                    NotifyChanged("ObjectKey");
+                    NotifyChanged("ap_ObjectKey");
                 }
             }
         }
