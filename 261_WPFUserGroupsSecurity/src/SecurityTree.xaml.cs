@@ -28,7 +28,7 @@ namespace WPF.UserGroups.Security
     public partial class SecurityTree : UserControl, INotifyPropertyChanged
     {
         private List<FrameworkAuthEntity> _frameworkAuthEntitiesCollection;
-        private List<FrameworkAuthEntity> _faEntitiesToDelete;
+        private List<FrameworkAuthEntity> _faEntitiesToDelete = new List<FrameworkAuthEntity>();
 
         private List<AB_SystemEntity> _systems;
         private readonly AB_ILogger logger = AB_LoggerFactory.am_GetLogger();
@@ -195,18 +195,30 @@ namespace WPF.UserGroups.Security
         {
         }
 
-        private void Save()
+        private bool Save()
         {
             newSystem = false;
             if (!IsDirty)
             {
-                return;
+                return true;
             }
 
             _faEntitiesToDelete = new List<FrameworkAuthEntity>();
-            foreach (var ent in ap_FrameworkAuthVM.SecurityTreeEntities)
+            try
             {
-                SaveEntity(ent);
+                foreach (var ent in ap_FrameworkAuthVM.SecurityTreeEntities)
+                {
+                    SaveEntity(ent);
+                }
+            }
+            catch (Exception ex)
+            {
+                // the changes stay pending (IsDirty) and are not reloaded over
+                if (ap_ParentWindow != null)
+                {
+                    ap_ParentWindow.ap_MessageConsole.am_AddMessage(ex.Message, true);
+                }
+                return false;
             }
 
             if (_faEntitiesToDelete.Count > 0)
@@ -215,12 +227,13 @@ namespace WPF.UserGroups.Security
                 _faEntitiesToDelete.Clear();
             }
             IsDirty = false;
-            am_LoadRecords(UserGroupID);
+            am_LoadRecords(UserGroupID, ap_ParentWindow);
 
             ap_FrameworkAuthVM.am_ProcessRequestAsync(AB_ProcessRequestInputArgs.am_CreateGenericProcessInputRequestArgs("CLEAR_ORPHANS", null, false, false, 0, 0, typeof(FrameworkAuthEntity)));
 
             //Log  Save Completed
             logger.am_WriteLog("Unknown", AB_LogLevel.Info, "Save Completed", "Save");
+            return true;
         }
 
         private static void ResetEntities(IEnumerable<SecurityTreeEntity> entities)
@@ -346,6 +359,7 @@ namespace WPF.UserGroups.Security
             {
                 logger.am_WriteLog("Unknown", AB_LogLevel.Error, "Error occurred while saving security tree: " + e.ToString(),
                     System.Reflection.MethodBase.GetCurrentMethod());
+                throw;
             }
         }
 
@@ -548,8 +562,8 @@ namespace WPF.UserGroups.Security
             if (insEntity != null)
             {
                 node.Id = insEntity.AuthorizationID ?? 0;
+                ap_FrameworkAuthVM.FrameworkAuthEntities.Add(insEntity);
             }
-            ap_FrameworkAuthVM.FrameworkAuthEntities.Add(insEntity);
             logger.am_WriteLog("Unknown", AB_LogLevel.Debug, "Insert return code " + cRet.ap_ReturnCode, System.Reflection.MethodBase.GetCurrentMethod());
             if (cRet.ap_ReturnCode != "OK")
             {
@@ -563,9 +577,9 @@ namespace WPF.UserGroups.Security
             }
         }
 
-        public void am_Save()
+        public bool am_Save()
         {
-            Save();
+            return Save();
         }
 
         void node_PropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -114,9 +114,11 @@ namespace WPF.UserGroups
             string CommandID = Command.ap_CommandID;
             if (CommandID.ToUpper().Contains("SAVE"))
             {
-                if (this.tlv != null)
+                if (this.tlv != null && !this.tlv.am_Save())
                 {
-                    this.tlv.am_Save();
+                    // the security tree did not save: its message is shown and the detail stays open
+                    e.Handled = true;
+                    return;
                 }
 
                 if (this.currentEntity.ap_ChangedProperties.Count == 1
