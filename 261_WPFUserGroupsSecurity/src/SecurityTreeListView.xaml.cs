@@ -341,6 +341,7 @@ namespace WPF.UserGroups.Security {
 					var authRecords = this._frameworkAuthEntitiesCollection.Where(x =>
 									x.Level == 4 && x.ObjectType == "Application"
 									&& x.FrameworkObjectKey == app.ApplicationNumber.ToString()
+									&& parent.ap_EntityAtThisLevel != null
 									&& x.ParentAuthorizationID == parent.ap_EntityAtThisLevel.AuthorizationID).ToArray();
 
 						AB_FrameworkAuthEntitiesCollectionNode node;
@@ -370,6 +371,7 @@ namespace WPF.UserGroups.Security {
 				foreach (AB_CommandEntity cmd in ((AB_SelectReturnArgs<AB_CommandEntity>)ap_CommandBP.am_Select(selThreeReturnArgs)).ap_RecordSet) {
 					var authRecords = this._frameworkAuthEntitiesCollection.Where(x =>
 									x.FrameworkObjectKey == cmd.CommandID && x.ObjectType == "Command"
+									&& parent.ap_EntityAtThisLevel != null
 									&& x.ParentAuthorizationID == parent.ap_EntityAtThisLevel.AuthorizationID).ToArray();
 
 					AB_FrameworkAuthEntitiesCollectionNode node = null;
@@ -392,8 +394,8 @@ namespace WPF.UserGroups.Security {
 
 				AB_Query query = new AB_Query();
 				query.am_AddWhereClause(AB_ModuleEntity.ActiveFlagProperty.ap_PropertyName, "=", "A");
-				query.am_AddWhereClause(AB_ModuleEntity.SystemNumberProperty.ap_PropertyName, "=", parent.ap_Parent.ap_Parent.ap_ObjectKey);
-				query.am_AddWhereClause(AB_ModuleEntity.ApplicationNumberProperty.ap_PropertyName, "=", parent.ap_ObjectKey);
+				query.am_AddWhereClause(AB_ModuleEntity.SystemNumberProperty.ap_PropertyName, "=", parent.ap_Parent.ap_Parent.ap_Parent.ap_ObjectKey);
+				query.am_AddWhereClause(AB_ModuleEntity.ApplicationNumberProperty.ap_PropertyName, "=", parent.ap_Parent.ap_ObjectKey);
 
 				AB_SelectInputArgs<AB_ModuleEntity> selSYReturnArgs = new AB_SelectInputArgs<AB_ModuleEntity>("FWMDV01SYAP", AB_SearchMethods.SELECT, modEntity, query, 9999, false);
 				foreach (AB_ModuleEntity mod in ((AB_SelectReturnArgs<AB_ModuleEntity>)ap_ModuleMBP.am_Select(selSYReturnArgs)).ap_RecordSet) {
@@ -703,6 +705,10 @@ namespace WPF.UserGroups.Security {
 				//lets say that the same new configureation was clicked.  Then needs to be removed from the list.
 				if (nodesToSave.Contains(possibleNodesToSave[0])) {
 					nodesToSave.Remove(possibleNodesToSave[0]);
+					var removedHandler = ae_SaveRequiredChanged;
+					if (removedHandler != null) {
+						removedHandler(this, new AB_TreeListViewSaveRequiredChangedEventArgs(this.nodesToSave.Count != 0));
+					}
 					return;
 				}
 				else {
@@ -714,7 +720,7 @@ namespace WPF.UserGroups.Security {
 
 				//if the node we are modifying had an entity, just change the include value, done.
 				if (lastNode.ap_EntityAtThisLevel != null) {
-					lastNode.ap_EntityAtThisLevel.IncludeExclude = nodesToSave[0].ap_IncludeExclude;
+					lastNode.ap_EntityAtThisLevel.IncludeExclude = lastNode.ap_IncludeExclude;
 				}
 				else { //we are creating a new entity, need to construct the heirarchy
 					if (possibleNodesToSave[1].ap_EntityAtThisLevel == null) {//if there is no parent at all we need to construct the hierarchy
