@@ -341,7 +341,7 @@ namespace OBMERA.Core.WPF.LogonBase
         {
             if (saveUserProps)
             {
-                if (ap_CheckBoxRememberUsername.IsChecked is true)
+                if (ap_CheckBoxRememberUsername?.IsChecked is true)
                     Properties.Settings.Default.UserName = AB_EncryptionExtensions.am_Encrypt(ap_TextBoxUserName.Text, AB_EncryptionType.Random);
                 else Properties.Settings.Default.UserName = "";
 
