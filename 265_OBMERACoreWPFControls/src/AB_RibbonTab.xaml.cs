@@ -24,10 +24,18 @@ namespace OBMERA.Core.WPF.Controls
         {
             InitializeComponent();
             this.Loaded += RibbonTab_Loaded;
+            this.Unloaded += RibbonTab_Unloaded;
+        }
+
+        private void RibbonTab_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (ap_Window != null)
+                ap_Window.SizeChanged -= win_SizeChanged;
         }
 
         void RibbonTab_Loaded(object sender, RoutedEventArgs e)
         {
+            ap_Window.SizeChanged -= win_SizeChanged;
             ap_Window.SizeChanged += win_SizeChanged;
             groupToChange = Sp.Children.Count-1;
             groupStartWidth = am_GetTotalWidth();
@@ -99,7 +107,7 @@ namespace OBMERA.Core.WPF.Controls
 
         public void am_ResizeGroupUp()
         {
-            ((AB_RibbonGroup)Sp.Children[groupToChange + 1]).am_IncreaseState();
+            ((AB_RibbonGroup)Sp.Children[(groupToChange + 1) % Sp.Children.Count]).am_IncreaseState();
         }
 
         public void am_CheckWidth()
