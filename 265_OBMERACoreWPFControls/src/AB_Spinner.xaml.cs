@@ -45,7 +45,18 @@ namespace OBMERA.Core.WPF.Controls
         }
 
         public static readonly DependencyProperty ap_AutoStartProperty =
-            DependencyProperty.Register("ap_AutoStart", typeof (bool), typeof (AB_Spinner), new FrameworkPropertyMetadata(false));
+            DependencyProperty.Register("ap_AutoStart", typeof (bool), typeof (AB_Spinner), new FrameworkPropertyMetadata(false, OnAutoStartChanged));
+
+        private static void OnAutoStartChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var spinner = (AB_Spinner)d;
+            if ((bool)e.NewValue)
+            {
+                spinner.IsVisibleChanged -= spinner.OnVisibleChanged;
+                spinner.IsVisibleChanged += spinner.OnVisibleChanged;
+                spinner.Visibility = Visibility.Visible;
+            }
+        }
 
         public bool ap_AutoStart
         {
