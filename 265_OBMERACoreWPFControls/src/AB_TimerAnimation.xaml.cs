@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 
@@ -88,7 +89,7 @@ namespace OBMERA.Core.WPF.Controls
 
         public void am_Reset()
         {
-            ap_Path = string.Format("M{0},{0}",ap_Radius);
+            ap_Path = string.Format(CultureInfo.InvariantCulture, "M{0},{0}",ap_Radius);
         }
 
         public void am_UpdateAnimation(int slice)
@@ -101,7 +102,7 @@ namespace OBMERA.Core.WPF.Controls
             var x = point.Point.X;
             x = x + (point.Angle == (float)(Math.PI*2) ? -1 : 0);
 
-            ap_Path = string.Format("M{0},{0} L{0},0 A{0},{0},0,{3},1,{1},{2} L{0},{0}", ap_Radius,x,y, ((point.Angle) > Math.PI) ? 1 : 0);
+            ap_Path = string.Format(CultureInfo.InvariantCulture, "M{0},{0} L{0},0 A{0},{0},0,{3},1,{1},{2} L{0},{0}", ap_Radius,x,y, ((point.Angle) > Math.PI) ? 1 : 0);
         }
 
         private Point GetPointOnCircle(double radius, Point center, double angle)
