@@ -73,18 +73,23 @@ namespace NORSAVAN.MSG_MessageViewModel
             bool worked = true;
             foreach (var filePath in filePathList)
             {
+                _LatestAttachmentUploadResult = null;
                 _AddMessageAttachment(moduleEntity, messageNeedingAttachment, filePath);
 
                 _MessageUploadLocker.WaitOne();
 
                 var result = _LatestAttachmentUploadResult;
+                if (result == null) continue;
                 if (!result.Succeeded)
                 {
                     worked = false;
-                    var attacharg = result.RunWorkerCompletedArgs.Result as AB_FileAttachmentWorkerArgs;
+                    var attacharg = result.AttachmentArgs;
 
-                    var msg = attacharg.ProgressMessage;
-                    OutputtedMessages.Add(new AB_Message(msg));
+                    if (attacharg != null)
+                    {
+                        var msg = attacharg.ProgressMessage;
+                        OutputtedMessages.Add(new AB_Message(msg));
+                    }
                     break;
                 }
             }
@@ -136,6 +141,8 @@ namespace NORSAVAN.MSG_MessageViewModel
             var attachmentEntity = new AB_AttachmentEntity();
             attachmentEntity.FileObjectKey = givenModel.MessageKey;
 
+            try
+            {
             _FrameworkViewModel.AttachDocumentToRecord(givenModel.FilePath
                                                        , givenModel.ModuleNumber
                                                        , givenModel.MessageKey
@@ -146,6 +153,11 @@ namespace NORSAVAN.MSG_MessageViewModel
                                                        , attachmentEntity
                                                        , givenModel.AttachmentType
                                                        , givenModel.SystemNumber);
+            }
+            catch (System.Exception ex)
+            {
+                _AddMessageAttachment_UploadCompleted(sender, new RunWorkerCompletedEventArgs(null, ex, false));
+            }
         }
 
         private void _AddMessageAttachment_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -243,7 +255,7 @@ namespace NORSAVAN.MSG_MessageViewModel
             {
                 this.RunWorkerCompletedArgs = eventArgs;
 
-                if (eventArgs != null)
+                if (eventArgs != null && eventArgs.Error == null && !eventArgs.Cancelled)
                 {
                     this.AttachmentArgs = eventArgs.Result as AB_FileAttachmentWorkerArgs;
                 }
