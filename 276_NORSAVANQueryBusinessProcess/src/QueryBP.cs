@@ -320,9 +320,8 @@ namespace NORSAVAN.QueryBusinessProcess
 
         public override AB_PermDeleteReturnArgs am_Delete(AB_PermDeleteInputArgs inputArgs)
         {
-            AB_PermDeleteReturnArgs deleteReturnArgs = base.am_Delete(inputArgs);
+            AB_PermDeleteReturnArgs deleteReturnArgs = null;
 
-            if (deleteReturnArgs.ap_IsSuccess)
             {
                 try
                 {
@@ -331,11 +330,6 @@ namespace NORSAVAN.QueryBusinessProcess
                     using (AB_Transaction transaction = am_BeginTransaction())
                     {
                         var deleteQueryConditionReturnArgs = QueryConditionBP.DeleteQueryConditions(queryEntity.QueryID, transaction, inputArgs.ap_UserID, inputArgs.ap_Password);
-                        if (!deleteQueryConditionReturnArgs.ap_IsSuccess)
-                        {
-                            deleteReturnArgs.ap_ReturnCode = deleteQueryConditionReturnArgs.ap_ReturnCode;
-                            deleteReturnArgs.ap_Messages.AddRange(deleteQueryConditionReturnArgs.ap_Messages);
-                        }
 
                         var deleteDefinition = new AB_QueryViewFieldEntity() { QueryID = queryEntity.QueryID };
                         var deleteQuery = deleteDefinition.am_BuildDefaultQuery(AB_BuildQueryOptions.MandatoryFieldsOnly);
@@ -345,18 +339,37 @@ namespace NORSAVAN.QueryBusinessProcess
                             ap_Query = deleteQuery,
                             ap_TransactionObject = transaction
                         });
+
+                        //Set the transaction onto the BNP Argument
+                        inputArgs.ap_TransactionObject = transaction;
+                        deleteReturnArgs = base.am_Delete(inputArgs);
+
+                        if (!deleteQueryConditionReturnArgs.ap_IsSuccess)
+                        {
+                            deleteReturnArgs.ap_ReturnCode = deleteQueryConditionReturnArgs.ap_ReturnCode;
+                            deleteReturnArgs.ap_Messages.AddRange(deleteQueryConditionReturnArgs.ap_Messages);
+                        }
                         if (!deleteViewFieldReturnArgs.ap_IsSuccess)
                         {
                             deleteReturnArgs.ap_ReturnCode = deleteViewFieldReturnArgs.ap_ReturnCode;
                             deleteReturnArgs.ap_Messages.AddRange(deleteViewFieldReturnArgs.ap_Messages);
                         }
 
-                        transaction.am_Commit();
+                        if (deleteReturnArgs.ap_IsSuccess)
+                        {
+                            transaction.am_Commit();
+                        }
+                        else
+                        {
+                            transaction.am_Rollback();
+                        }
                     }
                 }
                 catch (Exception e)
                 {
                     AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.Fatal, MethodBase.GetCurrentMethod().Name, e.ToString());
+                    if (deleteReturnArgs == null)
+                        return AB_PermDeleteReturnArgs.am_CreateErrorReturnArgs(e.Message);
                     deleteReturnArgs.ap_ReturnCode = AB_ReturnCodes.ER.ToString();
                     deleteReturnArgs.ap_Messages.Add(new AB_Message(e.Message));
                 }

@@ -120,7 +120,7 @@ namespace NORSAVAN.QueryConditionBusinessProcess
         {
             AB_SelectReturnArgs results = base.am_Select(inputArgs);
 
-            if (results.ap_ReturnCode == AB_ReturnCodes.Successful.ToString() && inputArgs.ap_View == "GetConditions")
+            if (results.ap_ReturnCode == AB_ReturnCodes.OK.ToString() && inputArgs.ap_View == "GetConditions")
             {
                 var records = results.ap_OutputRecords as IEnumerable<AB_QueryConditionEntity>;
                 foreach (AB_QueryConditionEntity record in records)
@@ -169,7 +169,7 @@ namespace NORSAVAN.QueryConditionBusinessProcess
             AB_SelectInputArgs getQueryGroupsArgs = AB_SelectInputArgs.am_CreateGenericSelectInputArgs("GetGroups", AB_SearchMethods.SearchDatabase, queryGroupEntity, int.MaxValue);
             getQueryGroupsArgs.ap_Query = query;
             var result = QueryGroupBP.am_Select(getQueryGroupsArgs);
-            if (result.ap_ReturnCode == AB_ReturnCodes.Successful.ToString())
+            if (result.ap_ReturnCode == AB_ReturnCodes.OK.ToString())
             {
                 record.QueryGroups = result.ap_OutputRecords as ObservableCollection<AB_QueryGroupEntity>;
                 return;
@@ -180,7 +180,7 @@ namespace NORSAVAN.QueryConditionBusinessProcess
 
         public AB_PermDeleteReturnArgs DeleteQueryConditions(int? QueryID, AB_Transaction TransactionObject, string UserID, string Password)
         {
-            var results = new AB_PermDeleteReturnArgs(AB_ReturnCodes.Successful.ToString(), new List<AB_Message>());
+            var results = new AB_PermDeleteReturnArgs(AB_ReturnCodes.OK.ToString(), new List<AB_Message>());
             AB_QueryConditionEntity record = new AB_QueryConditionEntity() { QueryID = QueryID };
             AB_SelectReturnArgs _getConditionsResults = am_Select(new AB_SelectInputArgs<AB_QueryConditionEntity>("GetConditions", AB_SearchMethods.SearchDatabase, record, null, int.MaxValue)
             {

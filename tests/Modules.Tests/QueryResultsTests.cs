@@ -60,6 +60,16 @@ namespace Modules.Tests
             var row = (UsersEntity)Assert.Single(results.ap_OutputRecords.Cast<AB_QueryResultsEntity>()).ResultEntities[users];
             Assert.Equal("ADMIN", row.UserID);
             Assert.Equal("Administrator", row.Description);
+
+            // deleting the query deletes its conditions with it, in one transaction
+            AB_PermDeleteReturnArgs deleted = new QueryVM().am_Delete(new AB_PermDeleteInputArgs<AB_QueryEntity>((AB_QueryEntity)inserted.ap_OutputEntity, "ADMIN", "", ""));
+            Assert.True(deleted.ap_IsSuccess, deleted.ap_ReturnCode + " " + string.Join(Environment.NewLine, deleted.ap_Messages.Select(m => m.Text)));
+            using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
+            using (var command = new SqlCommand("SELECT (SELECT COUNT(*) FROM FWQY WHERE FWQYID = 9001) + (SELECT COUNT(*) FROM FWQC WHERE FWQCQYID = 9001)", connection))
+            {
+                connection.Open();
+                Assert.Equal(0, Convert.ToInt32(command.ExecuteScalar()));
+            }
         }
 
         private static void _Assembly(int module, string tag, Type type)
