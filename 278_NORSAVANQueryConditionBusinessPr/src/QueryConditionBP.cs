@@ -191,7 +191,7 @@ namespace NORSAVAN.QueryConditionBusinessProcess
                 IEnumerable<AB_QueryConditionEntity> conditions = _getConditionsResults.ap_OutputRecords.Cast<AB_QueryConditionEntity>();
                 foreach (AB_QueryGroupEntity group in conditions.SelectMany(x => x.QueryGroups))
                 {
-                    AB_PermDeleteReturnArgs query_group_deleted_results = QueryGroupBP.am_Delete(new AB_PermDeleteInputArgs<AB_QueryGroupEntity>(group, "", "", "") { ap_TransactionObject = TransactionObject });
+                    AB_PermDeleteReturnArgs query_group_deleted_results = QueryGroupBP.am_Delete(new AB_PermDeleteInputArgs<AB_QueryGroupEntity>(group, UserID, Password, "") { ap_TransactionObject = TransactionObject });
                     if (!query_group_deleted_results.ap_IsSuccess)
                     {
                         results.ap_ReturnCode = query_group_deleted_results.ap_ReturnCode;
@@ -200,7 +200,7 @@ namespace NORSAVAN.QueryConditionBusinessProcess
                 }
 
                 AB_Query query = record.am_BuildDefaultQuery();
-                AB_PermDeleteReturnArgs condition_deleted_results = am_Delete(new AB_PermDeleteInputArgs<AB_QueryConditionEntity>(record, "", "", "") { ap_Query = query, ap_TransactionObject = TransactionObject });
+                AB_PermDeleteReturnArgs condition_deleted_results = am_Delete(new AB_PermDeleteInputArgs<AB_QueryConditionEntity>(record, UserID, Password, "") { ap_Query = query, ap_TransactionObject = TransactionObject });
                 if (!condition_deleted_results.ap_IsSuccess)
                 {
                     results.ap_ReturnCode = condition_deleted_results.ap_ReturnCode;
