@@ -165,6 +165,9 @@ namespace NORSAVAN.UsersViewModel
 
         public override void am_SetUpVisualModelForDetail(AB_VisualModelInitArgs InputArgs, UsersEntity CurrentDataContext)
         {
+            this.IsExternalPasswordCheckBoxEnabled = true;
+            this.IsPasswordRequired = true;
+            this.IsConfirmPasswordRequired = true;
             switch (InputArgs.ap_Mode)
             {
                 case AB_RecordMode.AddMode:

@@ -204,6 +204,9 @@ namespace NORSAVAN.UsersViewModel
 
         public override void am_SetUpVisualModelForDetail(AB_VisualModelInitArgs InputArgs, UsersEntity CurrentDataContext)
         {
+            IsExternalPasswordCheckBoxEnabled = true;
+            IsPasswordRequired = true;
+            IsConfirmPasswordRequired = true;
             switch (InputArgs.ap_Mode)
             {
                 case AB_RecordMode.ab_Add:
