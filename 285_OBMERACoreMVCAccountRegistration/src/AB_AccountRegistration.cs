@@ -485,7 +485,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
                 return;
             }
 
-            ap_ErrorLevel = AB_ERRORLEVEL.Error; ap_ErrorMessage = ReturnArgs.ap_Messages.First().Text;
+            ap_ErrorLevel = AB_ERRORLEVEL.Error; ap_ErrorMessage = ReturnArgs.ap_Messages.Any() ? ReturnArgs.ap_Messages.First().Text : "Password change failed: " + ReturnArgs.ap_ReturnCode;
         }
         #endregion
     }
