@@ -148,7 +148,10 @@ namespace OBMERA.Core.MVC.AccountRegistration
         var results = AB_Mandrill.am_Send(to, templateName, mergeFields);
         if (results.Any(er => er.Status == EmailResultStatus.Rejected || er.Status == EmailResultStatus.Invalid))
         {
-          return string.Join(", ", results.Where(er => !string.IsNullOrWhiteSpace(er.RejectReason)).Select(er => er.RejectReason));
+          var reason = string.Join(", ", results.Where(er => !string.IsNullOrWhiteSpace(er.RejectReason)).Select(er => er.RejectReason));
+          return string.IsNullOrWhiteSpace(reason)
+            ? string.Join(", ", results.Where(er => er.Status == EmailResultStatus.Rejected || er.Status == EmailResultStatus.Invalid).Select(er => er.Status.ToString()))
+            : reason;
         }
       }
       catch(Exception ex)
