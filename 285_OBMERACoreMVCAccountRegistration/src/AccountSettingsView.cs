@@ -222,6 +222,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
             }
 
             var l_ErrorString = string.Join("; ", l_Response.ap_Messages.Select(m => m.Text));
+            if (string.IsNullOrEmpty(l_ErrorString)) l_ErrorString = Resources.DescriptionResource.AccountUpdateFailed;
             new OBMERA.WF.MVC.ClientIntegration.AB_WebSiteError("Account Update Failure during User Update", l_ErrorString) { WebPage = "Account Settings" }.am_AddToWorkQueue();
             return l_ErrorString ?? Resources.DescriptionResource.AccountUpdateFailed;
        }
@@ -305,6 +306,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
             }
 
             var l_ErrorString = string.Join("; ", l_Response.ap_Messages.Select(m => m.Text));
+            if (string.IsNullOrEmpty(l_ErrorString)) l_ErrorString = Resources.DescriptionResource.AccountUpdateFailed;
             new OBMERA.WF.MVC.ClientIntegration.AB_WebSiteError("Account Update Failure during Password Update", l_ErrorString) { WebPage = "Account Settings" }.am_AddToWorkQueue();
             return l_ErrorString ?? Resources.DescriptionResource.AccountUpdateFailed;
         }
@@ -385,6 +387,7 @@ namespace OBMERA.Core.MVC.AccountRegistration
             }
 
             var l_ErrorString = string.Join("; ", l_Response.ap_Messages.Select(m => m.Text));
+            if (string.IsNullOrEmpty(l_ErrorString)) l_ErrorString = Resources.DescriptionResource.AccountUpdateFailed;
             new OBMERA.WF.MVC.ClientIntegration.AB_WebSiteError("Account Update Failure during Security Q&A Update", l_ErrorString) { WebPage = "Account Settings" }.am_AddToWorkQueue();
             return l_ErrorString ?? Resources.DescriptionResource.AccountUpdateFailed;
         }
