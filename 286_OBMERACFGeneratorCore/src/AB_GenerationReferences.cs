@@ -173,7 +173,6 @@ namespace OBMERA.CF.Generator.Core
             ReferenceList.Add(new AB_ReferenceEntity("SL_VM", "OBMERA", "OBMERA.Core.Silverlight.DataController", ""));
             ReferenceList.Add(new AB_ReferenceEntity("SL_VM", "OBMERA", "OBMERA.Core.Silverlight.FrameworkEntity", ""));
             ReferenceList.Add(new AB_ReferenceEntity("SL_VM", "OBMERA", "OBMERA.Core.Silverlight.ViewModel", ""));
-            ReferenceList.Add(new AB_ReferenceEntity("SL_VM", "OBMERA", "OBMERA.Core.Silverlight.NORSAVAN.dll", ""));
 
             ReferenceList.Add(new AB_ReferenceEntity("SL_VM", "MS", "System.Runtime.Serialization", ""));
             ReferenceList.Add(new AB_ReferenceEntity("SL_VM", "MS", "System.ServiceModel", ""));
