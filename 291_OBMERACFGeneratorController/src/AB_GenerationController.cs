@@ -1026,7 +1026,7 @@ namespace OBMERA.CF.Generator.Controller
             String ls_FilePath = GenerationData.GenerationStandards.SystemGenerationPath + @"\" + GenerationData.SystemSolutionName + ".sln";
             if (File.Exists(ls_FilePath))
             {
-                System.IO.File.Open(ls_FilePath, System.IO.FileMode.Open);
+                Process.Start(new ProcessStartInfo(ls_FilePath) { UseShellExecute = true });
             }
         }
 
@@ -1359,6 +1359,7 @@ namespace OBMERA.CF.Generator.Controller
 
             // Wait till exe is complete.
             process.WaitForExit();
+            process.Dispose();
             return output;
         }
 
