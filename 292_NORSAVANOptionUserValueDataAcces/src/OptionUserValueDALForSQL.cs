@@ -135,11 +135,16 @@ namespace NORSAVAN.OptionUserValueDataAccessLayer
                             new OBMERA.Core.NORSAVAN.Base.AB_SelectInputArgs<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_OptionUserValueEntity>("FWOU", OBMERA.Core.NORSAVAN.Base.AB_SearchMethods.Equal
                                         , optionUserValue, optionUserValue.am_BuildDefaultQuery());
             OBMERA.Core.NORSAVAN.Base.AB_SelectReturnArgs selectOutputArgs = am_Select(optionInputArgs);
-            if (selectOutputArgs.ap_ReturnCode == "OK")
+            if (selectOutputArgs.ap_ReturnCode != "OK")
             {
-                foreach (AB_OptionUserValueEntity entity in selectOutputArgs.ap_OutputRecords)
+                return new AB_InsertReturnArgs(selectOutputArgs.ap_ReturnCode, new List<AB_Message>(selectOutputArgs.ap_Messages));
+            }
+            foreach (AB_OptionUserValueEntity entity in selectOutputArgs.ap_OutputRecords)
+            {
+                var deleteResult = am_PermDeleteEntity(new AB_PermDeleteInputArgs<AB_OptionUserValueEntity>(entity, "", "", ""));
+                if (deleteResult.ap_ReturnCode != "OK")
                 {
-                    am_PermDeleteEntity(new AB_PermDeleteInputArgs<AB_OptionUserValueEntity>(entity, "", "", ""));
+                    return new AB_InsertReturnArgs(deleteResult.ap_ReturnCode, new List<AB_Message>(deleteResult.ap_Messages));
                 }
             }
             if (Option.OptionUserValue != Option.DefaultValue || Option.OptionValueID != null)
