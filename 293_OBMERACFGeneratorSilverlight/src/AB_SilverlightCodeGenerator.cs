@@ -102,6 +102,10 @@ namespace OBMERA.CF.Generator.Silverlight
             foreach (string solutionName in solutionNames)
             {
                 am_ProcessSolution(solutionName);
+                if (_backgroundWorker.CancellationPending)
+                {
+                    return;
+                }
             }
 
             if (solutionNames.Any())
@@ -178,6 +182,8 @@ namespace OBMERA.CF.Generator.Silverlight
 
             serviceReferenceHandler.am_StartServiceHost(_BPServiceHostProject,
                 AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.BPWebServicePort, true);
+            try
+            {
 
             foreach (
                 AB_GenerationDataEntity requiredProject in
@@ -194,7 +200,11 @@ namespace OBMERA.CF.Generator.Silverlight
             	_stepProgressInfo.ap_ErrorDescription += tempSLVMProject.am_Build();
             }
 
-            serviceReferenceHandler.am_StopAllServiceHosts();
+            }
+            finally
+            {
+                serviceReferenceHandler.am_StopAllServiceHosts();
+            }
         }
 
         private void am_ProcessModule(AB_Solution solution, AB_GenerationDataEntity generationDataEntity)
