@@ -156,7 +156,7 @@ namespace OBMERA.CF.SchemaReaderForzOSDB2
 
         public AB_SchemaTableEntity am_GetTable (string table, string schema)
         {
-            return am_GetTables(schema, TableType.TABLEVIEW, table, SearchTypes.Equals, SearchTypes.Equals).FirstOrDefault(t => t.TableName == table && t.TableSchema == schema);
+            return am_GetTables(schema, TableType.TABLEVIEW, table, SearchTypes.Equals, SearchTypes.Equals)?.FirstOrDefault(t => string.Equals(t.TableName, table, StringComparison.OrdinalIgnoreCase) && string.Equals(t.TableSchema, schema, StringComparison.OrdinalIgnoreCase));
         }
 
         public ObservableCollection<AB_SchemaTableEntity> am_GetTables(
@@ -181,7 +181,10 @@ namespace OBMERA.CF.SchemaReaderForzOSDB2
                 if (CollectionSearchType == SearchTypes.Equals)
                 {
                     if (string.IsNullOrEmpty(Collection))
+                    {
+                        am_Disconnect(true);
                         return null;
+                    }
 
                     v_Query = v_Query + " UPPER(CREATOR) = ? AND ";
                     v_Parameters.Add(Collection.ToUpper());
@@ -384,7 +387,7 @@ namespace OBMERA.CF.SchemaReaderForzOSDB2
                 try
                 {
                     DB2Command v_Command = new DB2Command(v_Query, _Connection);
-                    v_Command.Parameters.Add(new DB2Parameter { Value = filename ?? string.Empty });
+                    v_Command.Parameters.Add(new DB2Parameter { Value = (filename ?? string.Empty).ToUpper() });
                     v_Command.Parameters.Add(new DB2Parameter { Value = collection });
 
                     DB2DataReader reader = v_Command.ExecuteReader();
