@@ -185,9 +185,13 @@ namespace NORSAVAN.PropCodeValueDataEntity
 			get { return am_GetPropertyValue<Boolean?>(ActiveProperty); }
 			set 
 			{ 
+				bool _ActiveChanged = Active != value;
 				am_SetPropertyValue<Boolean?>(ActiveProperty, value); 
-				this.ActiveChangeDate = DateTime.Today;
-                am_FirePropertyChanged("ActiveChangeDate");
+				if (_ActiveChanged)
+				{
+					this.ActiveChangeDate = DateTime.Today;
+					am_FirePropertyChanged("ActiveChangeDate");
+				}
 			}
 		}
 		
