@@ -170,7 +170,16 @@ namespace OBMERA.CF.SchemaReaderBusinessProcess
                 fileName = null;
             }
             var identifier = (Guid)arguments[2];
-            var result = am_GetFiles(collection, fileName, (SearchTypes)arguments[3], (SearchTypes)arguments[4]);
+            ObservableCollection<AB_SchemaTableEntity> result;
+            try
+            {
+                result = am_GetFiles(collection, fileName, (SearchTypes)arguments[3], (SearchTypes)arguments[4]);
+            }
+            catch (Exception e)
+            {
+                Trace.WriteLine(e);
+                result = new ObservableCollection<AB_SchemaTableEntity>();
+            }
             workArgs.Result = new object[] { result, collection, fileName, identifier, arguments[3], arguments[4] };
         }
 
@@ -276,6 +285,10 @@ namespace OBMERA.CF.SchemaReaderBusinessProcess
 
                     break;
                 case AB_ServerTypes.ZOSDB2:
+                    if (table == null)
+                    {
+                        table = _CreateNewSchemaReader().am_GetTable(file, collection);
+                    }
                     var zOsColumns = _CreateNewSchemaReader().am_GetColumns(table.TableName, collection);
                     var mainView = new AB_GenerationModuleExplorerViewEntity { ViewName = table.TableName, DefaultView = true, ap_RecordMode = AB_RecordMode.New, ViewDescription = table.TableText };
                     if (string.IsNullOrWhiteSpace(mainView.ViewDescription))
