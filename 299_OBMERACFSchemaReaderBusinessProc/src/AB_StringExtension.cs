@@ -39,7 +39,7 @@ namespace OBMERA.CF.SchemaReaderBusinessProcess
                         continue;
                     }
 
-                    if (_isOtherPrintableCharacter(original[i]) && (_isOtherPrintableCharacter(original[i - 1]) ||
+                    if (_isOtherPrintableCharacter(original[i]) && (!_isOtherPrintableCharacter(original[i - 1]) &&
                                                                     !_isCapitalLetter(original[i - 1])) ||
                         (_isCapitalLetter(original[i]) && !_isCapitalLetter(original[i - 1])))
                     {
