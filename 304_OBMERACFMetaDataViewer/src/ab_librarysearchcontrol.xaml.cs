@@ -25,6 +25,19 @@ namespace OBMERA.CF.MetaDataViewer
             this.DataContext = this;
             Files = new ObservableCollection<AB_SchemaTableEntity>();
             _schemaReaderBP.ae_GetFilesOperationCompleted += new EventHandler<AB_GetFilesOperationCompletedEventArgs>(_schemaReaderBP_ae_GetFilesOperationCompleted);
+            Loaded += AB_LibrarySearchControl_Loaded;
+            Unloaded += (s, e) => _schemaReaderBP.ae_GetFilesOperationCompleted -= _schemaReaderBP_ae_GetFilesOperationCompleted;
+        }
+
+        private void AB_LibrarySearchControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            _schemaReaderBP.ae_GetFilesOperationCompleted -= _schemaReaderBP_ae_GetFilesOperationCompleted;
+            _schemaReaderBP.ae_GetFilesOperationCompleted += _schemaReaderBP_ae_GetFilesOperationCompleted;
+            if (ap_IsSearching && _CurrentSearchGUID.HasValue)
+            {
+                _CurrentSearchGUID = Guid.NewGuid();
+                _schemaReaderBP.am_GetFilesAsync(ap_Library, _CurrentSearchGUID.Value, ap_FileName, ap_LibrarySearchType, ap_FileSearchType);
+            }
         }
 
         /// <summary>
