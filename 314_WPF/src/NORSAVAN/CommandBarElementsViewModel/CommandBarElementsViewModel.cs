@@ -82,16 +82,11 @@ namespace NORSAVAN.CommandBarElementsViewModel
             switch (InputArgs.ap_Mode)
             {
                 case AB_RecordMode.DUPLICATE:
-                case AB_RecordMode.INSERT:
                 case AB_RecordMode.VIEW:
                     IsSelectionEnabled = false;
                     break;
-                case AB_RecordMode.UPDATE:
-                    InputArgs.ap_PropertyModelDictionary["CommandBarNumber"].ap_IsReadOnly = true;
-                    InputArgs.ap_PropertyModelDictionary["CommandID"].ap_IsVisible = false;
-                    InputArgs.ap_PropertyModelDictionary["SubMenuPopupCommandBarNumber"].ap_IsVisible = false;
-
-                    IsSelectionEnabled = true;
+                case AB_RecordMode.INSERT:
+                    IsSelectionEnabled = false;
                     CurrentDataContext.ZeroItemsSelected = "E";
                     CurrentDataContext.OneItemSelected = "E";
                     CurrentDataContext.MultipleItemsSelected = "E";
@@ -99,6 +94,13 @@ namespace NORSAVAN.CommandBarElementsViewModel
                     CurrentDataContext.OpenState = "E";
                     CurrentDataContext.DisplayState = "E";
                     CurrentDataContext.ShowImage = true;
+                    break;
+                case AB_RecordMode.UPDATE:
+                    InputArgs.ap_PropertyModelDictionary["CommandBarNumber"].ap_IsReadOnly = true;
+                    InputArgs.ap_PropertyModelDictionary["CommandID"].ap_IsVisible = false;
+                    InputArgs.ap_PropertyModelDictionary["SubMenuPopupCommandBarNumber"].ap_IsVisible = false;
+
+                    IsSelectionEnabled = true;
                     break;
             }
             changeDDState(CurrentDataContext.ElementType, InputArgs, CurrentDataContext);
