@@ -148,6 +148,7 @@ namespace NORSAVAN.ViewColumnsViewModel
                 PropertyName == AB_ViewColumnEntity.UseDefaultDisplayPositionProperty.ap_PropertyName ||
                 PropertyName == AB_ViewColumnEntity.UseDefaultVisibleStateProperty.ap_PropertyName ||
                 PropertyName == AB_ViewColumnEntity.UseDefaultWidthTypeProperty.ap_PropertyName ||
+                PropertyName == AB_ViewColumnEntity.UseDefaultColumnWidthProperty.ap_PropertyName ||
                 PropertyName == AB_ViewColumnEntity.SortDirectionProperty.ap_PropertyName ||
                 PropertyName == AB_ViewColumnEntity.SortPositionProperty.ap_PropertyName)
             {
