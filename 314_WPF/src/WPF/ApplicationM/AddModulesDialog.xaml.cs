@@ -63,7 +63,7 @@ namespace WPF.ApplicationM
         private void OkBtn_Click(object sender, RoutedEventArgs e)
         {
             List<AB_ModuleEntity> mods = new List<AB_ModuleEntity>();
-            foreach (AB_ModuleEntity ent in ModulesDataGrid.ItemsSource as ObservableCollection<AB_ModuleEntity>)
+            foreach (AB_ModuleEntity ent in (ModulesDataGrid.ItemsSource as ObservableCollection<AB_ModuleEntity>) ?? new ObservableCollection<AB_ModuleEntity>())
             {
                 if (ent.IsSelected)
                 {
