@@ -118,6 +118,7 @@ namespace WPF.ApplicationM
         void _HandleRemove(AB_Command Command, RoutedEventArgs e)
         {
             bool failed = false;
+            bool removed = false;
             if (this.ap_MainDetailType != null &&  this.ap_SelectedEntity != null)
             {
                 if (this.ap_NumSelected > 1)
@@ -129,6 +130,10 @@ namespace WPF.ApplicationM
                             if (!_RemoveEntity(entity))
                             {
                                 failed = true;
+                            }
+                            else
+                            {
+                                removed = true;
                             }
                         }
                     }
@@ -153,7 +158,7 @@ namespace WPF.ApplicationM
                     }
                 }
 
-                if (!failed)
+                if (!failed || removed)
                 {
                     am_RefreshList();
                 }
