@@ -135,6 +135,11 @@ namespace WPF.ApplicationM
     }
     private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if ((e.Error != null) || (e.Result == null))
+      {
+        TxtBlock_Status.Text = "Loading Applications failed.";
+        return;
+      }
       var result = e.Result as OBMERA.Core.NORSAVAN.Base.AB_SelectReturnArgs<AB_ApplicationEntity>;
 
       _AppRecords = result.ap_RecordSet;
@@ -170,6 +175,7 @@ namespace WPF.ApplicationM
       mod_bw.WorkerSupportsCancellation = true;
       mod_bw.RunWorkerCompleted += mod_bw_RunWorkerCompleted;
       mod_bw.DoWork += mod_bw_DoWork;
+      _AppToHaveModsLoaded = app;
       mod_bw.RunWorkerAsync(app);
    
 
@@ -180,13 +186,14 @@ namespace WPF.ApplicationM
       {
         _ModVM = new NORSAVAN.ModuleMViewModel.ModuleMViewModel();
       }
-      _AppToHaveModsLoaded = e.Argument as AB_ApplicationEntity;
+      var appToLoad = e.Argument as AB_ApplicationEntity;
       AB_ModuleEntity se = new AB_ModuleEntity();
-      se.ApplicationNumber = _AppToHaveModsLoaded.ApplicationNumber;
+      se.ApplicationNumber = appToLoad.ApplicationNumber;
       se.SystemNumber = _CurrentSysNumber;
       se.ActiveFlag = "A";
-      if(e.Cancel == true)
+      if(((BackgroundWorker)sender).CancellationPending == true)
       {
+        e.Cancel = true;
         return;
       }
       var selReturn = _ModVM.am_Select(new OBMERA.Core.NORSAVAN.Base.AB_SelectInputArgs<AB_ModuleEntity>("FWMDV01SYAP", OBMERA.Core.NORSAVAN.Base.AB_SearchMethods.OnSearch, se, se.am_BuildDefaultQuery(), Int32.MaxValue, true));
@@ -202,7 +209,7 @@ namespace WPF.ApplicationM
     }
     private void mod_bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      if (e.Cancelled == false)
+      if ((e.Cancelled == false) && (e.Error == null) && (sender == mod_bw))
       {
         if ((_AppToHaveModsLoaded != null) && (e.Result != null))
         {
@@ -323,6 +330,7 @@ namespace WPF.ApplicationM
         _UpdatedApps = false;
         BackgroundWorker bw = new BackgroundWorker();
         bw.DoWork += updateAppBw_DoWork;
+        bw.RunWorkerCompleted += updateAppBw_RunWorkerCompleted;
         bw.RunWorkerAsync();
       }
       else
@@ -335,6 +343,7 @@ namespace WPF.ApplicationM
         _UpdatedMods = false;
         BackgroundWorker bw2 = new BackgroundWorker();
         bw2.DoWork += updateModBw_DoWork;
+        bw2.RunWorkerCompleted += updateModBw_RunWorkerCompleted;
         bw2.RunWorkerAsync();
       }
       else
@@ -342,11 +351,26 @@ namespace WPF.ApplicationM
         _UpdatedMods = true;
       }
       this._DoUpdate = true;
-      while ((_UpdatedMods == false)||(_UpdatedApps == false))
+      if ((_UpdatedMods == true) && (_UpdatedApps == true))
       {
-        Thread.Sleep(000);
+        this.Hide();
       }
-      this.Hide();
+    }
+    private void updateModBw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      _UpdatedMods = true;
+      if (_UpdatedApps == true)
+      {
+        this.Hide();
+      }
+    }
+    private void updateAppBw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      _UpdatedApps = true;
+      if (_UpdatedMods == true)
+      {
+        this.Hide();
+      }
     }
     private void updateModBw_DoWork(object sender, DoWorkEventArgs e)
     {
