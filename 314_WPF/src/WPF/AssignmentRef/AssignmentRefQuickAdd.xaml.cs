@@ -159,7 +159,7 @@ namespace WPF.AssignmentRef
 					entity.ReferenceType = "MODULE";
 				}
 			}
-			entity.ReferenceTypeExtension = combo_ReferenceExt.SelectedItem.ToString();
+			if (combo_ReferenceExt.SelectedItem != null) entity.ReferenceTypeExtension = combo_ReferenceExt.SelectedItem.ToString();
 
 			getSequenceNumber(ap_CurrentEntity);
 		}
@@ -189,7 +189,7 @@ namespace WPF.AssignmentRef
 		{
 			var entity = ap_CurrentEntity as AssignmentRefEntity;
 			int? commandBarNum = entity.CommandBarNumber;
-			entity.ReferenceTypeExtension = combo_ReferenceExt.SelectedItem.ToString();
+			if (combo_ReferenceExt.SelectedItem != null) entity.ReferenceTypeExtension = combo_ReferenceExt.SelectedItem.ToString();
 
 			entity.CommandBarNumber = commandBarNum;
 			base.am_OnAddClick();
