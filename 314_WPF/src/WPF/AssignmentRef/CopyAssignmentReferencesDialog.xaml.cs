@@ -97,6 +97,13 @@ namespace WPF.AssignmentRef
         private void _CopyCommandBars_Complete(object sender, RunWorkerCompletedEventArgs e)
         {
             LoadingAnimation.am_StopSpinner();
+            if (e.Error != null)
+            {
+                LoadingAnimation.Visibility = Visibility.Collapsed;
+                this.IsEnabled = true;
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             this.Close();
         }
 
