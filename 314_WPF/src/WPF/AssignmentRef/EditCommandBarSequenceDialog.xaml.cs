@@ -70,8 +70,9 @@ namespace WPF.AssignmentRef
 
         Dictionary<int?, AB_CommandBarEntity> _CBWithCommandsOrderChanged;
         bool _CommandBarOrderChanged;
-        bool _UpdatedCommandBars;
-        bool _UpdatedCBEs;
+        volatile bool _UpdatedCommandBars;
+        volatile bool _UpdatedCBEs;
+        Exception _UpdateCBEsError;
 
         #endregion
 
@@ -84,7 +85,6 @@ namespace WPF.AssignmentRef
 
         private void EditCommandBarSequenceDialog_Closing(object sender, CancelEventArgs e)
         {
-            _DoUpdate = false;
             e.Cancel = true;
             this.Hide();
         }
@@ -308,8 +308,9 @@ namespace WPF.AssignmentRef
             AB_CommandBarElementEntity _CBEselector = new AB_CommandBarElementEntity();
             _CBEselector.CommandBarNumber = _CommandBarToHaveCBEsLoaded.CommandBarNumber;
             _CBEselector.ActiveFlag = "A";
-            if(e.Cancel)
+            if(((BackgroundWorker)sender).CancellationPending)
             {
+                e.Cancel = true;
                 return;
             }
             e.Result = _CBEVM.am_Select(new AB_SelectInputArgs<AB_CommandBarElementEntity>("FWBE", AB_SearchMethods.CONTAINS,
@@ -318,7 +319,7 @@ namespace WPF.AssignmentRef
 
         private void CBE_bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled && _CommandBarToHaveCBEsLoaded != null && e.Result != null)
+            if (!e.Cancelled && e.Error == null && !((BackgroundWorker)sender).CancellationPending && _CommandBarToHaveCBEsLoaded != null && e.Result != null)
             {
                 AB_SelectReturnArgs<AB_CommandBarElementEntity> CBEResults = e.Result as AB_SelectReturnArgs<AB_CommandBarElementEntity>;
                 dg_CBEs.ItemsSource = CBEResults.ap_RecordSet;
@@ -442,6 +443,7 @@ namespace WPF.AssignmentRef
             TxtBlock_Status.Text = "Updating Sequence...";
             if (_CommandBarOrderChanged)
             {
+                _changedAssRefRecords.Clear();
                 foreach (AssignmentRefEntity CommandBar in dg_CommandBars.Items)
                 {
                     _changedAssRefRecords.Add(CommandBar);
@@ -458,6 +460,7 @@ namespace WPF.AssignmentRef
             if (_CBWithCommandsOrderChanged.Count > 0)
             {
                 _UpdatedCBEs = false;
+                _UpdateCBEsError = null;
                 BackgroundWorker updateCBEBw = new BackgroundWorker();
                 updateCBEBw.DoWork += updateCBEBw_DoWork;
                 updateCBEBw.RunWorkerAsync();
@@ -467,40 +470,55 @@ namespace WPF.AssignmentRef
                 _UpdatedCBEs = true;
             }
             _DoUpdate = true;
-            while (!_UpdatedCBEs && !_UpdatedCommandBars)
+            while (!_UpdatedCBEs || !_UpdatedCommandBars)
             {
                 Thread.Sleep(0);
+            }
+            if (_UpdateCBEsError != null)
+            {
+                MessageBox.Show(_UpdateCBEsError.Message, "Sequencing Command Bars", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             Btn_Ok.IsEnabled = false;
         }
 
         private void updateCBEBw_DoWork(object sender, DoWorkEventArgs e)
         {
-            
-            List<AB_CommandBarElementEntity> ChangedCBEv = new List<AB_CommandBarElementEntity>();
-            foreach (AB_CommandBarEntity CBV in _CBWithCommandsOrderChanged.Values)
+            try
             {
-                int sequencenum = 5;
-                foreach(AB_CommandBarElementEntity CBE in CBV.CommandBarElements)
+                List<AB_CommandBarElementEntity> ChangedCBEv = new List<AB_CommandBarElementEntity>();
+                foreach (AB_CommandBarEntity CBV in _CBWithCommandsOrderChanged.Values)
                 {
-                    AB_PermDeleteInputArgs<AB_CommandBarElementEntity> deleteArgs = new AB_PermDeleteInputArgs<AB_CommandBarElementEntity>(CBE, "", "", "");
-                    _CBEVM.am_Delete(deleteArgs);
+                    int sequencenum = 5;
+                    foreach(AB_CommandBarElementEntity CBE in CBV.CommandBarElements)
+                    {
+                        AB_PermDeleteInputArgs<AB_CommandBarElementEntity> deleteArgs = new AB_PermDeleteInputArgs<AB_CommandBarElementEntity>(CBE, "", "", "");
+                        _CBEVM.am_Delete(deleteArgs);
+                    }
+                    foreach (AB_CommandBarElementEntity CBE in CBV.CommandBarElements)
+                    {
+                        CBE.SequenceNumber = sequencenum;
+                        sequencenum += 5;
+                        ChangedCBEv.Add(CBE);
+                    }
                 }
-                foreach (AB_CommandBarElementEntity CBE in CBV.CommandBarElements)
-                {
-                    CBE.SequenceNumber = sequencenum;
-                    sequencenum += 5;
-                    ChangedCBEv.Add(CBE);
-                }
+                AB_ProcessRequestInputArgs sums = new AB_ProcessRequestInputArgs<AB_CommandBarElementEntity>("MassInsert", (AB_CommandBarElementEntity)null, false, false, 0, 0);
+                sums.ap_InputEntityCollection = ChangedCBEv;
+                _CBEVM.am_ProcessRequest(sums);
             }
-            AB_ProcessRequestInputArgs sums = new AB_ProcessRequestInputArgs<AB_CommandBarElementEntity>("MassInsert", (AB_CommandBarElementEntity)null, false, false, 0, 0);
-            sums.ap_InputEntityCollection = ChangedCBEv;
-            _CBEVM.am_ProcessRequest(sums);
-            _UpdatedCBEs = true;
+            catch (Exception ex)
+            {
+                _UpdateCBEsError = ex;
+            }
+            finally
+            {
+                _UpdatedCBEs = true;
+            }
         }
 
         private void updateCommandBarBw_DoWork(object sender, DoWorkEventArgs e)
         {
+            try
+            {
             int seqnumber = 5;
             List<AssignmentRefEntity> CommandbarsList = new List<AssignmentRefEntity>();
             foreach (AssignmentRefEntity CommandBar in _changedAssRefRecords)
@@ -512,7 +530,11 @@ namespace WPF.AssignmentRef
             AB_ProcessRequestInputArgs sums = new AB_ProcessRequestInputArgs<AssignmentRefEntity>("MassUpdate", (AssignmentRefEntity)null, false, false, 0, 0);
             sums.ap_InputEntityCollection = CommandbarsList;
             _AssRefViewModel.am_ProcessRequest(sums);
-            _UpdatedCommandBars = true;
+            }
+            finally
+            {
+                _UpdatedCommandBars = true;
+            }
         }
 
         private void Btn_Cancel_Click(object sender, RoutedEventArgs e)
