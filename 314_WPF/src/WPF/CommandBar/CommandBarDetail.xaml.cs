@@ -157,6 +157,7 @@ namespace WPF.CommandBar
                         "CopyCommandBarElements",commandBarEntity);
                     commandBarInputArgs.ap_MiscellaneousInput = oldCommandBarNumber.ToString();
                     commandBarVM.am_ProcessRequest(commandBarInputArgs);
+                    this._IsCopyCommand = false;
                 }
               
             }
