@@ -104,6 +104,8 @@ namespace WPF.ModuleM
 
         private ModuleMViewModel _ViewModel;
 
+        private INotifyPropertyChanged _SubscribedEntity;
+
         /// <summary>
         /// Static constructor for the class.
         /// </summary>
@@ -225,7 +227,13 @@ namespace WPF.ModuleM
 
             }
 
+            if (_SubscribedEntity != null)
+            {
+                _SubscribedEntity.PropertyChanged -= ap_CurrentEntity_PropertyChanged;
+            }
+            _SubscribedEntity = ap_CurrentEntity;
             ap_CurrentEntity.PropertyChanged += ap_CurrentEntity_PropertyChanged;
+            this.PropertyChanged -= ModuleMDetail_PropertyChanged;
             this.PropertyChanged += ModuleMDetail_PropertyChanged;
         }
 
@@ -451,7 +459,7 @@ namespace WPF.ModuleM
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show(DescriptionResource.ERROR, MessageResource.INVALIDIMAGE, MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.MessageBox.Show(MessageResource.INVALIDIMAGE, DescriptionResource.ERROR, MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
