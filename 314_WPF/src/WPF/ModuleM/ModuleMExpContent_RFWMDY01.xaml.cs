@@ -146,6 +146,10 @@ namespace WPF.ModuleM
             {
                 _isSubBrowserView = true;
             }
+            else
+            {
+                _isSubBrowserView = false;
+            }
             ap_DataPresenter.ap_DataGridMode = AB_DataGridMode.List;
         }
 
@@ -379,8 +383,8 @@ namespace WPF.ModuleM
             }
             catch (Exception)
             {
-                MessageBox.Show(NORSAVAN.AcceleratorShared.Properties.DescriptionResource.ERROR,
-                        NORSAVAN.AcceleratorShared.Properties.MessageResource.INVALIDIMAGE, MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(NORSAVAN.AcceleratorShared.Properties.MessageResource.INVALIDIMAGE,
+                        NORSAVAN.AcceleratorShared.Properties.DescriptionResource.ERROR, MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
