@@ -176,7 +176,7 @@ namespace WPF.ModuleM
         private void _GetNextDisplaySequence(AB_ModuleEntity currentEntity)
         {
             if ( (currentEntity.ApplicationNumber != 0) &&
-                 (currentEntity.SystemNumber != 0) ) 
+                 (currentEntity.SystemNumber != null && currentEntity.SystemNumber != 0) ) 
             {  
                 AB_ProcessRequestReturnArgs<AB_ModuleEntity> beRet = ap_BaseViewModelController.am_ProcessRequest(
                             new AB_ProcessRequestInputArgs<AB_ModuleEntity>("Add_Module", currentEntity,

@@ -179,7 +179,7 @@ namespace WPF.ModuleM
         /// <param name="currentEntity"></param>
         private void _GetNextDisplaySequence(AB_ModuleEntity currentEntity)
         {
-            if (currentEntity.ApplicationNumber == 0 || currentEntity.SystemNumber == 0)
+            if (currentEntity.ApplicationNumber == 0 || currentEntity.SystemNumber == null || currentEntity.SystemNumber == 0)
                 return;
 
             AB_ProcessRequestReturnArgs<AB_ModuleEntity> vm_Result = ap_BaseViewModelController.am_ProcessRequest(
