@@ -236,6 +236,11 @@ namespace WPF.SystemM
 
         private void _FetchApplications_Complete(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ap_ModuleExplorerComponent.am_StopSpinner();
+                return;
+            }
             object[] results = (object[])e.Result;
             AB_SelectReturnArgs<AB_ApplicationEntity> returnArgs = (AB_SelectReturnArgs<AB_ApplicationEntity>)results[0];
             TreeEntity entity = (TreeEntity)results[1];
@@ -261,6 +266,11 @@ namespace WPF.SystemM
 
         private void _FetchModules_Complete(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ap_ModuleExplorerComponent.am_StopSpinner();
+                return;
+            }
             object[] results = (object[])e.Result;
             AB_SelectReturnArgs<AB_ModuleEntity> returnArgs = (AB_SelectReturnArgs<AB_ModuleEntity>)results[0];
             TreeEntity entity = (TreeEntity)results[1];
@@ -401,6 +411,11 @@ namespace WPF.SystemM
 
         private void _FetchViewRef_Complete(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ap_ModuleExplorerComponent.am_StopSpinner();
+                return;
+            }
             object[] results = (object[])e.Result;
             AB_SelectReturnArgs<AB_ViewReferenceEntity> returnArgs = (AB_SelectReturnArgs<AB_ViewReferenceEntity>)results[0];
             TreeEntity entity = (TreeEntity)results[1];
@@ -426,6 +441,11 @@ namespace WPF.SystemM
 
         private void _FetchViews_Complete(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ap_ModuleExplorerComponent.am_StopSpinner();
+                return;
+            }
             object[] results = (object[])e.Result;
             AB_SelectReturnArgs<AB_ModuleExplorerViewEntity> returnArgs = (AB_SelectReturnArgs<AB_ModuleExplorerViewEntity>)results[0];
             TreeEntity entity = (TreeEntity)results[1];
@@ -451,6 +471,11 @@ namespace WPF.SystemM
 
         private void _FetchViewColumns_Complete(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ap_ModuleExplorerComponent.am_StopSpinner();
+                return;
+            }
             object[] results = (object[])e.Result;
             AB_SelectReturnArgs<AB_ViewColumnEntity> returnArgs = (AB_SelectReturnArgs<AB_ViewColumnEntity>)results[0];
             TreeEntity entity = (TreeEntity)results[1];
