@@ -67,8 +67,8 @@ namespace WPF.ViewReferences
         Dictionary<string, ObservableCollection<AB_ViewColumnEntity>> _ColumnsOrderChanged;
         private bool _ViewReferencesOrderChanged;
         // These flags are used to make sure that the object data source update has completed
-        private bool _UpdatedViewReference;
-        private bool _UpdatedColumns;
+        private volatile bool _UpdatedViewReference;
+        private volatile bool _UpdatedColumns;
         public EditViewReferenceSequenceDialog()
         {
             InitializeComponent();
@@ -78,7 +78,6 @@ namespace WPF.ViewReferences
         // When the X in the top corner of the Window is pressed, the window gets hidden.
         private void EditViewReferenceSequenceDialog_Closing(object sender, CancelEventArgs e)
         {
-            _DoUpdate = false;
             e.Cancel = true;
             this.Hide();
         }
@@ -197,6 +196,7 @@ namespace WPF.ViewReferences
                 Columns_bw.WorkerSupportsCancellation = true;
                 Columns_bw.RunWorkerCompleted += Columns_bw_RunWorkerCompleted;
                 Columns_bw.DoWork += Columns_bw_DoWork;
+                _ViewReferencesToHaveColumnsLoaded = selectedViewReference;
                 Columns_bw.RunWorkerAsync(selectedViewReference);
             }
         }
@@ -216,11 +216,12 @@ namespace WPF.ViewReferences
                 _ColumnsVM = new ViewColumnsViewModel();
             }
 
-            _ViewReferencesToHaveColumnsLoaded = e.Argument as AB_ViewReferenceEntity;
-            AB_ViewColumnEntity _ColumnSearchEntity = new AB_ViewColumnEntity() { ViewName = _ViewReferencesToHaveColumnsLoaded.ViewName, User = "", ActiveFlag = "A" };
+            AB_ViewReferenceEntity viewReference = e.Argument as AB_ViewReferenceEntity;
+            AB_ViewColumnEntity _ColumnSearchEntity = new AB_ViewColumnEntity() { ViewName = viewReference.ViewName, User = "", ActiveFlag = "A" };
 
-            if (e.Cancel)
+            if (((BackgroundWorker)sender).CancellationPending)
             {
+                e.Cancel = true;
                 return;
             }
             e.Result = _ColumnsVM.am_Select(new AB_SelectInputArgs<AB_ViewColumnEntity>("FWSV", AB_SearchMethods.ByParameters, _ColumnSearchEntity, _ColumnSearchEntity.am_BuildDefaultQuery(AB_BuildQueryOptions.DefaultParams), int.MaxValue, true));
@@ -229,7 +230,7 @@ namespace WPF.ViewReferences
         // This gets called after the worker thread has retrieved the columns for the given View
         private void Columns_bw_RunWorkerCompleted(object sender,RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled && _ViewReferencesToHaveColumnsLoaded != null && e.Result != null)
+            if (!e.Cancelled && e.Error == null && !((BackgroundWorker)sender).CancellationPending && _ViewReferencesToHaveColumnsLoaded != null && e.Result != null)
             {
                 AB_SelectReturnArgs<AB_ViewColumnEntity> serVC = e.Result as AB_SelectReturnArgs<AB_ViewColumnEntity>;
                 dg_Columns.ItemsSource = serVC.ap_RecordSet;
@@ -359,6 +360,7 @@ namespace WPF.ViewReferences
             TxtBlock_Status.Text = "Updating Sequence...";
             if (_ViewReferencesOrderChanged)
             {
+                _changedViewRefRecords.Clear();
                 foreach (AB_ViewReferenceEntity e1 in dg_ViewReference.Items)
                 {
                     _changedViewRefRecords.Add(e1); 
@@ -367,6 +369,7 @@ namespace WPF.ViewReferences
                 _UpdatedViewReference = false;
                 BackgroundWorker viewRefBw = new BackgroundWorker();
                 viewRefBw.DoWork += updateViewReferenceBw_DoWork;
+                viewRefBw.RunWorkerCompleted += updateBw_RunWorkerCompleted;
                 viewRefBw.RunWorkerAsync();
             }
             else
@@ -379,6 +382,7 @@ namespace WPF.ViewReferences
                 _UpdatedColumns = false;
                 BackgroundWorker columnsBw = new BackgroundWorker();
                 columnsBw.DoWork += updateColumnsBw_DoWork;
+                columnsBw.RunWorkerCompleted += updateBw_RunWorkerCompleted;
                 columnsBw.RunWorkerAsync();
             }
             else
@@ -397,39 +401,59 @@ namespace WPF.ViewReferences
         // Updates Columns records
         private void updateColumnsBw_DoWork(object sender, DoWorkEventArgs e)
         {
-            List<AB_ViewColumnEntity> changedCols = new List<AB_ViewColumnEntity>();
-            foreach (ObservableCollection<AB_ViewColumnEntity> collection in _ColumnsOrderChanged.Values)
+            try
             {
-                int counter = 5;
-                foreach (AB_ViewColumnEntity col in collection)
+                List<AB_ViewColumnEntity> changedCols = new List<AB_ViewColumnEntity>();
+                foreach (ObservableCollection<AB_ViewColumnEntity> collection in _ColumnsOrderChanged.Values)
                 {
-                    col.DisplaySequence = counter;
-                    counter = counter + 5;
-                    changedCols.Add(col);
+                    int counter = 5;
+                    foreach (AB_ViewColumnEntity col in collection)
+                    {
+                        col.DisplaySequence = counter;
+                        counter = counter + 5;
+                        changedCols.Add(col);
+                    }
                 }
+                AB_ProcessRequestInputArgs<AB_ViewColumnEntity> proInput = new AB_ProcessRequestInputArgs<AB_ViewColumnEntity>("MassUpdate", null, false, false, 0,0);
+                proInput.ap_InputEntityCollection = changedCols;
+                _ColumnsVM.am_ProcessRequest(proInput);
             }
-            AB_ProcessRequestInputArgs<AB_ViewColumnEntity> proInput = new AB_ProcessRequestInputArgs<AB_ViewColumnEntity>("MassUpdate", null, false, false, 0,0);
-            proInput.ap_InputEntityCollection = changedCols;
-            _ColumnsVM.am_ProcessRequest(proInput);
-            _UpdatedColumns = true;
+            finally
+            {
+                _UpdatedColumns = true;
+            }
+        }
+        // Reports an error raised while updating records
+        private void updateBw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
         }
         // Updates View Reference Records
         private void updateViewReferenceBw_DoWork(object sender, DoWorkEventArgs e)
         {
-            int counter = 5;
-            List<AB_ViewReferenceEntity> changedViews = new List<AB_ViewReferenceEntity>();
-
-            foreach (AB_ViewReferenceEntity vr in _changedViewRefRecords)
+            try
             {
-                vr.SequenceNumber = counter;
-                counter = counter + 5;
-                changedViews.Add(vr);
-            }
+                int counter = 5;
+                List<AB_ViewReferenceEntity> changedViews = new List<AB_ViewReferenceEntity>();
 
-            AB_ProcessRequestInputArgs<AB_ViewReferenceEntity> proInput = new AB_ProcessRequestInputArgs<AB_ViewReferenceEntity>("MassUpdate", null, false, false, 0,0);
-            proInput.ap_InputEntityCollection = changedViews;
-            _ViewRefViewModel.am_ProcessRequest(proInput);
-            _UpdatedViewReference = true;
+                foreach (AB_ViewReferenceEntity vr in _changedViewRefRecords)
+                {
+                    vr.SequenceNumber = counter;
+                    counter = counter + 5;
+                    changedViews.Add(vr);
+                }
+
+                AB_ProcessRequestInputArgs<AB_ViewReferenceEntity> proInput = new AB_ProcessRequestInputArgs<AB_ViewReferenceEntity>("MassUpdate", null, false, false, 0,0);
+                proInput.ap_InputEntityCollection = changedViews;
+                _ViewRefViewModel.am_ProcessRequest(proInput);
+            }
+            finally
+            {
+                _UpdatedViewReference = true;
+            }
         }
 
         private void Btn_Cancel_Click(object sender, RoutedEventArgs e)
