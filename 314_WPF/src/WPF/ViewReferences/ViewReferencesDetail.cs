@@ -19,6 +19,8 @@ namespace WPF.ViewReferences
 
         
         private ViewReferencesViewModel _ViewModel;
+
+        private System.ComponentModel.INotifyPropertyChanged _SubscribedEntity;
         
         static ViewReferencesDetail()
         {
@@ -78,7 +80,12 @@ namespace WPF.ViewReferences
             {
                 am_SetSaveCommandsEnabledState(false, this.ap_SaveCommandsToManage);
             }
+            if (_SubscribedEntity != null)
+            {
+                _SubscribedEntity.PropertyChanged -= ap_CurrentEntity_PropertyChanged;
+            }
             ap_CurrentEntity.PropertyChanged += ap_CurrentEntity_PropertyChanged;
+            _SubscribedEntity = ap_CurrentEntity;
         }
 
         void ap_CurrentEntity_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
