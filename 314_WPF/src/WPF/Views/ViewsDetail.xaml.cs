@@ -159,6 +159,7 @@ namespace WPF.Views
                     copyArgs.ap_MiscellaneousInput = oldViewname.ToString();
 
                     viewModel.am_ProcessRequest(copyArgs);
+                    isCopyDetail = false;
                   
                 }
             }
