@@ -42,7 +42,7 @@ namespace OBMERA.Core.MVC.Shared
                 Type type = prop.PropertyType;
                 if (type == typeof(System.Int32) || type == typeof(System.Nullable<System.Int32>))
                 {
-                    value = (string.IsNullOrWhiteSpace(value) ? 0 : Convert.ToInt32(value));
+                    value = (string.IsNullOrWhiteSpace(value) ? (Nullable.GetUnderlyingType(type) != null ? null : (object)0) : Convert.ToInt32(value));
                 }
                 else if (type == typeof(System.Boolean) || type == typeof(System.Nullable<System.Boolean>))
                 {
@@ -52,11 +52,11 @@ namespace OBMERA.Core.MVC.Shared
                 }
                 else if (type == typeof(Decimal) || type == typeof(Nullable<Decimal>))
                 {
-                    value = (string.IsNullOrWhiteSpace(value) ? Convert.ToDecimal(0) : Convert.ToDecimal(value));
+                    value = (string.IsNullOrWhiteSpace(value) ? (Nullable.GetUnderlyingType(type) != null ? null : (object)Convert.ToDecimal(0)) : Convert.ToDecimal(value));
                 }
                 else if (type == typeof(Single) || type == typeof(Nullable<Single>) || type == typeof(Double) || type == typeof(Nullable<Double>))
                 {
-                    value = (string.IsNullOrWhiteSpace(value) ? 0 : Convert.ToDouble(value));
+                    value = (string.IsNullOrWhiteSpace(value) ? (Nullable.GetUnderlyingType(type) != null ? null : (object)0) : ((type == typeof(Single) || type == typeof(Nullable<Single>)) ? (object)Convert.ToSingle(value) : Convert.ToDouble(value)));
                 }
                 else if (type == typeof(Nullable<DateTime>) || type == typeof(DateTime))
                 {
@@ -77,7 +77,7 @@ namespace OBMERA.Core.MVC.Shared
                 }
                 else if (type == typeof(Nullable<Byte>) || type == typeof(Byte))
                 {
-                    value = (string.IsNullOrWhiteSpace(value) ? Convert.ToByte(0) : Convert.ToByte(value));
+                    value = (string.IsNullOrWhiteSpace(value) ? (Nullable.GetUnderlyingType(type) != null ? null : (object)Convert.ToByte(0)) : Convert.ToByte(value));
                 }
             }
             prop.SetValue(entity, value, null);
