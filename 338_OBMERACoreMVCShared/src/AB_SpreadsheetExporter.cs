@@ -178,7 +178,7 @@ namespace OBMERA.Core.MVC.Shared {
 					else if (PropertyMetadata.ap_PropertyType == typeof(Nullable<decimal>) || PropertyMetadata.ap_PropertyType == typeof(decimal)) {
 						Double _cellContent;
 						Double.TryParse(CellContent, out _cellContent);
-						if (Format == null && _dispFormat == null) _dispFormat = NumberFormats.INTEGER;
+						if (Format == null && _dispFormat == null) _dispFormat = NumberFormats.DEFAULT;
 						else if (_dispFormat == null) {
 							_dispFormat = new NumberFormat(Format, NumberFormat.COMPLEX_FORMAT);
 							_CachedCustomDispFormats.Add(Format, _dispFormat);
