@@ -1,6 +1,7 @@
 using OBMERA.Core.NORSAVAN.Base;
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web.Mvc;
 
 namespace OBMERA.Core.MVC.Shared.App_Start {
@@ -55,9 +56,8 @@ namespace OBMERA.Core.MVC.Shared.App_Start {
             if (!Attribute.ap_AllowNullBlankOrZeroValue) rules.Add(new ModelClientValidationRequiredRule(Attribute.FormatErrorMessage(Metadata.GetDisplayName()))); // Implements NULL check...
 
 
-            var affirmValues = "^(?:" + string.Join("|", ((object[])Attribute.ap_Values).Select(v =>  v.ToString())) + ")$";
-            var negateValues = "^(?!(?:" + string.Join("|", ((object[])Attribute.ap_Values).Select(v => v.ToString())) + ")$).*";
-            if (!Attribute.ap_IsCaseSensitive) { affirmValues += "/i"; negateValues += "/i"; }
+            var affirmValues = "^(?:" + string.Join("|", ((object[])Attribute.ap_Values).Select(v =>  ToPattern(v.ToString()))) + ")$";
+            var negateValues = "^(?!(?:" + string.Join("|", ((object[])Attribute.ap_Values).Select(v => ToPattern(v.ToString()))) + ")$).*";
 
             var errMsg = Attribute.FormatErrorMessage(Metadata.GetDisplayName());
             switch (Attribute.ap_InErrorWhen) {
@@ -71,6 +71,17 @@ namespace OBMERA.Core.MVC.Shared.App_Start {
             }
 
             return rules;
+        }
+
+        private string ToPattern(string value) {
+            if (Attribute.ap_IsCaseSensitive) return Regex.Escape(value);
+            var sb = new System.Text.StringBuilder();
+            foreach (var c in value) {
+                var lower = char.ToLowerInvariant(c);
+                var upper = char.ToUpperInvariant(c);
+                sb.Append(lower != upper ? "[" + lower + upper + "]" : Regex.Escape(c.ToString()));
+            }
+            return sb.ToString();
         }
 
     }
