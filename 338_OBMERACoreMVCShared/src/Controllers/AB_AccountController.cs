@@ -75,6 +75,7 @@ namespace OBMERA.Core.MVC.Shared.Controllers
 				var encryptedTicket = FormsAuthentication.Encrypt(authTicket);
 				var faCookie = new HttpCookie(FormsAuthentication.FormsCookieName, encryptedTicket)
 				{ HttpOnly = true, Secure = requireSSL };
+				if (authTicket.IsPersistent) faCookie.Expires = authTicket.Expiration;
 
 				Response.Cookies.Add(faCookie);
 			}
