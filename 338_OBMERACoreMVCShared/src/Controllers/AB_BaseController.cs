@@ -167,8 +167,11 @@ namespace OBMERA.Core.MVC.Shared.Controllers {
                     errorFieldNames.Add(string.Empty);
                 foreach (var errorField in errorFieldNames) {
                     int pos = modelStateKeys.IndexOf(errorField);     //Get position matching top-level model property name
-                    if (pos == -1 || modelStateValues[pos].Errors.All(i => i.ErrorMessage != error.ErrorMessage))
+                    if (pos == -1 || modelStateValues[pos].Errors.All(i => i.ErrorMessage != error.ErrorMessage)) {
                         ModelState.AddModelError(errorField, error.ErrorMessage);
+                        modelStateKeys = ModelState.Keys.ToList();
+                        modelStateValues = ModelState.Values.ToList();
+                    }
                 }
             }
         }

@@ -296,7 +296,11 @@ namespace OBMERA.Core.MVC.Base.Controllers
                     var keyIndex = keys.IndexOf(memberName);
 
                     if (keyIndex == -1 || (values[keyIndex].Errors.All(i => i.ErrorMessage != error.ErrorMessage)))
+                    {
                         ModelState.AddModelError(memberName, error.ErrorMessage);
+                        keys = ModelState.Keys.ToList();
+                        values = ModelState.Values.ToList();
+                    }
                 }
             }
         }
