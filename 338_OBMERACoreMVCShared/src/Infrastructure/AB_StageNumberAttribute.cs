@@ -71,7 +71,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure
             Type modelType = model.GetType();
             List<KeyValuePair<string, object>> kvList = new List<KeyValuePair<string, object>>();
             am_GetStagePropertyNames(model, stage).ForEach(m => {
-                PropertyInfo pi = modelType.GetProperty(m);
+                PropertyInfo pi = modelType.GetProperty(m, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
                 object piValue = pi.GetValue(model, null);
                 kvList.Add(new KeyValuePair<string, object>(m, piValue));
             });
@@ -123,7 +123,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure
             
             savedModel.am_GetStagePropertyNames(savedModel.ap_StageNumber.Value).ForEach(m =>
             {
-                PropertyInfo savedModelProperty = savedModelType.GetProperty(m);
+                PropertyInfo savedModelProperty = savedModelType.GetProperty(m, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
                 object savedModelValue = savedModelProperty.GetValue(submittedModel, null);
                 savedModelProperty.SetValue(savedModel, savedModelValue);
             });
