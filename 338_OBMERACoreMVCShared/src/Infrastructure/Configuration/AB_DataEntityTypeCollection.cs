@@ -7,7 +7,6 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Configuration
     {
         public AB_DataEntityTypeCollection()
         {
-            Add((AB_DataEntityTypeElement)CreateNewElement());
         }
 
         public override ConfigurationElementCollectionType CollectionType

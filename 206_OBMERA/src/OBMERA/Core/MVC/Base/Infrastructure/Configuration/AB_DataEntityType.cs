@@ -22,8 +22,6 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Configuration
         // CTOR
         public AB_DataEntityTypeCollection()
         {
-            AB_DataEntityTypeElement element = (AB_DataEntityTypeElement)CreateNewElement();
-            Add(element);
         }
 
         public override ConfigurationElementCollectionType CollectionType
