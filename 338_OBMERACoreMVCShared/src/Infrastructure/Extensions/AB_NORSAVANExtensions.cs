@@ -70,8 +70,9 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
             {               
                 return Activator.CreateInstance(asm, cls).Unwrap() as AB_BusinessObjectEntityBase;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("Could not create data entity {0} from {1}: {2}", cls, asm, ex);
                 return null;
             }
         }
@@ -90,8 +91,9 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
             {                
                 return Activator.CreateInstance(asm, cls).Unwrap() as AB_ViewModel;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("Could not create view model {0} from {1}: {2}", cls, asm, ex);
                 return null;
             }
         }

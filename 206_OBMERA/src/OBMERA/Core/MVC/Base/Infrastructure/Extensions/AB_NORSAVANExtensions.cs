@@ -70,8 +70,9 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Extensions
                 AB_BusinessObjectEntityBase retVal = Activator.CreateInstance(assembly, typeName).Unwrap() as AB_BusinessObjectEntityBase;
                 return retVal;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("Could not create data entity {0} from {1}: {2}", typeName, assembly, ex);
                 return null;
             }
         }
@@ -91,8 +92,9 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Extensions
                 AB_ViewModel retVal = Activator.CreateInstance(assembly, typeName).Unwrap() as AB_ViewModel;
                 return retVal;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("Could not create view model {0} from {1}: {2}", typeName, assembly, ex);
                 return null;
             }
         }
