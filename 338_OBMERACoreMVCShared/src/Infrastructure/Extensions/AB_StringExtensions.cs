@@ -7,7 +7,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
     {
         public static string UnDash(this object value)
         {
-            return UnDash(value as string ?? string.Empty);
+            return UnDash(value?.ToString() ?? string.Empty);
         }
 
         public static string UnDash(this string value)
