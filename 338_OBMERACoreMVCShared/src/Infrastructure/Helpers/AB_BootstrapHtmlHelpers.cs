@@ -219,19 +219,13 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
                     tree.ClassName));
 
             int x = 0;
+            int shown = 0;
 
             while (x < tree.RootModules.Count)
             {
                 TagBuilder outerDiv = new TagBuilder("div");
 
                 outerDiv.AddCssClass("col-sm-6 col-md-3");
-
-                if (x > 0 && x % 2 == 0)
-                {
-                    var sm2xcols = new TagBuilder("div");
-                    sm2xcols.AddCssClass("clearfix visible-sm");
-                    sitemap.InnerHtml += sm2xcols;
-                }
 
                 AB_ModuleEntity module = tree.RootModules[x];
 
@@ -240,6 +234,15 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
                     x++;
                     continue;
                 }
+
+                if (shown > 0 && shown % 2 == 0)
+                {
+                    var sm2xcols = new TagBuilder("div");
+                    sm2xcols.AddCssClass("clearfix visible-sm");
+                    sitemap.InnerHtml += sm2xcols;
+                }
+
+                shown++;
 
                 var title = string.IsNullOrWhiteSpace(
                                 module.AlternateModuleName)
@@ -549,7 +552,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
                         "value",
                         html.ValueFor(
                             expression,
-                            "{0:MM/dd/yyyy}").ToHtmlString());
+                            defaultDatepicker ? "{0:yyyy-MM-dd}" : "{0:MM/dd/yyyy}").ToHtmlString());
 
                     textbox.MergeAttributes(
                         html.GetUnobtrusiveValidationAttributes(
@@ -801,7 +804,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
 
             inputRadio.Attributes.Add("type", "radio");
             inputRadio.Attributes.Add("name", html.NameFor(expression).ToHtmlString());
-            inputRadio.Attributes.Add("value", html.AttributeEncode(value));
+            inputRadio.Attributes.Add("value", value);
             inputRadio.MergeAttributes(
                 html.GetUnobtrusiveValidationAttributes(
                     html.NameFor(expression).ToHtmlString(),
@@ -812,13 +815,9 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
             // Check to see if it is already set
             try
             {
-                string fullHtmlFieldName = ExpressionHelper.GetExpressionText(expression);
-                var type = ((MemberExpression)expression.Body).Expression.Type;
-                PropertyInfo prop = type.GetProperty(fullHtmlFieldName);
-
-                var value2 = prop.GetValue(
-                    html.ViewData.Model,
-                    null);
+                var value2 = ModelMetadata.FromLambdaExpression(
+                    expression,
+                    html.ViewData).Model;
 
                 if (value2 == null)
                 {
@@ -887,7 +886,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
 
             inputRadio.Attributes.Add("type", "radio");
             inputRadio.Attributes.Add("name", html.NameFor(expression).ToHtmlString());
-            inputRadio.Attributes.Add("value", html.AttributeEncode(value));
+            inputRadio.Attributes.Add("value", value);
             inputRadio.MergeAttributes(
                 html.GetUnobtrusiveValidationAttributes(
                     html.NameFor(expression).ToHtmlString(),
@@ -898,13 +897,9 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
             // Check to see if it is already set
             try
             {
-                string fullHtmlFieldName = ExpressionHelper.GetExpressionText(expression);
-                var type = ((MemberExpression)expression.Body).Expression.Type;
-                PropertyInfo prop = type.GetProperty(fullHtmlFieldName);
-
-                var value2 = prop.GetValue(
-                    html.ViewData.Model,
-                    null);
+                var value2 = ModelMetadata.FromLambdaExpression(
+                    expression,
+                    html.ViewData).Model;
 
                 if (value2 == null)
                 {
