@@ -23,7 +23,8 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
 
                 if ( intFileSize != 0 )
                 {
-                    string savePath = Path.Combine( tempPath , Path.GetFileName( uploadedFile.FileName ) );
+                    string saveFolder = Directory.CreateDirectory( Path.Combine( tempPath , Guid.NewGuid().ToString( "N" ) ) ).FullName;
+                    string savePath = Path.Combine( saveFolder , Path.GetFileName( uploadedFile.FileName ) );
                     uploadedFile.SaveAs( savePath );
                     ( HttpContext.Current.ApplicationInstance as AB_MvcApplication ).am_DeleteTempFileWhenSessionEnds( savePath );
                     uploadedFiles.Add( new AB_UploadedFile( uploadedFile , savePath ) );

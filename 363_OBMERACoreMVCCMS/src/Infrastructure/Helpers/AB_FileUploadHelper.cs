@@ -24,7 +24,7 @@ namespace OBMERA.Core.MVC.CMS.Infrastructure.Helpers
 				if (contentLength > 0)
 				{
 					// move to temp path so it doesnt get disposed
-					string saveFilePath = Path.Combine(tempPath, Path.GetFileName(theFile.FileName));
+					string saveFilePath = Path.Combine(Directory.CreateDirectory(Path.Combine(tempPath, Guid.NewGuid().ToString("N"))).FullName, Path.GetFileName(theFile.FileName));
 					theFile.SaveAs(saveFilePath);
 
 					(HttpContext.Current.ApplicationInstance as Base.AB_MvcApplication).am_DeleteTempFileWhenSessionEnds(saveFilePath);
