@@ -45,8 +45,11 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
         /// <param name="callbackUrl">This is your `callbackUrl` where Twitter will return the successful authentication. </param>
         public static System.Uri am_StartTwitterAuthorization(string callbackUrl, string returnUrl)
         {
+            AB_Twitter twitter = ap_Twitter;
+            if (twitter == null) return (null);
+
             HttpContext.Current.Session[TWITTER_RETURN] = returnUrl;
-            System.Uri redirectTo = ap_Twitter.am_Authorization_Start(callbackUrl);
+            System.Uri redirectTo = twitter.am_Authorization_Start(callbackUrl);
 
             return redirectTo;
         }

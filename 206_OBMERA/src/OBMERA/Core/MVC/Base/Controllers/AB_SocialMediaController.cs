@@ -15,6 +15,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
         public ActionResult TwitterAuthorization(string returnUrl)
         {
             Uri authorizationUri = AB_SocialMediaIntegration.am_StartTwitterAuthorization(Url.Action("TwitterAuthorize", "AB_SocialMedia", null, Request.Url.Scheme), returnUrl);
+            if (authorizationUri == null) return HttpNotFound();
 
             return new RedirectResult(authorizationUri.ToString(), false);
         }
