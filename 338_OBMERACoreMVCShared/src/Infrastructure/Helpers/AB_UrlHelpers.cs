@@ -108,6 +108,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
             bool useSchemalessUrls;
             bool.TryParse(System.Configuration.ConfigurationManager.AppSettings["AB_StorageServer.UseSchemalessUrls"], out useSchemalessUrls);
 
+            if (obmeraUri.LastIndexOf('/') < 0) return obmeraUri; // no path part to resolve
             var baseUrl  = obmeraUri.Substring(0, obmeraUri.LastIndexOf('/'));
             var filename = HttpUtility.UrlDecode(obmeraUri.Substring(obmeraUri.LastIndexOf('/') + 1));
 
