@@ -185,14 +185,19 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers
             string[] parts2;
             try
             {
-                parts2 = HttpUtility.UrlDecode(clearToken).Split('&');
+                parts2 = clearToken.Split('&').Select(p => HttpUtility.UrlDecode(p)).ToArray();
             }
             catch (Exception ex)
             {
                 _errorMessage = "Invalid token: " + ex.Message;
                 return;
             }
-            var systemnumber = Convert.ToInt32(parts2[0]);
+            int systemnumber;
+            if (parts2.Length < 3 || !int.TryParse(parts2[0], out systemnumber))
+            {
+                _errorMessage = "Couldn't parse token";
+                return;
+            }
             var username = parts2[1];
             this._securityComponent = parts2[2];
             var password = parts2.Count() == 4 ? parts2[3] : null;
