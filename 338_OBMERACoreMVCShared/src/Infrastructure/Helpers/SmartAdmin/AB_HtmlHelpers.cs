@@ -125,11 +125,11 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
                             {
                                 if (mappingPart.ToUpper().Contains("SOURCE:"))
                                 {
-                                    pm.Source = mappingPart.Remove(0,7).Trim();
+                                    pm.Source = mappingPart.Substring(mappingPart.ToUpper().IndexOf("SOURCE:") + 7).Trim();
                                 }
                                 if (mappingPart.ToUpper().Contains("TARGET:"))
                                 {
-                                    pm.Target = mappingPart.Remove(0,7).Trim();
+                                    pm.Target = mappingPart.Substring(mappingPart.ToUpper().IndexOf("TARGET:") + 7).Trim();
                                     listOfKeys.Add(pm.Target);
                                 }
                             }
@@ -250,7 +250,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
                 case DataType.Date:
                     {
                         if ((fieldControlModel.ap_IsReadOnly == false || fieldControlModel.ap_IsReadOnly == null)
-                            && (fieldControlModel.ap_IsDisabled != true || fieldControlModel.ap_IsDisabled != null))
+                            && fieldControlModel.ap_IsDisabled != true)
                         {
                             string newClass = "form-control datepicker";
                             fieldControlModel.ap_FieldClass = String.IsNullOrWhiteSpace(fieldControlModel.ap_FieldClass) ? newClass : $"{newClass} {fieldControlModel.ap_FieldClass}";
@@ -268,8 +268,8 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
                                 }
                             }
                         }
-                        if (autoAppendIconForKnownDataTypes != null) { fieldControlModel.ap_IconAppend = "fa fa-calendar"; }
-                        if (autoPrependIconForKnownDataTypes != null) { fieldControlModel.ap_IconPrepend = "fa fa-calendar"; }
+                        if (autoAppendIconForKnownDataTypes == true) { fieldControlModel.ap_IconAppend = "fa fa-calendar"; }
+                        if (autoPrependIconForKnownDataTypes == true) { fieldControlModel.ap_IconPrepend = "fa fa-calendar"; }
                         fieldControlModel.ap_InputType = "text";
                     }
                     break;
@@ -277,8 +277,8 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
                     {
                         string newClass = "form-control bootstrap-timepicker timepicker";
                         fieldControlModel.ap_FieldClass = String.IsNullOrWhiteSpace(fieldControlModel.ap_FieldClass) ? newClass : $"{newClass} {fieldControlModel.ap_FieldClass}";
-                        if (autoAppendIconForKnownDataTypes != null) { fieldControlModel.ap_IconAppend = "fa fa-clock-o"; }
-                        if (autoPrependIconForKnownDataTypes != null) { fieldControlModel.ap_IconPrepend = "fa fa-clock-o"; }
+                        if (autoAppendIconForKnownDataTypes == true) { fieldControlModel.ap_IconAppend = "fa fa-clock-o"; }
+                        if (autoPrependIconForKnownDataTypes == true) { fieldControlModel.ap_IconPrepend = "fa fa-clock-o"; }
                         fieldControlModel.ap_InputType = "text";
                     }
                     break;
@@ -286,8 +286,8 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
                     break;
                 case DataType.PhoneNumber:
                     {
-                        if (autoAppendIconForKnownDataTypes != null) { fieldControlModel.ap_IconAppend = "fa fa-phone"; }
-                        if (autoPrependIconForKnownDataTypes != null) { fieldControlModel.ap_IconPrepend = "fa fa-phone"; }
+                        if (autoAppendIconForKnownDataTypes == true) { fieldControlModel.ap_IconAppend = "fa fa-phone"; }
+                        if (autoPrependIconForKnownDataTypes == true) { fieldControlModel.ap_IconPrepend = "fa fa-phone"; }
                     }
                     break;
                 case DataType.Currency:
@@ -299,20 +299,20 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
                 case DataType.MultilineText:
                     {
                         fieldControlModel.ap_LabelFieldClass = "textarea-resizable";
-                        if (autoAppendIconForKnownDataTypes != null) { fieldControlModel.ap_IconAppend = "fa fa-comment"; }
-                        if (autoPrependIconForKnownDataTypes != null) { fieldControlModel.ap_IconPrepend = "fa fa-comment"; }
+                        if (autoAppendIconForKnownDataTypes == true) { fieldControlModel.ap_IconAppend = "fa fa-comment"; }
+                        if (autoPrependIconForKnownDataTypes == true) { fieldControlModel.ap_IconPrepend = "fa fa-comment"; }
                     }
                     break;
                 case DataType.EmailAddress:
                     {
-                        if (autoAppendIconForKnownDataTypes != null) { fieldControlModel.ap_IconAppend = "fa fa-envelope-o"; }
-                        if (autoPrependIconForKnownDataTypes != null) { fieldControlModel.ap_IconPrepend = "fa fa-envelope-o"; }
+                        if (autoAppendIconForKnownDataTypes == true) { fieldControlModel.ap_IconAppend = "fa fa-envelope-o"; }
+                        if (autoPrependIconForKnownDataTypes == true) { fieldControlModel.ap_IconPrepend = "fa fa-envelope-o"; }
                     }
                     break;
                 case DataType.Password:
                     {
-                        if (autoAppendIconForKnownDataTypes != null) { fieldControlModel.ap_IconAppend = "fa fa-lock"; }
-                        if (autoPrependIconForKnownDataTypes != null) { fieldControlModel.ap_IconPrepend = "fa fa-lock"; }
+                        if (autoAppendIconForKnownDataTypes == true) { fieldControlModel.ap_IconAppend = "fa fa-lock"; }
+                        if (autoPrependIconForKnownDataTypes == true) { fieldControlModel.ap_IconPrepend = "fa fa-lock"; }
                     }
                     break;
                 case DataType.Url:
@@ -335,7 +335,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
             string outerHtmlTagString = ((HtmlString)htmlHelper.EditorFor(expression)).ToHtmlString();
             HtmlParser parser = new HtmlParser();
             IHtmlDocument document = parser.ParseDocument(outerHtmlTagString);
-            IElement element = document.QuerySelector($"[name='{modelMetadata.PropertyName}']");
+            IElement element = document.QuerySelector($"[name='{htmlHelper.ViewData.TemplateInfo.GetFullHtmlFieldName(ExpressionHelper.GetExpressionText(expression))}']");
 
             if (fieldControlModel.ap_FieldHTMLTag == AB_FieldControlModel.AB_FieldHTMLTags.undefined)
             {
@@ -374,7 +374,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Helpers.SmartAdmin
         public static MvcHtmlString am_EmbedGoogleMapsLink(this HtmlHelper htmlHelper, string fullAddressPropertyValue, string fullAddressPropertyName = null
         , string linkTarget = "_blank", string cssClass = "map", string size = "350x310", int scale = 2, string maptype = "roadmap", bool sensor = false, bool anchorTagOnly = true)
         {
-            fullAddressPropertyValue = fullAddressPropertyValue.Replace(", ", ",");
+            fullAddressPropertyValue = (fullAddressPropertyValue ?? string.Empty).Replace(", ", ",");
             string address = fullAddressPropertyValue;
             string urlLink = OBMERA.Core.MVC.Shared.Infrastructure.Helpers.AB_HtmlHelpers.GoogleMapUrl(htmlHelper, address);
             MvcHtmlString tagImg = OBMERA.Core.MVC.Shared.Infrastructure.Helpers.AB_HtmlHelpers.EmbeddedGoogleMap(htmlHelper, address, cssClass, size, scale, maptype, sensor);
