@@ -82,7 +82,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
                         mvcApp.ap_RefreshModuleRoutesOnNextRequest = false;
                     }
                 }
-                if ( IsDisabled == true ) return null;
+                if ( IsDisabled == true || _Mappings == null ) return null;
             }
 
             string appRelativeCurrentExecutionFilePath = httpContext.Request.AppRelativeCurrentExecutionFilePath;
@@ -110,7 +110,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
 
         public override VirtualPathData GetVirtualPath( RequestContext requestContext , RouteValueDictionary values )
         {
-            if ( IsDisabled == true ) return null;
+            if ( IsDisabled == true || _Mappings == null ) return null;
 
             string controller = values.ContainsKey( "controller" ) ? values [ "controller" ] as string : "";
             string action = values.ContainsKey( "action" ) ? values [ "action" ] as string : "";
@@ -225,7 +225,6 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
             if ( validateUserReturnArgs == null || validateUserReturnArgs.ap_ReturnCode != AB_ReturnCodes.SUCCESS.ToString() )
             {
                 ap_Logger.am_WriteLog( "AB_ModuleRoutes" , AB_LogLevel.ERROR , nameof(_LoadModules) , "Validation failed for " + userid);
-                IsDisabled = true;
                 return;
             }
 
@@ -239,7 +238,6 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
             if ( result == null || result.ap_ReturnCode != AB_ReturnCodes.SUCCESS.ToString() )
             {
                 ap_Logger.am_WriteLog( "AB_ModuleRoutes" , AB_LogLevel.ERROR , nameof(_LoadModules) , "SelectApplicationAndModulesForNav failed: " + ( result != null && result.ap_Messages.Count > 0 ? result.ap_Messages.FirstOrDefault()?.Text : "" ) );
-                IsDisabled = true;
                 return;
             }
 
@@ -263,7 +261,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
                 }
             }
 
-            _Mappings = new AB_ModuleUrlMapCollection();
+            AB_ModuleUrlMapCollection mappings = new AB_ModuleUrlMapCollection();
             foreach ( var module in AB_ModuleCollection )
             {
                 if ( string.IsNullOrWhiteSpace( module.ModuleName ) )
@@ -272,9 +270,10 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
                     continue;
                 }
 
-                string url = _Mappings.am_Add( module );
+                string url = mappings.am_Add( module );
                 ap_Logger.am_WriteLog( nameof( AB_ModuleRoute ) , AB_LogLevel.DEBUG , nameof(GetRouteData) , $"Module #{module.ModuleNumber}, '{module.ModuleName}' mapped to {url}" );
             }
+            _Mappings = mappings;
             _ModuleCollection = AB_ModuleCollection;
             _ModulesCachedTimeStamp = DateTime.Now;
 
