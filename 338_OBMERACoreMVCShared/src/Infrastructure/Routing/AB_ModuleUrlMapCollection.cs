@@ -79,6 +79,8 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Routing
         {
             int moduleNumber;
             var allMatchingModuleNumbers = this[url];
+            if ( allMatchingModuleNumbers == null )
+                throw new HttpException( 404 , "Page not found" );
             var moduleNumbers = allMatchingModuleNumbers.ModuleNumbers;
             string hostname = HttpContext.Current.ApplicationInstance.ap_WebsiteHostname();
             if ( ap_ModulesForHostname != null && ap_ModulesForHostname.ContainsKey( hostname ) )
