@@ -247,6 +247,8 @@ namespace NORSAVAN.UserGroupsDataAccessLayer
         public override AB_PermDeleteReturnArgs am_PermDeleteEntity(AB_PermDeleteInputArgs InputArgs)
         {
             AB_PermDeleteReturnArgs retVal = base.am_PermDeleteEntity(InputArgs);
+            if (retVal.ap_ReturnCode != "OK")
+                return retVal;
 
             if (_FADAL == null)
                 _FADAL = new FrameworkAuthDALForSQL();
