@@ -166,12 +166,12 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
 
             if (string.IsNullOrEmpty(connectionString)) return entities;
 
-            var spooledFilesConnection = new iDB2Connection(connectionString);
+            using (var spooledFilesConnection = new iDB2Connection(connectionString))
 
 
 
 
-            var sqlCommand = new iDB2Command("A4DNSPLDTR", spooledFilesConnection)
+            using (var sqlCommand = new iDB2Command("A4DNSPLDTR", spooledFilesConnection)
             {
                 CommandType = CommandType.StoredProcedure,
                 Parameters =
@@ -182,7 +182,8 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
                             {"JBNAME", iDB2DbType.iDB2Char, 10 },
                             {"SPLFNO", iDB2DbType.iDB2Char, 4 }
                         }
-            };
+            })
+            {
 
             ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBFILE"]).Value = searchEntity.Spooledfilename;
             ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBNO"]).Value = searchEntity.JobNumber;
@@ -201,7 +202,7 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
 
             sqlCommand.Parameters.Clear();
 
-            var dr = sqlCommand.ExecuteReader();
+            using (var dr = sqlCommand.ExecuteReader())
 
             while (dr.Read())
             {
@@ -215,6 +216,7 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
 
             spooledFilesConnection.Close();
             return entities;
+            }
         }
 
         private string _GetSpooledFilesConnectionString(AB_InputArgsBase inArgs)
@@ -265,6 +267,7 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
             catch (Exception exp)
             {
                 logger.am_WriteLog("SpooledFileList", AB_LogLevel.Error, "_FetchData", exp.ToString());
+                throw;
             }
             return connectionString;
         }
@@ -332,6 +335,7 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
             catch (Exception exp)
             {
                 logger.am_WriteLog("Unknown", AB_LogLevel.Error, "_Serialize", string.Format("Error occurred serializing cache : {0}", exp));
+                throw;
             }
         }
 
