@@ -48,7 +48,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
 			var resultData = e.Result as T;
 
-			if (resultData == null)
+			if (resultData == null && e.Result != null)
 				throw new InvalidCastException("Incorrect return type of the method.");
 
 			if (ae_Completed != null)
