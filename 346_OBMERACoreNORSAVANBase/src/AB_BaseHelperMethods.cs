@@ -473,6 +473,8 @@ namespace OBMERA.Core.NORSAVAN.Base
                         b = true;
                     else if (compare == "N" || compare == "0" || compare == AB_DataPropertyController.ap_DbFalseEquivalentDefault)
                         b = false;
+                    else
+                        return;
                 }
                 value = b;
             }
