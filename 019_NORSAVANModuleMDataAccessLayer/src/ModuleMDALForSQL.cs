@@ -306,7 +306,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                     false, false, 0, 0);
                 irgs.am_InitializeWith(InputArgs);
                 AB_ProcessRequestReturnArgs result = this.am_ProcessRequest(irgs);
-                returnArgs.ap_ReturnCode = result.ap_ReturnCode;
+                if (returnArgs.ap_ReturnCode == AB_Constants.OK) { returnArgs.ap_ReturnCode = result.ap_ReturnCode; }
                 if (returnArgs.ap_Messages != null)
                 {
                     returnArgs.ap_Messages.AddRange(result.ap_Messages);
@@ -851,7 +851,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK, new List<AB_Message>(),
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                         }
-                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK,
+                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.ERROR,
                             new List<AB_Message> { new AB_Message("Could not Update Record") }
                             , new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                     }
@@ -865,7 +865,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK, new List<AB_Message>(),
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                         }
-                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK,
+                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.ERROR,
                             new List<AB_Message> { new AB_Message("Could not Update Record") }
                             , new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                     }
@@ -879,7 +879,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK, new List<AB_Message>(),
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                         }
-                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK,
+                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.ERROR,
                             new List<AB_Message> { new AB_Message("Could not Update Record") }
                             , new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                     }
@@ -893,7 +893,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK, new List<AB_Message>(),
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                         }
-                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK,
+                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.ERROR,
                             new List<AB_Message> { new AB_Message("Could not Update Record") }
                             , new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                     }
@@ -907,7 +907,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK, new List<AB_Message>(),
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                         }
-                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK,
+                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.ERROR,
                             new List<AB_Message> { new AB_Message("Could not Update Record") }
                             , new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                     }
@@ -921,7 +921,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK, new List<AB_Message>(),
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                         }
-                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK,
+                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.ERROR,
                             new List<AB_Message> { new AB_Message("Could not Update Record") }
                             , new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                     }
@@ -935,7 +935,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                             return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK, new List<AB_Message>(),
                                 new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                         }
-                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.OK,
+                        return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>(AB_Constants.ERROR,
                             new List<AB_Message> { new AB_Message("Could not Update Record") }
                             , new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_ModuleEntity>());
                     }

@@ -160,7 +160,7 @@ namespace NORSAVAN.ModuleExplorerDataAccessLayer
                 }
                 
                 AB_UpdateReturnArgs am_UpdateReturnArgs = base.am_Update(InputArgs);
-                am_UpdateReturnArgs.ap_ReturnCode = returnArgs.ap_ReturnCode;
+                if (am_UpdateReturnArgs.ap_ReturnCode == "OK") am_UpdateReturnArgs.ap_ReturnCode = returnArgs.ap_ReturnCode;
                 if (am_UpdateReturnArgs.ap_Messages == null)
                 {
                     am_UpdateReturnArgs.ap_Messages = new List<AB_Message>();
@@ -198,7 +198,7 @@ namespace NORSAVAN.ModuleExplorerDataAccessLayer
                     AB_InsertReturnArgs<CommandExtensionEntity> insertReturn = (AB_InsertReturnArgs<CommandExtensionEntity>)_cxDAL.am_Insert(insert);
                     AB_ReturnArgsBase returnArgs = new AB_ReturnArgsBase(insertReturn.ap_ReturnCode, insertReturn.ap_Messages);
                     AB_InsertReturnArgs am_InsertReturnArgs = base.am_Insert(InputArgs);
-                    am_InsertReturnArgs.ap_ReturnCode = returnArgs.ap_ReturnCode;
+                    if (am_InsertReturnArgs.ap_ReturnCode == "OK") am_InsertReturnArgs.ap_ReturnCode = returnArgs.ap_ReturnCode;
                     if (am_InsertReturnArgs.ap_Messages == null)
                     {
                         am_InsertReturnArgs.ap_Messages = new List<AB_Message>();
@@ -243,7 +243,7 @@ namespace NORSAVAN.ModuleExplorerDataAccessLayer
 
                 
                 AB_PermDeleteReturnArgs myDeleteResults = base.am_PermDeleteEntity(InputArgs);
-                myDeleteResults.ap_ReturnCode = returnArgs.ap_ReturnCode;
+                if (myDeleteResults.ap_ReturnCode == "OK") myDeleteResults.ap_ReturnCode = returnArgs.ap_ReturnCode;
                 if (myDeleteResults.ap_Messages == null)
                 {
                     myDeleteResults.ap_Messages = new List<AB_Message>();

@@ -242,7 +242,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                     , mEntity, false, false, 0 ,0 );
                 mArgs.am_InitializeWith(InputArgs);
                 var mRet = am_ProcessRequest(mArgs);
-                ret.ap_ReturnCode = mRet.ap_ReturnCode;
+                if (ret.ap_ReturnCode == "OK") { ret.ap_ReturnCode = mRet.ap_ReturnCode; }
                 if (ret.ap_Messages != null)
                 {
                     ret.ap_Messages.AddRange(mRet.ap_Messages);
@@ -760,7 +760,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         }
                         else
                         {
-                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("OK", new List<AB_Message>() { new AB_Message("Could not Update Record") }
+                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("ER", new List<AB_Message>() { new AB_Message("Could not Update Record") }
                                 , new Dictionary<string, AB_ProcessRequestReturnArg>()
                                 , new ObservableCollection<AB_ModuleEntity>());
                         }
@@ -777,7 +777,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         }
                         else
                         {
-                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("OK", new List<AB_Message>() { new AB_Message("Could not Update Record") }
+                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("ER", new List<AB_Message>() { new AB_Message("Could not Update Record") }
                                 , new Dictionary<string, AB_ProcessRequestReturnArg>()
                                 , new ObservableCollection<AB_ModuleEntity>());
                         }
@@ -794,7 +794,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         }
                         else
                         {
-                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("OK", new List<AB_Message>() { new AB_Message("Could not Update Record") }
+                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("ER", new List<AB_Message>() { new AB_Message("Could not Update Record") }
                                 , new Dictionary<string, AB_ProcessRequestReturnArg>()
                                 , new ObservableCollection<AB_ModuleEntity>());
                         }
@@ -811,7 +811,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         }
                         else
                         {
-                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("OK", new List<AB_Message>() { new AB_Message("Could not Update Record") }
+                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("ER", new List<AB_Message>() { new AB_Message("Could not Update Record") }
                                 , new Dictionary<string, AB_ProcessRequestReturnArg>()
                                 , new ObservableCollection<AB_ModuleEntity>());
                         }
@@ -828,7 +828,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         }
                         else
                         {
-                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("OK", new List<AB_Message>() { new AB_Message("Could not Update Record") }
+                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("ER", new List<AB_Message>() { new AB_Message("Could not Update Record") }
                                 , new Dictionary<string, AB_ProcessRequestReturnArg>()
                                 , new ObservableCollection<AB_ModuleEntity>());
                         }
@@ -845,7 +845,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         }
                         else
                         {
-                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("OK", new List<AB_Message>() { new AB_Message("Could not Update Record") }
+                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("ER", new List<AB_Message>() { new AB_Message("Could not Update Record") }
                                 , new Dictionary<string, AB_ProcessRequestReturnArg>()
                                 , new ObservableCollection<AB_ModuleEntity>());
                         }
@@ -862,7 +862,7 @@ namespace NORSAVAN.ModuleMDataAccessLayer
                         }
                         else
                         {
-                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("OK", new List<AB_Message>() { new AB_Message("Could not Update Record") }
+                            return new AB_ProcessRequestReturnArgs<AB_ModuleEntity>("ER", new List<AB_Message>() { new AB_Message("Could not Update Record") }
                                 , new Dictionary<string, AB_ProcessRequestReturnArg>()
                                 , new ObservableCollection<AB_ModuleEntity>());
                         }
