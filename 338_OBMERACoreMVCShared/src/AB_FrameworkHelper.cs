@@ -206,7 +206,7 @@ namespace OBMERA.Core.MVC.Shared
         /// <returns></returns>
         public AB_ApplicationEntity am_GetApplicationBySelector(string selector, IEnumerable<AB_ApplicationEntity> applications = null)
         {
-            applications = applications ?? ap_ViewModel.ap_SystemEntity.Applications ?? ap_Applications;
+            applications = applications ?? ap_SystemEntity.Applications ?? ap_Applications;
             return am_GetApplicationBySelector(applications, selector);
         }
         public static AB_ApplicationEntity am_GetApplicationBySelector(IEnumerable<AB_ApplicationEntity> applications, string selector)
@@ -228,7 +228,7 @@ namespace OBMERA.Core.MVC.Shared
         /// <returns></returns>
         public AB_ModuleEntity am_GetModuleBySelector(string selector, IEnumerable<AB_ApplicationEntity> applications = null)
         {
-            applications = applications ?? ap_ViewModel.ap_SystemEntity.Applications ?? ap_Applications;
+            applications = applications ?? ap_SystemEntity.Applications ?? ap_Applications;
             string[] selectorParts = selector.Split('/');
             var application = am_GetApplicationBySelector(selector, applications);
             if (application == null)
@@ -698,8 +698,9 @@ namespace OBMERA.Core.MVC.Shared
             inArgs.ap_CultureInfoName = _cultureInfoName;
             AB_SelectModuleCommandBarsReturnArgs rv = _fvm.am_SelectModuleCommandBars(inArgs);
             var collection = rv.ap_ReturnCode.Equals("OK")
-                ? rv.ap_RecordSet.Where(cbe => cbe.CommandBarLocation == commandBarLocation).am_ToObservable()
+                ? rv.ap_RecordSet.Where(cbe => selectCommandBarsForAllLocations || cbe.CommandBarLocation == commandBarLocation).am_ToObservable()
                 : null;
+            if (collection == null) return new ObservableCollection<AB_CommandBarEntity>();
 
             HttpContext.Current.Session[sessionKey1] = collection.Select(cbe => cbe.CommandBarNumber.Value).ToList();
             bool saveSessionVariable = false;

@@ -142,7 +142,7 @@ namespace OBMERA.Core.MVC.Base
 
     public OBMERA.Core.NORSAVAN.FrameworkEntity.AB_ApplicationEntity am_GetApplicationBySelector(string selector, IEnumerable<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_ApplicationEntity> applications = null)
     {
-      applications = applications ?? ap_ViewModel.ap_SystemEntity.Applications ?? ap_Applications;
+      applications = applications ?? ap_SystemEntity.Applications ?? ap_Applications;
       return am_GetApplicationBySelector(applications, selector);
     }
 
@@ -155,7 +155,7 @@ namespace OBMERA.Core.MVC.Base
 
     public OBMERA.Core.NORSAVAN.FrameworkEntity.AB_ModuleEntity am_GetModuleBySelector(string selector, IEnumerable<OBMERA.Core.NORSAVAN.FrameworkEntity.AB_ApplicationEntity> applications = null)
     {
-      applications = applications ?? ap_ViewModel.ap_SystemEntity.Applications ?? ap_Applications;
+      applications = applications ?? ap_SystemEntity.Applications ?? ap_Applications;
       string[] selectorParts = selector.Split(new[] { '/' });
       var app = am_GetApplicationBySelector(selector, applications);
       if (app == null) 
