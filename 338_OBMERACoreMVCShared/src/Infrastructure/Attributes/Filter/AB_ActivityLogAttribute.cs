@@ -67,7 +67,7 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Attributes.Filter
                 { "%S", fc => "-" },
 
                 { "%{User-Agent}i", fc => fc.HttpContext.Request.UserAgent },
-                { "%{Referer}i", fc => fc.HttpContext.Request.UrlReferrer.ToString() },
+                { "%{Referer}i", fc => fc.HttpContext.Request.UrlReferrer == null ? "-" : fc.HttpContext.Request.UrlReferrer.ToString() },
 
                 { "%{ActionTime}e", fc => ((long)fc.HttpContext.Items[ACTION_TIME]).ToString()},
                 { "%{ResponseTime}e", fc => ((long)fc.HttpContext.Items[RESPONSE_TIME]).ToString()},

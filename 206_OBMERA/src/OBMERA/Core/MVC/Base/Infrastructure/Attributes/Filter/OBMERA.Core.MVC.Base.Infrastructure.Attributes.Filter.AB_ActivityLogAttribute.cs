@@ -91,7 +91,7 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Attributes.Filter
 			{"%S", (fc) => "-"},
 			//Headers
 			{"%{User-Agent}i", (fc) => fc.HttpContext.Request.UserAgent},
-			{"%{Referer}i", (fc) => fc.HttpContext.Request.UrlReferrer.ToString() },
+			{"%{Referer}i", (fc) => fc.HttpContext.Request.UrlReferrer == null ? "-" : fc.HttpContext.Request.UrlReferrer.ToString() },
 			{"%{ActionTime}e", (fc) => ((long)fc.HttpContext.Items[ACTION_TIME]).ToString()},//Time the action took (ms * 1000)
 			{"%{ResponseTime}e", (fc) => ((long)fc.HttpContext.Items[RESPONSE_TIME]).ToString()}//Time the result took (ms * 1000)
 		};
