@@ -123,7 +123,7 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void An_empty_key_answers_the_record_not_found_page()
+        public void An_empty_key_answers_the_record_not_found_page_and_a_module_number_that_is_no_number_the_module_not_found_page()
         {
             using (HttpClient client = _site.CreateClient())
             {
@@ -133,6 +133,7 @@ namespace Web.Tests
                     Assert.Contains(notFound, _Page(client.GetAsync("Jobs/" + action + "/1?record_unique_key=").Result));
                 Assert.Contains(notFound, _Page(client.PostAsync("Jobs/Delete/1", _Form("record_unique_keys", "")).Result));
                 Assert.Contains(notFound, _Page(client.GetAsync("Main?modulenum=1&style=Detail").Result));
+                Assert.Contains("<p class=\"modulenotfound\">Module abc was not found.</p>", _Page(client.GetAsync("Main?modulenum=abc").Result));
             }
         }
 

@@ -78,7 +78,8 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
                 AB_MvcApplicationExtensions.ap_Logger(HttpContext.Current.ApplicationInstance).am_WriteLog("AB_ControllerExtensions", AB_LogLevel.WARN, "am_IndexDisplay",
                 "am_IndexDisplay called with no module number. " + HttpContext.Current.Request.RawUrl);
             }
-            ae = am_GetModuleEntity(controller, !string.IsNullOrWhiteSpace(modulenum) ? (int?)Convert.ToInt32(modulenum) : null, fh);
+            int ac_moduleNumber;
+            ae = string.IsNullOrWhiteSpace(modulenum) ? am_GetModuleEntity(controller, (int?)null, fh) : int.TryParse(modulenum, out ac_moduleNumber) ? am_GetModuleEntity(controller, ac_moduleNumber, fh) : null;
 
             if (ae == null)
             {
@@ -164,7 +165,8 @@ namespace OBMERA.Core.MVC.Shared.Infrastructure.Extensions
                 AB_MvcApplicationExtensions.ap_Logger(HttpContext.Current.ApplicationInstance).am_WriteLog("AB_ControllerExtensions", AB_LogLevel.WARN, "am_DetailForm",
                 "am_DetailForm called with no module number. " + HttpContext.Current.Request.RawUrl);
             }
-            ae = am_GetModuleEntity(controller, !string.IsNullOrWhiteSpace(modulenum) ? (int?)Convert.ToInt32(modulenum) : null, fh);
+            int ac_moduleNumber;
+            ae = string.IsNullOrWhiteSpace(modulenum) ? am_GetModuleEntity(controller, (int?)null, fh) : int.TryParse(modulenum, out ac_moduleNumber) ? am_GetModuleEntity(controller, ac_moduleNumber, fh) : null;
 
             if (ae == null)
             {

@@ -103,7 +103,8 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Extensions
                     HttpContext.Current.ApplicationInstance.ap_Logger().am_WriteLog("AB_ControllerExtensions", OBMERA.Core.NORSAVAN.Base.AB_LogLevel.Warning, "am_IndexDisplay", "am_IndexDisplay called with no module number. " + HttpContext.Current.Request.RawUrl);
                 }
 
-                AB_ModuleEntity module = controller.am_GetModuleEntity((string.IsNullOrWhiteSpace(modulenum)) ? new int?() : Convert.ToInt32(modulenum), fh);
+                int moduleNumber;
+                AB_ModuleEntity module = (string.IsNullOrWhiteSpace(modulenum)) ? controller.am_GetModuleEntity(new int?(), fh) : int.TryParse(modulenum, out moduleNumber) ? controller.am_GetModuleEntity(moduleNumber, fh) : null;
 
                 if (module == null)
                 {
@@ -187,7 +188,8 @@ namespace OBMERA.Core.MVC.Base.Infrastructure.Extensions
                     HttpContext.Current.ApplicationInstance.ap_Logger().am_WriteLog("AB_ControllerExtensions", OBMERA.Core.NORSAVAN.Base.AB_LogLevel.Warning, "am_DetailForm", "am_DetailForm called with no module number. " + HttpContext.Current.Request.RawUrl);
                 }
 
-                AB_ModuleEntity module = controller.am_GetModuleEntity((string.IsNullOrWhiteSpace(modulenum)) ? new int?() : Convert.ToInt32(modulenum), fh);
+                int moduleNumber;
+                AB_ModuleEntity module = (string.IsNullOrWhiteSpace(modulenum)) ? controller.am_GetModuleEntity(new int?(), fh) : int.TryParse(modulenum, out moduleNumber) ? controller.am_GetModuleEntity(moduleNumber, fh) : null;
                 if (module == null)
                 {
                     // we could not find the module!
