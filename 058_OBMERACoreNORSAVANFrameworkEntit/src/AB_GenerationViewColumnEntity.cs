@@ -881,11 +881,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
 
                 if (!_VisualizationSet)
                 {
-                    if (Type == null)
-                    {
-                        return "TextBox";
-                    }
-                    else if (Type.Contains(@"NUMERIC"))
+                    if (Type == null || Type.Contains(@"NUMERIC"))
                     {
                         return "TextBox";
                     }

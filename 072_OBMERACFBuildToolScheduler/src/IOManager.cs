@@ -9,7 +9,6 @@ namespace OBMERA.CF.BuildToolScheduler
             using (var fileStream = new FileStream("config.txt", FileMode.Open, FileAccess.Read))
             {
                 var config = new StreamReader(fileStream).ReadToEnd();
-                fileStream.Close();
                 return config;
             }
         }

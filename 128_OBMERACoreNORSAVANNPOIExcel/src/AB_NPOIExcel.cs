@@ -215,7 +215,7 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
                 cell = _CurrentCell;
             }
             cell.SetCellValue(value);
-            ICellStyle cellStyle = am_GetFormatStyle(workbook, formatId);
+            ICellStyle cellStyle = _GetFormatStyle(workbook, formatId);
             cell.CellStyle = cellStyle;
         }
 
@@ -231,7 +231,7 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
                 cell = _CurrentCell;
             }
             cell.SetCellValue(value);
-            ICellStyle cellStyle = am_GetFormatStyle(workbook, formatId);
+            ICellStyle cellStyle = _GetFormatStyle(workbook, formatId);
             cell.CellStyle = cellStyle;
         }
 
@@ -247,11 +247,11 @@ namespace OBMERA.Core.NORSAVAN.NPOI.Excel
                 cell = _CurrentCell;
             }
             cell.SetCellValue(value);
-            ICellStyle cellStyle = am_GetFormatStyle(workbook, formatId);
+            ICellStyle cellStyle = _GetFormatStyle(workbook, formatId);
             cell.CellStyle = cellStyle;
         }
 
-        private ICellStyle am_GetFormatStyle(IWorkbook workbook, short formatId)
+        private ICellStyle _GetFormatStyle(IWorkbook workbook, short formatId)
         {
             var key = System.Tuple.Create(workbook, formatId);
             ICellStyle style;

@@ -354,9 +354,9 @@ namespace OBMERA.CF.Generator.WPF
             {
                 using (Process systemProcess = new Process())
                 {
-                systemProcess.StartInfo = new ProcessStartInfo(systemPath);
-                systemProcess.StartInfo.WorkingDirectory = AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath;
-                systemProcess.Start();
+                    systemProcess.StartInfo = new ProcessStartInfo(systemPath);
+                    systemProcess.StartInfo.WorkingDirectory = AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.SystemBuildPath;
+                    systemProcess.Start();
                 }
             }
         }

@@ -96,12 +96,7 @@ namespace OBMERA.CF.ServiceWamModifier
                         
                         //Now, reconstruct the wam prototype source
                      
-                        WamSource = "";
-                        foreach (var s in WamSourceByLine)
-                        {
-                            WamSource += s + "\n";
-                        }
-                        WamSource = WamSource.Remove(WamSource.Length - 1);
+                        WamSource = string.Join("\n", WamSourceByLine);
                         //Write the newly modified wam back.
                         if (isTextOneModified || numTextTwoInstancesModified > 0)
                         {

@@ -322,57 +322,55 @@ namespace NORSAVAN.QueryBusinessProcess
         {
             AB_PermDeleteReturnArgs deleteReturnArgs = null;
 
+            try
             {
-                try
+                AB_QueryEntity queryEntity = inputArgs.ap_InputEntity as AB_QueryEntity;
+
+                using (AB_Transaction transaction = am_BeginTransaction())
                 {
-                    AB_QueryEntity queryEntity = inputArgs.ap_InputEntity as AB_QueryEntity;
+                    var deleteQueryConditionReturnArgs = QueryConditionBP.DeleteQueryConditions(queryEntity.QueryID, transaction, inputArgs.ap_UserID, inputArgs.ap_Password);
 
-                    using (AB_Transaction transaction = am_BeginTransaction())
+                    var deleteDefinition = new AB_QueryViewFieldEntity() { QueryID = queryEntity.QueryID };
+                    var deleteQuery = deleteDefinition.am_BuildDefaultQuery(AB_BuildQueryOptions.MandatoryFieldsOnly);
+
+                    var deleteViewFieldReturnArgs = QueryViewFieldBP.am_Delete(new AB_PermDeleteInputArgs<AB_QueryViewFieldEntity>(deleteDefinition, inputArgs.ap_UserID, inputArgs.ap_Password)
                     {
-                        var deleteQueryConditionReturnArgs = QueryConditionBP.DeleteQueryConditions(queryEntity.QueryID, transaction, inputArgs.ap_UserID, inputArgs.ap_Password);
+                        ap_Query = deleteQuery,
+                        ap_TransactionObject = transaction
+                    });
 
-                        var deleteDefinition = new AB_QueryViewFieldEntity() { QueryID = queryEntity.QueryID };
-                        var deleteQuery = deleteDefinition.am_BuildDefaultQuery(AB_BuildQueryOptions.MandatoryFieldsOnly);
+                    //Set the transaction onto the BNP Argument
+                    inputArgs.ap_TransactionObject = transaction;
+                    deleteReturnArgs = base.am_Delete(inputArgs);
 
-                        var deleteViewFieldReturnArgs = QueryViewFieldBP.am_Delete(new AB_PermDeleteInputArgs<AB_QueryViewFieldEntity>(deleteDefinition, inputArgs.ap_UserID, inputArgs.ap_Password)
-                        {
-                            ap_Query = deleteQuery,
-                            ap_TransactionObject = transaction
-                        });
+                    if (!deleteQueryConditionReturnArgs.ap_IsSuccess)
+                    {
+                        deleteReturnArgs.ap_ReturnCode = deleteQueryConditionReturnArgs.ap_ReturnCode;
+                        deleteReturnArgs.ap_Messages.AddRange(deleteQueryConditionReturnArgs.ap_Messages);
+                    }
+                    if (!deleteViewFieldReturnArgs.ap_IsSuccess)
+                    {
+                        deleteReturnArgs.ap_ReturnCode = deleteViewFieldReturnArgs.ap_ReturnCode;
+                        deleteReturnArgs.ap_Messages.AddRange(deleteViewFieldReturnArgs.ap_Messages);
+                    }
 
-                        //Set the transaction onto the BNP Argument
-                        inputArgs.ap_TransactionObject = transaction;
-                        deleteReturnArgs = base.am_Delete(inputArgs);
-
-                        if (!deleteQueryConditionReturnArgs.ap_IsSuccess)
-                        {
-                            deleteReturnArgs.ap_ReturnCode = deleteQueryConditionReturnArgs.ap_ReturnCode;
-                            deleteReturnArgs.ap_Messages.AddRange(deleteQueryConditionReturnArgs.ap_Messages);
-                        }
-                        if (!deleteViewFieldReturnArgs.ap_IsSuccess)
-                        {
-                            deleteReturnArgs.ap_ReturnCode = deleteViewFieldReturnArgs.ap_ReturnCode;
-                            deleteReturnArgs.ap_Messages.AddRange(deleteViewFieldReturnArgs.ap_Messages);
-                        }
-
-                        if (deleteReturnArgs.ap_IsSuccess)
-                        {
-                            transaction.am_Commit();
-                        }
-                        else
-                        {
-                            transaction.am_Rollback();
-                        }
+                    if (deleteReturnArgs.ap_IsSuccess)
+                    {
+                        transaction.am_Commit();
+                    }
+                    else
+                    {
+                        transaction.am_Rollback();
                     }
                 }
-                catch (Exception e)
-                {
-                    AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.Fatal, MethodBase.GetCurrentMethod().Name, e.ToString());
-                    if (deleteReturnArgs == null)
-                        return AB_PermDeleteReturnArgs.am_CreateErrorReturnArgs(e.Message);
-                    deleteReturnArgs.ap_ReturnCode = AB_ReturnCodes.ER.ToString();
-                    deleteReturnArgs.ap_Messages.Add(new AB_Message(e.Message));
-                }
+            }
+            catch (Exception e)
+            {
+                AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.Fatal, MethodBase.GetCurrentMethod().Name, e.ToString());
+                if (deleteReturnArgs == null)
+                    return AB_PermDeleteReturnArgs.am_CreateErrorReturnArgs(e.Message);
+                deleteReturnArgs.ap_ReturnCode = AB_ReturnCodes.ER.ToString();
+                deleteReturnArgs.ap_Messages.Add(new AB_Message(e.Message));
             }
 
             return deleteReturnArgs;

@@ -182,24 +182,23 @@ namespace OBMERA.CF.Generator.Silverlight
 
             serviceReferenceHandler.am_StartServiceHost(_BPServiceHostProject,
                 AB_GenerationDataHolder.ap_GenerationData.GenerationStandards.BPWebServicePort, true);
+
             try
             {
-
-            foreach (
-                AB_GenerationDataEntity requiredProject in
-                    AB_GenerationDataHolder.ap_GenerationData.GenerationDataCollection.Where(
-                        entity =>
-                            entity.SolutionName == solutionName && entity.Type == "Module" && entity.IsChecked.HasValue &&
-                            entity.IsChecked.Value && !(entity.SLProjectExists.Value)))
-            {
-                AB_Project tempSLVMProject = solution.ap_Projects[requiredProject.SLViewModelProjectName];
-                tempSLVMProject.am_AddProjectFolder("Service References");
-                tempSLVMProject.am_AddProjectFolder("Service References\\ServiceProxy");
-                serviceReferenceHandler.am_CreateServiceRererence(_BPServiceHostProject, tempSLVMProject,
-                    requiredProject.BPSVCItemClassName + ".svc", requiredProject, true, true, null);
-            	_stepProgressInfo.ap_ErrorDescription += tempSLVMProject.am_Build();
-            }
-
+                foreach (
+                    AB_GenerationDataEntity requiredProject in
+                        AB_GenerationDataHolder.ap_GenerationData.GenerationDataCollection.Where(
+                            entity =>
+                                entity.SolutionName == solutionName && entity.Type == "Module" && entity.IsChecked.HasValue &&
+                                entity.IsChecked.Value && !(entity.SLProjectExists.Value)))
+                {
+                    AB_Project tempSLVMProject = solution.ap_Projects[requiredProject.SLViewModelProjectName];
+                    tempSLVMProject.am_AddProjectFolder("Service References");
+                    tempSLVMProject.am_AddProjectFolder("Service References\\ServiceProxy");
+                    serviceReferenceHandler.am_CreateServiceRererence(_BPServiceHostProject, tempSLVMProject,
+                        requiredProject.BPSVCItemClassName + ".svc", requiredProject, true, true, null);
+                	_stepProgressInfo.ap_ErrorDescription += tempSLVMProject.am_Build();
+                }
             }
             finally
             {

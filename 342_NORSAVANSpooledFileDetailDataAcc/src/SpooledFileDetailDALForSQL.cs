@@ -167,10 +167,6 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
             if (string.IsNullOrEmpty(connectionString)) return entities;
 
             using (var spooledFilesConnection = new iDB2Connection(connectionString))
-
-
-
-
             using (var sqlCommand = new iDB2Command("A4DNSPLDTR", spooledFilesConnection)
             {
                 CommandType = CommandType.StoredProcedure,
@@ -184,38 +180,36 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
                         }
             })
             {
-
-            ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBFILE"]).Value = searchEntity.Spooledfilename;
-            ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBNO"]).Value = searchEntity.JobNumber;
-            ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBUSER"]).Value = searchEntity.UserName;
-            ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBNAME"]).Value = searchEntity.JobName;
-            ((System.Data.Common.DbParameter)sqlCommand.Parameters["SPLFNO"]).Value = searchEntity.Spooledfilenumber;
-
-
-            spooledFilesConnection.Open();
+                ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBFILE"]).Value = searchEntity.Spooledfilename;
+                ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBNO"]).Value = searchEntity.JobNumber;
+                ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBUSER"]).Value = searchEntity.UserName;
+                ((System.Data.Common.DbParameter)sqlCommand.Parameters["JBNAME"]).Value = searchEntity.JobName;
+                ((System.Data.Common.DbParameter)sqlCommand.Parameters["SPLFNO"]).Value = searchEntity.Spooledfilenumber;
 
 
-            sqlCommand.ExecuteNonQuery();
+                spooledFilesConnection.Open();
 
 
-            sqlCommand.CommandText = "A4DNSELECTFWSD";
+                sqlCommand.ExecuteNonQuery();
 
-            sqlCommand.Parameters.Clear();
 
-            using (var dr = sqlCommand.ExecuteReader())
+                sqlCommand.CommandText = "A4DNSELECTFWSD";
 
-            while (dr.Read())
-            {
-                var entity = new SpooledFileDetailEntity();
-                if (!dr.IsDBNull(0))
+                sqlCommand.Parameters.Clear();
+
+                using (var dr = sqlCommand.ExecuteReader())
+                while (dr.Read())
                 {
-                    entity.Spooledfiledtext = dr.GetString(0);
+                    var entity = new SpooledFileDetailEntity();
+                    if (!dr.IsDBNull(0))
+                    {
+                        entity.Spooledfiledtext = dr.GetString(0);
+                    }
+                    entities.Add(entity);
                 }
-                entities.Add(entity);
-            }
 
-            spooledFilesConnection.Close();
-            return entities;
+                spooledFilesConnection.Close();
+                return entities;
             }
         }
 

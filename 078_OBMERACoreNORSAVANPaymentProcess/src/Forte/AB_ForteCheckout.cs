@@ -82,8 +82,6 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
                     output = reader.ReadToEnd();
                     reader.Close();
                 }
-
-                response.Close();
             }
 
             return parseUTC(output);
@@ -102,8 +100,6 @@ namespace OBMERA.Core.NORSAVAN.PaymentProcessors.Forte {
                     output = await reader.ReadToEndAsync();
                     reader.Close();
                 }
-
-                response.Close();
             }
 
             return parseUTC(output);

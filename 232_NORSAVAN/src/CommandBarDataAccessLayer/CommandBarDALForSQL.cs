@@ -333,8 +333,7 @@ namespace NORSAVAN.CommandBarDataAccessLayer
                     return new AB_ProcessRequestReturnArgs<AB_CommandBarEntity>(permdelreturn.ap_ReturnCode, permdelreturn.ap_Messages, new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_CommandBarEntity>());
 
                 case "CopyCommandBarElements":
-                    _CopyCommandBarElements(InputArgs.ap_InputEntity as AB_CommandBarEntity, int.Parse(InputArgs.ap_MiscellaneousInput));
-                    return new AB_ProcessRequestReturnArgs<AB_CommandBarEntity>(_copyReturnCode, null, new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_CommandBarEntity>());
+                    return new AB_ProcessRequestReturnArgs<AB_CommandBarEntity>(_CopyCommandBarElements(InputArgs.ap_InputEntity as AB_CommandBarEntity, int.Parse(InputArgs.ap_MiscellaneousInput)), null, new Dictionary<string, AB_ProcessRequestReturnArg>(), new ObservableCollection<AB_CommandBarEntity>());
 
                 default:
                     break;
@@ -342,7 +341,6 @@ namespace NORSAVAN.CommandBarDataAccessLayer
             return base.am_ProcessRequest(InputArgs);
         }
         CommandBarElementsDALForSQL _cbeDAL;
-        private string _copyReturnCode = "OK";
         public CommandBarElementsDALForSQL _CommandBarElementsDALForSQL
         {
             get
@@ -356,7 +354,7 @@ namespace NORSAVAN.CommandBarDataAccessLayer
             }
         }
 
-        void _CopyCommandBarElements(AB_CommandBarEntity commandBar, int oldCommandBarNumber)
+        string _CopyCommandBarElements(AB_CommandBarEntity commandBar, int oldCommandBarNumber)
         {
             AB_CommandBarElementEntity entity = new AB_CommandBarElementEntity()
             {
@@ -368,7 +366,7 @@ namespace NORSAVAN.CommandBarDataAccessLayer
             AB_SelectReturnArgs<AB_CommandBarElementEntity> retargs = _CommandBarElementsDALForSQL.am_Select(inputargs) as AB_SelectReturnArgs<AB_CommandBarElementEntity>;
 
             List<AB_CommandBarElementEntity> cbeasempty = new List<AB_CommandBarElementEntity>();
-            _copyReturnCode = "OK";
+            string copyReturnCode = "OK";
 
             foreach (AB_CommandBarElementEntity item in retargs.ap_RecordSet)
             {
@@ -382,9 +380,10 @@ namespace NORSAVAN.CommandBarDataAccessLayer
             {
                 AB_InsertInputArgs<AB_CommandBarElementEntity> Inputargs = new AB_InsertInputArgs<AB_CommandBarElementEntity>(item, "", "", "");
                 AB_InsertReturnArgs insertreturn = _CommandBarElementsDALForSQL.am_Insert(Inputargs);
-                if (insertreturn.ap_ReturnCode != "OK" && _copyReturnCode == "OK")
-                    _copyReturnCode = insertreturn.ap_ReturnCode;
+                if (insertreturn.ap_ReturnCode != "OK" && copyReturnCode == "OK")
+                    copyReturnCode = insertreturn.ap_ReturnCode;
             }
+            return copyReturnCode;
         }
 
         AB_ProcessRequestReturnArgs<AB_CommandBarEntity> Add_CommandBar(AB_ProcessRequestInputArgs<AB_CommandBarEntity> InputArgs)

@@ -314,15 +314,9 @@ namespace OBMERA.CF.Generator.ConfigurationEditor
             // Picks the first origin item, or the wizard item when the stored value is true, so
             // saving without a change keeps GeneratedFromDALTAVO as it was.
             this.cbifromDOTNET.IsSelected = true;
-            if (object.Equals(this._GenerationStandards.GeneratedFromDALTAVO, true))
+            if (this._GenerationStandards.GeneratedFromDALTAVO)
             {
-                foreach (ComboBoxItem item in this.ddGeneratedFromDaltavo.Items.OfType<ComboBoxItem>())
-                {
-                    if (item.Content != null && item.Content.ToString() == "Accelerator for DALTAVO Wizard")
-                    {
-                        item.IsSelected = true;
-                    }
-                }
+                this.ddGeneratedFromDaltavo.SelectedIndex = 1;
             }
 
             // No case for the first item's text, so that stored value keeps whatever selection the

@@ -519,17 +519,17 @@ namespace WPF.AssignmentRef
         {
             try
             {
-            int seqnumber = 5;
-            List<AssignmentRefEntity> CommandbarsList = new List<AssignmentRefEntity>();
-            foreach (AssignmentRefEntity CommandBar in _changedAssRefRecords)
-            {
-                CommandBar.SequenceNumber = seqnumber;
-                seqnumber += 5;
-                CommandbarsList.Add(CommandBar);
-            }
-            AB_ProcessRequestInputArgs sums = new AB_ProcessRequestInputArgs<AssignmentRefEntity>("MassUpdate", (AssignmentRefEntity)null, false, false, 0, 0);
-            sums.ap_InputEntityCollection = CommandbarsList;
-            _AssRefViewModel.am_ProcessRequest(sums);
+                int seqnumber = 5;
+                List<AssignmentRefEntity> CommandbarsList = new List<AssignmentRefEntity>();
+                foreach (AssignmentRefEntity CommandBar in _changedAssRefRecords)
+                {
+                    CommandBar.SequenceNumber = seqnumber;
+                    seqnumber += 5;
+                    CommandbarsList.Add(CommandBar);
+                }
+                AB_ProcessRequestInputArgs sums = new AB_ProcessRequestInputArgs<AssignmentRefEntity>("MassUpdate", (AssignmentRefEntity)null, false, false, 0, 0);
+                sums.ap_InputEntityCollection = CommandbarsList;
+                _AssRefViewModel.am_ProcessRequest(sums);
             }
             finally
             {

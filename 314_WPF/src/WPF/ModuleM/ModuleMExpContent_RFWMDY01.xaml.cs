@@ -142,14 +142,7 @@ namespace WPF.ModuleM
         protected override void am_BeforeSearchStarted(AB_SelectInputArgs InputArgs, AB_ModuleExplorerViewEntity ViewEntity, List<AB_KeyValueHolder> ParentKeys)
         {
             base.am_BeforeSearchStarted(InputArgs, ViewEntity, ParentKeys);
-            if (InputArgs.ap_View == "FWMDV01AP" || InputArgs.ap_View == "FWMDV01SY")
-            {
-                _isSubBrowserView = true;
-            }
-            else
-            {
-                _isSubBrowserView = false;
-            }
+            _isSubBrowserView = InputArgs.ap_View == "FWMDV01AP" || InputArgs.ap_View == "FWMDV01SY";
             ap_DataPresenter.ap_DataGridMode = AB_DataGridMode.List;
         }
 

@@ -179,7 +179,6 @@ namespace OBMERA.Core.MVC.Base
 
                 if ((PropertyMetadata.ap_PropertyType == typeof(int?)) || (PropertyMetadata.ap_PropertyType == typeof(int)) || (PropertyMetadata.ap_PropertyType == typeof(Int64?)) || (PropertyMetadata.ap_PropertyType == typeof(Int64)))
                 {
-                    Double.TryParse(CellContent, out tmp_double);
                     if ((Format == null) && (ReuseDisplayFormat == null))
                         ReuseDisplayFormat = NumberFormats.INTEGER;
                     else if (ReuseDisplayFormat == null)
@@ -195,7 +194,6 @@ namespace OBMERA.Core.MVC.Base
                 }
                 else if ((PropertyMetadata.ap_PropertyType == typeof(decimal?)) || (PropertyMetadata.ap_PropertyType == typeof(decimal)))
                 {
-                    Double.TryParse(CellContent, out tmp_double);
                     if ((Format == null) && (ReuseDisplayFormat == null))
                         ReuseDisplayFormat = NumberFormats.FLOAT;
                     else if (ReuseDisplayFormat == null)

@@ -152,8 +152,7 @@ namespace OBMERA.Core.MVC.Base.Models
 
 					// get the sub nodes and replace the old with it
 					var newnodes = parser.ParseFragment(html2, docment.DocumentElement);
-					var oldnode = ho;
-					oldnode.Replace(newnodes[1]);
+					ho.Replace(newnodes[1]);
 				}
 
 				// rewrite all the DOM as a new html string/file
