@@ -19,8 +19,9 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <returns></returns>
         public static AB_BatchRestoreSoftDeleteInputArgs am_CreateGenericRestoreSoftDeleteInputArgs(Type EntityToRestore, int ModuleNumber, int ApplicationNumber)
         {
-            Type GenericType = typeof(AB_RestoreSoftDeleteInputArgs<>).MakeGenericType(EntityToRestore.GetType());
-            return Activator.CreateInstance(GenericType, new object[] { EntityToRestore, ModuleNumber, ApplicationNumber }) as AB_BatchRestoreSoftDeleteInputArgs;
+            Type GenericType = typeof(AB_BatchRestoreSoftDeleteInputArgs<>).MakeGenericType(EntityToRestore);
+            object EntitiesToRestore = Activator.CreateInstance(typeof(ObservableCollection<>).MakeGenericType(EntityToRestore));
+            return Activator.CreateInstance(GenericType, new object[] { EntitiesToRestore, ModuleNumber, ApplicationNumber }) as AB_BatchRestoreSoftDeleteInputArgs;
         }
 
         public AB_BatchRestoreSoftDeleteInputArgs()
