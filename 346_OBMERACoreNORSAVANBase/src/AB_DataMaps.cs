@@ -30,6 +30,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             catch (Exception ex)
             {
                 logger.am_WriteLog("Unknown Module", AB_LogLevel.Error, "OBMERA.Core.Norsavan.Base.AB_DataMaps.AB_DataMaps()", $"Error Loading Data Maps Message: {ex.Message} Stack Trace: {ex.StackTrace}");
+                throw;
             }
 
             ap_RelationshipMaps = am_LoadRelationshipMaps();
