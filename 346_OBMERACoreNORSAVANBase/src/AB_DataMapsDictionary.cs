@@ -133,7 +133,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             // Check if key already exists 
             if (ContainsKey(databaseFieldName))
             {
-                AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodInfo.GetCurrentMethod().Name, "Key has already been added for this field. Key {0} property {1} will not be added to the colleciton.");
+                AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodInfo.GetCurrentMethod().Name, $"Key has already been added for this field. Key {databaseFieldName} property {propertyMetadata?.ap_PropertyInfo?.Name} will not be added to the colleciton.");
                 return null;
             }
 
