@@ -249,8 +249,9 @@ namespace OBMERA.Core.NORSAVAN.Base
                         op.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>().MaxItemsInObjectGraph = int.MaxValue;
                     }
                 }
-                catch
+                catch (Exception Ex)
                 {
+                    AB_DataPropertyController.am_ReportError(this.GetType().Name, "am_SetUpDAL - (Creating DAL)", Ex.ToString());
                 }
             }
             else
@@ -280,6 +281,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             {
                 if (!ap_DALisService)
                 {
+                    _AsyncSelectCancelled = true;
                 }
                 else
                 {
@@ -667,7 +669,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _FetchAsyncBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            object[] results = e.Result as object[];
+            object[] results = (e.Error == null && !e.Cancelled) ? e.Result as object[] : new object[2];
 
             _FetchAsyncCompleted(results[0] as AB_FetchReturnArgs, results[1] as string, e.Error, e.Cancelled);
         }
@@ -711,7 +713,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         private bool _ProcessChildCollectionsUpdateInsertIO(AB_BusinessObjectEntityBase parentEntity, out List<AB_Message> messages)
         {
             Boolean result = true; 
-            messages = null;
+            messages = new List<AB_Message>();
 
             List<PropertyInfo> childCollectionProps = AB_BaseHelperMethods.am_GetCollectionPropertiesEligibleForOBMERAChildRelationships(parentEntity.GetType().GetProperties());
 
@@ -719,10 +721,14 @@ namespace OBMERA.Core.NORSAVAN.Base
                     
             foreach (IList childCollection in childCollections)
             {
-                if (!_ProcessChildCollectionUpdateInsert(childCollection, parentEntity, out messages))
+                if (childCollection == null) continue;
+
+                List<AB_Message> collectionMessages;
+                if (!_ProcessChildCollectionUpdateInsert(childCollection, parentEntity, out collectionMessages))
                 {
                     result = false;
                 }
+                messages.AddRange(collectionMessages);
             }
 
             return result;
@@ -752,10 +758,12 @@ namespace OBMERA.Core.NORSAVAN.Base
                 if (!childEntity.ap_IsModified)
                     continue;
                 // Process each child's insert/update here
-                if (!_ProcessChildEntity(parentEntity,childEntity, cbp, out messages))
+                List<AB_Message> childEntityMessages;
+                if (!_ProcessChildEntity(parentEntity,childEntity, cbp, out childEntityMessages))
                 {
                     result = false;
                 }
+                messages.AddRange(childEntityMessages);
                 
 
 
@@ -787,10 +795,10 @@ namespace OBMERA.Core.NORSAVAN.Base
                 returnArgs = bp.am_Insert(insertInputArgs);
             }
 
-            if (returnArgs.ap_ReturnCode == AB_ReturnCodes.ER.ToString())
+            if (returnArgs == null || returnArgs.ap_ReturnCode == AB_ReturnCodes.ER.ToString())
                 result = false;
 
-            if(returnArgs.ap_Messages !=null && returnArgs.ap_Messages.Count > 0)
+            if(returnArgs?.ap_Messages !=null && returnArgs.ap_Messages.Count > 0)
             {
                 messages.AddRange(returnArgs.ap_Messages);
             }
@@ -827,7 +835,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             AB_InsertReturnArgs returnArgs = am_CallMethod("am_Insert", new List<object> { InputArgs }, true) as AB_InsertReturnArgs;
 
 
-            if (InputArgs.ap_AdvancedParameters.ap_ProcessChildren && InputArgs.ap_AdvancedParameters.ap_ChildRelationshipIOHandler == AB_ChildRelationshipIOHandler.BusinessProcess)
+            if (returnArgs != null && InputArgs.ap_AdvancedParameters.ap_ProcessChildren && InputArgs.ap_AdvancedParameters.ap_ChildRelationshipIOHandler == AB_ChildRelationshipIOHandler.BusinessProcess)
             {
                 childIOStatus = _ProcessChildCollectionsUpdateInsertIO(returnArgs.ap_OutputEntity, out childMessages);
             }
@@ -864,7 +872,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             var childIOStatus = true; 
 
             AB_UpdateReturnArgs returnArgs = am_CallMethod("am_Update", new List<object> { InputArgs }, true) as AB_UpdateReturnArgs;
-            if (InputArgs.ap_AdvancedParameters.ap_ProcessChildren && InputArgs.ap_AdvancedParameters.ap_ChildRelationshipIOHandler == AB_ChildRelationshipIOHandler.BusinessProcess)
+            if (returnArgs != null && InputArgs.ap_AdvancedParameters.ap_ProcessChildren && InputArgs.ap_AdvancedParameters.ap_ChildRelationshipIOHandler == AB_ChildRelationshipIOHandler.BusinessProcess)
             {
                 childIOStatus = _ProcessChildCollectionsUpdateInsertIO(InputArgs.ap_InputEntity, out childMessages);
             }
@@ -910,7 +918,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _UpdateAsyncBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            am_SignalUpdateCompleted(e.Result as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
+            am_SignalUpdateCompleted(_GetResultObject(e) as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
         }
 
         protected void am_SignalUpdateCompleted(AB_BatchUpdateReturnArgs result, Exception Error, bool Cancelled)
@@ -944,7 +952,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _BatchUpdateAsyncBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            am_SignalUpdateCompleted(e.Result as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
+            am_SignalUpdateCompleted(_GetResultObject(e) as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
         }
 
         protected void am_SignalBatchUpdateCompleted(AB_BatchUpdateReturnArgs result, Exception Error, bool Cancelled)
@@ -994,12 +1002,12 @@ namespace OBMERA.Core.NORSAVAN.Base
                     deleteInputArgs.ap_AdvancedParameters.ap_ChildRelationshipIOHandler = AB_ChildRelationshipIOHandler.BusinessProcess;
                     var returnArgs = cbp.am_Delete(deleteInputArgs);
 
-                    if (returnArgs.ap_Messages !=null && returnArgs.ap_Messages.Count >0)
+                    if (returnArgs?.ap_Messages !=null && returnArgs.ap_Messages.Count >0)
                     {
                         messages.AddRange(returnArgs.ap_Messages);
                     }
 
-                    if (returnArgs.ap_ReturnCode == AB_ReturnCodes.ER.ToString())
+                    if (returnArgs == null || returnArgs.ap_ReturnCode == AB_ReturnCodes.ER.ToString())
                     {
                         result = false;
                     }
@@ -1022,11 +1030,11 @@ namespace OBMERA.Core.NORSAVAN.Base
                 childIOStatus = _ProcessChildDeleteIO(InputArgs.ap_InputEntity, out childMessages);
             }
             AB_PermDeleteReturnArgs returnArgs = am_CallMethod("am_PermDeleteEntity", new List<object> { InputArgs }, true) as AB_PermDeleteReturnArgs;
-            if (childMessages!=null && childMessages.Count > 0)
+            if (returnArgs != null && childMessages!=null && childMessages.Count > 0)
             {
                 returnArgs.ap_Messages.AddRange(childMessages);
             }
-            if (!childIOStatus)
+            if (returnArgs != null && !childIOStatus)
             {
                 returnArgs.ap_ReturnCode = AB_ReturnCodes.ER.ToString();
             }
@@ -1105,7 +1113,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
             AB_BusinessObjectEntityBase inputEntity = InputArgs.ap_InputEntity;
 
-            inputEntity.am_SetAuditStampProperties(accessingUserName: InputArgs.ap_UserID, newInsert: false, isUpdate: false, isSoftDelete: true, setTrxDateTime: false);
+            inputEntity.am_SetAuditStampProperties(accessingUserName: InputArgs.ap_UserID, newInsert: false, isUpdate: true, isSoftDelete: false, setTrxDateTime: false);
 
             AB_RestoreSoftDeleteReturnArgs returnArgs = null;
             if (inputEntity != null && (inputEntity.ap_EntityInfo.ap_AuditStamps.ap_DeletedFlag != null))
@@ -1115,7 +1123,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
                 foreach (AB_DeleteFlag dflag in attribs.OfType<AB_DeleteFlag>().Select(attrib => attrib))
                 {
-                    if (dflag.ap_DeletedValue != null)
+                    if (dflag.ap_ActiveValue != null)
                     {
                         inputEntity.ap_EntityInfo.ap_AuditStamps.ap_DeletedFlag.SetValue(inputEntity, dflag.ap_ActiveValue, null);
                     }
@@ -1163,7 +1171,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _InsertBackgroundWorkder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            _InsertAsyncCompleted((e.Result as object[])[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, (e.Result as object[])[1] as AB_BusinessObjectEntityBase);
+            _InsertAsyncCompleted((_GetResultObject(e) as object[])?[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, (_GetResultObject(e) as object[])?[1] as AB_BusinessObjectEntityBase);
         }
 
         protected void am_InsertServiceAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
@@ -1207,7 +1215,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _BatchInsertBackgroundWorkder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            _BatchInsertAsyncCompleted((e.Result as object[])[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, (e.Result as object[])[1] as IList);
+            _BatchInsertAsyncCompleted((_GetResultObject(e) as object[])?[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, (_GetResultObject(e) as object[])?[1] as IList);
         }
 
         protected void am_BatchInsertServiceAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
@@ -1251,7 +1259,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _DeleteBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            _DeleteAsyncCompleted(e.Result as AB_PermDeleteReturnArgs, e.Error, e.Cancelled);
+            _DeleteAsyncCompleted(_GetResultObject(e) as AB_PermDeleteReturnArgs, e.Error, e.Cancelled);
         }
 
         protected void am_PermDeleteServiceAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
@@ -1292,7 +1300,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _BatchDeleteBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            _BatchDeleteAsyncCompleted(e.Result as AB_BatchPermDeleteReturnArgs, e.Error, e.Cancelled);
+            _BatchDeleteAsyncCompleted(_GetResultObject(e) as AB_BatchPermDeleteReturnArgs, e.Error, e.Cancelled);
         }
 
         protected void am_BatchPermDeleteServiceAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
@@ -1350,7 +1358,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _ProcessRequestBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            _ProcessRequestCompleted(e.Result as AB_ProcessRequestReturnArgs, e.Cancelled, e.Error);
+            _ProcessRequestCompleted(_GetResultObject(e) as AB_ProcessRequestReturnArgs, e.Cancelled, e.Error);
         }
 
         protected void am_ProcessRequestAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)

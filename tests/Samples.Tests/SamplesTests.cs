@@ -203,6 +203,10 @@ namespace Samples.Tests
                 _AssertOK(new OrderBP().am_Delete(new AB_PermDeleteInputArgs<OrderEntity>(new OrderEntity { InternalID = each.InternalID })));
             _AssertOK(new CustomerVM().am_Delete(new AB_PermDeleteInputArgs<CustomerEntity>(new CustomerEntity { InternalID = customer.InternalID })));
             Assert.Null(_Fetch<CustomerEntity, CustomerVM>(new CustomerEntity { InternalID = customer.InternalID }));
+
+            // a customer without orders is saved through its children too (no order collection to walk)
+            CustomerEntity alone = _Create<CustomerEntity, CustomerVM>(new CustomerEntity { Name = "Empty Shelf", ContactLastName = "Lund", Email = "none@shelf.example", BillingCountry = "Norway", PurchasePoints = 1 }, true);
+            _AssertOK(new CustomerVM().am_Delete(new AB_PermDeleteInputArgs<CustomerEntity>(new CustomerEntity { InternalID = alone.InternalID })));
         }
     }
 }
