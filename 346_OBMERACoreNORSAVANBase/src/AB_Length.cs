@@ -74,7 +74,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 			if (value == null) return ValidationResult.Success;
 
 			Type valueType = ap_ContextPropertyInfo.ap_PropertyType;
-			if (valueType != typeof(string) && valueType != typeof(double) && valueType != typeof(Int32)) return ValidationResult.Success;
+			if (valueType != typeof(string) && valueType != typeof(double) && valueType != typeof(decimal) && valueType != typeof(Int32)) return ValidationResult.Success;
 
 			string stringValue = value.ToString();
 			if (stringValue.Length > ap_MaxLength || stringValue.Length < ap_MinLength)
