@@ -31,7 +31,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                         var logLevel = AB_DataPropertyController.am_GetConfigurationValue("Logging.LoggerLevel");
                         var logPath = AB_DataPropertyController.am_GetConfigurationValue("Logging.LogPath");
 
-                        logPath = Environment.ExpandEnvironmentVariables(logPath);
+                        logPath = Environment.ExpandEnvironmentVariables(logPath ?? string.Empty);
 
                         if (!String.IsNullOrWhiteSpace(AB_DataPropertyController.ap_AcceleratorVersion) && logPath.Contains("%ACCELERATOR_VERSION%"))
                         {
