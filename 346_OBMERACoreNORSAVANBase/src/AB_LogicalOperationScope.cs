@@ -28,7 +28,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             this._stopwatch.Start();
 
             var start = Stopwatch.GetTimestamp();
-            var startMs = TimeSpan.FromTicks(start).TotalMilliseconds;
+            var startMs = (double)start * 1000 / Stopwatch.Frequency;
             var threadId = Thread.CurrentThread.ManagedThreadId;
 
             lock (LogicalOperationSyncLock)
@@ -43,7 +43,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         public void Dispose()
         {
             var end = Stopwatch.GetTimestamp();
-            var endMs = TimeSpan.FromTicks(end).TotalMilliseconds;
+            var endMs = (double)end * 1000 / Stopwatch.Frequency;
 
             var elapsedIn100ns = this._stopwatch.ElapsedTicks;
             var elapsedMs = (decimal)elapsedIn100ns / Stopwatch.Frequency * 1000;
