@@ -52,7 +52,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         public static T am_BinaryDeepClone<T>(this T o) where T : new()
         {
             // Both business obj entities and business obj processes are serializable
-            if (!typeof(T).IsSerializable && !(typeof(T) is ISerializable))
+            if (!typeof(T).IsSerializable && !typeof(ISerializable).IsAssignableFrom(typeof(T)))
                 throw new InvalidOperationException("A serializable Type is required for deep cloning");
 
             using (var ms = new MemoryStream())
@@ -97,7 +97,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <returns>Item parsed into type or null</returns>
         public static double? am_ToDouble(this object o, bool nullable)
         {
-            if (o == null && nullable)
+            if ((o is DBNull || o == null) && nullable)
                 return null;
 
             return o.am_ToDouble();
@@ -145,7 +145,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <returns>Item parsed into type or null</returns>
         public static byte? am_ToByte(this object o, bool nullable)
         {
-            if (o == null && nullable)
+            if ((o is DBNull || o == null) && nullable)
                 return null;
 
             return o.am_ToByte();
@@ -193,7 +193,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <returns>Item parsed into type or null</returns>
         public static decimal? am_ToDecimal(this object o, bool nullable)
         {
-            if (o == null && nullable)
+            if ((o is DBNull || o == null) && nullable)
                 return null;
 
             return o.am_ToDecimal();
@@ -257,7 +257,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <returns>Item parsed into type or null</returns>
         public static int? ToInteger(this object o, bool nullable)
         {
-            if (o == null && nullable)
+            if ((o is DBNull || o == null) && nullable)
                 return null;
 
             return o.am_ToInteger();
@@ -289,7 +289,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <returns>Item parsed into type or null</returns>
         public static short? am_ToShort(this object o, bool nullable)
         {
-            if (o == null && nullable)
+            if ((o is DBNull || o == null) && nullable)
                 return null;
 
             return o.am_ToShort();
