@@ -548,7 +548,7 @@ namespace OBMERA.Core.NORSAVAN.Base
                         endValue = new DateTime(endValue.Value.Year, endValue.Value.Month, endValue.Value.Day).AddDays(1);
                 }
 
-                this.am_AddWhereClause(propertyMetadata.ap_PropertyName, inclusive ? "<=" : "<", endValue);
+                this.am_AddWhereClause(propertyMetadata.ap_PropertyName, (inclusive && includeTime) ? "<=" : "<", endValue);
             }
 
             return this;
