@@ -33,7 +33,9 @@ namespace OBMERA.Core.NORSAVAN.Base
 					valueMissing = true;
 				}
 			}
-			else
+			else if (ap_ContextPropertyInfo.ap_PropertyType.IsValueType
+				|| (!ap_ContextPropertyInfo.ap_PropertyType.IsAbstract && !ap_ContextPropertyInfo.ap_PropertyType.IsArray
+					&& ap_ContextPropertyInfo.ap_PropertyType.GetConstructor(Type.EmptyTypes) != null))
 			{
 				object defaultValue = Activator.CreateInstance(ap_ContextPropertyInfo.ap_PropertyType);
 				if (value.Equals(defaultValue))
