@@ -371,8 +371,9 @@ namespace OBMERA.Core.NORSAVAN.Base
         public static AB_InsertReturnArgs am_CreateGenericBatchInsertReturnArgs(string ReturnCode, List<AB_Message> Messages,
             IList InsertedEntities, Type EntityType)
         {
-            Type reportSpType = typeof(AB_BatchInsertReturnArgs<>).MakeGenericType(EntityType);
-            return Activator.CreateInstance(reportSpType, ReturnCode, Messages, InsertedEntities) as AB_InsertReturnArgs;
+            AB_InsertReturnArgs insertReturnArgs = new AB_InsertReturnArgs(ReturnCode, Messages);
+            insertReturnArgs.am_SetOutputRecords(InsertedEntities);
+            return insertReturnArgs;
         }
 
 
@@ -427,8 +428,13 @@ namespace OBMERA.Core.NORSAVAN.Base
         public static AB_BatchInsertReturnArgs am_CreateGenericInsertReturnArgs(string ReturnCode, List<AB_Message> Messages,
             AB_BusinessObjectEntityBase InsertedEntity, Type EntityType)
         {
-            Type reportSpType = typeof(AB_InsertReturnArgs<>).MakeGenericType(EntityType);
-            return Activator.CreateInstance(reportSpType, ReturnCode, Messages, InsertedEntity) as AB_BatchInsertReturnArgs;
+            Type reportSpType = typeof(AB_BatchInsertReturnArgs<>).MakeGenericType(EntityType);
+            IList insertedEntities = (IList)Activator.CreateInstance(typeof(ObservableCollection<>).MakeGenericType(EntityType));
+            if (InsertedEntity != null)
+            {
+                insertedEntities.Add(InsertedEntity);
+            }
+            return Activator.CreateInstance(reportSpType, ReturnCode, Messages, insertedEntities) as AB_BatchInsertReturnArgs;
         }
         public static AB_BatchInsertReturnArgs am_CreateGenericBatchInsertReturnArgs(string ReturnCode, List<AB_Message> Messages,
             IList InsertedEntities, Type EntityType)
