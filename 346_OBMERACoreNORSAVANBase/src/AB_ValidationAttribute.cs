@@ -185,7 +185,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 		{
 		    AB_Message message = null;
 
-		    string propertyName = parameters[0];
+		    string propertyName = parameters.Length > 0 ? parameters[0] : null;
 			if (!string.IsNullOrWhiteSpace(ErrorMessage) || !string.IsNullOrWhiteSpace(ErrorMessageResourceName) &&
 			    ErrorMessageResourceType != null)
 			{
