@@ -75,7 +75,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 			ap_HighValue = InclusiveHighValue as IComparable;
 			ap_InErrorWhen = InErrorWhen;
 
-			if (ap_HighValue == null || ap_HighValue == null)
+			if (ap_LowValue == null || ap_HighValue == null)
 				throw new Exception(
 					"AB_ValidationRange: Low or High values may not be null and the types must inherit the IComparable interface");
 		}
@@ -336,7 +336,9 @@ namespace OBMERA.Core.NORSAVAN.Base
 				bool isInList = false;
 				foreach (object o in ap_Values)
 				{
-					if (o == null && value == null || (o != null && o.Equals(value)))
+					if (o == null && value == null || (o != null && (o.Equals(value) ||
+						(!ap_IsCaseSensitive && o is string && value is string &&
+						 string.Equals((string) o, (string) value, StringComparison.OrdinalIgnoreCase)))))
 					{
 						isInList = true;
 						break;
