@@ -17,10 +17,13 @@ namespace OBMERA.Core.NORSAVAN.Base
         {
             Assembly myAssembly;
             myAssembly = Assembly.Load(assemblynameContainingType);
-            Stream strm = myAssembly.GetManifestResourceStream(embeddedAssemblyName);
-            byte[] data = new byte[strm.Length];
-            // read all the contents into the byte[] buffer
-            strm.Read(data, 0, (int)strm.Length);
+            byte[] data;
+            using (Stream strm = myAssembly.GetManifestResourceStream(embeddedAssemblyName))
+            {
+                data = new byte[strm.Length];
+                // read all the contents into the byte[] buffer
+                strm.Read(data, 0, (int)strm.Length);
+            }
             // load the library from the binary data
             Assembly loadedLibraryAssembly;
             loadedLibraryAssembly = Assembly.Load(data);
@@ -41,6 +44,10 @@ namespace OBMERA.Core.NORSAVAN.Base
                 object returnObj = _interfaceType.InvokeMember(binder.Name, BindingFlags.InvokeMethod, null, _objectInstance, args);
                 result = returnObj;
                 return true;
+            }
+            catch (TargetInvocationException)
+            {
+                throw;
             }
             catch (Exception)
             {
