@@ -545,8 +545,10 @@ namespace OBMERA.Core.NORSAVAN.Base
       {
       Type _InsertInputParams = EntityToInsert.GetType();
       Type Type = typeof(AB_BatchInsertInputArgs<>).MakeGenericType(_InsertInputParams);
+      System.Collections.IList _EntitiesToInsert = (System.Collections.IList)Activator.CreateInstance(typeof(ObservableCollection<>).MakeGenericType(_InsertInputParams));
+      _EntitiesToInsert.Add(EntityToInsert);
 
-      return Activator.CreateInstance(Type, new object[] { EntityToInsert, ModuleNumber, ApplicationNumber }) as AB_BatchInsertInputArgs;
+      return Activator.CreateInstance(Type, new object[] { _EntitiesToInsert, ModuleNumber, ApplicationNumber }) as AB_BatchInsertInputArgs;
       }
 
     internal AB_BatchInsertInputArgs(int ModuleNumber, int ApplicationNumber, string UserID, string SecurityToken, string Password)
@@ -686,9 +688,11 @@ namespace OBMERA.Core.NORSAVAN.Base
     public static AB_BatchPermDeleteInputArgs am_CreateGenericBatchPermDeleteInputArgs(AB_BusinessObjectEntityBase EntityToDelete, int ModuleNumber, int ApplicationNumber)
       {
       Type _PermDeleteInputParams = EntityToDelete.GetType();
-      Type Type = typeof(AB_PermDeleteInputArgs<>).MakeGenericType(_PermDeleteInputParams);
+      Type Type = typeof(AB_BatchPermDeleteInputArgs<>).MakeGenericType(_PermDeleteInputParams);
+      System.Collections.IList _EntitiesToDelete = (System.Collections.IList)Activator.CreateInstance(typeof(ObservableCollection<>).MakeGenericType(_PermDeleteInputParams));
+      _EntitiesToDelete.Add(EntityToDelete);
 
-      return Activator.CreateInstance(Type, new object[] { EntityToDelete, ModuleNumber, ApplicationNumber }) as AB_BatchPermDeleteInputArgs;
+      return Activator.CreateInstance(Type, new object[] { _EntitiesToDelete, ModuleNumber, ApplicationNumber }) as AB_BatchPermDeleteInputArgs;
       }
 
     internal AB_BatchPermDeleteInputArgs(int ModuleNumber, int ApplicationNumber, string UserID, string SecurityToken, string Password)
@@ -822,10 +826,11 @@ namespace OBMERA.Core.NORSAVAN.Base
     {
     public static AB_BatchSoftDeleteInputArgs am_CreateGenericSoftDeleteInputArgs(Type EntityToDelete, int ModuleNumber, int ApplicationNumber)
       {
-      Type _SoftDeleteInputParams = EntityToDelete.GetType();
-      Type Type = typeof(AB_SoftDeleteInputArgs<>).MakeGenericType(_SoftDeleteInputParams);
+      Type _SoftDeleteInputParams = EntityToDelete;
+      Type Type = typeof(AB_BatchSoftDeleteInputArgs<>).MakeGenericType(_SoftDeleteInputParams);
+      object _EntitiesToDelete = Activator.CreateInstance(typeof(ObservableCollection<>).MakeGenericType(_SoftDeleteInputParams));
 
-      return Activator.CreateInstance(Type, new object[] { EntityToDelete, ModuleNumber, ApplicationNumber }) as AB_BatchSoftDeleteInputArgs;
+      return Activator.CreateInstance(Type, new object[] { _EntitiesToDelete, ModuleNumber, ApplicationNumber }) as AB_BatchSoftDeleteInputArgs;
       }
     public AB_BatchSoftDeleteInputArgs()
       { }
