@@ -36,6 +36,8 @@ namespace OBMERA.Core.NORSAVAN.Caching
 
         public override void Set(string key, object value, CacheItemPolicy policy, string regionName = null)
         {
+            if (policy == null)
+                policy = new CacheItemPolicy();
             policy.RemovedCallback = new CacheEntryRemovedCallback(cb_CachedItemRemoved);
 
             base.Set(CreateKeyWithRegion(key, regionName), value, policy);
@@ -64,12 +66,12 @@ namespace OBMERA.Core.NORSAVAN.Caching
 
         public override bool Add(string key, object value, CacheItemPolicy policy, string regionName = null)
         {
-            return base.Add(CreateKeyWithRegion(key, regionName), value, policy);
+            return AddOrGetExisting(key, value, policy, regionName) == null;
         }
 
         public override bool Add(string key, object value, DateTimeOffset absoluteExpiration, string regionName = null)
         {
-            return base.Add(CreateKeyWithRegion(key, regionName), value, absoluteExpiration);
+            return AddOrGetExisting(key, value, absoluteExpiration, regionName) == null;
         }
 
         public override object AddOrGetExisting(string key, object value, CacheItemPolicy policy, string regionName = null)
@@ -96,13 +98,20 @@ namespace OBMERA.Core.NORSAVAN.Caching
 
         public override long GetCount(string regionName = null)
         {
-            return base.GetCount();
+            if (regionName == null)
+                return base.GetCount();
+            var prefix = CreateKeyWithRegion(string.Empty, regionName);
+            return this.LongCount(kv => kv.Key.StartsWith(prefix, StringComparison.Ordinal));
         }
 
         public override IDictionary<string, object> GetValues(IEnumerable<string> keys, string regionName = null)
         {
             var x = keys.Select(key => CreateKeyWithRegion(key, regionName));
-            return base.GetValues(x);
+            var values = base.GetValues(x);
+            if (values == null)
+                return null;
+            var prefix = CreateKeyWithRegion(string.Empty, regionName);
+            return values.ToDictionary(kv => kv.Key.Substring(prefix.Length), kv => kv.Value);
         }
 
         public override IDictionary<string, object> GetValues(string regionName, params string[] keys)

@@ -51,6 +51,15 @@ namespace Integration.Tests
             cache.Remove("Views", "user2");
             Assert.Null(cache.Get("Views", "user2"));
 
+            // an added entry is read back by its region, and counted with its region
+            Assert.True(cache.Add("Groups", "user1 groups", cache.am_GetPolicy(), "user1"));
+            Assert.Equal("user1 groups", cache.Get("Groups", "user1"));
+            Assert.Equal(2, cache.GetCount("user1"));
+            // a cache without a policy factory stores without a policy
+            var plain = new AB_Cache();
+            plain.Set("Views", "user1 views", plain.am_GetPolicy(), "user1");
+            Assert.Equal("user1 views", plain.Get("Views", "user1"));
+
             Thread.Sleep(3000);
             Assert.Null(cache.Get("Views", "user1"));
         }
