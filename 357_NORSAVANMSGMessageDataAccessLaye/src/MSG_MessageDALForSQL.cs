@@ -233,7 +233,7 @@ namespace NORSAVAN.MSG_MessageDataAccessLayer
                 var retMessages = result.ap_RecordSet;
 
                 var messageIds = retMessages.Select(m => m.MessageId.Value);
-                var parentsResult = am_GetMessageParents(messageIds);
+                var parentsResult = _ExecuteStoredProcedureAsSelect("GetMessageParents", messageIds, maxDepth, returnRootMessage);
                 var retParents = parentsResult.ap_RecordSet;
 
                 foreach (var m in retMessages)
@@ -265,7 +265,7 @@ namespace NORSAVAN.MSG_MessageDataAccessLayer
                 var result = retVal as AB_FetchReturnArgs<MSG_MessageEntity>;
                 var retMessage = result.ap_FetchedEntity;
 
-                var parentsResult = am_GetMessageParents(new List<Guid> { retMessage.MessageId.Value });
+                var parentsResult = _ExecuteStoredProcedureAsSelect("GetMessageParents", new List<Guid> { retMessage.MessageId.Value }, maxDepth, returnRootMessage);
                 var retParents = parentsResult.ap_RecordSet;
 
                 retMessage.PopulateMessageWithParents(retParents);
