@@ -133,7 +133,7 @@ namespace OBMERA.CF.BuildPathModifier
 				if (this._IsCheckBoxEnabled != value)
 				{
 					this._IsCheckBoxEnabled = value;
-					this._SignalChange("ModifyRefs");
+					this._SignalChange("IsCheckBoxEnabled");
 				}
 			}
 		}
@@ -153,7 +153,7 @@ namespace OBMERA.CF.BuildPathModifier
 				if (this._ModifyBuildPath != value)
 				{
 					this._ModifyBuildPath = value;
-					this._SignalChange("ModifyRefs");
+					this._SignalChange("ModifyBuildPath");
 				}
 			}
 		}
