@@ -102,6 +102,9 @@ namespace OBMERA.CF.BuildPathModifier
 			else
 			{
 				this._Items = new ObservableCollection<AB_Item>();
+				this.sp_Inputs.IsEnabled = true;
+				this.loadingAnim.Visibility = Visibility.Collapsed;
+				this.loadingAnim.am_Stop();
 			}
 
 			this.btn_OpenFolder.IsEnabled = true;
@@ -177,6 +180,14 @@ namespace OBMERA.CF.BuildPathModifier
 			this.btn_OpenFolder.IsEnabled = true;
 			this.btn_UpdateRefs.IsEnabled = true;
 			this.sp_Inputs.IsEnabled = true;
+
+			if (e.Error != null)
+			{
+				this.txtBlock_Status.Text = "Update failed";
+
+				System.Windows.MessageBox.Show("Update failed: " + e.Error.Message);
+				return;
+			}
 
 			this.txtBlock_Status.Text = "Update complete";
 
