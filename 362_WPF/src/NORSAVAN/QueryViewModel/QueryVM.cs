@@ -340,7 +340,7 @@ namespace NORSAVAN.QueryViewModel
             else if (entity.ap_RecordMode == AB_RecordMode.E_ReadOnly)
             {
                 //But only if it's not locked or it's an advanced admin user
-                if (entity.LockedtoUser.Value == true && entity.UserID.HasValue == true && (entity.UserID != AB_DataPropertyController.ap_UserId && !AB_DataPropertyController.ap_IsAdvancedQueryAdmin))
+                if (entity.LockedtoUser == true && entity.UserID.HasValue == true && (entity.UserID != AB_DataPropertyController.ap_UserId && !AB_DataPropertyController.ap_IsAdvancedQueryAdmin))
                 {
                 }
                 else if (entity.ModuleNumber.HasValue == true)
@@ -473,6 +473,11 @@ namespace NORSAVAN.QueryViewModel
                         //Otherwise, it's not
                         IsGroupClausesEnabled = false;
                     }
+                }
+                else
+                {
+                    IsUngroupClausesEnabled = false;
+                    IsGroupClausesEnabled = false;
                 }
             }
             else
@@ -894,7 +899,11 @@ namespace NORSAVAN.QueryViewModel
                     {
                         condition.ModuleName = GetModuleFromCache(condition.ModuleNumber).ModuleName;
                         condition.ViewFields = GetModuleFields(condition.ModuleNumber, condition.QueryID);
-                        condition.FieldDescription = condition.ViewFields.Where(w => w.FieldName == condition.FieldName).First().FieldDescription;
+                        AB_QueryViewFieldEntity matchedField = condition.ViewFields.Where(w => w.FieldName == condition.FieldName).FirstOrDefault();
+                        if (matchedField != null)
+                        {
+                            condition.FieldDescription = matchedField.FieldDescription;
+                        }
                     }
 
                     //Make sure all the query condition descriptions and query view field descriptions are up to date.
