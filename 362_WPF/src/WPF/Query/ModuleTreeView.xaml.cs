@@ -45,6 +45,7 @@ namespace WPF.Query
 
         #region Fields
         private QueryVM _ViewModel;
+        private BackgroundWorker _SetupWorker;
         #endregion
 
         #region Properties
@@ -136,6 +137,7 @@ namespace WPF.Query
 
                 Items.Add(new TreeViewModule() { ModuleName = MessageResource.LOADING });
                 BackgroundWorker backgroundWorker = new BackgroundWorker();
+                _SetupWorker = backgroundWorker;
                 backgroundWorker.DoWork += backgroundWorker_SetupForModule_DoWork;
                 backgroundWorker.RunWorkerCompleted += backgroundWorker_SetupForModule_RunWorkerCompleted;
                 backgroundWorker.RunWorkerAsync(new List<object> { ModuleId, QueryID, ViewModel,ShowFields });
@@ -144,8 +146,19 @@ namespace WPF.Query
 
         void backgroundWorker_SetupForModule_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (sender != _SetupWorker)
+            {
+                return;
+            }
             Items.Clear();
-            Items.Add(e.Result as TreeViewModule);
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else
+            {
+                Items.Add(e.Result as TreeViewModule);
+            }
 
             IsEnabled = true;
         }
@@ -232,7 +245,7 @@ namespace WPF.Query
                                 }, true);
 
                                 //only break the loop  for system module so that we don't cross the boundary
-                                if (module.ModuleNumber < 90000000 && module.ModuleNumber != parent.ModuleNumber)
+                                if (module.ModuleNumber < 90000000 && !parent.ModuleChain.Contains((int)module.ModuleNumber))
                                 {                                   
                                     TreeViewModule newModule = new TreeViewModule()
                                     {
