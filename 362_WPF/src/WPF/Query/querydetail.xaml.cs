@@ -376,7 +376,7 @@ namespace WPF.Query
                 for (int tempInd = 1; tempInd < queryEntity.ViewFields.Count; tempInd++)
                 {
                     AB_QueryViewFieldEntity temp = queryEntity.ViewFields[tempInd];
-                    if (ArrangeColumnsDataGrid.SelectedItems.Contains(temp))
+                    if (ArrangeColumnsDataGrid.SelectedItems.Contains(temp) && !ArrangeColumnsDataGrid.SelectedItems.Contains(queryEntity.ViewFields[tempInd - 1]))
                     {
                         var item = queryEntity.ViewFields[tempInd - 1];
 
@@ -399,7 +399,7 @@ namespace WPF.Query
                 for (int tempInd = queryEntity.ViewFields.Count - 2; tempInd >= 0; tempInd--)
                 {
                     AB_QueryViewFieldEntity temp = queryEntity.ViewFields[tempInd];
-                    if (ArrangeColumnsDataGrid.SelectedItems.Contains(temp))
+                    if (ArrangeColumnsDataGrid.SelectedItems.Contains(temp) && !ArrangeColumnsDataGrid.SelectedItems.Contains(queryEntity.ViewFields[tempInd + 1]))
                     {
                         var item = queryEntity.ViewFields[tempInd + 1];
 
@@ -588,7 +588,7 @@ namespace WPF.Query
                 for (int tempInd = 1; tempInd < newSortedColumns.Count; tempInd++)
                 {
                     AB_QueryViewFieldEntity temp = newSortedColumns[tempInd];
-                    if (SortedColumnsDataGrid.SelectedItems.Contains(temp))
+                    if (SortedColumnsDataGrid.SelectedItems.Contains(temp) && !SortedColumnsDataGrid.SelectedItems.Contains(newSortedColumns[tempInd - 1]))
                     {
                         newSortedColumns.Move(tempInd, tempInd - 1);
                     }
@@ -627,7 +627,7 @@ namespace WPF.Query
                 for (int tempInd = newSortedColumns.Count - 2; tempInd >= 0; tempInd--)
                 {
                     AB_QueryViewFieldEntity temp = newSortedColumns[tempInd];
-                    if (SortedColumnsDataGrid.SelectedItems.Contains(temp))
+                    if (SortedColumnsDataGrid.SelectedItems.Contains(temp) && !SortedColumnsDataGrid.SelectedItems.Contains(newSortedColumns[tempInd + 1]))
                     {
                         newSortedColumns.Move(tempInd, tempInd + 1);
                     }
