@@ -285,9 +285,9 @@ namespace OBMERA.Core.WPF.Base
 						}
 
 						descriptor.AddValueChanged(column, ColumnWidthPropertyChanged);
-					}
 
-					dataGridColumns.Add(am_OnColumnGenerated(column, propertyMetadata));
+						dataGridColumns.Add(am_OnColumnGenerated(column, propertyMetadata));
+					}
 				}
 			}
 			return dataGridColumns;

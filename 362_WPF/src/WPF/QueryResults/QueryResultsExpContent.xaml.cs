@@ -212,7 +212,8 @@ namespace WPF.QueryResults
                                     false);
                             }
                         }
-                        (newColumn as DataGridBoundColumn).Binding = binding;
+                        if (newColumn is DataGridBoundColumn boundColumn)
+                            boundColumn.Binding = binding;
 
                         if (newColumn != null)
                         {
@@ -222,9 +223,9 @@ namespace WPF.QueryResults
                                 newColumn.Width = (double)viewField.Width;
                             else
                                 newColumn.Width = new DataGridLength(-1, DataGridLengthUnitType.Auto);
-                        }
 
-                        dataGridColumns.Add(am_OnColumnGenerated(newColumn, propertyMetadata));
+                            dataGridColumns.Add(am_OnColumnGenerated(newColumn, propertyMetadata));
+                        }
                     }
                 }
             }
