@@ -41,7 +41,7 @@ namespace OBMERA.Core.MVC.CMS.Controllers
 
             if (model == null)
             {
-                model = new TModel() { ap_ModuleNumber = modulenum, ap_Style = null };
+                model = new TModel() { ap_ModuleNumber = modulenum, ap_Style = style };
                 var static_model = new AB_StaticWebContentModel(HttpContext.ApplicationInstance.ap_FrameworkHelper().am_GetModuleByModuleNumber(modulenum.Value));
 
                 var match = Regex.Match(static_model.am_HtmlBodyContent().ToString(), "data-form-confirmation-module-number=['\"](.+?)['\"]");
