@@ -251,7 +251,7 @@ namespace OBMERA.Core.MVC.CMS.Infrastructure
 			var nvc = new NameValueCollection();
 			requestParams.Aggregate(nvc, (NameValueCollection n, KeyValuePair<string, object> rv) =>
 				{
-					n.Add(rv.Key, rv.Value.ToString());
+					n.Add(rv.Key, rv.Value != null ? rv.Value.ToString() : null);
 					return n;
 				});
 
