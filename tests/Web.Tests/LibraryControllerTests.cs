@@ -293,6 +293,10 @@ namespace Web.Tests
                 client.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
                 _Page(client.PostAsync("AB_GeneralForm/Form", _Form("FormName", "contact-info", "Fields", "FullName,*Email", "DisplayTemplate", "ContactInfo", "ConfirmationModuleNumber", "30")).Result);
                 string url = Regex.Match(_Page(client.PostAsync("AB_GeneralForm/Submit", _Form("FullName", "Tess Ward", "Email", "tess@example.com")).Result), "\"Url\":\"([^\"]+)\"").Groups[1].Value;
+                // a field list with a space after a comma and a name given twice: each field once, the starred one required
+                string form = _Page(client.PostAsync("AB_GeneralForm/Form", _Form("FormName", "contact-info", "Fields", "FullName, *Email, FullName", "DisplayTemplate", "ContactInfo", "ConfirmationModuleNumber", "30")).Result);
+                Assert.Single(Regex.Matches(form, "name=\\\\\"FullName\\\\\""));
+                Assert.Contains("EMAIL is required", _Page(client.PostAsync("AB_GeneralForm/Submit", _Form("FullName", "Tess Ward", "Email", "")).Result));
                 client.DefaultRequestHeaders.Remove("X-Requested-With");
                 Assert.Contains("<h1>About Us</h1>", _Page(client.GetAsync(url.TrimStart('/')).Result));
             }

@@ -70,8 +70,10 @@ namespace OBMERA.Core.MVC.CMS.Models
         {
             List<string> Fields = new List<string>();
             Dictionary<string, bool> IsRequired = new Dictionary<string, bool>();
-            foreach (string fieldName in this.Fields.Split(new[] { ',' }))
+            foreach (string rawFieldName in this.Fields.Split(new[] { ',' }))
             {
+                string fieldName = rawFieldName.Trim();
+                if (IsRequired.ContainsKey(fieldName.StartsWith("*") ? fieldName.Substring(1) : fieldName)) continue;
                 if (fieldName.StartsWith("*"))
                 {
                     Fields.Add(fieldName.Substring(1));
