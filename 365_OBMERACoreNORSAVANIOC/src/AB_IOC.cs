@@ -261,6 +261,7 @@ namespace OBMERA.Core.NORSAVAN.IOC
             catch (Exception ex)
             {
                 AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, ex.Message.ToString());
+                throw;
             }
 
             return newEntity;
@@ -290,12 +291,14 @@ namespace OBMERA.Core.NORSAVAN.IOC
                 _SessionAssemblyEntities = SessionModuleEntity.AssemblyExtensions;
             }
 
-            ap_ModuleAssemblyCache.Add(moduleNumber, new Dictionary<string, AB_AssemblyExtensionEntity>());
+            Dictionary<string, AB_AssemblyExtensionEntity> moduleAssemblies = new Dictionary<string, AB_AssemblyExtensionEntity>();
 
             foreach (var assembly in _SessionAssemblyEntities)
             {
-                ap_ModuleAssemblyCache[moduleNumber].Add(assembly.AssemblyTag, assembly);
+                moduleAssemblies.Add(assembly.AssemblyTag, assembly);
             }
+
+            ap_ModuleAssemblyCache.Add(moduleNumber, moduleAssemblies);
 
             return _SessionAssemblyEntities;
         }
@@ -368,6 +371,7 @@ namespace OBMERA.Core.NORSAVAN.IOC
             catch (Exception ex)
             {
                 AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, ex.Message.ToString());
+                throw;
             }
 
             return dataDal;
@@ -435,6 +439,7 @@ namespace OBMERA.Core.NORSAVAN.IOC
             catch (Exception ex)
             {
                 AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, ex.Message.ToString());
+                throw;
             }
 
             return bp;
