@@ -30,7 +30,7 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 
             return new AB_ListenerPollReturnArgs<MonitorsEntity>(
                 outputRecords, 
-                OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.Success);
+                result.ap_IsSuccess ? OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.Success : OBMERA.Core.NORSAVAN.Base.AB_ReturnCodes.EXCEPTION);
         }
     }
 }
