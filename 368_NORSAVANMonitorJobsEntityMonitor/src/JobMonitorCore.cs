@@ -27,6 +27,8 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 			this.MonitorMetadata.MaximumJobs = threadLimit;
 			this.DatabaseUsername = dbUsername;
 			this.DatabasePassword = dbPassword;
+			this.DatabaseAddress = dbAddress;
+			this.DatabaseCollection = dbCollection;
 		}
 
 		#region Properties
@@ -117,6 +119,7 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 			if (this._JobListenerPauseTokenSource == null && this._JobListenerCancellationTokenSource == null)
 			{
 				var jobListenerTask = this.JobListener.AsPausableTask(out this._JobListenerPauseTokenSource, out this._JobListenerCancellationTokenSource);
+				this.JobListener.Update -= this._JobListenerUpdate;
 				this.JobListener.Update += this._JobListenerUpdate;
 				jobListenerTask.Start();
 			}
@@ -412,6 +415,8 @@ namespace NORSAVAN.Monitor.JobsEntityMonitor
 			if (this._ConfigListenerPauseTokenSource == null && this._ConfigListenerCancellationTokenSource == null)
 			{
 				var configListenerTask = this.ConfigListener.AsPausableTask(out this._ConfigListenerPauseTokenSource, out this._ConfigListenerCancellationTokenSource);
+				this.ConfigListener.Update -= this._ConfigListenerUpdate;
+				this.ConfigListener.Update -= this._ConfigListenerUpdateCleanup;
 				this.ConfigListener.Update += this._ConfigListenerUpdate;
 				this.ConfigListener.Update += this._ConfigListenerUpdateCleanup;
 				configListenerTask.Start();

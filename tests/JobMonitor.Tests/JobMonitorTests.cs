@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using NORSAVAN.JobMonitor.JobClasses;
@@ -8,6 +9,7 @@ using NORSAVAN.JobMonitorShared;
 using NORSAVAN.JobsBusinessProcess;
 using NORSAVAN.JobsDataEntity;
 using NORSAVAN.JobsViewModel;
+using NORSAVAN.MonitorsDataEntity;
 using NORSAVAN.Monitor.JobsEntityMonitor;
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.DataController;
@@ -183,6 +185,31 @@ namespace JobMonitor.Tests
             // the monitor holds no task, so CLOSEMONITOR (its listeners suspended) lets the program end
             for (int i = 0; i < 20 && _Fixture.Monitor.JobManager.Tasks.Count > 0; i++) Thread.Sleep(250);
             Assert.Empty(_Fixture.Monitor.JobManager.Tasks);
+        }
+
+        [Fact]
+        public void Monitor_keeps_its_database_settings_and_a_restarted_listener_handles_each_poll_once()
+        {
+            Func<object, Type, int> handlers = (listener, type) =>
+                ((Delegate)type.GetField("Update", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(listener))?.GetInvocationList().Length ?? 0;
+            using (var monitor = new JobMonitorCore("RESTARTMON", 500, 500, 2, "sa", "x", "127.0.0.1", "Accelerator"))
+            {
+                Assert.Equal("127.0.0.1", monitor.DatabaseAddress);
+                Assert.Equal("Accelerator", monitor.DatabaseCollection);
+
+                // suspended listeners poll nothing
+                monitor.JobListener = new AB_JobListener { PollingInterval = 500, SuspendPolling = true };
+                monitor.ConfigListener = new AB_ConfigListener { PollingInterval = 500, SuspendPolling = true };
+                monitor.StartJobListener();
+                monitor.StartConfigListener();
+                monitor.RestartJobListener();
+                monitor.RestartJobListener();
+                monitor.RestartConfigListener();
+                monitor.RestartConfigListener();
+
+                Assert.Equal(1, handlers(monitor.JobListener, typeof(AB_Listener<JobsEntity>)));
+                Assert.Equal(2, handlers(monitor.ConfigListener, typeof(AB_Listener<MonitorsEntity>))); // update and cleanup
+            }
         }
     }
 }
