@@ -30,7 +30,9 @@ namespace OBMERA.CF.ReportGenerator
         }
         public static void am_GenerateDbReportFromPrg(string FullPathToPrgFile, string PathForReportOutput)
         {
-            am_GenerateDbReportFromGenData(AB_GenerationWizardShared.am_DeserializePrgFile(FullPathToPrgFile));
+            AB_GenerationData genData = AB_GenerationWizardShared.am_DeserializePrgFile(FullPathToPrgFile);
+            string outputFolder = String.IsNullOrEmpty(PathForReportOutput) ? genData.ap_SystemEntity.SystemConfiguration.SystemGenerationPath : PathForReportOutput;
+            _ExportToExcelDoc(am_GetDbReportFromGenData(genData), genData, outputFolder);
         }
         public static AB_SheetData am_CreateTableListing(AB_GenerationData genDataStructure)
         {
@@ -166,6 +168,10 @@ namespace OBMERA.CF.ReportGenerator
 
         private static void _ExportToExcelDoc(IEnumerable<AB_SheetData> SheetData, AB_GenerationData GenData)
         {
+            _ExportToExcelDoc(SheetData, GenData, GenData.ap_SystemEntity.SystemConfiguration.SystemGenerationPath);
+        }
+        private static void _ExportToExcelDoc(IEnumerable<AB_SheetData> SheetData, AB_GenerationData GenData, string OutputFolder)
+        {
             string systemName = GenData.ap_SystemEntity.SystemName;
             string title = String.Format("{0} DB Analysis", systemName);
 
@@ -175,7 +181,7 @@ namespace OBMERA.CF.ReportGenerator
                 excelData.Add(new AB_ExcelData(sheet.ExcelCols, sheet.Entities) { ap_Caption = sheet.Caption });
             }
 
-            string filePath = System.IO.Path.Combine(GenData.ap_SystemEntity.SystemConfiguration.SystemGenerationPath, title + ".xls");
+            string filePath = System.IO.Path.Combine(OutputFolder, title + ".xls");
             if (File.Exists(filePath))
             {
                 File.Delete(filePath);
