@@ -133,8 +133,9 @@ namespace NORSAVAN.ViewReferencesBusinessProcess
                         do { } while (_AttemptToCascadeDeleteOfViewsNoLongerReferenced(viewNames, refdViews, childViews, viewBp, tran));
                     }
 
-                    tran.am_Commit();
                     _SuspendUpdateToFWIN = false;
+                    if (selArgs.ap_RecordCount > 0) am_AfterInsertUpdateDelete(InputArgs, delArgs);
+                    tran.am_Commit();
                 }
                 catch (Exception ex)
                 {

@@ -282,6 +282,23 @@ namespace Modules.Tests
             Assert.Equal(1, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWFA WHERE FWFAID = @p0", 1))); // the seeded root stays
         }
 
+        [Fact]
+        public void Deleting_a_view_reference_records_the_last_change_of_the_view_references()
+        {
+            _Execute("UPDATE FWIN SET FWINLCDT = 20240101 WHERE FWINNM = @p0", "FWRW"); // other tests here may have stamped it today
+            _Execute("INSERT INTO FWVW (FWVWNM) VALUES (@p0)", "G4AVIEW");
+            _Execute("INSERT INTO FWMX (FWMXRFTY, FWMXRFKS) VALUES ('VIEW', @p0)", "G4AVIEW");
+            _Execute("INSERT INTO FWRW (FWRWRFID, FWRWRFEX, FWRWVWNM, FWRWSQNO, FWRWDFVW) VALUES ('G4AREF', 'G4AEXT', @p0, 5, '1')", "G4AVIEW");
+
+            AB_PermDeleteReturnArgs deleted = new NORSAVAN.ViewReferencesViewModel.ViewReferencesViewModel().am_Delete(new AB_PermDeleteInputArgs<AB_ViewReferenceEntity>(
+                new AB_ViewReferenceEntity { ReferenceID = "G4AREF", ReferenceExtension = "G4AEXT", ViewName = "G4AVIEW" }, "ADMIN", "", ""));
+
+            _AssertOK(deleted);
+            Assert.Equal(0, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWRW WHERE FWRWVWNM = @p0", "G4AVIEW")));
+            // the FWIN row FWRW of system 1 moves from 20240101 to today
+            Assert.Equal(int.Parse(DateTime.Now.ToString("yyyyMMdd")), Convert.ToInt32(_Execute("SELECT FWINLCDT FROM FWIN WHERE FWINNM = @p0 AND FWINSYNO = 1", "FWRW")));
+        }
+
         private static object _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))
