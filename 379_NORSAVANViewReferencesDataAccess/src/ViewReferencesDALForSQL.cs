@@ -85,6 +85,8 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
 
         public override AB_ProcessRequestReturnArgs am_ProcessRequest(AB_ProcessRequestInputArgs InputArgs)
         {
+            string seqResult = "OK";
+            List<AB_Message> seqMesgs = new List<AB_Message>();
             switch (InputArgs.ap_CommandID)
             {
                 case "MassUpdate":
@@ -138,11 +140,11 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
                             {
                                 int convertedInt;
                                 bool convertedBool;
-                                if(Int32.TryParse(attributePair.Value, out convertedInt))
+                                if(entity.ap_EntityInfo.ap_AllProperties[attributePair.Name.ToString()].PropertyType != typeof(string) && Int32.TryParse(attributePair.Value, out convertedInt))
                                 {
                                     entity.ap_EntityInfo.ap_AllProperties[attributePair.Name.ToString()].SetValue(entity, convertedInt, null);
                                 }
-                                else if (Boolean.TryParse(attributePair.Value, out convertedBool))
+                                else if (entity.ap_EntityInfo.ap_AllProperties[attributePair.Name.ToString()].PropertyType != typeof(string) && Boolean.TryParse(attributePair.Value, out convertedBool))
                                 {
                                     entity.ap_EntityInfo.ap_AllProperties[attributePair.Name.ToString()].SetValue(entity, convertedBool, null);
                                 }
@@ -153,6 +155,11 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
                             }
 
                             AB_UpdateReturnArgs results = am_Update(new AB_UpdateInputArgs<AB_ViewReferenceEntity >(entity, "", "", ""));
+                            if (results.ap_ReturnCode != "OK")
+                            {
+                                seqResult = results.ap_ReturnCode;
+                                seqMesgs.AddRange(results.ap_Messages);
+                            }
                         }
                         break;
 
@@ -161,7 +168,7 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
                     return new AB_ProcessRequestReturnArgs();
             }
 
-            return new AB_ProcessRequestReturnArgs<AB_ViewReferenceEntity>("OK", new List<AB_Message>(), new Dictionary<string, AB_ProcessRequestReturnArg>(),new System.Collections.ObjectModel.ObservableCollection<AB_ViewReferenceEntity>());
+            return new AB_ProcessRequestReturnArgs<AB_ViewReferenceEntity>(seqResult, seqMesgs, new Dictionary<string, AB_ProcessRequestReturnArg>(),new System.Collections.ObjectModel.ObservableCollection<AB_ViewReferenceEntity>());
 
         }
         private AB_ProcessRequestReturnArgs MassUpdate(AB_ProcessRequestInputArgs inArgs)

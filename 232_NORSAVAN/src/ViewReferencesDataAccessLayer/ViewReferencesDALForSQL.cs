@@ -147,7 +147,7 @@ namespace NORSAVAN.ViewReferencesDataAccessLayer
 						{
 							if (updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].PropertyType != typeof(string) && int.TryParse(attr.Value, out convert))
 								updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].SetValue(updateEntity, convert, null);
-							else if (bool.TryParse(attr.Value, out convertBool))
+							else if (updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].PropertyType != typeof(string) && bool.TryParse(attr.Value, out convertBool))
 								updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].SetValue(updateEntity, convertBool, null);
 							else
 								updateEntity.ap_EntityInfo.ap_AllProperties[attr.Name.ToString()].SetValue(updateEntity, attr.Value, null);
