@@ -49,6 +49,8 @@ namespace Test.OBMERA.Core.NORSAVAN.PDFGenerator
             TestModel model = new TestModel { Title = "Sample Document", Data = data, Name = "Smith" };
             string templateFileName = @"..\..\..\src\template.cshtml".Replace('\\', Path.DirectorySeparatorChar);
             string outputFile = Path.GetTempPath() + "test.pdf";
+            if (File.Exists(outputFile))
+                File.Delete(outputFile);
             
             target.am_GenerateToFile(model, templateFileName, outputFile, false);
 
