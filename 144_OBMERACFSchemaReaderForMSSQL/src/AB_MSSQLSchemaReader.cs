@@ -121,7 +121,7 @@ namespace OBMERA.CF.SchemaReaderForMSSQL
 
         public AB_SchemaTableEntity am_GetTable(string table, string schema)
         {
-            return am_GetTables(schema, TableType.AB_TABLE, table, SearchTypes.AB_EXACT, SearchTypes.AB_EXACT).FirstOrDefault(t => t.TableName == table && t.TableSchema == schema);
+            return am_GetTables(schema, TableType.AB_TABLE, table, SearchTypes.AB_EXACT, SearchTypes.AB_EXACT).FirstOrDefault(t => string.Equals(t.TableName, table, StringComparison.OrdinalIgnoreCase) && string.Equals(t.TableSchema, schema, StringComparison.OrdinalIgnoreCase));
         }
 
         public ObservableCollection<AB_SchemaTableEntity> am_GetTables(string schema, TableType type, string tableName, SearchTypes collectionSearchType = SearchTypes.AB_EXACT, SearchTypes tableSearchType = SearchTypes.AB_CONTAINS)

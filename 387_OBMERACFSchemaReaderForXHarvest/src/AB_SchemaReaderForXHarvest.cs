@@ -87,7 +87,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
 
         public AB_SchemaTableEntity am_GetTable(string table, string schema)
         {
-            return this.am_GetTables(schema, TableType.Physical, table, SearchTypes.StrictMatch, SearchTypes.StrictMatch).FirstOrDefault(t => t.TableName == table && t.TableSchema == schema);
+            return this.am_GetTables(schema, TableType.Physical, table, SearchTypes.StrictMatch, SearchTypes.StrictMatch).FirstOrDefault(t => string.Equals(t.TableName, table, StringComparison.OrdinalIgnoreCase) && (string.IsNullOrEmpty(schema) || string.Equals(t.TableSchema, schema, StringComparison.OrdinalIgnoreCase)));
         }
 
         public ObservableCollection<AB_SchemaTableEntity> am_GetTables(string collection, TableType type, string tableName, SearchTypes collectionSearchType = SearchTypes.StrictMatch, SearchTypes tableSearchType = SearchTypes.Contains)
@@ -196,7 +196,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
             {
                 try
                 {
-                    var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(physicalFile.ToUpper())).Select(f => new { f.AccessPath }.AccessPath);
+                    var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(physicalFile.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.AccessPath }.AccessPath);
                     var views = accessPaths.FirstOrDefault(W => true);
 
                     if (views != null)
@@ -233,7 +233,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
             {
                 try
                 {
-                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper())).Select(f => new { f.FieldInformation }.FieldInformation);
+                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.FieldInformation }.FieldInformation);
                     var fields = fieldInfos.FirstOrDefault(W => true);
                     if (fields != null)
                     {
@@ -244,7 +244,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
                             if (string.IsNullOrWhiteSpace(item.FieldDecimals))
                                 item.FieldDecimals = "0";
                              
-                            thisObservableCollection.Add(new AB_SchemaColumnEntity() { ColumnName = item.FieldName, TableName = fileName, OrdinalPosition = item.FieldDisplaySequence, DataType = item.PropertyType, Length = int.Parse(item.FieldLength), NumericPrecision = int.Parse(item.FieldDecimals), ColumnDescription = item.Description, IsNullable = item.IsBlankNotAllowed != null && item.IsBlankNotAllowed == "true", IsPrimaryKey = item.IsKeyField != null && item.IsKeyField == "true", IsDateType = item.IsDateType != null && item.IsDateType == "true", IsYesOrNoField = item.IsYesOrNoField != null && item.IsYesOrNoField == "true", DateFormat = item.DateFormat });
+                            thisObservableCollection.Add(new AB_SchemaColumnEntity() { ColumnName = item.FieldName, TableName = fileName, OrdinalPosition = item.FieldDisplaySequence, DataType = item.PropertyType, Length = int.Parse(item.FieldLength), NumericPrecision = int.Parse(item.FieldDecimals), ColumnDescription = item.Description, IsNullable = !(item.IsBlankNotAllowed != null && item.IsBlankNotAllowed == "true"), IsPrimaryKey = item.IsKeyField != null && item.IsKeyField == "true", IsDateType = item.IsDateType != null && item.IsDateType == "true", IsYesOrNoField = item.IsYesOrNoField != null && item.IsYesOrNoField == "true", DateFormat = item.DateFormat });
 
                         }
                     }
@@ -272,7 +272,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
             {
                 try
                 {
-                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper())).Select(f => new { f.FieldInformation }.FieldInformation);
+                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.FieldInformation }.FieldInformation);
                     var fields = fieldInfos.FirstOrDefault(W => true);
 
                     if (fields != null)
@@ -287,7 +287,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
 
                             if (keyList.Count == 0)
                             {
-                                var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper())).Select(f => new { f.AccessPath }.AccessPath);
+                                var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.AccessPath }.AccessPath);
                                 var apaths = accessPaths.FirstOrDefault(W => true);
 
                                 if (apaths != null)
@@ -339,7 +339,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
                         }
                         else
                         {
-                            var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper())).Select(f => new { f.AccessPath }.AccessPath);
+                            var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.AccessPath }.AccessPath);
                             var apaths = accessPaths.FirstOrDefault(W => true);
 
 
@@ -378,7 +378,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
 
         private static void _AddKeylist(string file, ObservableCollection<AB_SchemaKeyEntity> keyList, AB_XHarvestEntities.AcceleratorDatabaseInformationPhysicalFileField fi, int seq)
         {
-            keyList.Add(new AB_SchemaKeyEntity() { KeyFieldName = fi.FieldName, KeySequence = seq.ToString(), KeyPosition = seq, File = file, Description = fi.Description, DataType = fi.PropertyType, Length = int.Parse(fi.FieldLength), NumericPrecision = int.Parse(fi.FieldDecimals), ColumnAlias = fi.FieldAlias });
+            keyList.Add(new AB_SchemaKeyEntity() { KeyFieldName = fi.FieldName, KeySequence = seq.ToString(), KeyPosition = seq, File = file, Description = fi.Description, DataType = fi.PropertyType, Length = string.IsNullOrWhiteSpace(fi.FieldLength) ? 0 : int.Parse(fi.FieldLength), NumericPrecision = string.IsNullOrWhiteSpace(fi.FieldDecimals) ? 0 : int.Parse(fi.FieldDecimals), ColumnAlias = fi.FieldAlias });
         }
 
         public ObservableCollection<AB_SchemaColumnEntity> am_GetJoins(string table, string schema)

@@ -56,6 +56,7 @@ namespace SchemaReader.Tests
             Assert.Contains(tables, t => t.TableName == "FWAT" && t.TableSchema == "dbo");
             Assert.All(tables, t => Assert.StartsWith("FWA", t.TableName));
             Assert.Equal("FWAT", reader.am_GetTable("FWAT", "dbo").TableName);
+            Assert.Equal("FWAT", reader.am_GetTable("fwat", "DBO").TableName);
 
             var columns = reader.am_GetColumns("FWAT", "dbo");
             var id = columns.Single(c => c.ColumnName == "FWATID");
@@ -120,6 +121,25 @@ namespace SchemaReader.Tests
             Assert.Equal(SchemaRelationshipType.SINGLE_TO_MULTIPLE, child.RelationshipType);
             // a unique foreign key: one to one
             Assert.Equal(SchemaRelationshipType.SINGLE_TO_SINGLE, relationships.Single(r => r.ForeignTable == "[dbo].[RelProfile]").RelationshipType);
+        }
+
+        [Fact]
+        public void XHarvestReader_ReadsKeysNullabilityAndTablesAsTheExportHoldsThem()
+        {
+            var reader = new AB_SchemaReaderForXHarvest();
+            Assert.True(reader.am_Connect(XHarvestFile));
+
+            // keys asked for before the columns: CUNAME has blank decimals
+            Assert.Equal(new[] { "CUNAME", "CUCUST" }, reader.am_GetKeys("CUSTMAST", "ACCLIB", "CUSTMASL1").Select(k => k.KeyFieldName));
+            // CUCUST does not allow blanks, CUNAME does
+            var columns = reader.am_GetColumns("CUSTMAST", "ACCLIB");
+            Assert.False(columns[0].IsNullable);
+            Assert.True(columns[1].IsNullable);
+            // the table asked for in another case, and without a library
+            Assert.Equal("CUSTMAST", reader.am_GetTable("custmast", "acclib").TableName);
+            Assert.Equal("CUSTMAST", reader.am_GetTable("CUSTMAST", null).TableName);
+            // a library that does not hold the file gives no columns
+            Assert.Empty(reader.am_GetColumns("CUSTMAST", "OTHERLIB"));
         }
 
         [Fact]
