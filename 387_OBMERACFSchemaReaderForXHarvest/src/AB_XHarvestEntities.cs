@@ -19,7 +19,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
         public AB_XHarvestEntities(string xmlToLoad)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(Accelerator));
-            using (FileStream loader = new FileStream(xmlToLoad, FileMode.Open))
+            using (FileStream loader = new FileStream(xmlToLoad, FileMode.Open, FileAccess.Read))
             {
                 _XHarvestAcceleratorData = (Accelerator)serializer.Deserialize(loader);
             }
