@@ -386,8 +386,14 @@ namespace OBMERA.CF.FrameworkDataComposer
                             var viewRefs = modExp.ViewReferences;
                             modExp.ViewReferences = null;
 
-                            modExpVM.am_Insert(
+                            var modExpInfo = modExpVM.am_Insert(
                                 new AB_InsertInputArgs<AB_ModuleExplorerEntity>(modExp));
+                            if (modExpInfo == null || modExpInfo.ap_ReturnCode != "OK")
+                            {
+                                e.Result = "Error Inserting Module Explorer with CommandID: " + modExp.ModuleExplorerCommandID + " For module: " + module.ModuleName;
+                                if (Debugger.IsAttached) Debugger.Break();
+                                return;
+                            }
 
                             modExp.ModuleExplorerViews = views;
                             modExp.ViewReferences = viewRefs;
@@ -418,7 +424,7 @@ namespace OBMERA.CF.FrameworkDataComposer
                                     new AB_ProgressReportInfo(null, _CurrentProgressReportMessage, _CurrentProgressAmount)));
                             }
                         }
-                    _InsertFwInfoBw.ReportProgress(0, new AB_FrameworkDataProgressEventArgs(new AB_ProgressReportInfo(null, _CurrentProgressReportMessage, 1000)));
+                    _InsertFwInfoBw.ReportProgress(0, new AB_FrameworkDataProgressEventArgs(new AB_ProgressReportInfo(null, _CurrentProgressReportMessage, _CurrentProgressAmount)));
                     }
                 }
 
