@@ -52,6 +52,7 @@ namespace OBMERA.Core.NORSAVAN.DataController
                     o = xsConfigSection.Deserialize(nodeReader);
                 } catch (Exception e) {
                     Debug.WriteLine(e.Message);
+                    throw new ConfigurationErrorsException(e.Message, e, section);
                 } finally {
                     xsConfigSection = null;
                 }
