@@ -181,7 +181,7 @@ namespace OBMERA.Core.NORSAVAN.DataController
             {
                 if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Session != null)
                 {
-                    _ClientCultureInfo = (System.Globalization.CultureInfo)System.Web.HttpContext.Current.Session["ap_ClientCultureInfo"];
+                    return (System.Globalization.CultureInfo)System.Web.HttpContext.Current.Session["ap_ClientCultureInfo"] ?? new System.Globalization.CultureInfo("en-US");
                 }
                 if (_ClientCultureInfo == null)
                 {
@@ -501,7 +501,7 @@ namespace OBMERA.Core.NORSAVAN.DataController
                 var configValue = am_GetConfigurationValue("System.DefaultCommandBarsModuleNumber");
                 if (string.IsNullOrEmpty(configValue)) return 90000320;
                 int parsedValue;
-                if (!int.TryParse(configValue, out parsedValue)) parsedValue = 5;
+                if (!int.TryParse(configValue, out parsedValue)) parsedValue = 90000320;
                 _DefaultCommandBarsModuleNumber = parsedValue;
                 return _DefaultCommandBarsModuleNumber.Value;
             }
@@ -1003,7 +1003,7 @@ namespace OBMERA.Core.NORSAVAN.DataController
             {
                 try
                 {
-                    var parm = p.Split(new[] { "=!=" }, StringSplitOptions.RemoveEmptyEntries);
+                    var parm = p.Split(new[] { "=!=" }, StringSplitOptions.None);
                     list.Add(new AB_ConnectionParam(parm[0], parm[1]));
                 }
                 catch { }
@@ -1128,7 +1128,10 @@ namespace OBMERA.Core.NORSAVAN.DataController
             var allParms = String.Join(" ", args.Skip(2));
             var parsedParms = am_ParseLsaParm(allParms);
             var key = Tuple.Create("daltavoSettings", "__serviceAgentHost__");
-            _CachedConnectinParms[key] = parsedParms;
+            lock (_CachedConnectinParms)
+            {
+                _CachedConnectinParms[key] = parsedParms;
+            }
         }
 
         /// <summary>
@@ -1196,16 +1199,18 @@ namespace OBMERA.Core.NORSAVAN.DataController
                 throw new System.IO.FileNotFoundException("Could not find file or or Embedded Resource Named: ConnectionParms");
             }
 
-            var connectionParmsStream = entryAsm.GetManifestResourceStream(connectionParmsResoureName);
+            using (var connectionParmsStream = entryAsm.GetManifestResourceStream(connectionParmsResoureName))
+            {
+                // create a stream reader for the file
+                using (var reader = new StreamReader(connectionParmsStream))
+                {
+                    // turn the file to string
+                    var content = reader.ReadToEnd();
 
-            // create a stream reader for the file
-            var reader = new StreamReader(connectionParmsStream);
-
-            // turn the file to string
-            var content = reader.ReadToEnd();
-
-            // turn the string to stringreader
-            return XDocument.Load(new StringReader(content));
+                    // turn the string to stringreader
+                    return XDocument.Load(new StringReader(content));
+                }
+            }
         }
 
         [Obsolete]
@@ -1235,13 +1240,19 @@ namespace OBMERA.Core.NORSAVAN.DataController
             {
                 var key = Tuple.Create(section, serverid);
                 List<AB_ConnectionParam> parms;
-                if (_CachedConnectinParms.TryGetValue(key, out parms)) return parms;
+                lock (_CachedConnectinParms)
+                {
+                    if (_CachedConnectinParms.TryGetValue(key, out parms)) return parms;
+                }
 
                 // if look up daltavoSettings and serverid is null, try get the service agent host parms
                 if (section == "daltavoSettings" && string.IsNullOrWhiteSpace(serverid))
                 {
                     var serviceAgentKey = new Tuple<string, string>(section, "__serviceAgentHost__");
-                    if (_CachedConnectinParms.TryGetValue(serviceAgentKey, out parms)) return parms;
+                    lock (_CachedConnectinParms)
+                    {
+                        if (_CachedConnectinParms.TryGetValue(serviceAgentKey, out parms)) return parms;
+                    }
                 }
 
                 lock (_ConnectionParmsLockObj)
@@ -3098,7 +3109,8 @@ namespace OBMERA.Core.NORSAVAN.DataController
                 {
                     try
                     {
-                        string filename = @"C:\EnvisionErrorReports\" + ap_UniqueSystemNameForRemoteDi + @"\ErrorLog" + DateTime.Now.ToString()
+                        Directory.CreateDirectory(@"C:\EnvisionErrorReports\" + ap_UniqueSystemNameForRemoteDi);
+                        string filename = @"C:\EnvisionErrorReports\" + ap_UniqueSystemNameForRemoteDi + @"\ErrorLog" + DateTime.Now.ToString("yyyyMMddHHmmss")
                             + ".txt";
                         sw = new System.IO.StreamWriter(filename, true);
                         _FileName = filename;
