@@ -70,7 +70,7 @@ namespace OBMERA.Core.NORSAVAN.DataController
             if (parameter == null || parameter is string == false)
                 dateMask = AB_DataPropertyController.ap_SystemDateFormat;
             else
-                dateMask = parameter as string;
+                dateMask = (parameter as string).ToUpperInvariant();
             yearStartPosition = dateMask.IndexOf('Y');
             dayStartPosition = dateMask.IndexOf('D');
             monthStartPosition = dateMask.IndexOf('M');

@@ -210,6 +210,20 @@ namespace Core.Tests
     public class ConfigurationTests
     {
         [Fact]
+        public void Date_converters_take_a_lowercase_or_date_only_mask_and_lsa_parameters_keep_empty_values()
+        {
+            // the mask in the documented lowercase form
+            Assert.Equal(new System.DateTime(2024, 1, 15), new AB_DateConverter().Convert("20240115", typeof(System.DateTime), "yyyyMMdd", null));
+            Assert.Equal("20240115", new AB_DateConverter().ConvertBack(new System.DateTime(2024, 1, 15), typeof(string), "yyyyMMdd", null));
+            // a date-only mask: no hour, minute or second part
+            Assert.Equal(new System.DateTime(2024, 1, 15), new AB_DateTimeConverter().Convert("20240115", typeof(System.DateTime), "YYYYMMDD", null));
+
+            var parms = AB_DataPropertyController.am_ParseLsaParm("DataSource=!=127.0.0.1<~>Password=!=<~>");
+            Assert.Equal(new[] { "DataSource", "Password" }, parms.Select(p => p.ap_ParameterName));
+            Assert.Equal("", parms[1].ap_Value);
+        }
+
+        [Fact]
         public void Connection_parameters_are_read_from_the_selected_server_in_ConnectionParms_config()
         {
             List<AB_ConnectionParam> parms = AB_DataPropertyController.am_GetConnectionParams(null);
