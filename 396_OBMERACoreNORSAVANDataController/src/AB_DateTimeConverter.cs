@@ -50,11 +50,11 @@ namespace OBMERA.Core.NORSAVAN.DataController
 				day = int.Parse(sourceValue.Substring(dayStartPosition, 2));
 				month = int.Parse(sourceValue.Substring(monthStartPosition, 2));
 				year = int.Parse(sourceValue.Substring(yearStartPosition, 4));
-				if ((hourStartPos + 2) <= sourceValue.Length)
+				if (hourStartPos >= 0 && (hourStartPos + 2) <= sourceValue.Length)
 					hour = int.Parse(sourceValue.Substring(hourStartPos, 2));
-				if ((minuteStartPos + 2) <= sourceValue.Length)
+				if (minuteStartPos >= 0 && (minuteStartPos + 2) <= sourceValue.Length)
 					minutes = int.Parse(sourceValue.Substring(minuteStartPos, 2));
-				if ((secondsStartPos + 2) <= sourceValue.Length)
+				if (secondsStartPos >= 0 && (secondsStartPos + 2) <= sourceValue.Length)
 					seconds = int.Parse(sourceValue.Substring(secondsStartPos, 2));
 				return new DateTime(year, month, day, hour, minutes, seconds);
 			}
