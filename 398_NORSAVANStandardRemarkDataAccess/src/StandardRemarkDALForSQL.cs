@@ -132,10 +132,15 @@ namespace NORSAVAN.StandardRemarkDataAccessLayer
 
         public override AB_UpdateReturnArgs am_Update(AB_UpdateInputArgs InputArgs)
         {
-            deleteRemarkNotes(InputArgs.ap_InputEntity as StandardRemarkEntity);
-            insertRemarkNotes(InputArgs.ap_InputEntity as StandardRemarkEntity);
+            var returnArgs = base.am_Update(InputArgs);
 
-            return base.am_Update(InputArgs);
+            if(returnArgs.ap_ReturnCode == "OK")
+            {
+                deleteRemarkNotes(InputArgs.ap_InputEntity as StandardRemarkEntity);
+                insertRemarkNotes(InputArgs.ap_InputEntity as StandardRemarkEntity);
+            }
+
+            return returnArgs;
         }
 
 

@@ -161,9 +161,13 @@ namespace NORSAVAN.RemarkDataAccessLayer
 
         public override AB_UpdateReturnArgs am_Update(AB_UpdateInputArgs InputArgs)
         {
-            deleteRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity);
-            insertRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity);
-            return base.am_Update(InputArgs);
+            AB_UpdateReturnArgs tl_ReturnArgs = base.am_Update(InputArgs);
+            if (tl_ReturnArgs.ap_ReturnCode == "OK")
+            {
+                deleteRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity);
+                insertRemarkNotes(InputArgs.ap_InputEntity as RemarkEntity);
+            }
+            return tl_ReturnArgs;
         }
 
         #endregion
