@@ -66,11 +66,17 @@ namespace ConfigHelper
             get
             {
                 var path = _PathToFwCache + "DaltavoConfig.xml";
-                StreamWriter sw = new StreamWriter(@"C:\Log.txt", true);
-                sw.WriteLine("------------");
-                sw.WriteLine(DateTime.Now.ToString());
-                sw.WriteLine(path);
-                sw.Close();
+                try
+                {
+                    StreamWriter sw = new StreamWriter(@"C:\Log.txt", true);
+                    sw.WriteLine("------------");
+                    sw.WriteLine(DateTime.Now.ToString());
+                    sw.WriteLine(path);
+                    sw.Close();
+                }
+                catch (Exception)
+                {
+                }
 
                 return _PathToFwCache + "DaltavoConfig.xml";
             }
@@ -91,6 +97,7 @@ namespace ConfigHelper
             }
             catch(Exception)
             {
+                throw;
             }
             finally
             {
@@ -111,11 +118,17 @@ namespace ConfigHelper
             }
             catch(Exception e)
             {
-                StreamWriter sw = new StreamWriter(@"C:\Log.txt", true);
-                sw.WriteLine("------------");
-                sw.WriteLine(DateTime.Now.ToString());
-                sw.WriteLine(e.ToString());
-                sw.Close();
+                try
+                {
+                    StreamWriter sw = new StreamWriter(@"C:\Log.txt", true);
+                    sw.WriteLine("------------");
+                    sw.WriteLine(DateTime.Now.ToString());
+                    sw.WriteLine(e.ToString());
+                    sw.Close();
+                }
+                catch (Exception)
+                {
+                }
             }
             finally
             {
