@@ -24,6 +24,7 @@ namespace OBMERA.Core.NORSAVAN.DaltavoServiceAgents
             catch (Exception e)
             {
                 AB_DataPropertyController.am_ReportError(this.GetType().Name, "am_CreateBus - after assign ap_Bus", e.ToString());
+                throw;
             }
 
             AcceleratorBus.SetXMLProperties(AB_DataPropertyController.ap_AutoGenerateElement, AB_DataPropertyController.ap_CategoryList, AB_DataPropertyController.ap_AddFieldInfo, AB_DataPropertyController.ap_XmlType);
