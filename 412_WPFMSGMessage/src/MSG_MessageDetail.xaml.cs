@@ -216,9 +216,12 @@ namespace WPF.MSG_Message
                     else
                     {
                         _PopulateMessageWithRecipientIds(messageToSend);
+                        if(!_AddAttachments(messageToSend))
+                        {
+                            e.Handled = true;
+                            MessageBox.Show("Unable to upload the message attachments. The message has not been sent.");
+                        }
                     }
-
-                    _AddAttachments(messageToSend);
 
                     if(!e.Handled)
                     {
@@ -402,6 +405,12 @@ namespace WPF.MSG_Message
 
             var file = new System.IO.FileInfo(filePath);
 
+            if(file.Length > int.MaxValue)
+            {
+                MessageBox.Show(string.Format("The file '{0}' is too large to attach.", file.Name));
+                return null;
+            }
+
             var size = checked((int)file.Length);
 
             var name = file.Name;
@@ -450,7 +459,7 @@ namespace WPF.MSG_Message
             message.Attachments.Remove(attachment);
         }
 
-        private void _AddAttachments(NORSAVAN.MSG_MessageDataEntity.MSG_MessageEntity messageToInsert)
+        private bool _AddAttachments(NORSAVAN.MSG_MessageDataEntity.MSG_MessageEntity messageToInsert)
         {
             var messageToInsertId = Guid.NewGuid();
             messageToInsert.MessageId = messageToInsertId;
@@ -459,6 +468,7 @@ namespace WPF.MSG_Message
             attachmentAdder.AddMessageAttachments(this.ap_ModuleEntity, messageToInsert, files);
 
             var uploadResult = attachmentAdder.UploadSucceeded;
+            return uploadResult == true;
         }
 
         private void Btn_OpenParentMessage_Click(object sender, RoutedEventArgs e)
@@ -499,6 +509,7 @@ namespace WPF.MSG_Message
             catch(Exception ee)
             {
                 System.Diagnostics.Trace.WriteLine(ee.ToString());
+                MessageBox.Show("Unable to open the parent message.");
             }
         }
 
