@@ -61,7 +61,7 @@ namespace NORSAVAN.JobsViewModel
 						am_SetCommandState(new AB_CommandState("RESUMEJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Paused.ToString())));
 						am_SetCommandState(new AB_CommandState("CANCELJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Waiting.ToString() || item.Status == AB_JobStatus.Ready.ToString() || item.Status == AB_JobStatus.Running.ToString() ||  item.Status == AB_JobStatus.Paused.ToString())));
 						am_SetCommandState(new AB_CommandState("PERMDELETE", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Completed.ToString() || item.Status == AB_JobStatus.Cancelled.ToString() || item.Status == AB_JobStatus.Error.ToString() || item.Status == AB_JobStatus.Ready.ToString() ||  item.Status == AB_JobStatus.Waiting.ToString())));
-						am_SetCommandState(new AB_CommandState("RESETJOB", true, null, true));
+						am_SetCommandState(new AB_CommandState("RESETJOB", true, null, selectedRecords.All(item => item.Status == AB_JobStatus.Completed.ToString() || item.Status == AB_JobStatus.Cancelled.ToString() ||  item.Status == AB_JobStatus.Error.ToString())));
 					}
 					break;
 			}

@@ -137,6 +137,26 @@ namespace JobMonitor.Tests
         }
 
         [Fact]
+        public void Reset_is_offered_for_several_selected_jobs_only_when_all_of_them_have_ended()
+        {
+            Func<AB_JobStatus[], bool> resetEnabled = statuses =>
+            {
+                var jobs = new List<JobsEntity>();
+                foreach (var status in statuses) jobs.Add(new JobsEntity { Status = status.ToString() });
+                var vm = new JobsVM();
+                bool enabled = false;
+                vm.ae_RequestCommandStateChange += (sender, e) => { if (e.ap_CommandState.ap_CommandID == "RESETJOB") enabled = e.ap_CommandState.ap_IsEnabled == true; };
+                ((AB_IVisualStateManager)vm).am_CallSetUpVisualModelForSelection(
+                    new AB_VisualModelInitArgs(AB_ComponentRole.Browser, AB_ComponentLocation.MainBrowser, AB_RecordMode.View, null, AB_SelectionState.Multiple), jobs, jobs[0]);
+                return enabled;
+            };
+
+            Assert.True(resetEnabled(new[] { AB_JobStatus.Completed, AB_JobStatus.Cancelled, AB_JobStatus.Error }));
+            Assert.False(resetEnabled(new[] { AB_JobStatus.Completed, AB_JobStatus.Running }));
+            Assert.False(resetEnabled(new[] { AB_JobStatus.Ready, AB_JobStatus.Waiting }));
+        }
+
+        [Fact]
         public void A_runnable_job_is_claimed_run_and_its_state_and_output_written_back()
         {
             JobsEntity job = _WaitForEnd(_AddJob("echo-me", typeof(EchoJob).FullName));
