@@ -56,6 +56,7 @@ namespace OBMERA.Core.NORSAVAN.Logging
                 config.AddTarget(target.Name, target);
 
                 // Check for async
+                Target ruleTarget = target;
                 if (async)
                 {
                     var asyncWrapper = new AsyncTargetWrapper()
@@ -68,11 +69,12 @@ namespace OBMERA.Core.NORSAVAN.Logging
                     var asyncTarget = asyncWrapper;
 
                     SimpleConfigurator.ConfigureForTargetLogging(asyncTarget);
+                    ruleTarget = asyncTarget;
                 }
                 else
                     SimpleConfigurator.ConfigureForTargetLogging(target);
                 
-                var rule = new LoggingRule("*", LogLevel.Trace, target);
+                var rule = new LoggingRule("*", LogLevel.Trace, ruleTarget);
                 config.LoggingRules.Add(rule);
 
                 // Activate the configuration
