@@ -406,6 +406,7 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
                 // <start id ="AlreadyInAsyncCall" />
                 AB_DataPropertyController.am_ReportError("AB_ViewModel", "am_SelectAsync",
                     "Each Business Process instance can only support one Async Call at a time");
+                return;
                 // <end id ="AlreadyInAsyncCall" />
             }
 
