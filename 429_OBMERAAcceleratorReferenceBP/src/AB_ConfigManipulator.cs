@@ -100,7 +100,8 @@ namespace OBMERA.AcceleratorReference.BP
         {
             try
             {
-                dllName = Path.GetFileNameWithoutExtension(dllName);
+                if (dllName.EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
+                    dllName = Path.GetFileNameWithoutExtension(dllName);
 
                 foreach ( var dllElement in
                             ap_Project.Elements ( ).Where (
@@ -148,7 +149,8 @@ namespace OBMERA.AcceleratorReference.BP
             {
                 List<XElement> dlls = new List<XElement> ( );
 
-                dllName = Path.GetFileNameWithoutExtension(dllName);
+                if (dllName.EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
+                    dllName = Path.GetFileNameWithoutExtension(dllName);
 
                 foreach (var dllElement in
                             ap_Project.Elements ( ).Where (

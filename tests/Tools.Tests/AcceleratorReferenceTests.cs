@@ -20,6 +20,25 @@ namespace Tools.Tests
 </Project>";
 
         [Fact]
+        public void Reference_is_found_by_its_dotted_name_and_a_missing_one_is_no_error()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "rbp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "App"));
+            File.WriteAllText(Path.Combine(root, "App", "App.config"), @"<?xml version=""1.0""?><configuration><configSections><section name=""a"" type=""OBMERA.Core.NORSAVAN.Base.AB_Section, OBMERA.Core.NORSAVAN.Base"" /></configSections></configuration>");
+            File.WriteAllText(Path.Combine(root, "App", "App.csproj"), Csproj.Replace("OBMERA.AcceleratorReference.BP, Version", "Other, Version"));
+            string dll = typeof(AB_CsprojHelper).Assembly.Location;
+
+            // the dll name without .dll, as documented: the last dotted part is part of the name
+            Assert.True(new AB_ConfigManipulator(new FileInfo(Path.Combine(root, "App", "App.config"))).am_ContainsReference("OBMERA.Core.NORSAVAN.Base"));
+            // a project without a reference to the dll: no label, and updating it leaves it as it is
+            var proj = new AB_CsprojManipulator(new FileInfo(Path.Combine(root, "App", "App.csproj")));
+            Assert.Null(proj.am_GetReferenceLabel("OBMERA.AcceleratorReference.BP"));
+            proj.am_UpdateReference(new FileInfo(dll), AB_CsprojManipulator.AB_UpdateAction.AB_FullAssemblyAndHint, "null", AssemblyName.GetAssemblyName(dll).FullName);
+            Assert.False(proj.am_ContainsReference("OBMERA.AcceleratorReference.BP"));
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
         public void Rereference_WritesReferenceFile_ImportsItAndUpdatesTheReference()
         {
             string root = Path.Combine(Path.GetTempPath(), "rbp" + Guid.NewGuid().ToString("N"));
