@@ -44,10 +44,11 @@ namespace OBMERA.AcceleratorReference.BP
         /// </returns>
         public static string am_GetReferenceLabel(XContainer xml , string dllName)
         {
-            return (string) (am_GetReferenceGroups ( xml ).Find (
+            XElement group = am_GetReferenceGroups ( xml ).Find (
                                   x => x.Elements ( am_AppendNamespace ( "Reference" ) ).Any (
                                       y => am_CompareRefs ( y ,
-                                                           dllName ) ) ).Attribute ( "Label" ));
+                                                           dllName ) ) );
+            return group != null ? (string) group.Attribute ( "Label" ) : null;
         }
 
         /// <summary>
@@ -202,7 +203,7 @@ namespace OBMERA.AcceleratorReference.BP
                 if (hint.Element(am_AppendNamespace("HintPath")) == null) continue;
                 string filePath = hint.Element(am_AppendNamespace("HintPath")).Value;
 
-                if (filePath.Contains("..")) filePath = am_FromRelativePath(folderLocation, filePath);
+                if (!Path.IsPathRooted(filePath) || filePath.Contains("..")) filePath = am_FromRelativePath(folderLocation, filePath);
                 fileInfos.Add(new FileInfo(filePath));
             }
 
@@ -243,7 +244,7 @@ namespace OBMERA.AcceleratorReference.BP
         /// </returns>
         public static List<FileInfo> am_GetAllReferences(XContainer xml , string folderLocation , string dllQualifier = null)
         {
-            return am_GetReferenceItemGroup ( xml , "OBMERAReferences" ).Elements ( am_AppendNamespace ( "Reference" ) ).Where (
+            return ( am_GetReferenceItemGroup ( xml , "OBMERAReferences" ) ?? new XElement ( am_AppendNamespace ( "ItemGroup" ) ) ).Elements ( am_AppendNamespace ( "Reference" ) ).Where (
                                                                                                     x => x.Elements (
                                                                                                              am_AppendNamespace (
                                                                                                                  "HintPath" ) ).Count ( )
@@ -254,6 +255,10 @@ namespace OBMERA.AcceleratorReference.BP
                                                                                                                        "HintPath" ) ).Value
                                                                                                                           .Contains (
                                                                                                                                 ".." )
+                                                                                                                 || !Path.IsPathRooted (
+                                                                                                                       x.Element (
+                                                                                                                             am_AppendNamespace (
+                                                                                                                                 "HintPath" ) ).Value )
                                                                                                                  ? am_FromRelativePath (
                                                                                                                        folderLocation ,
                                                                                                                        x.Element (
@@ -394,8 +399,10 @@ namespace OBMERA.AcceleratorReference.BP
                                                                  {
                                                                      ','
                                                                  } )[ 0 ]
-                   == ref2.InternalName.Substring ( 0 ,
-                                                    ref2.InternalName.IndexOf ( ".dll" ) );
+                   == ( ref2.InternalName.IndexOf ( ".dll" , StringComparison.OrdinalIgnoreCase ) >= 0
+                            ? ref2.InternalName.Substring ( 0 ,
+                                                            ref2.InternalName.IndexOf ( ".dll" , StringComparison.OrdinalIgnoreCase ) )
+                            : ref2.InternalName );
         }
 
         /// <summary>
