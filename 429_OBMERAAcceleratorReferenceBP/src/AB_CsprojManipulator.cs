@@ -191,10 +191,15 @@ namespace OBMERA.AcceleratorReference.BP
         /// </param>
         public void am_AddReference(FileVersionInfo dll , string publicKey = "null" , string label = null)
         {
-            am_AddReference ( dll.FileName , dll.InternalName.Substring ( 0 ,
-                                                                       dll.InternalName.IndexOf ( ".dll" ) ) , dll.FileVersion ,
+            am_AddReference ( dll.FileName , _DllName ( dll ) , dll.FileVersion ,
                               dll.Language == "Language Neutral" ? "Neutral" : dll.Language , publicKey , label ,
                               IsCoreDll(dll.FileName, dll.CompanyName));
+        }
+
+        private static string _DllName(FileVersionInfo dll)
+        {
+            int end = dll.InternalName.IndexOf(".dll", StringComparison.OrdinalIgnoreCase);
+            return end >= 0 ? dll.InternalName.Substring(0, end) : dll.InternalName;
         }
 
         private bool IsCoreDll(string fileName, string company)
@@ -355,11 +360,17 @@ namespace OBMERA.AcceleratorReference.BP
         {
             var fileName = Path.GetFileName(newDLL.FileName);
             var label = am_GetReferenceLabel(fileName.Substring(0, fileName.Length - 4));
-            var incl = this.am_GetReference(fileName).Attribute("Include");
+            var reference = this.am_GetReference(fileName);
+            var incl = reference == null ? null : reference.Attribute("Include");
 
             if (action.HasFlag(AB_UpdateAction.Replace) && this.am_RemoveReference(newDLL))
             {
                 am_AddReference(newDLL, newDLLPublicKey, label);
+            }
+
+            if (incl == null)
+            {
+                return;
             }
 
             if (action.HasFlag(AB_UpdateAction.Culture))
@@ -369,7 +380,7 @@ namespace OBMERA.AcceleratorReference.BP
 
             if (action.HasFlag(AB_UpdateAction.Name))
             {
-                _ActionOnReferenceInclude(incl, "Name", newDLL.InternalName.Substring(0, newDLL.InternalName.IndexOf(".dll")));
+                _ActionOnReferenceInclude(incl, "Name", _DllName(newDLL));
             }
 
             if (action.HasFlag(AB_UpdateAction.PublicKey))
