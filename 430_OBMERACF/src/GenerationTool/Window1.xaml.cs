@@ -136,6 +136,10 @@ namespace OBMERA.CF.GenerationTool
 			}
 
 	        this._ExecuteConstructorIndependantLogic();
+
+		    this._companyStds = this._createEntityCopy();
+
+			AB_SystemController.ap_SystemPropertyMethods.am_MergeSupportingResourcesIntoApplicationResources();
 		}
 
 		#endregion
@@ -170,6 +174,7 @@ namespace OBMERA.CF.GenerationTool
 
 			this.dataGrid1.SelectedIndex = 0;
 			var item = this.dataGrid1.SelectedItem as AB_GenerationDataEntity;
+			if (item == null) return;
 			item.IsChecked = true;
 
 			this._GenerationController.am_SystemCheckBoxClick(item);
@@ -188,6 +193,7 @@ namespace OBMERA.CF.GenerationTool
         /// <param name="e"></param>
         private void ButtonCreateSolution_Click(object sender, RoutedEventArgs e)
         {
+            this._ShowCompletedMessageBox = true;
             am_StartGeneration();
         }
 
@@ -807,6 +813,7 @@ namespace OBMERA.CF.GenerationTool
 
         private void bSVCRef_Click(object sender, RoutedEventArgs e)
         {
+            this._ShowCompletedMessageBox = true;
             StatusLabel.Content = string.Empty;
 
             var validateResults = _GenerationController.am_ValidateData();
