@@ -164,11 +164,14 @@ namespace NORSAVAN.OptionTabViewModel
 
         void DialogWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            AB_ProcessRequestReturnArgs<AB_OptionTabEntity> LoadResult = e.Error == null ? e.Result as AB_ProcessRequestReturnArgs<AB_OptionTabEntity> : null;
             if (GetOptionsDialogCompleted != null)
             {
-                GetOptionsDialogCompleted(e.Result as AB_ProcessRequestReturnArgs<AB_OptionTabEntity>);
-                OptionTabCollection = (e.Result as AB_ProcessRequestReturnArgs<AB_OptionTabEntity>).ap_OutputRecords as ObservableCollection<AB_OptionTabEntity>;
-
+                GetOptionsDialogCompleted(LoadResult ?? AB_ProcessRequestReturnArgs<AB_OptionTabEntity>.am_CreateErrorReturnArgs(e.Error == null ? new AB_Message[0] : new[] { new AB_Message(e.Error.Message) }));
+            }
+            if (LoadResult != null)
+            {
+                OptionTabCollection = LoadResult.ap_OutputRecords as ObservableCollection<AB_OptionTabEntity>;
             }
         }
 
@@ -330,7 +333,7 @@ namespace NORSAVAN.OptionTabViewModel
         {
             if (SaveOptionsDialogCompleted != null)
             {
-                SaveOptionsDialogCompleted(e.Result as AB_ProcessRequestReturnArgs<AB_OptionTabEntity>);
+                SaveOptionsDialogCompleted(e.Error == null ? e.Result as AB_ProcessRequestReturnArgs<AB_OptionTabEntity> : AB_ProcessRequestReturnArgs<AB_OptionTabEntity>.am_CreateErrorReturnArgs(new[] { new AB_Message(e.Error.Message) }));
             }
         }
 
@@ -397,7 +400,7 @@ namespace NORSAVAN.OptionTabViewModel
                             returnValue.Add(childEntity);
                         }
                     }
-                    else if (child is AB_OptionTabEntity)
+                    else if (child is AB_OptionTabEntity && (child as AB_OptionTabEntity).ap_OptionCollection != null)
                     {
                         foreach (AB_OptionEntity item in (child as AB_OptionTabEntity).ap_OptionCollection)
                         {
@@ -445,7 +448,7 @@ namespace NORSAVAN.OptionTabViewModel
                             childEntity.am_SetDefaultValue();
                         }
                     }
-                    else if (child is AB_OptionTabEntity)
+                    else if (child is AB_OptionTabEntity && (child as AB_OptionTabEntity).ap_OptionCollection != null)
                     {
                         foreach (AB_OptionEntity item in (child as AB_OptionTabEntity).ap_OptionCollection)
                         {
