@@ -46,8 +46,11 @@ namespace NORSAVAN.OptionValueViewModel
             {
                 case AB_RecordMode.ViewMode:
                     //Get the latest display sequence
-                    CurrentDataContext.DisplaySequence = GetSequence(CurrentDataContext);
-                    CurrentDataContext.am_AcceptChanges();
+                    if (!CurrentDataContext.DisplaySequence.HasValue)
+                    {
+                        CurrentDataContext.DisplaySequence = GetSequence(CurrentDataContext);
+                        CurrentDataContext.am_AcceptChanges();
+                    }
                     break;
                 case AB_RecordMode.EditMode:
                 case AB_RecordMode.CreateMode:
