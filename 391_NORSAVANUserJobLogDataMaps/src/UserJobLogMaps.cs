@@ -111,7 +111,7 @@ namespace NORSAVAN.UserJobLogDataMaps
             a_PropertyReferences.Add(a_PropertyReference.ap_DbName, a_PropertyReference);
             a_PropertyReference = new AB_DataSourcePropertyReference("ConcatDate", AB_UserJobLogEntity.ConcatDateProperty, AB_EntityFieldType.String, new List<string>() { "LASTLOGIN" }, ap_PrimaryTable, Qualifier)
             {
-                ap_FunctionExpression = "MAX(CONCAT(FWJLONDT,FWJLONTM)) as ConcatDate"
+                ap_FunctionExpression = "MAX(CONCAT(FWJLONDT,RIGHT(CONCAT('000000',FWJLONTM),6))) as ConcatDate"
             };
             a_PropertyReferences.Add(a_PropertyReference.ap_DbName, a_PropertyReference);
 

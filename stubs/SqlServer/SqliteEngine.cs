@@ -152,6 +152,7 @@ namespace SqlServerStandIn
             _connection.Open();
             _connection.CreateFunction("newid", () => System.Guid.NewGuid().ToString().ToUpperInvariant());
             _connection.CreateFunction("concat", (object[] values) => string.Concat(values)); // NULL as '', as SQL Server's CONCAT
+            _connection.CreateFunction("tsql_right", (string text, long count) => text == null || text.Length <= count ? text : text.Substring(text.Length - (int)count));
             // the last identity value an insert of this session gave (the tables' identity triggers set it)
             _connection.CreateFunction("set_scope_identity", (long value) => (_ScopeIdentity = value).Value);
             _connection.CreateFunction("scope_identity", () => _ScopeIdentity);

@@ -213,6 +213,7 @@ namespace SqlServerStandIn
                     if (u == "SCOPE_IDENTITY" && empty) { o.Add(W("scope_identity()")); i += 2; continue; }
                     if (u == "ISNULL" && call) { o.Add(W("ifnull")); continue; }
                     if (u == "LEN" && call) { o.Add(W("length")); continue; }
+                    if (u == "RIGHT" && call) { o.Add(W("tsql_right")); continue; }
                     if (u == "WITH" && call)
                     {
                         int c = Close(t, i + 1);

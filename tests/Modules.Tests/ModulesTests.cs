@@ -299,6 +299,18 @@ namespace Modules.Tests
             Assert.Equal(int.Parse(DateTime.Now.ToString("yyyyMMdd")), Convert.ToInt32(_Execute("SELECT FWINLCDT FROM FWIN WHERE FWINNM = @p0 AND FWINSYNO = 1", "FWRW")));
         }
 
+        [Fact]
+        public void Last_login_of_a_user_is_the_latest_log_on_also_when_one_that_day_was_before_ten()
+        {
+            // two log-ons of ADMIN on one day: 09:59:59 (five-digit time) and 10:10:10
+            _Execute("INSERT INTO FWJL (FWJLUSID, FWJLJBNO, FWJLJBNM, FWJLONDT, FWJLONTM, FWJLSYNO) VALUES (1, '1', 'JOB', 29991231, @p0, 1)", 95959);
+            _Execute("INSERT INTO FWJL (FWJLUSID, FWJLJBNO, FWJLJBNM, FWJLONDT, FWJLONTM, FWJLSYNO) VALUES (1, '1', 'JOB', 29991231, @p0, 1)", 101010);
+
+            AB_FetchReturnArgs fetched = new NORSAVAN.UsersViewModel.UsersViewModel().am_Fetch(new AB_FetchInputArgs<NORSAVAN.UsersDataEntity.UsersEntity>(new NORSAVAN.UsersDataEntity.UsersEntity { UserIDID = 1 }));
+            _AssertOK(fetched);
+            Assert.Equal(new DateTime(2999, 12, 31, 10, 10, 10), ((NORSAVAN.UsersDataEntity.UsersEntity)fetched.ap_OutputEntity).LastLoginDate);
+        }
+
         private static object _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))

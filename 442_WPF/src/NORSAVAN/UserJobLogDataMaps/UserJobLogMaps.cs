@@ -182,7 +182,7 @@ namespace NORSAVAN.UserJobLogDataMaps{
 
 			vl_DataSourceField =  new AB_DataSourcePropertyReference("ConcatDate", AB_UserJobLogEntity.ConcatDateProperty, 
 				AB_EntityFieldType.String, new List<string>{"LASTLOGIN"},ap_PrimaryTable, Qualifier);
-			vl_DataSourceField.ap_FunctionExpression = "MAX(CONCAT(FWJLONDT,FWJLONTM)) as ConcatDate";
+			vl_DataSourceField.ap_FunctionExpression = "MAX(CONCAT(FWJLONDT,RIGHT(CONCAT('000000',FWJLONTM),6))) as ConcatDate";
 			vl_ReturnObject.Add(vl_DataSourceField.ap_DbName, vl_DataSourceField);
 
 			return vl_ReturnObject;	
