@@ -48,7 +48,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 case SqlOpperation.Select:
                     return am_ExecuteSelect(Query, TypeofB);
                 case SqlOpperation.Delete:
-                    break;
+                    return am_ExecuteDelete(Query);
             }
             return null;
         }
@@ -106,6 +106,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
             }
             
             dr.Dispose();
+            if (_iConnection.State != ConnectionState.Closed)
+                _iConnection.Close();
             tr = new AB_QueryReturnArgs();
             tr.ap_ResultSet = null;
 
@@ -191,9 +193,10 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 // meaning that UPPER(LTRIM(RTRIM('Something     '))) changes to 'SOMETHING' and can be used in the select list when it would not otherwise be
                 foreach (var _OrderBy in Query.ap_OrderBys)
                 {
-                    if (ap_DataMaps[_OrderBy.Field].ap_EntityDataType == AB_EntityFieldType.String)
+                    var _OrderField = ap_DataMaps.ContainsKey(_OrderBy.Field) ? _OrderBy.Field : _UnQualifyField(_OrderBy.Field);
+                    if (ap_DataMaps[_OrderField].ap_EntityDataType == AB_EntityFieldType.String)
                     {
-                        selectString += "UPPER(" + _OrderBy.Field + "), ";
+                        selectString += "UPPER(" + _OrderField + "), ";
                     }
 
                 }
@@ -244,13 +247,20 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     if (_Join.ap_Conditions != null)
                     {
                         RetVal += " ON ";
+                        bool firstCondition = true;
                         foreach (AB_JoinCondition _condition in _Join.ap_Conditions)
                         {
+                            if (!firstCondition) RetVal += " AND ";
                             if (string.IsNullOrEmpty(_condition.ap_Value))
                             {
                                 RetVal += _condition.ap_FirstField + " " + _condition.ap_Operator + " " + _condition.ap_SecondField;
 
                             }
+                            else
+                            {
+                                RetVal += _condition.ap_FirstField + " " + _condition.ap_Operator + " '" + _condition.ap_Value.Replace("'", "''") + "'";
+                            }
+                            firstCondition = false;
                         }
                     }
                 }
@@ -414,7 +424,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                                         case AB_EntityFieldType.Decimal:
                                             try
                                             {
-                                                Entitiy.GetProperty(PropName).SetValue(Entity, (Double)dr.GetDouble(fieldCounter), null);
+                                                PropertyInfo DecimalProperty = Entitiy.GetProperty(PropName);
+                                                DecimalProperty.SetValue(Entity, Convert.ChangeType(dr.GetValue(fieldCounter), Nullable.GetUnderlyingType(DecimalProperty.PropertyType) ?? DecimalProperty.PropertyType), null);
                                             }
                                             catch//in case they pack their doubles
                                             {
