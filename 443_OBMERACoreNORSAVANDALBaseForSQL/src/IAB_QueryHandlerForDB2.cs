@@ -62,7 +62,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 case SqlOpperation.Select:
                     return am_ExecuteSelect(Query, TypeofB);
                 case SqlOpperation.Delete:
-                    break;
+                    return am_ExecuteDelete(Query);
             }
             return null;
         }
@@ -103,11 +103,23 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 return tr;
             }
 
-            list = _ConvertToEntities(dr, Query.ap_BaseTable, TypeofEntity);
+            try
+            {
+                list = _ConvertToEntities(dr, Query.ap_BaseTable, TypeofEntity);
+            }
+            catch
+            {
+                dr.Dispose();
+                dc.Dispose();
+                _iConnection.Close();
+                throw;
+            }
             
             dr.Dispose();
            
             tr = new AB_QueryReturnArgs();
+            dc.Dispose();
+            _iConnection.Close();
             tr.ap_ResultSet = list;
 
             tr.ap_ReturnStatus = true;
@@ -128,7 +140,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 // meaning that UPPER(LTRIM(RTRIM('Something     '))) changes to 'SOMETHING' and can be used in the select list when it would not otherwise be
                 foreach (var _OrderBy in Query.ap_OrderBys)
                 {
-                    if (ap_DataMaps[_OrderBy.Field].ap_EntityDataType == AB_EntityFieldType.String)
+                    if (ap_DataMaps[ap_DataMaps.ContainsKey(_OrderBy.Field) ? _OrderBy.Field : _UnQualifyField(_OrderBy.Field)].ap_EntityDataType == AB_EntityFieldType.String)
                     {
                         selectString += "UPPER(" + _OrderBy.Field + "), ";
                     }
@@ -177,8 +189,15 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     if (_Join.ap_Conditions != null)
                     {
                         RetVal += " ON ";
+                        bool _firstCondition = true;
                         foreach (AB_JoinCondition _condition in _Join.ap_Conditions)
                         {
+                            if (!_firstCondition) RetVal += " AND ";
+                            _firstCondition = false;
+                            if (!string.IsNullOrEmpty(_condition.ap_Value))
+                            {
+                                RetVal += _condition.ap_FirstField + " " + _condition.ap_Operator + " '" + _condition.ap_Value.Replace("'", "''") + "'";
+                            }
                             if (string.IsNullOrEmpty(_condition.ap_Value))
                             {
                                 RetVal += _condition.ap_FirstField + " " + _condition.ap_Operator + " " + _condition.ap_SecondField;
@@ -336,7 +355,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                                         case AB_EntityFieldType.Decimal:
                                             try
                                             {
-                                                Entitiy.GetProperty(PropName).SetValue(Entity, (Double)dr.GetDouble(fieldCounter), null);
+                                                PropertyInfo DecimalProperty = Entitiy.GetProperty(PropName);
+                                                DecimalProperty.SetValue(Entity, Convert.ChangeType(dr.GetValue(fieldCounter), Nullable.GetUnderlyingType(DecimalProperty.PropertyType) ?? DecimalProperty.PropertyType), null);
                                             }
                                             catch//in case they pack their doubles
                                             {
@@ -432,7 +452,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
             try
             {
 
-                _iConnection.Open();
+                if (_iConnection.State != ConnectionState.Open)
+                    _iConnection.Open();
                 dc = new iDB2Command(DeleteString, _iConnection);
                 dr = dc.ExecuteReader();
             }
@@ -449,6 +470,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
             }
             
             dr.Dispose();
+            dc.Dispose();
+            _iConnection.Close();
             tr = new AB_QueryReturnArgs();
             tr.ap_ResultSet = null;
 
