@@ -81,7 +81,7 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
 
             var OPV_IsStringType = OtherPropertyValue is string;
 
-            var ifcondition = OPV_IsStringType ? ( dependentPropertyValue != null && ( OtherPropertyValue == null || Regex.IsMatch( (string)dependentPropertyValue, (string)OtherPropertyValue ) ) )
+            var ifcondition = OPV_IsStringType ? ( dependentPropertyValue != null && ( OtherPropertyValue == null || Regex.IsMatch( dependentPropertyValue.ToString(), (string)OtherPropertyValue ) ) )
                               : ( dependentPropertyValue != null && ( OtherPropertyValue == null || dependentPropertyValue.Equals( OtherPropertyValue ) ) );
 
             if (!ifcondition) return ValidationResult.Success;
