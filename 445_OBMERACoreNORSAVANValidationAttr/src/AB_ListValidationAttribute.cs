@@ -104,11 +104,16 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
             {
                 if ( value == null || String.IsNullOrWhiteSpace( value.ToString() ) )
                     return true;
+                if ( value.GetType().IsValueType && value.Equals( Activator.CreateInstance( value.GetType() ) ) )
+                    return true;
             }
+            var isListed = (this.ap_IsCaseSensitive || !(value is string))
+                ? this.ap_Values.Contains(value)
+                : this.ap_Values.Any(v => String.Equals(v as string, (string)value, StringComparison.OrdinalIgnoreCase));
             switch (this.ap_InErrorWhen)
             {
-                case Base.AB_InErrorWhen.IsInList: return this.ap_Values.Contains(value);
-                case Base.AB_InErrorWhen.IsNotInList: return !this.ap_Values.Contains(value);
+                case Base.AB_InErrorWhen.IsInList: return isListed;
+                case Base.AB_InErrorWhen.IsNotInList: return !isListed;
                 default: throw new Exception("ListValidationAttribute: unrecognized value for ap_InErrorWhen: " + this.ap_InErrorWhen );
             }
         }
@@ -149,8 +154,8 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
             var notInListPattern = "^(?!(?:" + String.Join("|", this.ap_Values.Select(v => v.ToString())) + ")$).*";
             if (!this.ap_IsCaseSensitive)
             {
-                inListPattern += "/i";
-                notInListPattern += "/i";
+                inListPattern = CaseInsensitivePattern(inListPattern);
+                notInListPattern = CaseInsensitivePattern(notInListPattern);
             }
             var mvcClientErrorMessage = String.Format(this.ap_ListErrorMessageFormatString, String.Join(", ", this.ap_Values.Select(v => v.ToString())));
             switch (this.ap_InErrorWhen)
@@ -165,6 +170,16 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
                     throw new Exception("ListValidationAttribute: unrecognized value for ap_InErrorWhen: " + this.ap_InErrorWhen);
             }
             return rules;
+        }
+
+        /// <summary>
+        /// Expands each letter of the pattern into a character class holding both its lower and upper case forms
+        /// </summary>
+        private static string CaseInsensitivePattern(string pattern)
+        {
+            return String.Concat(pattern.Select(c => Char.ToLowerInvariant(c) != Char.ToUpperInvariant(c)
+                ? "[" + Char.ToLowerInvariant(c) + Char.ToUpperInvariant(c) + "]"
+                : c.ToString()));
         }
 
         #endregion
