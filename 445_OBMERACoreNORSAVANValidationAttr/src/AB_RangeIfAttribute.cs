@@ -93,12 +93,12 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
         /// <returns>The returned status of the RangeIf validation</returns>
         protected override ValidationResult IsValid(object value, ValidationContext validationContext)
         {
-            if (value is string) value = Regex.Replace((string)value, @"[^\d\.]", "");                                               // Turn this into a numeric value for range checking
+            if (value is string && Regex.IsMatch((string)value, @"\d")) value = Regex.Replace((string)value, @"[^\d\.\-]", "");        // Turn this into a numeric value for range checking
             var dependentPropertyValue = validationContext.ObjectType.GetProperty(OtherPropertyName).GetValue(validationContext.ObjectInstance, null);
 
             var isStringType = OtherPropertyValue is string;
 
-            var ifcondition = isStringType ? ( dependentPropertyValue != null && ( OtherPropertyValue == null || Regex.IsMatch((string)dependentPropertyValue, (string)OtherPropertyValue) ) )
+            var ifcondition = isStringType ? ( dependentPropertyValue != null && ( OtherPropertyValue == null || Regex.IsMatch(dependentPropertyValue.ToString(), (string)OtherPropertyValue) ) )
                               : ( dependentPropertyValue != null && ( OtherPropertyValue == null || dependentPropertyValue.Equals(OtherPropertyValue) ) );
 
             if (!ifcondition) return ValidationResult.Success;
