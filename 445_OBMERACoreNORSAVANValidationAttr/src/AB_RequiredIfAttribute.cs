@@ -65,7 +65,7 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
         /// <returns>The returned status of the RequiredIf validation</returns>
         protected override ValidationResult IsValid(object value, ValidationContext validationContext)
         {
-            if ((value is string && !string.IsNullOrWhiteSpace(value as string)) || value != null) return ValidationResult.Success;
+            if (value is string ? !string.IsNullOrWhiteSpace(value as string) : value != null) return ValidationResult.Success;
             var dependentPropertyValue = validationContext.ObjectType.GetProperty(OtherPropertyName)
                                                           .GetValue(validationContext.ObjectInstance, null);
             var ifcondition = dependentPropertyValue != null && (OtherPropertyValue == null || dependentPropertyValue.Equals(OtherPropertyValue) );
