@@ -70,7 +70,7 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
         /// <returns>Whether the current property is found to pass validation in the context of the property required if additional condition</returns>
         protected override ValidationResult IsValid(object value, ValidationContext validationContext)
         {
-            if ((value is string && !string.IsNullOrWhiteSpace(value as string)) || value != null) return ValidationResult.Success;
+            if ((value is string && !string.IsNullOrWhiteSpace(value as string)) || (!(value is string) && value != null)) return ValidationResult.Success;
             var dependentPropertyValue = validationContext.ObjectType.GetProperty(OtherPropertyName)
                 .GetValue(validationContext.ObjectInstance, null);
             var thirdDependentPropertyValue = validationContext.ObjectType.GetProperty(ThirdPropertyName)
