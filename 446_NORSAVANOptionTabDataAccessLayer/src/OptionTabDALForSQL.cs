@@ -262,6 +262,9 @@ namespace NORSAVAN.OptionTabDataAccessLayer
                     if (item.DisplaySequence == null)
                         item.DisplaySequence = 0;
 
+                    if (GroupMap.ContainsKey(item.OptionGroupID))
+                        continue;
+
                     OptionGroupIDList.Add(item.OptionGroupID);
 
                     // stash it in a map and mix with Options later.
@@ -629,7 +632,7 @@ namespace NORSAVAN.OptionTabDataAccessLayer
                         25);
             var results1 = refDAL.am_Select(inputArgs1);
 
-            if (results1.ap_ReturnCode == ReturnCodeOK && results1.ap_OutputRecords != null && results1.ap_OutputRecords.Count > 0)
+            if (results1.ap_ReturnCode != ReturnCodeOK || (results1.ap_OutputRecords != null && results1.ap_OutputRecords.Count > 0))
             {
                 okToDelete = false;
             }
@@ -647,7 +650,7 @@ namespace NORSAVAN.OptionTabDataAccessLayer
                         25);
             var results2 = grpOptDAL.am_Select(inputArgs2);
 
-            if (results2.ap_ReturnCode == ReturnCodeOK && results2.ap_OutputRecords != null && results2.ap_OutputRecords.Count > 0)
+            if (results2.ap_ReturnCode != ReturnCodeOK || (results2.ap_OutputRecords != null && results2.ap_OutputRecords.Count > 0))
             {
                 okToDelete = false;
             }

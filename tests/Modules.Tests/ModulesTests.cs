@@ -311,6 +311,21 @@ namespace Modules.Tests
             Assert.Equal(new DateTime(2999, 12, 31, 10, 10, 10), ((NORSAVAN.UsersDataEntity.UsersEntity)fetched.ap_OutputEntity).LastLoginDate);
         }
 
+        [Fact]
+        public void Option_dialog_opens_when_a_referenced_group_is_also_the_child_of_another()
+        {
+            _Execute("INSERT INTO FWOG (FWOGID, FWOGNM) VALUES (@p0, 'Parent')", 990101);
+            _Execute("INSERT INTO FWOG (FWOGID, FWOGNM, FWOGOGID) VALUES (@p0, 'Child', 990101)", 990102);
+            _Execute("INSERT INTO FWOR (FWORRFTY, FWORRFEX, FWORRFID, FWOROGID) VALUES ('Module', '', 990100, @p0)", 990101);
+            _Execute("INSERT INTO FWOR (FWORRFTY, FWORRFEX, FWORRFID, FWOROGID) VALUES ('Module', '', 990100, @p0)", 990102);
+
+            var dialog = new NORSAVAN.OptionTabViewModel.OptionTabViewModel().GetOptionDialog("Module", 990100, 1);
+
+            Assert.NotNull(dialog);
+            _AssertOK(dialog);
+            Assert.Equal(new int?[] { 990101, 990102 }, dialog.ap_OutputRecords.Cast<AB_OptionTabEntity>().Select(t => t.OptionGroupID).OrderBy(i => i).ToArray());
+        }
+
         private static object _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))

@@ -202,6 +202,7 @@ namespace NORSAVAN.OptionTabDataAccessLayer
                         item.DisplaySequence = 0;
                     }
 
+                    if (groupDictionary.ContainsKey(item.OptionGroupID)) continue;
                     groupid.Add(item.OptionGroupID);
                     groupDictionary.Add(item.OptionGroupID, item);
                     var parent = groupDictionary[item.OptionGroupParentID];
@@ -473,6 +474,7 @@ namespace NORSAVAN.OptionTabDataAccessLayer
                     deletable = false;
                 }
             }
+            else deletable = false;
 
             var gDAL = new NORSAVAN.GroupOptionDataAccessLayer.GroupOptionDALForSQL();
             gDAL.am_ConnectionParmsManualOverride(base.ap_ConnectionParms, false); // temporary until we set up a central connection
@@ -486,6 +488,7 @@ namespace NORSAVAN.OptionTabDataAccessLayer
                     deletable = false;
                 }
             }
+            else deletable = false;
 
             if (deletable)
                 return base.am_PermDeleteEntity(InputArgs);
