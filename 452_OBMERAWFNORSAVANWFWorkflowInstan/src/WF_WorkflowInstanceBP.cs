@@ -139,6 +139,7 @@ namespace OBMERA.WF.NORSAVAN.WF_WorkflowInstanceBusinessProcess
             if (lv_cfReturnArgs.ap_IsSuccess == false)
             {
                 lv_ReturnArgs.ap_Messages = lv_cfReturnArgs.ap_Messages;
+                lv_ReturnArgs.ap_ReturnCode = lv_cfReturnArgs.ap_ReturnCode;
             }
             return lv_ReturnArgs;
         }
