@@ -155,9 +155,10 @@ namespace OBMERA.CF.SchemaReader
 
         public AB_SchemaTableEntity am_GetTable(string table, string schema)
         {
-            return am_GetTables(schema, TableType.Table, table,
-                                SearchTypes.Exact, SearchTypes.Exact).FirstOrDefault(
-                                    t => t.TableName == table && t.TableSchema == schema);
+            ObservableCollection<AB_SchemaTableEntity> tables = am_GetTables(schema, TableType.Table, table,
+                                SearchTypes.Exact, SearchTypes.Exact);
+            return tables == null ? null : tables.FirstOrDefault(
+                                    t => string.Equals(t.TableName, table, StringComparison.OrdinalIgnoreCase) && string.Equals(t.TableSchema, schema, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
@@ -181,6 +182,7 @@ namespace OBMERA.CF.SchemaReader
                 {
                     if (string.IsNullOrEmpty(collection))
                     {
+                        am_Disconnect(true);
                         return null;
                     }
                     else
@@ -650,7 +652,7 @@ namespace OBMERA.CF.SchemaReader
                 sql = @"SELECT PKTABLE_SCHEM, PKTABLE_NAME, PKCOLUMN_NAME, FKTABLE_SCHEM, FKTABLE_NAME, FKCOLUMN_NAME, FK_NAME, CASE WHEN PK_PKTable.COLUMN_NAME IS NOT NULL AND 
                       PK_FKTable.COLUMN_NAME IS NOT NULL AND PKTable_PKCount.COUNTER = 1 AND FKTable_PKCount.COUNTER = 1 THEN '1*1' ELSE '1*M' END AS RELATIONSHIP_TYPE
                       FROM SYSIBM.SQLFOREIGNKEYS as FK
-                      LEFT OUTER JOIN SYSIBM.SQLPRIMARYKEYS as PK_FKTable on FK.FKTABLE_SCHEM = PK_FKTable.TABLE_SCHEM AND FK.FKTABLE_NAME = PK_FKTable.TABLE_NAME AND FK.PKCOLUMN_NAME = PK_FKTable.COLUMN_NAME
+                      LEFT OUTER JOIN SYSIBM.SQLPRIMARYKEYS as PK_FKTable on FK.FKTABLE_SCHEM = PK_FKTable.TABLE_SCHEM AND FK.FKTABLE_NAME = PK_FKTable.TABLE_NAME AND FK.FKCOLUMN_NAME = PK_FKTable.COLUMN_NAME
                       LEFT OUTER JOIN SYSIBM.SQLPRIMARYKEYS as PK_PKTable on FK.PKTABLE_SCHEM = PK_PKTable.TABLE_SCHEM AND FK.PKTABLE_NAME = PK_PKTable.TABLE_NAME AND FK.PKCOLUMN_NAME = PK_PKTable.COLUMN_NAME
                       LEFT OUTER JOIN (SELECT TABLE_SCHEM, TABLE_NAME, COUNT(*) as COUNTER
                       FROM SYSIBM.SQLPRIMARYKEYS
