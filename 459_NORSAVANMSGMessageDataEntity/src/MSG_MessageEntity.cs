@@ -345,7 +345,7 @@ namespace NORSAVAN.MSG_MessageDataEntity
 		/// <summary>
 		/// The username of the user
 		/// </summary>
-		[Display(Name = "SENDERFIRSTNAME", ResourceType = typeof(NORSAVAN.MSG_AcceleratorMessagesShared.Properties.DescriptionResource))]
+		[Display(Name = "SENDERUSERNAME", ResourceType = typeof(NORSAVAN.MSG_AcceleratorMessagesShared.Properties.DescriptionResource))]
 		[StringLength(128)]
 		[AB_Length(128, "BasicLengthError")]
 		[DataMember]
