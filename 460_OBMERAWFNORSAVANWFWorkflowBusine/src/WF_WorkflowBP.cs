@@ -120,7 +120,8 @@ namespace OBMERA.WF.NORSAVAN.WF_WorkflowBusinessProcess
                     selectInput.am_InitializeWith(fetchInputArgs);
                     var selectResult = am_Select(selectInput);
                     workflows = selectResult.ap_IsSuccess ? selectResult.ap_OutputRecords as ObservableCollection<WF_WorkflowEntity> : new ObservableCollection<WF_WorkflowEntity>();
-                    ap_WorkflowCache.Set("AllWorkflows", workflows, ap_WorkflowCache.am_GetPolicy());
+                    if (selectResult.ap_IsSuccess)
+                        ap_WorkflowCache.Set("AllWorkflows", workflows, ap_WorkflowCache.am_GetPolicy());
                     if (!selectResult.ap_IsSuccess)
                     {
                         return new AB_FetchReturnArgs<WF_WorkflowEntity>(selectResult.ap_ReturnCode, selectResult.ap_Messages, null);
@@ -141,7 +142,9 @@ namespace OBMERA.WF.NORSAVAN.WF_WorkflowBusinessProcess
         public override AB_UpdateReturnArgs am_Update(AB_UpdateInputArgs inputArgs)
         {
             am_InvalidateCache();
-            return base.am_Update(inputArgs);
+            var updateResult = base.am_Update(inputArgs);
+            am_InvalidateCache();
+            return updateResult;
         }
         /// <summary>
         /// We overrode all standard methods of this class to invalidate cache, any state change triggers cache reset
@@ -151,7 +154,9 @@ namespace OBMERA.WF.NORSAVAN.WF_WorkflowBusinessProcess
         public override AB_BatchUpdateReturnArgs am_BatchUpdate(AB_BatchUpdateInputArgs InputArgs)
         {
             am_InvalidateCache();
-            return base.am_BatchUpdate(InputArgs);
+            var updateResult = base.am_BatchUpdate(InputArgs);
+            am_InvalidateCache();
+            return updateResult;
         }
 
         /// <summary>
