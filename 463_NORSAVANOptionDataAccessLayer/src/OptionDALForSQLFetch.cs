@@ -159,6 +159,7 @@ namespace NORSAVAN.OptionDataAccessLayer
 		public AB_ProcessRequestReturnArgs<AB_OptionEntity> _GetOption(AB_ProcessRequestInputArgs InputArgs)
 		{
 			AB_OptionEntity Option = InputArgs.ap_InputEntity as AB_OptionEntity;
+			AB_OptionEntity callerOption = Option;
 
 			var returnCode = "OK";
 			var messages = new List<OBMERA.Core.NORSAVAN.DataController.AB_Message>();
@@ -173,9 +174,9 @@ namespace NORSAVAN.OptionDataAccessLayer
                 AB_OptionUserValueEntity userEnt = new AB_OptionUserValueEntity
                 {
                     OptionTag = Option.OptionTag,
-                    UserID = Option.UserID,
-                    SystemID = Option.SystemNumber,
-                    ModuleID = Option.ModuleNumber
+                    UserID = callerOption.UserID,
+                    SystemID = callerOption.SystemNumber,
+                    ModuleID = callerOption.ModuleNumber
                 };
 				var query = userEnt.am_BuildDefaultQuery();
 				var dal = new OptionUserValueDALForSQL();

@@ -326,6 +326,19 @@ namespace Modules.Tests
             Assert.Equal(new int?[] { 990101, 990102 }, dialog.ap_OutputRecords.Cast<AB_OptionTabEntity>().Select(t => t.OptionGroupID).OrderBy(i => i).ToArray());
         }
 
+        [Fact]
+        public void Option_read_for_a_user_gets_that_users_value()
+        {
+            var option = (AB_OptionEntity)_Insert(new NORSAVAN.OptionViewModel.OptionViewModel());
+            _Execute("INSERT INTO FWOU (FWOUID, FWOUUSID, FWOUOPID, FWOUOPTG, FWOUVL) VALUES (990201, 2, @p0, '" + option.OptionTag + "', 'other')", option.OptionID);
+            _Execute("INSERT INTO FWOU (FWOUID, FWOUUSID, FWOUOPID, FWOUOPTG, FWOUVL) VALUES (990202, 1, @p0, '" + option.OptionTag + "', 'mine')", option.OptionID);
+
+            var read = new NORSAVAN.OptionViewModel.OptionViewModel().am_GetOption(option.OptionTag, 1, null, null);
+
+            _AssertOK(read);
+            Assert.Equal("mine", ((AB_OptionEntity)read.ap_OutputRecords[0]).OptionUserValue);
+        }
+
         private static object _Execute(string sql, object p0)
         {
             using (var connection = new SqlConnection("Data Source=127.0.0.1," + SqlServerFixture.Port + ";Initial Catalog=Accelerator;User ID=sa;Password=x"))

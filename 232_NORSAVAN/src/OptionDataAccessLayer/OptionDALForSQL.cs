@@ -341,6 +341,7 @@ namespace NORSAVAN.OptionDataAccessLayer
         public AB_ProcessRequestReturnArgs<AB_OptionEntity> _GetOption(AB_ProcessRequestInputArgs InputArgs)
         {
             var optionEntity = InputArgs.ap_InputEntity as AB_OptionEntity;
+            var callerOption = optionEntity;
 
             var retCode = "OK";
             var retMessages = new List<AB_Message>();
@@ -357,9 +358,9 @@ namespace NORSAVAN.OptionDataAccessLayer
                 var OptionUserValue = new AB_OptionUserValueEntity()
                 {
                     OptionTag = optionEntity.OptionTag,
-                    UserID = optionEntity.UserID,
-                    SystemID = optionEntity.SystemNumber,
-                    ModuleID = optionEntity.ModuleNumber
+                    UserID = callerOption.UserID,
+                    SystemID = callerOption.SystemNumber,
+                    ModuleID = callerOption.ModuleNumber
                 };
                 var qry = OptionUserValue.am_BuildDefaultQuery();
                 var optionUserValueDAL = new OptionUserValueDALForSQL();
