@@ -135,13 +135,18 @@ namespace WPF.SpooledFileList
             MemoryStream output = (MemoryStream)new AB_PDFCreator().am_CreateFromText(this.SpoolFileText.Text.Replace(' ', '\u00A0'), "Courier New", this._GetFontSizeForSinglePage(this.SpoolFileText.Text), AB_PDFOrientation.Portrait, new AB_PDFMargin(0.5));
             var stream = saveFileDialog.OpenFile();
 
-            output.WriteTo(stream);
+            try
+            {
+                output.WriteTo(stream);
+            }
+            finally
+            {
+                stream.Close();
+                stream.Dispose();
 
-            stream.Close();
-            stream.Dispose();
-
-            output.Close();
-            output.Dispose();
+                output.Close();
+                output.Dispose();
+            }
 
             // Process.Start with a file path opens the new PDF in whatever program the shell has
             // registered for that extension.
@@ -360,6 +365,9 @@ namespace WPF.SpooledFileList
                 // Only exceptions thrown while starting the select land here; failures reported
                 // later are handled in the completion handler.
                 this.SpoolFileText.Text = "Spooled file is not supported";
+                this.Spinner.Visibility = Visibility.Hidden;
+                this.SpoolFileTextScrollViewer.Visibility = Visibility.Visible;
+                _FetchInProgress = false;
                 logger.am_WriteLog(this.ap_ModuleEntity.ModuleName, AB_LogLevel.SEVERE, "_TimerCallBack", e.ToString());
             }
         }
@@ -415,6 +423,10 @@ namespace WPF.SpooledFileList
                 if(selectReturnArgs != null && selectReturnArgs.ap_CompletionStatus == "LP")
                 {
                     _stopDetailFetch = true;
+                }
+                else
+                {
+                    _FetchInProgress = false;
                 }
             }
         }
