@@ -67,18 +67,21 @@ namespace OBMERA.Core.NORSAVAN.Encryption
 
         private byte[] Transform(byte[] input, ICryptoTransform cryptoTransform)
         {
-            var memStream = new System.IO.MemoryStream();
-            var crypStream = new CryptoStream(memStream, cryptoTransform, CryptoStreamMode.Write);
-            crypStream.Write(input, 0, input.Length);
-            crypStream.FlushFinalBlock();
-            memStream.Position = 0;
-            var result = new byte[memStream.Length];
-            memStream.Read(result, 0, result.Length);
+            using (cryptoTransform)
+            using (var memStream = new System.IO.MemoryStream())
+            using (var crypStream = new CryptoStream(memStream, cryptoTransform, CryptoStreamMode.Write))
+            {
+                crypStream.Write(input, 0, input.Length);
+                crypStream.FlushFinalBlock();
+                memStream.Position = 0;
+                var result = new byte[memStream.Length];
+                memStream.Read(result, 0, result.Length);
 
-            memStream.Close();
-            crypStream.Close();
+                memStream.Close();
+                crypStream.Close();
 
-            return result;
+                return result;
+            }
         }
 
 
