@@ -669,7 +669,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _FetchAsyncBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            object[] results = (e.Error == null && !e.Cancelled) ? e.Result as object[] : new object[2];
+            object[] results = _GetResultObject(e) as object[] ?? new object[2];
 
             _FetchAsyncCompleted(results[0] as AB_FetchReturnArgs, results[1] as string, e.Error, e.Cancelled);
         }
@@ -1171,7 +1171,8 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _InsertBackgroundWorkder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            _InsertAsyncCompleted((_GetResultObject(e) as object[])?[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, (_GetResultObject(e) as object[])?[1] as AB_BusinessObjectEntityBase);
+            object[] results = _GetResultObject(e) as object[] ?? new object[2];
+            _InsertAsyncCompleted(results[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, results[1] as AB_BusinessObjectEntityBase);
         }
 
         protected void am_InsertServiceAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
@@ -1215,7 +1216,8 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _BatchInsertBackgroundWorkder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            _BatchInsertAsyncCompleted((_GetResultObject(e) as object[])?[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, (_GetResultObject(e) as object[])?[1] as IList);
+            object[] results = _GetResultObject(e) as object[] ?? new object[2];
+            _BatchInsertAsyncCompleted(results[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, results[1] as IList);
         }
 
         protected void am_BatchInsertServiceAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)

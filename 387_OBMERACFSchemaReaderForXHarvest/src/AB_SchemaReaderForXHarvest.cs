@@ -196,7 +196,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
             {
                 try
                 {
-                    var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(physicalFile.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.AccessPath }.AccessPath);
+                    var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => _IsFileInLibrary(f, physicalFile, collection)).Select(f => new { f.AccessPath }.AccessPath);
                     var views = accessPaths.FirstOrDefault(W => true);
 
                     if (views != null)
@@ -233,7 +233,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
             {
                 try
                 {
-                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.FieldInformation }.FieldInformation);
+                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => _IsFileInLibrary(f, fileName, collection)).Select(f => new { f.FieldInformation }.FieldInformation);
                     var fields = fieldInfos.FirstOrDefault(W => true);
                     if (fields != null)
                     {
@@ -272,7 +272,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
             {
                 try
                 {
-                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.FieldInformation }.FieldInformation);
+                    var fieldInfos = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => _IsFileInLibrary(f, fileName, collection)).Select(f => new { f.FieldInformation }.FieldInformation);
                     var fields = fieldInfos.FirstOrDefault(W => true);
 
                     if (fields != null)
@@ -287,7 +287,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
 
                             if (keyList.Count == 0)
                             {
-                                var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.AccessPath }.AccessPath);
+                                var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => _IsFileInLibrary(f, fileName, collection)).Select(f => new { f.AccessPath }.AccessPath);
                                 var apaths = accessPaths.FirstOrDefault(W => true);
 
                                 if (apaths != null)
@@ -339,7 +339,7 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
                         }
                         else
                         {
-                            var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => f.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(collection) || f.LibraryName.Equals(collection, StringComparison.OrdinalIgnoreCase))).Select(f => new { f.AccessPath }.AccessPath);
+                            var accessPaths = _XHarvestEntities.ap_XHarvestAcceleratorData.DatabaseInformation.PhysicalFile.Where(f => _IsFileInLibrary(f, fileName, collection)).Select(f => new { f.AccessPath }.AccessPath);
                             var apaths = accessPaths.FirstOrDefault(W => true);
 
 
@@ -374,6 +374,11 @@ namespace OBMERA.CF.SchemaReaderForXHarvest
 
             sw.Stop();
             return keyList;
+        }
+
+        private static bool _IsFileInLibrary(AB_XHarvestEntities.AcceleratorDatabaseInformationPhysicalFile file, string fileName, string library)
+        {
+            return file.Name.ToUpper().Equals(fileName.ToUpper()) && (string.IsNullOrEmpty(library) || file.LibraryName.Equals(library, StringComparison.OrdinalIgnoreCase));
         }
 
         private static void _AddKeylist(string file, ObservableCollection<AB_SchemaKeyEntity> keyList, AB_XHarvestEntities.AcceleratorDatabaseInformationPhysicalFileField fi, int seq)

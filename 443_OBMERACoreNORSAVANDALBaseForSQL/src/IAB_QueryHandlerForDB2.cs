@@ -107,19 +107,14 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
             {
                 list = _ConvertToEntities(dr, Query.ap_BaseTable, TypeofEntity);
             }
-            catch
+            finally
             {
                 dr.Dispose();
                 dc.Dispose();
                 _iConnection.Close();
-                throw;
             }
-            
-            dr.Dispose();
            
             tr = new AB_QueryReturnArgs();
-            dc.Dispose();
-            _iConnection.Close();
             tr.ap_ResultSet = list;
 
             tr.ap_ReturnStatus = true;

@@ -77,9 +77,6 @@ namespace OBMERA.Core.NORSAVAN.Encryption
                 var result = new byte[memStream.Length];
                 memStream.Read(result, 0, result.Length);
 
-                memStream.Close();
-                crypStream.Close();
-
                 return result;
             }
         }
