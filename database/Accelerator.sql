@@ -2197,7 +2197,7 @@ CREATE TABLE [dbo].[WF_WorkflowInstance] (
 -- Messages (MSG_)
 -- ====================================================================================================
 
--- MSG_Message -- MSG_MessageMaps (308_NORSAVANMSGMessageDataMaps/src/NORSAVAN.MSG_MessageMaps_0000_.cs)
+-- MSG_Message -- MSG_MessageMaps (308_NORSAVANMSGMessageDataMaps/src/MSG_MessageMaps.cs)
 CREATE TABLE [dbo].[MSG_Message] (
     [MessageId] uniqueidentifier NOT NULL,
     [InReferenceToName] nvarchar(1024) NULL,
