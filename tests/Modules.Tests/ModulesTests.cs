@@ -52,8 +52,8 @@ namespace Modules.Tests
         {
         }
 
-        // Issue 6. No view model: ApplicationWinExt, CommandExtension, Folders.
-        public static IEnumerable<object[]> Issue6Modules => _Rows(
+        // The modules from A to F. No view model: ApplicationWinExt, CommandExtension, Folders.
+        public static IEnumerable<object[]> ModulesAToF => _Rows(
             typeof(NORSAVAN.ApplicationMViewModel.ApplicationMViewModel),
             typeof(NORSAVAN.AssemblyExtensionViewModel.AssemblyExtensionVM),
             typeof(NORSAVAN.AssignmentRefViewModel.AssignmentRefViewModel),
@@ -68,8 +68,8 @@ namespace Modules.Tests
             typeof(NORSAVAN.ExcludeSystemReferenceViewModel.ExcludeSystemReferenceVM),
             typeof(NORSAVAN.FrameworkAuthViewModel.FrameworkAuthViewModel));
 
-        // Issue 7. No view model: GroupUsers, History, HotList, InitSetting, Licensing, ModuleWindowsExt, NetAssemblyExt.
-        public static IEnumerable<object[]> Issue7Modules => _Rows(
+        // The modules from G to O. No view model: GroupUsers, History, HotList, InitSetting, Licensing, ModuleWindowsExt, NetAssemblyExt.
+        public static IEnumerable<object[]> ModulesGToO => _Rows(
             typeof(NORSAVAN.GroupOptionViewModel.GroupOptionVM),
             typeof(NORSAVAN.JobsViewModel.JobsVM),
             typeof(NORSAVAN.ListingViewModel.ListingVM),
@@ -87,8 +87,8 @@ namespace Modules.Tests
             typeof(NORSAVAN.OptionUserValueViewModel.OptionUserValueViewModel),
             typeof(NORSAVAN.OptionValueViewModel.OptionValueViewModel));
 
-        // Issue 8. No view model: PasswordSecurity, SystemAppMod, SystemApplication, SystemWinExt.
-        public static IEnumerable<object[]> Issue8Modules => _Rows(
+        // The modules from P to V. No view model: PasswordSecurity, SystemAppMod, SystemApplication, SystemWinExt.
+        public static IEnumerable<object[]> ModulesPToV => _Rows(
             typeof(NORSAVAN.PropCodeTableViewModel.PropCodeTableViewModel),
             typeof(NORSAVAN.PropCodeValueViewModel.PropCodeValueViewModel),
             typeof(NORSAVAN.PropTypeViewModel.PropTypeViewModel),
@@ -119,14 +119,14 @@ namespace Modules.Tests
 
         private static IEnumerable<object[]> _Rows(params Type[] viewModels) => viewModels.Select(vm => new object[] { vm });
 
-        [Theory, MemberData(nameof(Issue6Modules))]
-        public void Issue6_module_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
+        [Theory, MemberData(nameof(ModulesAToF))]
+        public void Module_A_to_F_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
 
-        [Theory, MemberData(nameof(Issue7Modules))]
-        public void Issue7_module_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
+        [Theory, MemberData(nameof(ModulesGToO))]
+        public void Module_G_to_O_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
 
-        [Theory, MemberData(nameof(Issue8Modules))]
-        public void Issue8_module_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
+        [Theory, MemberData(nameof(ModulesPToV))]
+        public void Module_P_to_V_record_round_trips_through_its_view_model(Type viewModel) => _RoundTrip(viewModel);
 
         /// <summary>The records a module's record joins to: inserted first through their own view models, their keys copied to its same-named fields.</summary>
         private static readonly Dictionary<Type, Type[]> _Parents = new Dictionary<Type, Type[]>

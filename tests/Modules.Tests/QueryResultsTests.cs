@@ -14,7 +14,7 @@ using Xunit;
 namespace Modules.Tests
 {
     /// <summary>
-    /// Issue 12. A query saved through the Query module (with its view fields and conditions) is run by QueryResults:
+    /// A query saved through the Query module (with its view fields and conditions) is run by QueryResults:
     /// QueryResultsVM -> QueryResultsBP -> QueryResultsDALForSQL, which reads the query through the Query view model
     /// and the module's entity and maps through AB_IOC (the FWAS rows below, which the seed has not).
     /// </summary>

@@ -69,7 +69,7 @@ namespace Services.Tests
             _Fixture = fixture;
         }
 
-        public static IEnumerable<object[]> Modules => ModulesTests.Issue6Modules.Concat(ModulesTests.Issue7Modules).Concat(ModulesTests.Issue8Modules);
+        public static IEnumerable<object[]> Modules => ModulesTests.ModulesAToF.Concat(ModulesTests.ModulesGToO).Concat(ModulesTests.ModulesPToV);
 
         [Theory, MemberData(nameof(Modules))]
         public void ModuleRecordRoundTripsThroughTheServices(Type viewModel) => ModulesTests._RoundTrip(viewModel);
