@@ -87,7 +87,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 5: the listing module's search form (AB_Listing/_ExpBarSearchForm) posts to its ExpBarPerformSearch, which narrows the grid.
+        // The listing module's search form (AB_Listing/_ExpBarSearchForm) posts to its ExpBarPerformSearch, which narrows the grid.
         [Fact]
         public void ExpBarSearch_shows_the_listing_search_form_and_a_search_narrows_the_grid()
         {
@@ -205,7 +205,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 47 part 2: the audit section's address of an attachment record opens its audit table, with its create and change date and user.
+        // The audit section's address of an attachment record opens its audit table, with its create and change date and user.
         [Fact]
         public void The_audit_section_of_an_attachment_shows_its_create_and_change_stamps()
         {
@@ -243,7 +243,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 2: a listing module's record through Main's Detail (206 Main/Index renders AB_Listing's Detail with keyStack), by the card's compact key.
+        // A listing module's record through Main's Detail (206 Main/Index renders AB_Listing's Detail with keyStack), by the card's compact key.
         [Fact]
         public void Main_Detail_shows_a_listing_record_of_ones_own()
         {
@@ -260,7 +260,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 50 item 2: Main's Create and Edit of the listing module (AB_Listing's Detail by the parent's style) show its forms, whose Save adds and changes the listing in the grid.
+        // Main's Create and Edit of the listing module (AB_Listing's Detail by the parent's style) show its forms, whose Save adds and changes the listing in the grid.
         [Fact]
         public void Main_Create_and_Edit_of_the_listing_module_show_forms_that_add_and_change_a_listing()
         {
@@ -282,7 +282,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 3: Main's Delete shows the record with its Delete form (206 _EntityBoilerplate's Delete style), and the form deletes it.
+        // Main's Delete shows the record with its Delete form (206 _EntityBoilerplate's Delete style), and the form deletes it.
         [Fact]
         public void Main_Delete_shows_a_Jobs_record_with_its_Delete_form_that_deletes_it()
         {

@@ -108,7 +108,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 1: a record in a task-pane folder and a record visited (history) open on their page from AB_TaskPane's Folders and History.
+        // A record in a task-pane folder and a record visited (history) open on their page from AB_TaskPane's Folders and History.
         [Fact]
         public void The_task_pane_folders_and_history_open_their_records_page()
         {
@@ -144,7 +144,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 4: module visits are recorded (NavigatorRecent.EnableTracking), and a new logon's LOB lists read the site's modules.
+        // Module visits are recorded (NavigatorRecent.EnableTracking), and a new logon's LOB lists read the site's modules.
         [Fact]
         public void The_modules_visited_and_a_favourite_are_listed_by_Base_and_by_the_LOB_at_the_next_logon()
         {
@@ -166,7 +166,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 47 part 3: the task pane's folder dialogs (TaskPane/...): a folder added, renamed as the task pane's Folders shows, and deleted.
+        // The task pane's folder dialogs (TaskPane/...): a folder added, renamed as the task pane's Folders shows, and deleted.
         [Fact]
         public void The_task_pane_folder_dialogs_add_rename_and_delete_a_folder()
         {
@@ -194,7 +194,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 5: Base's AB_Content/Index (local requests only) lists the names of its embedded resources.
+        // Base's AB_Content/Index (local requests only) lists the names of its embedded resources.
         [Fact]
         public void AB_Content_Index_lists_the_content_controllers_resources()
         {
@@ -205,7 +205,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 5: an Ajax request to JobsModule that fails (am_SelectionChanged without its selectionState) answers JSON "ER" with its message (_OBMERA_AjaxException).
+        // An Ajax request to JobsModule that fails (am_SelectionChanged without its selectionState) answers JSON "ER" with its message (_OBMERA_AjaxException).
         [Fact]
         public void A_failing_Ajax_request_to_JobsModule_answers_ER_with_its_message()
         {
@@ -283,7 +283,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 47 part 4: a general form with a confirmation module answers that module's page, which Main shows.
+        // A general form with a confirmation module answers that module's page, which Main shows.
         [Fact]
         public void The_general_form_submitted_answers_the_confirmation_modules_page()
         {
@@ -302,7 +302,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 50 item 4: Attachments, the Jobs records' sub-browser (the seed's FWSB row), lists the attachments of the record shown.
+        // Attachments, the Jobs records' sub-browser (the seed's FWSB row), lists the attachments of the record shown.
         [Fact]
         public void The_Attachments_sub_browser_of_a_Jobs_record_lists_its_attachments()
         {

@@ -150,7 +150,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 43: /Main?modulenum=N for each module of the navigator; a module whose namespace has no controller says so (_ModuleControllerMissing).
+        // /Main?modulenum=N for each module of the navigator; a module whose namespace has no controller says so (_ModuleControllerMissing).
         [Fact]
         public void Every_module_of_the_navigator_answers_its_page_through_Main()
         {
@@ -169,7 +169,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 43: the static page module (30) through Main (_StaticWebContentDisplay).
+        // The static page module (30) through Main (_StaticWebContentDisplay).
         [Fact]
         public void The_static_page_module_shows_its_content_through_Main()
         {
@@ -180,7 +180,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 43: Listings (an events module) through Main (_ListingDisplay): a grid in GridList, a card a record (_EventListItem) in BlockList.
+        // Listings (an events module) through Main (_ListingDisplay): a grid in GridList, a card a record (_EventListItem) in BlockList.
         [Fact]
         public void The_listing_module_shows_its_listing_through_Main()
         {
@@ -194,7 +194,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 47 part 1: on Attachments, the BlockList and GridList links and the sort selector's address show Attachments in that style.
+        // On Attachments, the BlockList and GridList links and the sort selector's address show Attachments in that style.
         [Fact]
         public void The_style_links_and_the_sort_address_of_Attachments_show_Attachments_in_that_style()
         {
@@ -216,7 +216,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 43: the login controller (206 AB_LoginController, the site's LoginController): its logon form logs ADMIN on.
+        // The login controller (206 AB_LoginController, the site's LoginController): its logon form logs ADMIN on.
         [Fact]
         public void The_login_controller_shows_the_logon_form_and_logs_ADMIN_on()
         {
@@ -230,7 +230,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 43: the login controller's registration form.
+        // The login controller's registration form.
         [Fact]
         public void The_login_controller_shows_the_registration_form()
         {
@@ -243,7 +243,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 5: the home controller is a login controller (206 AB_HomeController): its Login shows the logon form.
+        // The home controller is a login controller (206 AB_HomeController): its Login shows the logon form.
         [Fact]
         public void The_home_controllers_Login_shows_the_logon_form()
         {
@@ -255,7 +255,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 42: a record made in process through its JA view model (BP -> DAL), as a detail screen saves it, in the site's database.
+        // A record made in process through its JA view model (BP -> DAL), as a detail screen saves it, in the site's database.
         private T _CreateInSiteDatabase<T, TVM>(T entity) where T : AB_BusinessObjectEntityBase where TVM : AB_ViewModel<T>, new()
         {
             string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConnectionParms.config"); // beside the DataController's CodeBase
@@ -274,7 +274,7 @@ namespace Web.Tests
                 "Applicant.IsAuthorizedToWorkInUS", "true", "Applicant.HasCDLLicense", "false", "Applicant.IsCurrentlyEmployed", "false", "Applicant.IsCurrentlyLayedOff", "false" }.Concat(more).ToArray());
         }
 
-        // Issue 42: employment opportunities (206 EmploymentOpportunitiesController, module 40): a job post of one's own is listed and
+        // Employment opportunities (206 EmploymentOpportunitiesController, module 40): a job post of one's own is listed and
         // shown; an applicant made with ApplicantForm applies through JobApplication; CompletedJobApplication prints the application.
         [Fact]
         public void A_job_post_is_shown_an_applicant_applies_and_the_application_is_printed()
@@ -320,7 +320,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 46 part 6: ApplicantForm's UploadControl: a file posted to Upload joins the applicant saved with the form, is listed, and its Delete removes it.
+        // ApplicantForm's UploadControl: a file posted to Upload joins the applicant saved with the form, is listed, and its Delete removes it.
         [Fact]
         public void An_applicants_file_is_uploaded_with_the_form_listed_and_deleted()
         {
@@ -337,7 +337,7 @@ namespace Web.Tests
             }
         }
 
-        // Issue 50 item 3: ExpBarSearch's form shows each session's own saved filters (its output cache key never repeats).
+        // ExpBarSearch's form shows each session's own saved filters (its output cache key never repeats).
         [Fact]
         public void ExpBarSearch_shows_each_session_its_own_search()
         {
