@@ -3019,7 +3019,7 @@ VALUES (N'JOBS', N'Name', N'', 1, N'TRUE', N'A'),
        (N'JOBS', N'Status', N'', 3, N'TRUE', N'A'),
        (N'JOBS', N'MonitorName', N'', 4, N'TRUE', N'A');
 
--- MVC example site (issue 30): the version row 206 AB_FrameworkHelper.am_FetchAcceleratorVersions reads (145 am_FetchAcceleratorVersion,
+-- MVC example site: the version row 206 AB_FrameworkHelper.am_FetchAcceleratorVersions reads (145 am_FetchAcceleratorVersion,
 -- FWLC: database and data version, as the assemblies' file version 1.0.0.0), and the workflows 059 am_AddToWorkQueue finds by the
 -- Namespace of each [WF_WorkflowInstance] (285 registration, password and ID recovery; 267 website errors).
 INSERT INTO [dbo].[FWLC] ([FWLCVRMJ], [FWLCVRMN], [FWLCVRRV], [FWLCVRBD], [FWLCDTMJ], [FWLCDTMN], [FWLCDTRV], [FWLCDTBD]) VALUES (1, 0, 0, 0, 1, 0, 0, 0);
