@@ -3,8 +3,8 @@ using OBMERA.Core.WPF.Base.WizardBase;
 namespace OBMERA.CF.SystemWizardParts
 {
     /// <summary>
-    /// Written for this build from its caller (AB_ModuleManagerWizardPart.am_EnrollChildParts, which creates each child
-    /// part with its init args): the search child part. It enrolls no step of its own.
+    /// The search child part that AB_ModuleManagerWizardPart.am_EnrollChildParts creates (each child
+    /// part with its init args). It enrolls no step of its own.
     /// </summary>
     public class AB_OBDVSearchWizardPart : AB_WizardPartBase
     {

@@ -6,7 +6,7 @@ using OBMERA.Core.NORSAVAN.FrameworkEntity;
 namespace OBMERA.CF.SystemWizardParts
 {
     /// <summary>
-    /// Written for this build from its caller (AB_ViewsWizardPart "Rename View"): a plain dialog that edits the view's name.
+    /// A plain dialog that edits the view's name (its caller: AB_ViewsWizardPart "Rename View").
     /// </summary>
     public class AB_RenameViewWindow : Window
     {

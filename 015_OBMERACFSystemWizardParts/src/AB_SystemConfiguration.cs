@@ -5,7 +5,7 @@ using OBMERA.Core.NORSAVAN.FrameworkEntity;
 namespace OBMERA.CF.SystemWizardParts
 {
     /// <summary>
-    /// Written for this build from its caller (AB_SystemDetailsWizardPart): a plain dialog that edits the system's generation configuration.
+    /// A plain dialog that edits the system's generation configuration (its caller: AB_SystemDetailsWizardPart).
     /// </summary>
     public class AB_SystemConfiguration : Window
     {

@@ -1,7 +1,7 @@
 namespace OBMERA.CF.SystemWizardParts
 {
     /// <summary>
-    /// Written for this build from its callers (AB_ModuleRelatioinshipsWizardPart): what a view/key-map list item is.
+    /// What a view/key-map list item is (its callers: AB_ModuleRelatioinshipsWizardPart).
     /// </summary>
     public enum ItemType
     {

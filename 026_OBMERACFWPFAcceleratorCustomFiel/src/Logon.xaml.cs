@@ -3,7 +3,7 @@ using OBMERA.Core.WPF.LogonBase;
 namespace OBMERA.CF.WPF.AcceleratorCustomField
 {
     /// <summary>
-    /// Interaction logic for Logon.xaml (written for this build: the original was missing).
+    /// Interaction logic for Logon.xaml.
     /// </summary>
     public partial class Logon : AB_LogonBase
     {

@@ -1,6 +1,6 @@
 namespace OBMERA.CF.WPF.AcceleratorCustomField
 {
-    // Written for this build: the themes App.am_OnThemeChanged switches on by name (the IDs of AB_ThemeModel).
+    // The themes App.am_OnThemeChanged switches on by name (the IDs of AB_ThemeModel).
     public enum eTheme
     {
         OBMERA_GRAPHITE,

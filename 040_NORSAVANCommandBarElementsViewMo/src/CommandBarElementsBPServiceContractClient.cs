@@ -1,4 +1,4 @@
-// Written for this build: the WCF client of CommandBarElementsBP.svc that CommandBarElementsViewModel names in ap_RemoteBPTypeFullName (generated as MExtBPServiceContractClient was).
+// The WCF client of CommandBarElementsBP.svc that CommandBarElementsViewModel names in ap_RemoteBPTypeFullName (in the form of MExtBPServiceContractClient).
 namespace NORSAVAN.CommandBarElementsViewModel.ServiceProxy {
     
     

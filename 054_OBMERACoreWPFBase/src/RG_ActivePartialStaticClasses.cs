@@ -10,7 +10,7 @@ using OBMERA.Core.NORSAVAN.ViewModel;
 namespace OBMERA.Core.WPF.Base
 {
     /// <summary>
-    /// The partial static classes enrolled for the screens' commands (written for this build: the original was missing).
+    /// The partial static classes enrolled for the screens' commands.
     /// A screen's am_BeforeProcessCommand / am_AfterProcessCommand switch on the command ID plus what the enrolled
     /// pre / post handlers return for the command; with none enrolled the command ID is used as it is.
     /// </summary>

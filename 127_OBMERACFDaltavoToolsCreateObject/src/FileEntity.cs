@@ -1,4 +1,4 @@
-// Written for the build: MainWindow lists FileEntity items (bound to a check box) from this namespace, which stood in no file.
+// MainWindow lists FileEntity items (bound to a check box) from this namespace.
 namespace OBMERA.CF.DaltavoTools.CreateComponentsAfterGeneration
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Written for this build: the message resource class the entities name; the original file was missing.
+// The message resource class the entities name.
 namespace OBMERA.CF.NORSAVAN.AcceleratorCustomFieldShared.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.

@@ -6,7 +6,7 @@ using OBMERA.CF.NORSAVAN.CF_CustomFieldsBusinessProcess;
 
 namespace OBMERA.CF.NORSAVAN.CF_CustomFieldsViewModel
 {
-	// Written for this build: the view model of custom field definitions that the CF_CustomFields screens and the
+	// The view model of custom field definitions that the CF_CustomFields screens and the
 	// CustomFieldSearchControl (184) create; laid out as its sibling CF_CustomFieldValuesVM (222).
 	public class CF_CustomFieldsVM : AB_ViewModel<CF_CustomFieldsEntity>
 	{

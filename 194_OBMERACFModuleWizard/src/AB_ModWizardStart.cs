@@ -6,7 +6,7 @@ using System.Windows.Controls;
 namespace OBMERA.CF.ModuleWizardParts
 {
     /// <summary>
-    /// Written for this build from its callers: AB_ModuleWizard enrolls it as its first part, and the System Wizard parts'
+    /// AB_ModuleWizard enrolls it as its first part, and the System Wizard parts'
     /// drop-down relationships step names its step (OBMERA.CF.ModuleWizardParts.AB_ModWizardStart.StartStep1) as the
     /// Module Wizard's previous step. The Module Wizard's welcome page, as AB_ApplWizardStart and AB_SysWizardStart are.
     /// </summary>

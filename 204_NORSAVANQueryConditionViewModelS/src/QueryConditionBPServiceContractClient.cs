@@ -1,4 +1,4 @@
-// WCF client of QueryConditionBP.svc, written for this build from the client contract copy beside it (IQueryConditionBPServiceContract.cs):
+// WCF client of QueryConditionBP.svc over the client contract copy beside it (IQueryConditionBPServiceContract.cs):
 // the view model names it in ap_RemoteBPTypeFullName and builds it with a binding and an address.
 
 namespace NORSAVAN.QueryConditionViewModel.ServiceProxy

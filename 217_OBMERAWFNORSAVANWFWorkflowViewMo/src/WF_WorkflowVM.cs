@@ -9,7 +9,7 @@ using OBMERA.WF.NORSAVAN.WF_WorkflowDataEntity;
 
 namespace OBMERA.WF.NORSAVAN.WF_WorkflowViewModel
 {
-    // Written for this build: the view model of workflow definitions that the WF_Workflow screens (328) create as a
+    // The view model of workflow definitions that the WF_Workflow screens (328) create as a
     // resource and WF_IWorkflowInstanceDataExtensions (059) selects through; laid out as its sibling WF_WorkflowInstanceVM.
     public class WF_WorkflowVM : OBMERA.Core.NORSAVAN.ViewModel.AB_ViewModel<WF_WorkflowEntity>
     {

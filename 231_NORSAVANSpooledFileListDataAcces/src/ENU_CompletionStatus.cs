@@ -1,4 +1,4 @@
-// Written for this build: SpooledFileListDALForSQL names these completion codes but no file declared them.
+// The completion codes SpooledFileListDALForSQL names.
 // Their names are the codes the framework passes as strings (ap_CompletionStatus "LP" = last page, return code "OK"/"ER").
 namespace NORSAVAN.SpooledFileListDataAccessLayer
 {

@@ -1,4 +1,4 @@
-// WCF client of UserSecurityQuestionBP.svc, written for this build from the client contract copy beside it (IUserSecurityQuestionBPServiceContract.cs):
+// WCF client of UserSecurityQuestionBP.svc over the client contract copy beside it (IUserSecurityQuestionBPServiceContract.cs):
 // the view model names it in ap_RemoteBPTypeFullName and builds it with a binding and an address.
 
 namespace NORSAVAN.UserSecurityQuestionViewModel.ServiceProxy

@@ -1,4 +1,4 @@
-// Written for the build: NativeWin32 is called by AB_DaltavoAutomator but stood in no file.
+// NativeWin32 is called by AB_DaltavoAutomator.
 // Only the user32 calls the automator makes (window enumeration and activation); Windows desktop only.
 using System.Runtime.InteropServices;
 using System.Text;

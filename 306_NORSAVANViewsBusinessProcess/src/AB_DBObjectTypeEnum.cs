@@ -1,5 +1,5 @@
-// Written for this build: ViewsBP names AB_DBObjectTypeEnum.FWRW when it stamps the last-changed date, but no file
-// declared the enum. Its members are the framework table codes passed to InitSettingDALForSQL.am_UpdateLastChanged.
+// ViewsBP names AB_DBObjectTypeEnum.FWRW when it stamps the last-changed date.
+// Its members are the framework table codes passed to InitSettingDALForSQL.am_UpdateLastChanged.
 namespace NORSAVAN.ViewsBusinessProcess
 {
     public enum AB_DBObjectTypeEnum

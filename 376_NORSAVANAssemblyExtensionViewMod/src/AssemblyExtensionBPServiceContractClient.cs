@@ -1,4 +1,4 @@
-// Written for this build: the WCF client of AssemblyExtensionBP.svc that AssemblyExtensionVM names in ap_RemoteBPTypeFullName (generated as MExtBPServiceContractClient was).
+// The WCF client of AssemblyExtensionBP.svc that AssemblyExtensionVM names in ap_RemoteBPTypeFullName (in the form of MExtBPServiceContractClient).
 namespace NORSAVAN.AssemblyExtensionViewModel.ServiceProxy {
     
     

@@ -1,4 +1,4 @@
-// WCF client of QueryViewFieldBP.svc, written for this build from the client contract copy beside it (IQueryViewFieldBPServiceContract.cs):
+// WCF client of QueryViewFieldBP.svc over the client contract copy beside it (IQueryViewFieldBPServiceContract.cs):
 // the view model names it in ap_RemoteBPTypeFullName and builds it with a binding and an address.
 
 namespace NORSAVAN.QueryViewFieldViewModel.ServiceProxy

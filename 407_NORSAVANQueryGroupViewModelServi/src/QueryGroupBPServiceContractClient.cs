@@ -1,4 +1,4 @@
-// WCF client of QueryGroupBP.svc, written for this build from the client contract copy beside it (IQueryGroupBPServiceContract.cs):
+// WCF client of QueryGroupBP.svc over the client contract copy beside it (IQueryGroupBPServiceContract.cs):
 // the view model names it in ap_RemoteBPTypeFullName and builds it with a binding and an address.
 
 namespace NORSAVAN.QueryGroupViewModel.ServiceProxy

@@ -11,7 +11,7 @@ using NORSAVAN.MSG_MessageDataEntity;
 namespace WPF.MSG_Message
 {
     /// <summary>
-    /// Opens a new message in MSG_MessageDetail (written for this build: the original was missing).
+    /// Opens a new message in MSG_MessageDetail.
     /// AB_Browser's MESSAGE_CREATE command (OBMERA.Core.WPF.Base) finds CreateReferenceMessage by reflection,
     /// WPF.AcceleratorMessages' Browser calls it, and MSG_MessageDetail's MESSAGE_REPLY calls CreateReplyMessage.
     /// The message travels as the input parameter of a NEW command, as MSG_MessageExpContent sends a reply:

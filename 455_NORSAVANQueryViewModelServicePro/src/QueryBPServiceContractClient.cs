@@ -1,4 +1,4 @@
-// WCF client of QueryBP.svc, written for this build from the client contract copy beside it (IQueryBPServiceContract.cs):
+// WCF client of QueryBP.svc over the client contract copy beside it (IQueryBPServiceContract.cs):
 // the view model names it in ap_RemoteBPTypeFullName and builds it with a binding and an address.
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;

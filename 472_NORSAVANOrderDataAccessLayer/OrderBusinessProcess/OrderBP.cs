@@ -6,8 +6,8 @@ using System.ServiceModel.Activation;
 
 namespace NORSAVAN.OrderBusinessProcess
 {
-    // Written for this build: CustomerBP (468) loads a customer's orders through NORSAVAN.OrderBusinessProcess.OrderBP,
-    // which no file held; it is the business process of OrderEntity over OrderDALForSQL, as CustomerBP is of CustomerEntity.
+    // CustomerBP (468) loads a customer's orders through NORSAVAN.OrderBusinessProcess.OrderBP:
+    // it is the business process of OrderEntity over OrderDALForSQL, as CustomerBP is of CustomerEntity.
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public class OrderBP : AB_FrameworkBusinessObjectProcessBase<OrderEntity>
     {

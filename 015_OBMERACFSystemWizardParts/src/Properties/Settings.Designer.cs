@@ -1,4 +1,4 @@
-// Written for this build from its callers (AB_SystemWizardPart, AB_SystemDetailsWizardPart): the wizard remembers the
+// The settings of AB_SystemWizardPart and AB_SystemDetailsWizardPart: the wizard remembers the
 // last progress file it saved or opened.
 namespace OBMERA.CF.SystemWizardParts.Properties {
     

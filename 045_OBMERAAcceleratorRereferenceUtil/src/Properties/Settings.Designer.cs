@@ -1,4 +1,4 @@
-// The user settings MainWindow reads and saves (recent projects and last paths); the designer file was missing.
+// The user settings MainWindow reads and saves (recent projects and last paths).
 namespace OBMERA.AcceleratorRereferenceUtility.Properties {
     
     

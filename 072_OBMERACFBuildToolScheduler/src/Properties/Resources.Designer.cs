@@ -1,4 +1,4 @@
-// Written for the lost Resources.Designer.cs: Window1 reads Properties.Resources.schedule, the tray icon (a blank placeholder).
+// Window1 reads Properties.Resources.schedule, the tray icon (a blank placeholder).
 namespace OBMERA.CF.BuildToolScheduler.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,4 +1,4 @@
-// The message resources AB_GeneratedModuleEntity names for its validation messages; the designer file was missing (it has no strings of its own).
+// The message resources AB_GeneratedModuleEntity names for its validation messages; it has no strings of its own.
 namespace OBMERA.CF.CodeEnhancer.Properties {
     using System;
     

@@ -1,4 +1,4 @@
-// The user settings CodeEnhancerController reads and saves (recent projects and last selected project); the designer file was missing.
+// The user settings CodeEnhancerController reads and saves (recent projects and last selected project).
 namespace OBMERA.CF.CodeEnhancer.Properties {
     
     

@@ -1,5 +1,5 @@
-// Written for this build: UserJobLogBP is named by UserJobLogViewModel (018, 442: ap_DirectBPType, "UserJobLogBP.svc")
-// but stood in no file. It is the standard business process of the module, the same as its siblings (e.g. PropCodeTableBP):
+// UserJobLogBP is named by UserJobLogViewModel (018, 442: ap_DirectBPType, "UserJobLogBP.svc").
+// It is the standard business process of the module, the same as its siblings (e.g. PropCodeTableBP):
 // the in-process DAL is UserJobLogDALForSQL (115), the WCF one UserJobLogDAL.svc, chosen by key A4DNDAL.
 using System.ServiceModel.Activation;
 

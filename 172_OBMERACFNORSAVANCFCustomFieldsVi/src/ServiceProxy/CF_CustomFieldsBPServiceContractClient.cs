@@ -1,4 +1,4 @@
-// Written for this build: the WCF client of CF_CustomFieldsBP.svc that CF_CustomFieldsVM names in ap_RemoteBPTypeFullName (generated as WF_WorkflowInstanceBPServiceContractClient was).
+// The WCF client of CF_CustomFieldsBP.svc that CF_CustomFieldsVM names in ap_RemoteBPTypeFullName (in the form of WF_WorkflowInstanceBPServiceContractClient).
 #pragma warning disable 1591
 
 namespace OBMERA.CF.NORSAVAN.CF_CustomFieldsViewModel.ServiceProxy {

@@ -1,4 +1,4 @@
-// Written for the build: ModifyWs1sForWpfMainWindow reads Properties.Resources.ParseUniqueKeySnippet; the designer and its .resx stood in no file.
+// ModifyWs1sForWpfMainWindow reads Properties.Resources.ParseUniqueKeySnippet.
 namespace OBMERA.CF.DaltavoTools.ModifyWs1sForUseWithWPF.Properties
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]

@@ -1,4 +1,4 @@
-// Written for this build: the WCF client of WF_WorkflowBP.svc that WF_WorkflowVM names in ap_RemoteBPTypeFullName (generated as its sibling WF_WorkflowInstanceBPServiceContractClient was).
+// The WCF client of WF_WorkflowBP.svc that WF_WorkflowVM names in ap_RemoteBPTypeFullName (in the form of its sibling WF_WorkflowInstanceBPServiceContractClient).
 #pragma warning disable 1591
 
 namespace OBMERA.WF.NORSAVAN.WF_WorkflowViewModel.ServiceProxy {

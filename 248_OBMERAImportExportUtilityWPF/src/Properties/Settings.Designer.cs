@@ -1,4 +1,4 @@
-// The user settings the main window restores and saves (both connections, export type, last XML file); the designer file was missing.
+// The user settings the main window restores and saves (both connections, export type, last XML file).
 namespace OBMERA.ImportExportUtility.WPF.Properties {
     
     

@@ -1,5 +1,5 @@
-// Written for this build: StandardRemarkNotesEntity is named by StandardRemarkNotesMaps (027/275), its DAL (439),
-// BP (448), view model (057) and StandardRemarkDALForSQL (398) but stood in no file. Its properties are the
+// StandardRemarkNotesEntity is named by StandardRemarkNotesMaps (027/275), its DAL (439),
+// BP (448), view model (057) and StandardRemarkDALForSQL (398). Its properties are the
 // ones the FWSN maps bind (the same shape as RemarkNotesEntity over FWRN, 295).
 using System;
 using System.Text;

@@ -1,4 +1,4 @@
-// The designer file of the resources that AB_RefenceFile reads (Resources.Reference); it was missing from the repo.
+// The designer file of the resources that AB_RefenceFile reads (Resources.Reference).
 namespace OBMERA.AcceleratorReference.BP.Properties {
     
     

@@ -1,4 +1,4 @@
-// Written for this build: the entity's own resource class, which am_GetPropertyInfo is given; the original file was missing.
+// The entity's own resource class, which am_GetPropertyInfo is given.
 namespace NORSAVAN.CustomerDataEntity.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.

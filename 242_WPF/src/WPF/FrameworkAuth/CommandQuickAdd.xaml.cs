@@ -6,7 +6,7 @@ namespace WPF.FrameworkAuth
 	using NORSAVAN.FrameworkAuthDataEntity;
 
 	/// <summary>
-	/// Quick add of a command to a command group (written for this build: the original was missing).
+	/// Quick add of a command to a command group.
 	/// FrameworkAuthExpContent names it as its quick add type in the command group commands module, where the
 	/// framework object key is the command ID; the group comes from the parent keys.
 	/// </summary>

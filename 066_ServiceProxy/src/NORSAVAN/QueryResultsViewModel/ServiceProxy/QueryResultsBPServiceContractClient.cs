@@ -1,4 +1,4 @@
-// WCF client of QueryResultsBP.svc, written for this build from the client contract copy beside it (IQueryResultsBPServiceContract.cs):
+// WCF client of QueryResultsBP.svc over the client contract copy beside it (IQueryResultsBPServiceContract.cs):
 // the view model names it in ap_RemoteBPTypeFullName and builds it with a binding and an address.
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;

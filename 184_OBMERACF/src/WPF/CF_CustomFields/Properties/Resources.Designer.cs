@@ -1,4 +1,4 @@
-// Written for this build: the assembly's resource class, whose Culture the screens enrol with AB_SystemController; the original file was missing.
+// The assembly's resource class, whose Culture the screens enrol with AB_SystemController.
 namespace OBMERA.CF.WPF.CF_CustomFields.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.

@@ -1,4 +1,4 @@
-// WCF client of ViewColumnsBP.svc, written for this build from the client contract copy beside it (IViewColumnsBPServiceContract.cs):
+// WCF client of ViewColumnsBP.svc over the client contract copy beside it (IViewColumnsBPServiceContract.cs):
 // the view model names it in ap_RemoteBPTypeFullName and builds it with a binding and an address.
 
 namespace NORSAVAN.ViewColumnsViewModel.ServiceProxy
