@@ -18,7 +18,7 @@
 -- Framework tables (FW*) and the NORSAVAN module tables that live in them
 -- ====================================================================================================
 
--- AC_MultilingualExt: multilingual names/descriptions -- MExtMaps (232_NORSAVAN/src/MExtDataMaps/MExtMaps.cs)
+-- AC_MultilingualExt: multilingual names/descriptions -- MExtMaps (src/NORSAVAN.MExtDataMaps/MExtMaps.cs)
 CREATE TABLE [dbo].[AC_MultilingualExt] (
     [MultilingualExtId] uniqueidentifier NOT NULL,
     [ReferenceType] nvarchar(255) NULL,
@@ -36,7 +36,7 @@ CREATE TABLE [dbo].[AC_MultilingualExt] (
     CONSTRAINT [PK_AC_MultilingualExt] PRIMARY KEY ([MultilingualExtId])
 );
 
--- FWAP: applications -- ApplicationMMaps (314_WPF/src/NORSAVAN/ApplicationMDataMaps/ApplicationMMaps.cs)
+-- FWAP: applications -- ApplicationMMaps (src/NORSAVAN.ApplicationMDataMaps/ApplicationMMaps.cs)
 CREATE TABLE [dbo].[FWAP] (
     [FWAPNO] int IDENTITY(1,1) NOT NULL,
     [FWAPUS] nvarchar(128) NULL,
@@ -68,7 +68,7 @@ CREATE TABLE [dbo].[FWAP] (
     CONSTRAINT [PK_FWAP] PRIMARY KEY ([FWAPNO])
 );
 
--- FWAS: assembly extensions -- AssemblyExtensionMaps (232_NORSAVAN/src/AssemblyExtensionDataMaps/AssemblyExtensionMaps.cs); NetAssemblyExtMaps (041_NORSAVANNetAssemblyExtDataMaps/src/NetAssemblyExtMaps.cs)
+-- FWAS: assembly extensions -- AssemblyExtensionMaps (src/NORSAVAN.AssemblyExtensionDataMaps/AssemblyExtensionMaps.cs); NetAssemblyExtMaps (src/NORSAVAN.NetAssemblyExtDataMaps/NetAssemblyExtMaps.cs)
 CREATE TABLE [dbo].[FWAS] (
     [FWASRFID] int NOT NULL,
     [FWASRFTYP] nvarchar(60) NOT NULL,
@@ -93,7 +93,7 @@ CREATE TABLE [dbo].[FWAS] (
     CONSTRAINT [PK_FWAS] PRIMARY KEY ([FWASRFID], [FWASRFTYP], [FWASTAG])
 );
 
--- FWAT: attachments -- AttachmentMaps (232_NORSAVAN/src/AttachmentDataMaps/AttachmentMaps.cs)
+-- FWAT: attachments -- AttachmentMaps (src/NORSAVAN.AttachmentDataMaps/AttachmentMaps.cs)
 -- AB_AttachmentEntity is not in the repo: column types inferred from the hot-list table FWHL (same FLNM/FLKY/TTL/DTLTP columns), the map and the property names
 CREATE TABLE [dbo].[FWAT] (
     [FWATID] int IDENTITY(1,1) NOT NULL,
@@ -123,7 +123,7 @@ CREATE TABLE [dbo].[FWAT] (
     CONSTRAINT [PK_FWAT] PRIMARY KEY ([FWATID])
 );
 
--- FWAW: application Windows extension (images) -- ApplicationWinExtMaps (405_NORSAVANApplicationWinExtDataMap/src/ApplicationWinExtMaps.cs)
+-- FWAW: application Windows extension (images) -- ApplicationWinExtMaps (src/NORSAVAN.ApplicationWinExtDataMaps/ApplicationWinExtMaps.cs)
 CREATE TABLE [dbo].[FWAW] (
     [FWAWAPNO] int NOT NULL,
     [FWAWTCIC] nvarchar(60) NULL,
@@ -156,7 +156,7 @@ CREATE TABLE [dbo].[FWAW] (
     CONSTRAINT [PK_FWAW] PRIMARY KEY ([FWAWAPNO])
 );
 
--- FWBC: command bars -- CommandBarMaps (011_NORSAVANCommandBarDataMaps/src/CommandBarMaps.cs)
+-- FWBC: command bars -- CommandBarMaps (src/NORSAVAN.CommandBarDataMaps/CommandBarMaps.cs)
 CREATE TABLE [dbo].[FWBC] (
     [FWBCNO] int NOT NULL,
     [FWBCTYPE] nvarchar(20) NULL,
@@ -189,7 +189,7 @@ CREATE TABLE [dbo].[FWBC] (
     CONSTRAINT [PK_FWBC] PRIMARY KEY ([FWBCNO])
 );
 
--- FWBE: command bar elements -- CommandBarElementsMaps (314_WPF/src/NORSAVAN/CommandBarElementsDataMaps/Entity.Refinement.cs)
+-- FWBE: command bar elements -- CommandBarElementsMaps (src/NORSAVAN.CommandBarElementsDataMaps/Entity.Refinement.cs)
 CREATE TABLE [dbo].[FWBE] (
     [FWBEBCNO] int NOT NULL,
     [FWBETYPE] nvarchar(20) NOT NULL,
@@ -233,7 +233,7 @@ CREATE TABLE [dbo].[FWBE] (
     CONSTRAINT [PK_FWBE] PRIMARY KEY ([FWBEBCNO], [FWBETYPE], [FWBESQNO])
 );
 
--- FWBR: command bar assignments -- AssignmentRefMaps (319_NORSAVANAssignmentRefDataMaps/src/AssignmentRefMaps.cs)
+-- FWBR: command bar assignments -- AssignmentRefMaps (src/NORSAVAN.AssignmentRefDataMaps/AssignmentRefMaps.cs)
 CREATE TABLE [dbo].[FWBR] (
     [FWBRTYPE] nvarchar(20) NOT NULL,
     [FWBRTPEX] nvarchar(20) NOT NULL,
@@ -268,7 +268,7 @@ CREATE TABLE [dbo].[FWBR] (
     CONSTRAINT [PK_FWBR] PRIMARY KEY ([FWBRTYPE], [FWBRTPEX], [FWBRRFNO], [FWBRBCNO])
 );
 
--- FWCL: classes -- ClassMaps (242_WPF/src/NORSAVAN/ClassDataMaps/ClassMaps.cs)
+-- FWCL: classes -- ClassMaps (src/NORSAVAN.ClassDataMaps/ClassMaps.cs)
 CREATE TABLE [dbo].[FWCL] (
     [FWCLID] bigint NOT NULL,
     [FWCLNM] nvarchar(128) NULL,
@@ -296,7 +296,7 @@ CREATE TABLE [dbo].[FWCL] (
     CONSTRAINT [PK_FWCL] PRIMARY KEY ([FWCLID])
 );
 
--- FWCM: commands -- CommandMaps (314_WPF/src/NORSAVAN/CommandDataMaps/CommandMaps.cs)
+-- FWCM: commands -- CommandMaps (src/NORSAVAN.CommandDataMaps/CommandMaps.cs)
 CREATE TABLE [dbo].[FWCM] (
     [FWCMID] nvarchar(20) NOT NULL,
     [FWCMNM] nvarchar(60) NULL,
@@ -330,7 +330,7 @@ CREATE TABLE [dbo].[FWCM] (
     CONSTRAINT [PK_FWCM] PRIMARY KEY ([FWCMID])
 );
 
--- FWCP: components -- ComponentMaps (314_WPF/src/NORSAVAN/ComponentDataMaps/ComponentMaps.cs)
+-- FWCP: components -- ComponentMaps (src/NORSAVAN.ComponentDataMaps/ComponentMaps.cs)
 CREATE TABLE [dbo].[FWCP] (
     [FWCPID] int NOT NULL,
     [FWCPRFNM] nvarchar(60) NULL,
@@ -358,7 +358,7 @@ CREATE TABLE [dbo].[FWCP] (
     CONSTRAINT [PK_FWCP] PRIMARY KEY ([FWCPID])
 );
 
--- FWCX: command extensions -- CommandExtensionMaps (030_NORSAVANCommandExtensionDataMaps/src/CommandExtensionMaps.cs)
+-- FWCX: command extensions -- CommandExtensionMaps (src/NORSAVAN.CommandExtensionDataMaps/CommandExtensionMaps.cs)
 CREATE TABLE [dbo].[FWCX] (
     [FWCXCMID] nvarchar(20) NOT NULL,
     [FWCXMDNO] int NOT NULL,
@@ -387,14 +387,14 @@ CREATE TABLE [dbo].[FWCX] (
     CONSTRAINT [PK_FWCX] PRIMARY KEY ([FWCXCMID], [FWCXMDNO])
 );
 
--- FWEN: environment settings -- EnvironmentSettingsMaps (377_NORSAVANEnvironmentSettingsDataM/src/EnvironmentSettingsMaps.cs)
+-- FWEN: environment settings -- EnvironmentSettingsMaps (src/NORSAVAN.EnvironmentSettingsDataMaps/EnvironmentSettingsMaps.cs)
 CREATE TABLE [dbo].[FWEN] (
     [FWENNAME] nvarchar(256) NOT NULL,
     [FWENVL] nvarchar(1024) NULL,
     CONSTRAINT [PK_FWEN] PRIMARY KEY ([FWENNAME])
 );
 
--- FWFA: framework authorisations (security) -- FrameworkAuthMaps (242_WPF/src/NORSAVAN/FrameworkAuthDataMaps/FrameworkAuthMaps.cs)
+-- FWFA: framework authorisations (security) -- FrameworkAuthMaps (src/NORSAVAN.FrameworkAuthDataMaps/FrameworkAuthMaps.cs)
 CREATE TABLE [dbo].[FWFA] (
     [FWFAID] int NOT NULL,
     [FWFAUGID] int NULL,
@@ -427,7 +427,7 @@ CREATE TABLE [dbo].[FWFA] (
     CONSTRAINT [PK_FWFA] PRIMARY KEY ([FWFAID])
 );
 
--- FWFL: folders / favourites -- FoldersMaps (232_NORSAVAN/src/FoldersDataMaps/FoldersMaps.cs)
+-- FWFL: folders / favourites -- FoldersMaps (src/NORSAVAN.FoldersDataMaps/FoldersMaps.cs)
 CREATE TABLE [dbo].[FWFL] (
     [FWFLID] int NOT NULL,
     [FWFLNM] nvarchar(60) NULL,
@@ -458,7 +458,7 @@ CREATE TABLE [dbo].[FWFL] (
     CONSTRAINT [PK_FWFL] PRIMARY KEY ([FWFLID])
 );
 
--- FWGR: group options -- GroupOptionMaps (232_NORSAVAN/src/GroupOptionDataMaps/GroupOptionMaps.cs)
+-- FWGR: group options -- GroupOptionMaps (src/NORSAVAN.GroupOptionDataMaps/GroupOptionMaps.Copy.cs)
 CREATE TABLE [dbo].[FWGR] (
     [FWGROGID] int NOT NULL,
     [FWGROPID] int NOT NULL,
@@ -479,8 +479,8 @@ CREATE TABLE [dbo].[FWGR] (
     CONSTRAINT [PK_FWGR] PRIMARY KEY ([FWGROGID], [FWGROPID])
 );
 
--- FWGU: group -> user links -- GroupUsersMaps (277_NORSAVANGroupUsersDataMaps/src/GroupUsersMaps.cs)
--- Column types from GroupUsersEntity (277_NORSAVANGroupUsersDataMaps/src/GroupUsersDataEntity/GroupUsersEntity.cs)
+-- FWGU: group -> user links -- GroupUsersMaps (src/NORSAVAN.GroupUsersDataMaps/GroupUsersMaps.cs)
+-- Column types from GroupUsersEntity (src/NORSAVAN.GroupUsersDataEntity/GroupUsersEntity.cs)
 -- primary key inferred: group ID + user ID
 CREATE TABLE [dbo].[FWGU] (
     [FWGUUGID] int NOT NULL,
@@ -504,7 +504,7 @@ CREATE TABLE [dbo].[FWGU] (
     CONSTRAINT [PK_FWGU] PRIMARY KEY ([FWGUUGID], [FWGUUSID])
 );
 
--- FWHL: hot list -- HotListMaps (118_OBMERA/src/NORSAVAN/HotListDataMaps/HotListMaps.cs)
+-- FWHL: hot list -- HotListMaps (src/NORSAVAN.HotListDataMaps/HotListMaps.Copy.cs)
 CREATE TABLE [dbo].[FWHL] (
     [FWHLID] int NOT NULL,
     [FWHLUS] nvarchar(128) NULL,
@@ -531,7 +531,7 @@ CREATE TABLE [dbo].[FWHL] (
     CONSTRAINT [PK_FWHL] PRIMARY KEY ([FWHLID])
 );
 
--- FWHS: history -- HistoryMaps (232_NORSAVAN/src/HistoryDataMaps/NORSAVAN.HistoryMaps.cs)
+-- FWHS: history -- HistoryMaps (src/NORSAVAN.HistoryDataMaps/NORSAVAN.HistoryMaps.cs)
 -- AB_HistoryEntity is not in the repo: column types inferred from the map field types (Integer/Date/Time) and the hot-list table FWHL
 CREATE TABLE [dbo].[FWHS] (
     [FWHSID] int IDENTITY(1,1) NOT NULL,
@@ -561,7 +561,7 @@ CREATE TABLE [dbo].[FWHS] (
     CONSTRAINT [PK_FWHS] PRIMARY KEY ([FWHSID])
 );
 
--- FWIN: initialisation settings -- InitSettingMaps (232_NORSAVAN/src/InitSettingDataMaps/InitSettingMaps.cs)
+-- FWIN: initialisation settings -- InitSettingMaps (src/NORSAVAN.InitSettingDataMaps/InitSettingMaps.cs)
 CREATE TABLE [dbo].[FWIN] (
     [FWINSYNO] int NOT NULL,
     [FWINUS] nvarchar(128) NOT NULL,
@@ -595,7 +595,7 @@ CREATE TABLE [dbo].[FWIN] (
     CONSTRAINT [PK_FWIN] PRIMARY KEY ([FWINSYNO], [FWINUS], [FWINTYPE], [FWINNM])
 );
 
--- FWJC: job monitors -- MonitorsMaps (180_WPFMonitors/src/NORSAVAN/MonitorsDataMaps/MonitorsMaps.cs)
+-- FWJC: job monitors -- MonitorsMaps (src/NORSAVAN.MonitorsDataMaps/MonitorsMaps.cs)
 CREATE TABLE [dbo].[FWJC] (
     [MonitorID] int IDENTITY(1,1) NOT NULL,
     [MonitorName] nvarchar(256) NULL,
@@ -610,7 +610,7 @@ CREATE TABLE [dbo].[FWJC] (
     CONSTRAINT [PK_FWJC] PRIMARY KEY ([MonitorID])
 );
 
--- FWJE: event log -- EventLogMaps (232_NORSAVAN/src/EventLogDataMaps/EventLogMaps.cs)
+-- FWJE: event log -- EventLogMaps (src/NORSAVAN.EventLogDataMaps/EventLogMaps.cs)
 CREATE TABLE [dbo].[FWJE] (
     [FWJEID] int NOT NULL,
     [FWJEJLUSID] int NULL,
@@ -629,7 +629,7 @@ CREATE TABLE [dbo].[FWJE] (
     CONSTRAINT [PK_FWJE] PRIMARY KEY ([FWJEID])
 );
 
--- FWJL: user job log -- UserJobLogMaps (442_WPF/src/NORSAVAN/UserJobLogDataMaps/UserJobLogMaps.cs)
+-- FWJL: user job log -- UserJobLogMaps (src/NORSAVAN.UserJobLogDataMaps/UserJobLogMaps.cs)
 -- No primary key: a site's web sessions share its process id as job number, so two log-ons of one user in one second
 -- have the same key columns.
 CREATE TABLE [dbo].[FWJL] (
@@ -665,7 +665,7 @@ CREATE TABLE [dbo].[FWJL] (
     [FWJLENTPT] nvarchar(128) NULL
 );
 
--- FWJM: jobs (job monitor) -- JobsMaps (415_NORSAVANJobsDataMaps/src/JobsMaps.cs)
+-- FWJM: jobs (job monitor) -- JobsMaps (src/NORSAVAN.JobsDataMaps/JobsMaps.Copy.cs)
 CREATE TABLE [dbo].[FWJM] (
     [JobID] int IDENTITY(1,1) NOT NULL,
     [MonitorID] int NULL,
@@ -690,7 +690,7 @@ CREATE TABLE [dbo].[FWJM] (
     CONSTRAINT [PK_FWJM] PRIMARY KEY ([JobID])
 );
 
--- FWLC: licensing / version -- LicensingMaps (232_NORSAVAN/src/LicensingDataMaps/LicensingMaps.cs)
+-- FWLC: licensing / version -- LicensingMaps (src/NORSAVAN.LicensingDataMaps/LicensingMaps.cs)
 CREATE TABLE [dbo].[FWLC] (
     [FWLCVRMJ] smallint NULL,
     [FWLCVRMN] smallint NULL,
@@ -703,7 +703,7 @@ CREATE TABLE [dbo].[FWLC] (
     [FWLCDTBD] smallint NULL
 );
 
--- FWLI: listings -- ListingMaps (208_NORSAVANListingDataMaps/src/ListingMaps.cs)
+-- FWLI: listings -- ListingMaps (src/NORSAVAN.ListingDataMaps/ListingMaps.Copy.cs)
 CREATE TABLE [dbo].[FWLI] (
     [ListingId] uniqueidentifier NOT NULL,
     [ModuleId] int NULL,
@@ -731,7 +731,7 @@ CREATE TABLE [dbo].[FWLI] (
     CONSTRAINT [PK_FWLI] PRIMARY KEY ([ListingId])
 );
 
--- FWMD: modules -- ModuleMMaps (314_WPF/src/NORSAVAN/ModuleMDataMaps/ModuleMMaps.cs)
+-- FWMD: modules -- ModuleMMaps (src/NORSAVAN.ModuleMDataMaps/ModuleMMaps.cs)
 CREATE TABLE [dbo].[FWMD] (
     [FWMDNO] int IDENTITY(1,1) NOT NULL,
     [FWMDUS] nvarchar(128) NULL,
@@ -765,7 +765,7 @@ CREATE TABLE [dbo].[FWMD] (
     CONSTRAINT [PK_FWMD] PRIMARY KEY ([FWMDNO])
 );
 
--- FWME: module explorers -- ModuleExplorerMaps (087_NORSAVANModuleExplorerDataMaps/src/ModuleExplorerMaps.cs)
+-- FWME: module explorers -- ModuleExplorerMaps (src/NORSAVAN.ModuleExplorerDataMaps/ModuleExplorerMaps.Copy.cs)
 CREATE TABLE [dbo].[FWME] (
     [FWMEMDNO] int NOT NULL,
     [FWMECMID] nvarchar(20) NOT NULL,
@@ -803,7 +803,7 @@ CREATE TABLE [dbo].[FWME] (
     CONSTRAINT [PK_FWME] PRIMARY KEY ([FWMEMDNO], [FWMECMID])
 );
 
--- FWMW: module Windows extension -- ModuleWindowsExtMaps (437_NORSAVANModuleWindowsExtDataMaps/src/ModuleWindowsExtMaps.cs)
+-- FWMW: module Windows extension -- ModuleWindowsExtMaps (src/NORSAVAN.ModuleWindowsExtDataMaps/ModuleWindowsExtMaps.Copy.cs)
 CREATE TABLE [dbo].[FWMW] (
     [FWMWMDNO] int NOT NULL,
     [FWMWSMIC] nvarchar(60) NULL,
@@ -839,7 +839,7 @@ CREATE TABLE [dbo].[FWMW] (
 );
 
 -- FWMX: multilingual references (type, keys)
--- named only by the join of ViewReferencesMaps (314_WPF/src/NORSAVAN/ViewReferencesDataMaps/ViewReferencesMaps.cs: FWRWVWNM = FWMXRFKS, FWMXRFTY = 'VIEW')
+-- named only by the join of ViewReferencesMaps (src/NORSAVAN.ViewReferencesDataMaps/ViewReferencesMaps.cs: FWRWVWNM = FWMXRFKS, FWMXRFTY = 'VIEW')
 CREATE TABLE [dbo].[FWMX] (
     [FWMXRFTY] nvarchar(60) NULL,
     [FWMXRFKS] nvarchar(128) NULL
@@ -856,7 +856,7 @@ CREATE TABLE [dbo].[FWNF] (
     [FWNFTP] nvarchar(1) NULL
 );
 
--- FWNO: next ID numbers -- NextIDNumberMaps (314_WPF/src/NORSAVAN/NextIDNumberDataMaps/NextIDNumberMaps.cs)
+-- FWNO: next ID numbers -- NextIDNumberMaps (src/NORSAVAN.NextIDNumberDataMaps/NextIDNumberMaps.Copy.cs)
 CREATE TABLE [dbo].[FWNO] (
     [FWNOFNM] nvarchar(10) NOT NULL,
     [FWNOSFNM] nvarchar(10) NOT NULL,
@@ -885,7 +885,7 @@ CREATE TABLE [dbo].[FWNO] (
     CONSTRAINT [PK_FWNO] PRIMARY KEY ([FWNOFNM], [FWNOSFNM])
 );
 
--- FWOG: option tabs (groups) -- OptionTabMaps (440_WPF/src/NORSAVAN/OptionTabDataMaps/OptionTabMaps.cs)
+-- FWOG: option tabs (groups) -- OptionTabMaps (src/NORSAVAN.OptionTabDataMaps/OptionTabMaps.Copy.cs)
 CREATE TABLE [dbo].[FWOG] (
     [FWOGID] int NOT NULL,
     [FWOGTYPE] nvarchar(20) NULL,
@@ -917,7 +917,7 @@ CREATE TABLE [dbo].[FWOG] (
     CONSTRAINT [PK_FWOG] PRIMARY KEY ([FWOGID])
 );
 
--- FWOJ: objects -- ObjectMaps (394_NORSAVANObjectDataMaps/src/ObjectMaps.cs)
+-- FWOJ: objects -- ObjectMaps (src/NORSAVAN.ObjectDataMaps/ObjectMaps.cs)
 CREATE TABLE [dbo].[FWOJ] (
     [FWOJID] int NOT NULL,
     [FWOJNM] nvarchar(max) NULL,
@@ -944,7 +944,7 @@ CREATE TABLE [dbo].[FWOJ] (
     CONSTRAINT [PK_FWOJ] PRIMARY KEY ([FWOJID])
 );
 
--- FWOP: options -- OptionMaps (140_NORSAVANOptionDataMaps/src/OptionMaps.cs)
+-- FWOP: options -- OptionMaps (src/NORSAVAN.OptionDataMaps/OptionMaps.cs)
 CREATE TABLE [dbo].[FWOP] (
     [FWOPID] int NOT NULL,
     [FWOPTG] nvarchar(60) NULL,
@@ -983,7 +983,7 @@ CREATE TABLE [dbo].[FWOP] (
     CONSTRAINT [PK_FWOP] PRIMARY KEY ([FWOPID])
 );
 
--- FWOR: option references -- OptionRefMaps (089_NORSAVANOptionRefDataMaps/src/OptionRefMaps.cs)
+-- FWOR: option references -- OptionRefMaps (src/NORSAVAN.OptionRefDataMaps/OptionRefMaps.Copy.cs)
 CREATE TABLE [dbo].[FWOR] (
     [FWORRFTY] nvarchar(128) NOT NULL,
     [FWORRFEX] nvarchar(128) NOT NULL,
@@ -1004,7 +1004,7 @@ CREATE TABLE [dbo].[FWOR] (
     CONSTRAINT [PK_FWOR] PRIMARY KEY ([FWORRFTY], [FWORRFEX], [FWORRFID], [FWOROGID])
 );
 
--- FWOU: option user values -- OptionUserValueMaps (103_NORSAVANOptionUserValueDataMaps/src/OptionUserValueMaps.cs)
+-- FWOU: option user values -- OptionUserValueMaps (src/NORSAVAN.OptionUserValueDataMaps/OptionUserValueMaps.cs)
 CREATE TABLE [dbo].[FWOU] (
     [FWOUID] int NOT NULL,
     [FWOUUSID] int NULL,
@@ -1029,7 +1029,7 @@ CREATE TABLE [dbo].[FWOU] (
     CONSTRAINT [PK_FWOU] PRIMARY KEY ([FWOUID])
 );
 
--- FWOV: option values -- OptionValueMaps (232_NORSAVAN/src/OptionValueDataMaps/OptionValueMaps.cs)
+-- FWOV: option values -- OptionValueMaps (src/NORSAVAN.OptionValueDataMaps/OptionValueMaps.cs)
 CREATE TABLE [dbo].[FWOV] (
     [FWOVID] int NOT NULL,
     [FWOVOPID] int NULL,
@@ -1061,7 +1061,7 @@ CREATE TABLE [dbo].[FWOV] (
     CONSTRAINT [PK_FWOV] PRIMARY KEY ([FWOVID])
 );
 
--- FWPB: property code tables -- PropCodeTableMaps (152_NORSAVANPropCodeTableDataMaps/src/PropCodeTableMaps.cs)
+-- FWPB: property code tables -- PropCodeTableMaps (src/NORSAVAN.PropCodeTableDataMaps/PropCodeTableMaps.cs)
 CREATE TABLE [dbo].[FWPB] (
     [FWPBID] int NOT NULL,
     [FWPBNM] nvarchar(max) NULL,
@@ -1090,7 +1090,7 @@ CREATE TABLE [dbo].[FWPB] (
     CONSTRAINT [PK_FWPB] PRIMARY KEY ([FWPBID])
 );
 
--- FWPT: property types -- PropTypeMaps (158_WPFPropType/src/NORSAVAN/PropTypeDataMaps/PropTypeMaps.cs)
+-- FWPT: property types -- PropTypeMaps (src/NORSAVAN.PropTypeDataMaps/PropTypeMaps.cs)
 CREATE TABLE [dbo].[FWPT] (
     [FWPTID] int NOT NULL,
     [FWPTNM] nvarchar(max) NULL,
@@ -1117,7 +1117,7 @@ CREATE TABLE [dbo].[FWPT] (
     CONSTRAINT [PK_FWPT] PRIMARY KEY ([FWPTID])
 );
 
--- FWPV: property code values -- PropCodeValueMaps (432_WPF/src/NORSAVAN/PropCodeValueDataMaps/PropCodeValueMaps.cs)
+-- FWPV: property code values -- PropCodeValueMaps (src/NORSAVAN.PropCodeValueDataMaps/PropCodeValueMaps.cs)
 CREATE TABLE [dbo].[FWPV] (
     [FWPVID] int NOT NULL,
     [FWPVPBID] int NULL,
@@ -1149,7 +1149,7 @@ CREATE TABLE [dbo].[FWPV] (
     CONSTRAINT [PK_FWPV] PRIMARY KEY ([FWPVID])
 );
 
--- FWQC: query conditions -- QueryConditionMaps (043_NORSAVANQueryConditionDataMaps/src/QueryConditionMaps.cs)
+-- FWQC: query conditions -- QueryConditionMaps (src/NORSAVAN.QueryConditionDataMaps/QueryConditionMaps.cs)
 CREATE TABLE [dbo].[FWQC] (
     [FWQCID] int NOT NULL,
     [FWQCQYID] int NULL,
@@ -1167,7 +1167,7 @@ CREATE TABLE [dbo].[FWQC] (
     CONSTRAINT [PK_FWQC] PRIMARY KEY ([FWQCID])
 );
 
--- FWQF: query view fields -- QueryViewFieldMaps (362_WPF/src/NORSAVAN/QueryViewFieldDataMaps/QueryViewFieldMaps.cs)
+-- FWQF: query view fields -- QueryViewFieldMaps (src/NORSAVAN.QueryViewFieldDataMaps/QueryViewFieldMaps.cs)
 -- AB_QueryViewFieldEntity is not in the repo: column types inferred from the property types of the other entities and the query table FWQY
 -- primary key inferred: the ID, as in FWQY
 CREATE TABLE [dbo].[FWQF] (
@@ -1187,14 +1187,14 @@ CREATE TABLE [dbo].[FWQF] (
     CONSTRAINT [PK_FWQF] PRIMARY KEY ([FWQFID])
 );
 
--- FWQG: query groups -- QueryGroupMaps (362_WPF/src/NORSAVAN/QueryGroupDataMaps/QueryGroupMaps.cs)
+-- FWQG: query groups -- QueryGroupMaps (src/NORSAVAN.QueryGroupDataMaps/QueryGroupMaps.cs)
 CREATE TABLE [dbo].[FWQG] (
     [FWQGQCID] int NOT NULL,
     [FWQGID] int NOT NULL,
     CONSTRAINT [PK_FWQG] PRIMARY KEY ([FWQGQCID], [FWQGID])
 );
 
--- FWQY: queries -- QueryMaps (362_WPF/src/NORSAVAN/QueryDataMaps/QueryMaps.cs)
+-- FWQY: queries -- QueryMaps (src/NORSAVAN.QueryDataMaps/QueryMaps.cs)
 CREATE TABLE [dbo].[FWQY] (
     [FWQYID] int NOT NULL,
     [FWQYNM] nvarchar(60) NULL,
@@ -1215,7 +1215,7 @@ CREATE TABLE [dbo].[FWQY] (
     CONSTRAINT [PK_FWQY] PRIMARY KEY ([FWQYID])
 );
 
--- FWRK: remarks -- RemarkMaps (027_WPF/src/NORSAVAN/RemarkDataMaps/RemarkMaps.cs)
+-- FWRK: remarks -- RemarkMaps (src/NORSAVAN.RemarkDataMaps/RemarkMaps.cs)
 CREATE TABLE [dbo].[FWRK] (
     [FWRKID] int NULL,
     [FWRKFLNM] nvarchar(60) NULL,
@@ -1238,7 +1238,7 @@ CREATE TABLE [dbo].[FWRK] (
     [FWRKLCJN] nvarchar(6) NULL
 );
 
--- FWRL: user record locks -- UserRecordLockMaps (442_WPF/src/NORSAVAN/UserRecordLockDataMaps/UserRecordLockMaps.cs)
+-- FWRL: user record locks -- UserRecordLockMaps (src/NORSAVAN.UserRecordLockDataMaps/UserRecordLockMaps.cs)
 CREATE TABLE [dbo].[FWRL] (
     [FWRLUSID] int NOT NULL,
     [FWRLJBNO] nvarchar(6) NOT NULL,
@@ -1252,7 +1252,7 @@ CREATE TABLE [dbo].[FWRL] (
     CONSTRAINT [PK_FWRL] PRIMARY KEY ([FWRLUSID], [FWRLJBNO], [FWRLJBNM], [FWRLONDT], [FWRLONTM], [FWRLFLNM], [FWRLFLKY])
 );
 
--- FWRN: remark notes -- RemarkNotesMaps (347_WPFRemarkNotes/src/NORSAVAN/RemarkNotesDataMaps/RemarkNotesMaps.cs)
+-- FWRN: remark notes -- RemarkNotesMaps (src/NORSAVAN.RemarkNotesDataMaps/RemarkNotesMaps.cs)
 CREATE TABLE [dbo].[FWRN] (
     [FWRNRKID] int NOT NULL,
     [FWRNLNNO] int NOT NULL,
@@ -1273,7 +1273,7 @@ CREATE TABLE [dbo].[FWRN] (
     CONSTRAINT [PK_FWRN] PRIMARY KEY ([FWRNRKID], [FWRNLNNO], [FWRNRWNO])
 );
 
--- FWRT: remark types -- RemarkTypeMaps (027_WPF/src/NORSAVAN/RemarkTypeDataMaps/RemarkTypeMaps.GEN.cs)
+-- FWRT: remark types -- RemarkTypeMaps (src/NORSAVAN.RemarkTypeDataMaps/RemarkTypeMaps.GEN.cs)
 CREATE TABLE [dbo].[FWRT] (
     [FWRTID] int NOT NULL,
     [FWRTTP] nvarchar(60) NULL,
@@ -1303,7 +1303,7 @@ CREATE TABLE [dbo].[FWRT] (
     CONSTRAINT [PK_FWRT] PRIMARY KEY ([FWRTID])
 );
 
--- FWRW: view references -- ViewReferencesMaps (314_WPF/src/NORSAVAN/ViewReferencesDataMaps/ViewReferencesMaps.cs)
+-- FWRW: view references -- ViewReferencesMaps (src/NORSAVAN.ViewReferencesDataMaps/ViewReferencesMaps.cs)
 CREATE TABLE [dbo].[FWRW] (
     [FWRWRFID] nvarchar(128) NOT NULL,
     [FWRWRFEX] nvarchar(128) NOT NULL,
@@ -1341,7 +1341,7 @@ CREATE TABLE [dbo].[FWRW] (
     CONSTRAINT [PK_FWRW] PRIMARY KEY ([FWRWRFID], [FWRWRFEX], [FWRWVWNM])
 );
 
--- FWSA: system -> application links -- SystemApplicationMaps (055_NORSAVANSystemApplicationDataMap/src/SystemApplicationMaps.cs)
+-- FWSA: system -> application links -- SystemApplicationMaps (src/NORSAVAN.SystemApplicationDataMaps/SystemApplicationMaps.cs)
 CREATE TABLE [dbo].[FWSA] (
     [FWSASYNO] int NOT NULL,
     [FWSAAPNO] int NOT NULL,
@@ -1374,7 +1374,7 @@ CREATE TABLE [dbo].[FWSA] (
     CONSTRAINT [PK_FWSA] PRIMARY KEY ([FWSASYNO], [FWSAAPNO], [FWSASQNO])
 );
 
--- FWSB: standard base (SB) interfaces -- SBInterfaceMaps (232_NORSAVAN/src/SBInterfaceDataMaps/SBInterfaceMaps.cs)
+-- FWSB: standard base (SB) interfaces -- SBInterfaceMaps (src/NORSAVAN.SBInterfaceDataMaps/SBInterfaceMaps.cs)
 CREATE TABLE [dbo].[FWSB] (
     [FWSBRFID] nvarchar(100) NOT NULL,
     [FWSBRFEX] nvarchar(100) NOT NULL,
@@ -1409,7 +1409,7 @@ CREATE TABLE [dbo].[FWSB] (
     CONSTRAINT [PK_FWSB] PRIMARY KEY ([FWSBRFID], [FWSBRFEX], [FWSBSQNO])
 );
 
--- FWSD: spooled file detail -- SpooledFileDetailMaps (424_NORSAVANSpooledFileDetailDataMap/src/SpooledFileDetailMaps.cs)
+-- FWSD: spooled file detail -- SpooledFileDetailMaps (src/NORSAVAN.SpooledFileDetailDataMaps/SpooledFileDetailMaps.cs)
 CREATE TABLE [dbo].[FWSD] (
     [FWSDJBNM] nvarchar(10) NOT NULL,
     [FWSDUSNM] nvarchar(10) NOT NULL,
@@ -1420,7 +1420,7 @@ CREATE TABLE [dbo].[FWSD] (
     CONSTRAINT [PK_FWSD] PRIMARY KEY ([FWSDJBNM], [FWSDUSNM], [FWSDJBNO], [FWSDSPNM], [FWSDSPNO])
 );
 
--- FWSH: spooled file list -- SpooledFileListMaps (464_WPF/src/NORSAVAN/SpooledFileListDataMaps/SpooledFileListMaps.cs)
+-- FWSH: spooled file list -- SpooledFileListMaps (src/NORSAVAN.SpooledFileListDataMaps/SpooledFileListMaps.cs)
 CREATE TABLE [dbo].[FWSH] (
     [FWSHJBNM] nvarchar(10) NOT NULL,
     [FWSHUSNM] nvarchar(10) NOT NULL,
@@ -1449,7 +1449,7 @@ CREATE TABLE [dbo].[FWSH] (
     CONSTRAINT [PK_FWSH] PRIMARY KEY ([FWSHJBNM], [FWSHUSNM], [FWSHJBNO], [FWSHSPNM], [FWSHSPNO])
 );
 
--- FWSK: standard remarks -- StandardRemarkMaps (027_WPF/src/NORSAVAN/StandardRemarkDataMaps/StandardRemarkMaps.cs)
+-- FWSK: standard remarks -- StandardRemarkMaps (src/NORSAVAN.StandardRemarkDataMaps/StandardRemarkMaps.cs)
 CREATE TABLE [dbo].[FWSK] (
     [FWSKID] int NOT NULL,
     [FWSKRTID] int NULL,
@@ -1482,7 +1482,7 @@ CREATE TABLE [dbo].[FWSK] (
     CONSTRAINT [PK_FWSK] PRIMARY KEY ([FWSKID])
 );
 
--- FWSM: system -> application -> module links -- SystemAppModMaps (232_NORSAVAN/src/SystemAppModDataMaps/SystemAppModMaps.cs)
+-- FWSM: system -> application -> module links -- SystemAppModMaps (src/NORSAVAN.SystemAppModDataMaps/SystemAppModMaps.cs)
 CREATE TABLE [dbo].[FWSM] (
     [FWSMSYNO] int NOT NULL,
     [FWSMAPNO] int NOT NULL,
@@ -1521,7 +1521,7 @@ CREATE TABLE [dbo].[FWSM] (
     CONSTRAINT [PK_FWSM] PRIMARY KEY ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO])
 );
 
--- FWSN: standard remark notes -- StandardRemarkNotesMaps (027_WPF/src/NORSAVAN/StandardRemarkNotesDataMaps/StandardRemarkNotesMaps.cs)
+-- FWSN: standard remark notes -- StandardRemarkNotesMaps (src/NORSAVAN.StandardRemarkNotesDataMaps/StandardRemarkNotesMaps.cs)
 -- StandardRemarkNotesEntity is not in the repo: column types inferred from the remark-notes table FWRN (same shape)
 -- primary key inferred: remark ID, line, row, as in FWRN
 CREATE TABLE [dbo].[FWSN] (
@@ -1544,7 +1544,7 @@ CREATE TABLE [dbo].[FWSN] (
     CONSTRAINT [PK_FWSN] PRIMARY KEY ([FWSNSKID], [FWSNLNNO], [FWSNRWNO])
 );
 
--- FWSQ: security questions -- SecurityQuestionMaps (467_NORSAVANSecurityQuestionDataMaps/src/SecurityQuestionMaps.cs)
+-- FWSQ: security questions -- SecurityQuestionMaps (src/NORSAVAN.SecurityQuestionDataMaps/SecurityQuestionMaps.Copy.cs)
 CREATE TABLE [dbo].[FWSQ] (
     [SecurityQuestionId] uniqueidentifier NOT NULL,
     [Question] nvarchar(255) NULL,
@@ -1558,7 +1558,7 @@ CREATE TABLE [dbo].[FWSQ] (
     CONSTRAINT [PK_FWSQ] PRIMARY KEY ([SecurityQuestionId])
 );
 
--- FWSV: view columns -- ViewColumnsMaps (314_WPF/src/NORSAVAN/ViewColumnsDataMaps/ViewColumnsMaps.cs)
+-- FWSV: view columns -- ViewColumnsMaps (src/NORSAVAN.ViewColumnsDataMaps/ViewColumnsMaps.cs)
 CREATE TABLE [dbo].[FWSV] (
     [FWSVVWNM] nvarchar(128) NOT NULL,
     [FWSVFDNM] nvarchar(60) NOT NULL,
@@ -1602,7 +1602,7 @@ CREATE TABLE [dbo].[FWSV] (
     CONSTRAINT [PK_FWSV] PRIMARY KEY ([FWSVVWNM], [FWSVFDNM], [FWSVUS])
 );
 
--- FWSW: system Windows extension (system components) -- SystemWinExtMaps (359_NORSAVANSystemWinExtDataMaps/src/SystemWinExtMaps.cs)
+-- FWSW: system Windows extension (system components) -- SystemWinExtMaps (src/NORSAVAN.SystemWinExtDataMaps/SystemWinExtMaps.cs)
 CREATE TABLE [dbo].[FWSW] (
     [FWSWSYNO] int NOT NULL,
     [FWSWSMIC] nvarchar(60) NULL,
@@ -1639,7 +1639,7 @@ CREATE TABLE [dbo].[FWSW] (
     CONSTRAINT [PK_FWSW] PRIMARY KEY ([FWSWSYNO])
 );
 
--- FWSY: systems -- SystemMMaps (314_WPF/src/NORSAVAN/SystemMDataMaps/SystemMMaps.cs)
+-- FWSY: systems -- SystemMMaps (src/NORSAVAN.SystemMDataMaps/SystemMMaps.cs)
 CREATE TABLE [dbo].[FWSY] (
     [FWSYNO] int IDENTITY(1,1) NOT NULL,
     [FWSYNM] nvarchar(60) NULL,
@@ -1675,7 +1675,7 @@ CREATE TABLE [dbo].[FWSY] (
     CONSTRAINT [PK_FWSY] PRIMARY KEY ([FWSYNO])
 );
 
--- FWTR: type references -- TypeReferenceMaps (027_WPF/src/NORSAVAN/TypeReferenceDataMaps/TypeReferenceMaps.cs)
+-- FWTR: type references -- TypeReferenceMaps (src/NORSAVAN.TypeReferenceDataMaps/TypeReferenceMaps.cs)
 CREATE TABLE [dbo].[FWTR] (
     [FWTRTYPE] nvarchar(20) NOT NULL,
     [FWTRTPEX] nvarchar(20) NULL,
@@ -1699,7 +1699,7 @@ CREATE TABLE [dbo].[FWTR] (
     CONSTRAINT [PK_FWTR] PRIMARY KEY ([FWTRTYPE])
 );
 
--- FWUG: user groups -- UserGroupsMaps (242_WPF/src/NORSAVAN/UserGroupsDataMaps/UserGroupsMaps.cs)
+-- FWUG: user groups -- UserGroupsMaps (src/NORSAVAN.UserGroupsDataMaps/UserGroupsMaps.cs)
 CREATE TABLE [dbo].[FWUG] (
     [FWUGID] int NOT NULL,
     [FWUGNM] nvarchar(60) NULL,
@@ -1728,7 +1728,7 @@ CREATE TABLE [dbo].[FWUG] (
     CONSTRAINT [PK_FWUG] PRIMARY KEY ([FWUGID])
 );
 
--- FWUQ: user security questions -- UserSecurityQuestionMaps (242_WPF/src/NORSAVAN/UserSecurityQuestionDataMaps/UserSecurityQuestionMaps.cs)
+-- FWUQ: user security questions -- UserSecurityQuestionMaps (src/NORSAVAN.UserSecurityQuestionDataMaps/UserSecurityQuestionMaps.cs)
 CREATE TABLE [dbo].[FWUQ] (
     [UserSecurityQuestionId] uniqueidentifier NOT NULL,
     [UserId] int NULL,
@@ -1744,7 +1744,7 @@ CREATE TABLE [dbo].[FWUQ] (
     CONSTRAINT [PK_FWUQ] PRIMARY KEY ([UserSecurityQuestionId])
 );
 
--- FWUS: users -- UsersMaps (242_WPF/src/NORSAVAN/UsersDataMaps/UsersMaps.cs)
+-- FWUS: users -- UsersMaps (src/NORSAVAN.UsersDataMaps/UsersMaps.cs)
 CREATE TABLE [dbo].[FWUS] (
     [FWUSID] int IDENTITY(1,1) NOT NULL,
     [FWUSUS] nvarchar(128) NULL,
@@ -1802,7 +1802,7 @@ CREATE TABLE [dbo].[FWUS] (
     CONSTRAINT [PK_FWUS] PRIMARY KEY ([FWUSID])
 );
 
--- FWVW: views -- ViewsMaps (232_NORSAVAN/src/ViewsDataMaps/ViewsMaps.cs)
+-- FWVW: views -- ViewsMaps (src/NORSAVAN.ViewsDataMaps/ViewsMaps.cs)
 -- AB_ModuleExplorerViewEntity is not in the repo: column types inferred from the Y/N flags in the map and the view-reference table FWRW
 -- primary key inferred: the view name, as in FWRW/FWSV
 CREATE TABLE [dbo].[FWVW] (
@@ -1837,7 +1837,7 @@ CREATE TABLE [dbo].[FWVW] (
     CONSTRAINT [PK_FWVW] PRIMARY KEY ([FWVWNM])
 );
 
--- FWWC: static web content -- StaticWebContentMaps (143_WPFStaticWebContent/src/NORSAVAN/StaticWebContentDataMaps/StaticWebContentMaps.cs)
+-- FWWC: static web content -- StaticWebContentMaps (src/NORSAVAN.StaticWebContentDataMaps/StaticWebContentMaps.cs)
 CREATE TABLE [dbo].[FWWC] (
     [WebContentID] uniqueidentifier NOT NULL,
     [Version] int NOT NULL,
@@ -1856,7 +1856,7 @@ CREATE TABLE [dbo].[FWWC] (
     CONSTRAINT [PK_FWWC] PRIMARY KEY ([WebContentID], [Version])
 );
 
--- FWXR: excluded system references -- ExcludeSystemReferenceMaps (093_WPFExcludeSystemReference/src/NORSAVAN/ExcludeSystemReferenceDataMaps/NORSAVAN.ExcludeSystemReferenceDataMaps.cs)
+-- FWXR: excluded system references -- ExcludeSystemReferenceMaps (src/NORSAVAN.ExcludeSystemReferenceDataMaps/NORSAVAN.ExcludeSystemReferenceDataMaps.cs)
 CREATE TABLE [dbo].[FWXR] (
     [FWXRSYNO] int NOT NULL,
     [FWXRSYID] int NOT NULL,
@@ -1880,7 +1880,7 @@ CREATE TABLE [dbo].[FWXR] (
 -- Job applications (JA_)
 -- ====================================================================================================
 
--- JA_Applicant -- JA_ApplicantMaps (284_OBMERAJA/src/NORSAVAN/JA_ApplicantDataMaps/JA_ApplicantMaps.cs)
+-- JA_Applicant -- JA_ApplicantMaps (src/OBMERA.JA.NORSAVAN.JA_ApplicantDataMaps/JA_ApplicantMaps.cs)
 CREATE TABLE [dbo].[JA_Applicant] (
     [ApplicantId] uniqueidentifier NOT NULL,
     [FirstName] nvarchar(50) NULL,
@@ -1943,7 +1943,7 @@ CREATE TABLE [dbo].[JA_Applicant] (
     CONSTRAINT [PK_JA_Applicant] PRIMARY KEY ([ApplicantId])
 );
 
--- JA_ApplicantEducation -- JA_ApplicantEducationMaps (085_OBMERAJA/src/NORSAVAN/JA_ApplicantEducationDataMaps/JA_ApplicantEducationMaps.cs)
+-- JA_ApplicantEducation -- JA_ApplicantEducationMaps (src/OBMERA.JA.NORSAVAN.JA_ApplicantEducationDataMaps/JA_ApplicantEducationMaps.Copy.cs)
 CREATE TABLE [dbo].[JA_ApplicantEducation] (
     [ApplicantEducationId] uniqueidentifier NOT NULL,
     [ApplicantId] uniqueidentifier NULL,
@@ -1969,7 +1969,7 @@ CREATE TABLE [dbo].[JA_ApplicantEducation] (
     CONSTRAINT [PK_JA_ApplicantEducation] PRIMARY KEY ([ApplicantEducationId])
 );
 
--- JA_ApplicantExperience -- JA_ApplicantExperienceMaps (006_OBMERAJANORSAVANJAApplicantExper/src/JA_ApplicantExperienceMaps.cs)
+-- JA_ApplicantExperience -- JA_ApplicantExperienceMaps (src/OBMERA.JA.NORSAVAN.JA_ApplicantExperienceDataMaps/JA_ApplicantExperienceMaps.cs)
 CREATE TABLE [dbo].[JA_ApplicantExperience] (
     [ApplicantExperienceId] uniqueidentifier NOT NULL,
     [ApplicantId] uniqueidentifier NULL,
@@ -1997,7 +1997,7 @@ CREATE TABLE [dbo].[JA_ApplicantExperience] (
     CONSTRAINT [PK_JA_ApplicantExperience] PRIMARY KEY ([ApplicantExperienceId])
 );
 
--- JA_ApplicantReference -- JA_ApplicantReferenceMaps (284_OBMERAJA/src/NORSAVAN/JA_ApplicantReferenceDataMaps/JA_ApplicantReferenceMaps.cs)
+-- JA_ApplicantReference -- JA_ApplicantReferenceMaps (src/OBMERA.JA.NORSAVAN.JA_ApplicantReferenceDataMaps/JA_ApplicantReferenceMaps.cs)
 CREATE TABLE [dbo].[JA_ApplicantReference] (
     [ApplicantReferenceId] uniqueidentifier NOT NULL,
     [ApplicantId] uniqueidentifier NULL,
@@ -2017,7 +2017,7 @@ CREATE TABLE [dbo].[JA_ApplicantReference] (
     CONSTRAINT [PK_JA_ApplicantReference] PRIMARY KEY ([ApplicantReferenceId])
 );
 
--- JA_Application -- JA_JobApplicationMaps (284_OBMERAJA/src/NORSAVAN/JA_JobApplicationDataMaps/JA_JobApplicationMaps.cs)
+-- JA_Application -- JA_JobApplicationMaps (src/OBMERA.JA.NORSAVAN.JA_JobApplicationDataMaps/JA_JobApplicationMaps.cs)
 CREATE TABLE [dbo].[JA_Application] (
     [ApplicationId] uniqueidentifier NOT NULL,
     [ApplicantId] uniqueidentifier NULL,
@@ -2039,7 +2039,7 @@ CREATE TABLE [dbo].[JA_Application] (
     CONSTRAINT [PK_JA_Application] PRIMARY KEY ([ApplicationId])
 );
 
--- JA_EEOLog -- JA_EEOLogMaps (284_OBMERAJA/src/NORSAVAN/JA_EEOLogDataMaps/JA_EEOLogMaps.cs)
+-- JA_EEOLog -- JA_EEOLogMaps (src/OBMERA.JA.NORSAVAN.JA_EEOLogDataMaps/JA_EEOLogMaps.cs)
 CREATE TABLE [dbo].[JA_EEOLog] (
     [EEOLogId] uniqueidentifier NOT NULL,
     [ApplicationId] uniqueidentifier NULL,
@@ -2064,7 +2064,7 @@ CREATE TABLE [dbo].[JA_EEOLog] (
     CONSTRAINT [PK_JA_EEOLog] PRIMARY KEY ([EEOLogId])
 );
 
--- JA_Job -- JA_JobMaps (284_OBMERAJA/src/NORSAVAN/JA_JobDataMaps/JA_JobMaps.cs)
+-- JA_Job -- JA_JobMaps (src/OBMERA.JA.NORSAVAN.JA_JobDataMaps/JA_JobMaps.cs)
 CREATE TABLE [dbo].[JA_Job] (
     [JobId] uniqueidentifier NOT NULL,
     [JobCategoryId] uniqueidentifier NULL,
@@ -2093,7 +2093,7 @@ CREATE TABLE [dbo].[JA_Job] (
     CONSTRAINT [PK_JA_Job] PRIMARY KEY ([JobId])
 );
 
--- JA_JobCategory -- JA_JobCategoryMaps (022_OBMERAJAWPFJAJobCategory/src/OBMERA/JA/NORSAVAN/JA_JobCategoryDataMaps/JA_JobCategoryMaps.cs)
+-- JA_JobCategory -- JA_JobCategoryMaps (src/OBMERA.JA.NORSAVAN.JA_JobCategoryDataMaps/JA_JobCategoryMaps.cs)
 CREATE TABLE [dbo].[JA_JobCategory] (
     [JobCategoryId] uniqueidentifier NOT NULL,
     [Category] nvarchar(100) NULL,
@@ -2108,7 +2108,7 @@ CREATE TABLE [dbo].[JA_JobCategory] (
     CONSTRAINT [PK_JA_JobCategory] PRIMARY KEY ([JobCategoryId])
 );
 
--- JA_JobPost -- JA_JobPostMaps (284_OBMERAJA/src/NORSAVAN/JA_JobPostDataMaps/JA_JobPostMaps.cs)
+-- JA_JobPost -- JA_JobPostMaps (src/OBMERA.JA.NORSAVAN.JA_JobPostDataMaps/JA_JobPostMaps.cs)
 CREATE TABLE [dbo].[JA_JobPost] (
     [JobPostId] uniqueidentifier NOT NULL,
     [JobId] uniqueidentifier NULL,
@@ -2126,7 +2126,7 @@ CREATE TABLE [dbo].[JA_JobPost] (
     CONSTRAINT [PK_JA_JobPost] PRIMARY KEY ([JobPostId])
 );
 
--- JA_JobPostLocation -- JA_JobPostLocationMaps (245_OBMERAJANORSAVANJAJobPostLocatio/src/JA_JobPostLocationMaps.cs)
+-- JA_JobPostLocation -- JA_JobPostLocationMaps (src/OBMERA.JA.NORSAVAN.JA_JobPostLocationDataEntity/JA_JobPostLocationMaps.cs)
 -- JA_JobPostLocationEntity is not in the repo: column types inferred from the same columns in JA_JobPost / JA_JobApplication
 -- primary key inferred: the Guid ID, as in the other JA_ tables
 CREATE TABLE [dbo].[JA_JobPostLocation] (
@@ -2147,7 +2147,7 @@ CREATE TABLE [dbo].[JA_JobPostLocation] (
 -- Workflow (WF_)
 -- ====================================================================================================
 
--- WF_Workflow -- WF_WorkflowMaps (263_OBMERAWFNORSAVANWFWorkflowDataMa/src/WF_WorkflowMaps.cs)
+-- WF_Workflow -- WF_WorkflowMaps (src/OBMERA.WF.NORSAVAN.WF_WorkflowDataMaps/WF_WorkflowMaps.cs)
 CREATE TABLE [dbo].[WF_Workflow] (
     [WorkflowId] uniqueidentifier NOT NULL,
     [WorkflowArea] nvarchar(255) NULL,
@@ -2169,7 +2169,7 @@ CREATE TABLE [dbo].[WF_Workflow] (
     CONSTRAINT [PK_WF_Workflow] PRIMARY KEY ([WorkflowId])
 );
 
--- WF_WorkflowInstance -- WF_WorkflowInstanceMaps (129_OBMERAWFNORSAVANWFWorkflowInstan/src/WF_WorkflowInstanceMaps.cs)
+-- WF_WorkflowInstance -- WF_WorkflowInstanceMaps (src/OBMERA.WF.NORSAVAN.WF_WorkflowInstanceDataMaps/WF_WorkflowInstanceMaps.cs)
 CREATE TABLE [dbo].[WF_WorkflowInstance] (
     [WorkflowInstanceId] uniqueidentifier NOT NULL,
     [WorkflowId] uniqueidentifier NULL,
@@ -2197,7 +2197,7 @@ CREATE TABLE [dbo].[WF_WorkflowInstance] (
 -- Messages (MSG_)
 -- ====================================================================================================
 
--- MSG_Message -- MSG_MessageMaps (308_NORSAVANMSGMessageDataMaps/src/MSG_MessageMaps.cs)
+-- MSG_Message -- MSG_MessageMaps (src/NORSAVAN.MSG_MessageDataMaps/MSG_MessageMaps.cs)
 CREATE TABLE [dbo].[MSG_Message] (
     [MessageId] uniqueidentifier NOT NULL,
     [InReferenceToName] nvarchar(1024) NULL,
@@ -2222,7 +2222,7 @@ CREATE TABLE [dbo].[MSG_Message] (
     CONSTRAINT [PK_MSG_Message] PRIMARY KEY ([MessageId])
 );
 
--- MSG_MessageRecipient -- MSG_MessageRecipientMaps (283_NORSAVANMSGMessageRecipientDataM/src/MSG_MessageRecipientMaps.cs)
+-- MSG_MessageRecipient -- MSG_MessageRecipientMaps (src/NORSAVAN.MSG_MessageRecipientDataMaps/MSG_MessageRecipientMaps.cs)
 CREATE TABLE [dbo].[MSG_MessageRecipient] (
     [MessageId] uniqueidentifier NOT NULL,
     [RecipientId] int NOT NULL,
@@ -2241,7 +2241,7 @@ CREATE TABLE [dbo].[MSG_MessageRecipient] (
 -- Custom fields (CF_)
 -- ====================================================================================================
 
--- CF_CustomFieldValues -- CF_CustomFieldValuesMaps (436_OBMERACFNORSAVANCFCustomFieldVal/src/CF_CustomFieldValuesMaps.cs)
+-- CF_CustomFieldValues -- CF_CustomFieldValuesMaps (src/OBMERA.CF.NORSAVAN.CF_CustomFieldValuesDataMaps/CF_CustomFieldValuesMaps.Copy.cs)
 CREATE TABLE [dbo].[CF_CustomFieldValues] (
     [ReferenceNamespace] nvarchar(1024) NOT NULL,
     [ReferenceKey] nvarchar(1024) NOT NULL,
@@ -2257,7 +2257,7 @@ CREATE TABLE [dbo].[CF_CustomFieldValues] (
     CONSTRAINT [PK_CF_CustomFieldValues] PRIMARY KEY ([ReferenceNamespace], [ReferenceKey], [FieldName])
 );
 
--- CF_CustomFields -- CF_CustomFieldsMaps (366_OBMERACFNORSAVANCFCustomFieldsDa/src/CF_CustomFieldsMaps.cs)
+-- CF_CustomFields -- CF_CustomFieldsMaps (src/OBMERA.CF.NORSAVAN.CF_CustomFieldsDataMaps/CF_CustomFieldsMaps.Copy.cs)
 CREATE TABLE [dbo].[CF_CustomFields] (
     [CustomFieldId] uniqueidentifier NOT NULL,
     [ReferenceNamespace] nvarchar(255) NULL,

@@ -126,7 +126,7 @@ namespace Framework.Tests
             Assert.Equal(64, listed.Count);
             Assert.DoesNotContain(listed, o => o.ModuleNumber == 30);
 
-            string exeDirectory = Path.Combine(Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location), "../../../../../266_WPFAccelerator/bin/WPF.Accelerator/Debug");
+            string exeDirectory = Path.Combine(Path.GetDirectoryName(typeof(AB_DataPropertyController).Assembly.Location), "../../../../../src/WPF.Accelerator/bin/WPF.Accelerator/Debug");
             // the screens' references: beside the exe, else the WPF reference assemblies of the build (Mono has no WPF)
             string wpfReferences = Path.Combine(Environment.GetEnvironmentVariable("NUGET_PACKAGES") ?? Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".nuget/packages"), "microsoft.netframework.referenceassemblies.net48/1.0.3/build/.NETFramework/v4.8");
             AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve += (sender, e) =>
