@@ -27,14 +27,14 @@ namespace NORSAVAN.EventLogDataMaps
         /// <returns></returns>
         public override Dictionary<string, AB_RelationshipMap> am_LoadRelationshipMaps()
         {
-            Dictionary<string, AB_RelationshipMap> zz_map = new Dictionary<string, AB_RelationshipMap>();
+            Dictionary<string, AB_RelationshipMap> relationshipMaps = new Dictionary<string, AB_RelationshipMap>();
 
-            return zz_map;
+            return relationshipMaps;
         }
 
         public override Dictionary<string, AB_DataSourcePropertyReference> am_LoadFieldMaps(string Qualifier)
         {
-            Dictionary<string, AB_DataSourcePropertyReference> zz_map = new Dictionary<string, AB_DataSourcePropertyReference>();
+            Dictionary<string, AB_DataSourcePropertyReference> fieldMaps = new Dictionary<string, AB_DataSourcePropertyReference>();
             #region ap_PrimaryTable
             ap_PrimaryTable = "FWJE"; // for maintainabilty
             #endregion
@@ -42,7 +42,7 @@ namespace NORSAVAN.EventLogDataMaps
             #region FWJE
 
             // EventID
-            AB_DataSourcePropertyReference zz_11 = 
+            AB_DataSourcePropertyReference eventIDMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEID",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.EventIDProperty,
@@ -50,10 +50,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_11.ap_DbName, zz_11);
+            fieldMaps.Add(eventIDMap.ap_DbName, eventIDMap);
 
             // JobUserID
-            AB_DataSourcePropertyReference zz_12 = 
+            AB_DataSourcePropertyReference jobUserIDMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEJLUSID",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.JobUserIDProperty,
@@ -61,10 +61,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_12.ap_DbName, zz_12);
+            fieldMaps.Add(jobUserIDMap.ap_DbName, jobUserIDMap);
 
             // JobNumber
-            AB_DataSourcePropertyReference zz_13 = 
+            AB_DataSourcePropertyReference jobNumberMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEJLJBNO",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.JobNumberProperty,
@@ -72,10 +72,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_13.ap_DbName, zz_13);
+            fieldMaps.Add(jobNumberMap.ap_DbName, jobNumberMap);
 
             // JobName
-            AB_DataSourcePropertyReference zz_14 = 
+            AB_DataSourcePropertyReference jobNameMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEJLJBNM",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.JobNameProperty,
@@ -83,10 +83,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_14.ap_DbName, zz_14);
+            fieldMaps.Add(jobNameMap.ap_DbName, jobNameMap);
 
             // JobDate
-            AB_DataSourcePropertyReference zz_15 = 
+            AB_DataSourcePropertyReference jobDateMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEJLONDT",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.JobDateProperty,
@@ -94,10 +94,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_15.ap_DbName, zz_15);
+            fieldMaps.Add(jobDateMap.ap_DbName, jobDateMap);
 
             // JobTime
-            AB_DataSourcePropertyReference zz_16 = 
+            AB_DataSourcePropertyReference jobTimeMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEJLONTM",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.JobTimeProperty,
@@ -105,10 +105,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_16.ap_DbName, zz_16);
+            fieldMaps.Add(jobTimeMap.ap_DbName, jobTimeMap);
 
             // Module
-            AB_DataSourcePropertyReference zz_17 = 
+            AB_DataSourcePropertyReference moduleMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEMD",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.ModuleProperty,
@@ -116,10 +116,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_17.ap_DbName, zz_17);
+            fieldMaps.Add(moduleMap.ap_DbName, moduleMap);
 
             // SeverityLevel
-            AB_DataSourcePropertyReference zz_18 = 
+            AB_DataSourcePropertyReference severityLevelMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJELVL",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.SeverityLevelProperty,
@@ -127,10 +127,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_18.ap_DbName, zz_18);
+            fieldMaps.Add(severityLevelMap.ap_DbName, severityLevelMap);
 
             // Location
-            AB_DataSourcePropertyReference zz_19 = 
+            AB_DataSourcePropertyReference locationMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJELOC",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.LocationProperty,
@@ -138,10 +138,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_19.ap_DbName, zz_19);
+            fieldMaps.Add(locationMap.ap_DbName, locationMap);
 
             // Message
-            AB_DataSourcePropertyReference zz_20 = 
+            AB_DataSourcePropertyReference messageMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEMSG",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.MessageProperty,
@@ -149,10 +149,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_20.ap_DbName, zz_20);
+            fieldMaps.Add(messageMap.ap_DbName, messageMap);
 
             // EventViewerID
-            AB_DataSourcePropertyReference zz_21 = 
+            AB_DataSourcePropertyReference eventViewerIDMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEEID",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.EventViewerIDProperty,
@@ -160,10 +160,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_21.ap_DbName, zz_21);
+            fieldMaps.Add(eventViewerIDMap.ap_DbName, eventViewerIDMap);
 
             // EventCategory
-            AB_DataSourcePropertyReference zz_22 = 
+            AB_DataSourcePropertyReference eventCategoryMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJECAT",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.EventCategoryProperty,
@@ -171,10 +171,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_22.ap_DbName, zz_22);
+            fieldMaps.Add(eventCategoryMap.ap_DbName, eventCategoryMap);
 
             // CreateUser
-            AB_DataSourcePropertyReference zz_23 = 
+            AB_DataSourcePropertyReference createUserMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJECRUS",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.CreateUserProperty,
@@ -182,10 +182,10 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_23.ap_DbName, zz_23);
+            fieldMaps.Add(createUserMap.ap_DbName, createUserMap);
 
             // CreateTimestamp
-            AB_DataSourcePropertyReference zz_24 = 
+            AB_DataSourcePropertyReference createTimestampMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJECRDT",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.CreateTimestampProperty,
@@ -194,13 +194,13 @@ namespace NORSAVAN.EventLogDataMaps
                     ap_PrimaryTable,
                     Qualifier);
 
-            zz_map.Add(zz_24.ap_DbName, zz_24);
+            fieldMaps.Add(createTimestampMap.ap_DbName, createTimestampMap);
 
             #endregion
 
             #region FWJEVW
             // SeverityAsString
-            AB_DataSourcePropertyReference zzvw_11 = 
+            AB_DataSourcePropertyReference severityAsStringMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJELVLV",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.SeverityAsStringProperty,
@@ -208,10 +208,10 @@ namespace NORSAVAN.EventLogDataMaps
                     null,
                     Qualifier);
 
-            zz_map.Add(zzvw_11.ap_DbName, zzvw_11);
+            fieldMaps.Add(severityAsStringMap.ap_DbName, severityAsStringMap);
 
             // ShortMessage
-            AB_DataSourcePropertyReference zzvw_12 = 
+            AB_DataSourcePropertyReference shortMessageMap = 
                 new AB_DataSourcePropertyReference
                     ("FWJEMSGV",
                     OBMERA.Core.NORSAVAN.FrameworkEntity.AB_EventLogEntity.ShortMessageProperty,
@@ -219,10 +219,10 @@ namespace NORSAVAN.EventLogDataMaps
                     null,
                     Qualifier);
 
-            zz_map.Add(zzvw_12.ap_DbName, zzvw_12);
+            fieldMaps.Add(shortMessageMap.ap_DbName, shortMessageMap);
 
             #endregion
-            return zz_map;
+            return fieldMaps;
         }
     }
 }
