@@ -13,9 +13,9 @@ namespace NORSAVAN.CommandDataMaps
 
         public override Dictionary<string, AB_RelationshipMap> am_LoadRelationshipMaps()
         {
-            Dictionary<string, AB_RelationshipMap> _PropMaps = new Dictionary<string, AB_RelationshipMap>();
+            Dictionary<string, AB_RelationshipMap> relationshipMaps = new Dictionary<string, AB_RelationshipMap>();
 
-            return _PropMaps;
+            return relationshipMaps;
         }
 
         public override Dictionary<string, AB_DataSourcePropertyReference> am_LoadFieldMaps(string Qualifier)
