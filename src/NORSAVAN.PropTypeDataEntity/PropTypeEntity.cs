@@ -14,8 +14,8 @@ namespace NORSAVAN.PropTypeDataEntity
  using System.Runtime.Serialization;
  using System.Text;
 
- using E1411097 = NORSAVAN.AcceleratorShared.Properties;
- using E713368 = NORSAVAN.PropTypeDataEntity.Properties;
+ using SharedResources = NORSAVAN.AcceleratorShared.Properties;
+ using PropTypeResources = NORSAVAN.PropTypeDataEntity.Properties;
 
  /// <summary>
  /// Only members marked DataMember join the serialized contract, so the computed Image, Name and ID
@@ -106,18 +106,18 @@ namespace NORSAVAN.PropTypeDataEntity
   /// </summary>
   private static void RG_DoStaticInit()
   {
-   AB_BusinessObjectEntityBase.am_GetPropertyInfo(typeof(PropTypeEntity), typeof(E713368.MessageResource),
+   AB_BusinessObjectEntityBase.am_GetPropertyInfo(typeof(PropTypeEntity), typeof(PropTypeResources.MessageResource),
 
    // get message text from accelerator shared
-   typeof(E1411097.MessageResource), typeof(E713368.DescriptionResource),
+   typeof(SharedResources.MessageResource), typeof(PropTypeResources.DescriptionResource),
 
    // get description text from accelerator shared
-   typeof(E1411097.DescriptionResource), out _EntityInfo);
+   typeof(SharedResources.DescriptionResource), out _EntityInfo);
   }
 
   /// <summary>
   /// Runs once, before the first instance is created or any static member is read. Every caption
-  /// comes from E1411097.DescriptionResource except IsSelected's, which is empty; the key defaults
+  /// comes from SharedResources.DescriptionResource except IsSelected's, which is empty; the key defaults
   /// to 0, IsSelected to false, DeleteFlag to "A" and every other column to null.
   /// </summary>
   static PropTypeEntity()
@@ -126,70 +126,70 @@ namespace NORSAVAN.PropTypeDataEntity
    ("IsSelected", string.Empty, false);
 
    PropertyTypeIDProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<int>
-   ("PropertyTypeID", E1411097.DescriptionResource.PROPERTYTYPEID, 0);
+   ("PropertyTypeID", SharedResources.DescriptionResource.PROPERTYTYPEID, 0);
 
    PropertyTypeProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("PropertyType", E1411097.DescriptionResource.PROPERTYTYPE, null);
+   ("PropertyType", SharedResources.DescriptionResource.PROPERTYTYPE, null);
 
    DescriptionProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("Description", E1411097.DescriptionResource.DESCRIPTION, null);
+   ("Description", SharedResources.DescriptionResource.DESCRIPTION, null);
 
    CreateUserProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("CreateUser", E1411097.DescriptionResource.CREATEUSER, null);
+   ("CreateUser", SharedResources.DescriptionResource.CREATEUSER, null);
 
    CreateDateProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<Nullable<DateTime>>
-   ("CreateDate", E1411097.DescriptionResource.CREATEDATE, null);
+   ("CreateDate", SharedResources.DescriptionResource.CREATEDATE, null);
 
    CreateTimeProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<TimeSpan?>
-   ("CreateTime", E1411097.DescriptionResource.CREATETIME, null);
+   ("CreateTime", SharedResources.DescriptionResource.CREATETIME, null);
 
    CreateJobProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("CreateJob", E1411097.DescriptionResource.CREATEJOB, null);
+   ("CreateJob", SharedResources.DescriptionResource.CREATEJOB, null);
 
    CreateJobNumberProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("CreateJobNumber", E1411097.DescriptionResource.CREATEJOBNUMBER, null);
+   ("CreateJobNumber", SharedResources.DescriptionResource.CREATEJOBNUMBER, null);
 
    CreateSystemUserProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("CreateSystemUser", E1411097.DescriptionResource.CREATESYSTEMUSER, null);
+   ("CreateSystemUser", SharedResources.DescriptionResource.CREATESYSTEMUSER, null);
 
    LastChangeUserProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("LastChangeUser", E1411097.DescriptionResource.LASTCHANGEUSER, null);
+   ("LastChangeUser", SharedResources.DescriptionResource.LASTCHANGEUSER, null);
 
    LastChangeDateProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<Nullable<DateTime>>
-   ("LastChangeDate", E1411097.DescriptionResource.LASTCHANGEDATE, null);
+   ("LastChangeDate", SharedResources.DescriptionResource.LASTCHANGEDATE, null);
 
    LastChangeTimeProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<TimeSpan?>
-   ("LastChangeTime", E1411097.DescriptionResource.LASTCHANGETIME, null);
+   ("LastChangeTime", SharedResources.DescriptionResource.LASTCHANGETIME, null);
 
    LastChangeJobProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("LastChangeJob", E1411097.DescriptionResource.LASTCHANGEJOB, null);
+   ("LastChangeJob", SharedResources.DescriptionResource.LASTCHANGEJOB, null);
 
    LastChangeJobNumberProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("LastChangeJobNumber", E1411097.DescriptionResource.LASTCHANGEJOBNUMBER, null);
+   ("LastChangeJobNumber", SharedResources.DescriptionResource.LASTCHANGEJOBNUMBER, null);
 
    LastChangeSystemUserProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("LastChangeSystemUser", E1411097.DescriptionResource.LASTCHANGESYSTEMUSER, null);
+   ("LastChangeSystemUser", SharedResources.DescriptionResource.LASTCHANGESYSTEMUSER, null);
 
    DeleteFlagProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("DeleteFlag", E1411097.DescriptionResource.DELETEFLAG, "A");
+   ("DeleteFlag", SharedResources.DescriptionResource.DELETEFLAG, "A");
 
    DeleteUserProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("DeleteUser", E1411097.DescriptionResource.DELETEUSER, null);
+   ("DeleteUser", SharedResources.DescriptionResource.DELETEUSER, null);
 
    DeleteDateProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<Nullable<DateTime>>
-   ("DeleteDate", E1411097.DescriptionResource.DELETEDATE, null);
+   ("DeleteDate", SharedResources.DescriptionResource.DELETEDATE, null);
 
    DeleteTimeProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<TimeSpan?>
-   ("DeleteTime", E1411097.DescriptionResource.DELETETIME, null);
+   ("DeleteTime", SharedResources.DescriptionResource.DELETETIME, null);
 
    DeleteJobProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("DeleteJob", E1411097.DescriptionResource.DELETEJOB, null);
+   ("DeleteJob", SharedResources.DescriptionResource.DELETEJOB, null);
 
    DeleteJobNumberProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("DeleteJobNumber", E1411097.DescriptionResource.DELETEJOBNUMBER, null);
+   ("DeleteJobNumber", SharedResources.DescriptionResource.DELETEJOBNUMBER, null);
 
    DeleteSystemUserProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<string>
-   ("DeleteSystemUser", E1411097.DescriptionResource.DELETESYSTEMUSER, null);
+   ("DeleteSystemUser", SharedResources.DescriptionResource.DELETESYSTEMUSER, null);
 
    _DaltavoBxName = "RFWPTBX1";
 
@@ -674,16 +674,16 @@ namespace NORSAVAN.PropTypeDataEntity
       case AB_TitleMode.Insert:
       case AB_TitleMode.Copy:
       case AB_TitleMode.CopyInsert:
-       titleBuilder.AppendFormat("{0} ", E1411097.MessageResource.TitleNew);
+       titleBuilder.AppendFormat("{0} ", SharedResources.MessageResource.TitleNew);
        break;
       case AB_TitleMode.Display:
-       titleBuilder.AppendFormat("{0} ", E1411097.MessageResource.TitleDisplay);
+       titleBuilder.AppendFormat("{0} ", SharedResources.MessageResource.TitleDisplay);
        break;
       case AB_TitleMode.Open:
-       titleBuilder.AppendFormat("{0} ", E1411097.MessageResource.TitleOpen);
+       titleBuilder.AppendFormat("{0} ", SharedResources.MessageResource.TitleOpen);
        break;
       case AB_TitleMode.Subbrowser:
-       titleBuilder.AppendFormat("{0} ", E1411097.MessageResource.TitleSubbrowser);
+       titleBuilder.AppendFormat("{0} ", SharedResources.MessageResource.TitleSubbrowser);
        break;
      }
 
