@@ -788,28 +788,28 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         /// <summary>
         ///     Parses the message of a SqlException that was raised as a warning
         /// </summary>
-        /// <param name="idb2Ex"></param>
+        /// <param name="sqlException"></param>
         /// <returns></returns>
-        private AB_Message _ParseSQLMessage(SqlException idb2Ex)
+        private AB_Message _ParseSQLMessage(SqlException sqlException)
         {
             AB_Message returnMessage = null;
 
-            if (idb2Ex.ErrorCode == 9000)
+            if (sqlException.ErrorCode == 9000)
             {
                 //assume we have a warning
                 string cleanedMessage = string.Empty;
-                string iseriesMessage = idb2Ex.Message;
+                string sqlMessage = sqlException.Message;
 
-                if (iseriesMessage.Contains("<MultilingualMessage>") && iseriesMessage.Contains("</MultilingualMessage>"))
+                if (sqlMessage.Contains("<MultilingualMessage>") && sqlMessage.Contains("</MultilingualMessage>"))
                 {
                     try
                     {
-                        cleanedMessage = iseriesMessage.Substring(iseriesMessage.IndexOf("<MultilingualMessage>"), iseriesMessage.IndexOf("</MultilingualMessage>") - iseriesMessage.IndexOf("<MultilingualMessage>"));
+                        cleanedMessage = sqlMessage.Substring(sqlMessage.IndexOf("<MultilingualMessage>"), sqlMessage.IndexOf("</MultilingualMessage>") - sqlMessage.IndexOf("<MultilingualMessage>"));
                         cleanedMessage = cleanedMessage.Remove(0, "<MultilingualMessage>".Length);
                     }
                     catch (Exception)
                     {
-                        cleanedMessage = iseriesMessage;
+                        cleanedMessage = sqlMessage;
                     }
                 }
             }
@@ -848,9 +848,9 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 }
 
                 am_LogQuery(command, "AB_InterpreterForMSSQL.am_ExecuteUpdate", AB_LogLevel.Debug, null);
-                int xx = command.ExecuteNonQuery();
+                int rowsUpdated = command.ExecuteNonQuery();
 
-                if (xx == 0)
+                if (rowsUpdated == 0)
                 {
                     AB_LoggerFactory.am_GetLogger().am_WriteLog(GetType().Name, AB_LogLevel.Warning, MethodBase.GetCurrentMethod().Name,
                         $"Warning: No records updated for query {statement}");
