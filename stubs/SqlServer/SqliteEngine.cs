@@ -33,8 +33,8 @@ namespace SqlServerStandIn
             if (string.IsNullOrWhiteSpace(decl)) return null;
             var m = Regex.Match(decl.Trim().Trim('"'), @"^(\w+)\s*(?:\(\s*(-?\d+|max)\s*(?:,\s*(\d+)\s*)?\))?", RegexOptions.IgnoreCase);
             string n = m.Groups[1].Value.ToLowerInvariant();
-            string a1 = m.Groups[2].Value.ToLowerInvariant();
-            int len = a1 == "" ? 0 : a1 == "max" ? -1 : int.Parse(a1);
+            string lengthText = m.Groups[2].Value.ToLowerInvariant();
+            int len = lengthText == "" ? 0 : lengthText == "max" ? -1 : int.Parse(lengthText);
             byte scale = m.Groups[3].Success ? byte.Parse(m.Groups[3].Value) : (byte)0;
             switch (n)
             {
