@@ -69,7 +69,7 @@ namespace OBMERA.Core.WPF.Base
 
         public object ap_SubBrowserTabControlSelectedItem
         {
-            get { return (object)GetValue(ap_SubBrowserTabControlSelectedItemProperty); }
+            get { return GetValue(ap_SubBrowserTabControlSelectedItemProperty); }
             set { SetValue(ap_SubBrowserTabControlSelectedItemProperty, value); }
         }
 

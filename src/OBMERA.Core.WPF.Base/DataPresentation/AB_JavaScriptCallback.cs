@@ -99,7 +99,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
             MD5CryptoServiceProvider _md5 = new MD5CryptoServiceProvider();
             String eventDescriptor = String.Concat(eventName, ",", eventHandler.GetHashCode(), ",", arg == null ? 0 : arg.GetHashCode());
             byte[] hashData = _md5.ComputeHash(Encoding.ASCII.GetBytes(eventDescriptor));
-            ((IDisposable)_md5).Dispose();
+            _md5.Dispose();
             StringBuilder sb = new StringBuilder(hashData.Length);
             foreach (byte b in hashData) sb.Append(b.ToString("X2"));
             String eventHash = sb.ToString();
