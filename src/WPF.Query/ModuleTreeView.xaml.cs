@@ -245,7 +245,7 @@ namespace WPF.Query
                                 }, true);
 
                                 //only break the loop  for system module so that we don't cross the boundary
-                                if (module.ModuleNumber < 90000000 && !parent.ModuleChain.Contains((int)module.ModuleNumber))
+                                if (module.ModuleNumber < 90000000 && !parent.ModuleChain.Contains(module.ModuleNumber))
                                 {                                   
                                     TreeViewModule newModule = new TreeViewModule()
                                     {
