@@ -265,10 +265,10 @@ namespace Modules.Tests
         [Fact]
         public void Module_numbers_of_an_application_with_two_modules_are_listed()
         {
-            // the seed's system 1, application 1: modules 1 (Jobs) and 90000336
+            // the seed's system 1, application 1: modules 1 (Jobs) and 90000336 (Monitors)
             List<int> modules = new NORSAVAN.ModuleMViewModel.ModuleMViewModel().GetModuleNumersForSystemAndApp(1, 1);
             Assert.Contains(1, modules);
-            Assert.Contains(90000336, modules);
+            Assert.Contains(AB_FrameworkModules.Monitors, modules);
         }
 
         [Fact]
