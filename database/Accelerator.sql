@@ -1,7 +1,7 @@
 -- Accelerator database schema (SQL Server / T-SQL), in its plainest working form.
 --
 -- Every table and column that the project's DataMaps classes name (XMaps : AB_DataMaps, am_LoadFieldMaps),
--- plus the few tables that only hand-written SQL names (FWNF) and the customer/order tables of 468-473.
+-- plus the few tables that only hand-written SQL names (FWNF) and the tables of NORSAVAN.Customer* and NORSAVAN.Order*.
 -- Column types come from the entity properties the maps point at (string -> nvarchar(n) from AB_Length /
 -- StringLength, int -> int, bool mapped with "Y"/"N" -> nvarchar(1), DateTime -> datetime, TimeSpan -> time,
 -- Guid -> uniqueidentifier ...). Entity key properties (AB_Key) form the primary key; a map field marked as
@@ -10,8 +10,8 @@
 --
 -- Statements are separated by ';' (no GO). The seed rows at the end are what starting the program needs:
 -- system 1, application 1 and module 1 (Jobs), the STARTUP init settings of system 1, and the user ADMIN
--- (password "admin", stored as the HMACSHA512 "A1" hash that 145 AB_SecurityInitializationComponentForSQL
--- checks through 224 AB_PasswordSecurity.am_HashPassword) in the Administrators group 90000000.
+-- (password "admin", stored as the HMACSHA512 "A1" hash that AB_SecurityInitializationComponentForSQL
+-- checks through AB_PasswordSecurity.am_HashPassword) in the Administrators group 90000000.
 
 
 -- ====================================================================================================
@@ -846,7 +846,7 @@ CREATE TABLE [dbo].[FWMX] (
 );
 
 -- FWNF: navigator favourites / recent
--- named only by the hand-written SQL of 145 AB_FrameworkDataDALForSQL (no DataMaps, no entity, no key)
+-- named only by the hand-written SQL of AB_FrameworkDataDALForSQL (no DataMaps, no entity, no key)
 CREATE TABLE [dbo].[FWNF] (
     [FWNFSYNO] int NULL,
     [FWNFUS] nvarchar(128) NULL,
@@ -2280,11 +2280,11 @@ CREATE TABLE [dbo].[CF_CustomFields] (
 );
 
 -- ====================================================================================================
--- Customer / order (468-473)
+-- Customer / order (NORSAVAN.Customer*, NORSAVAN.Order*)
 -- ====================================================================================================
 
 -- Customers
--- customer (470 CustomerEntity); no CustomerMaps class exists yet: table and column names follow the entity (property name = column name)
+-- customer (CustomerEntity); no CustomerMaps class exists yet: table and column names follow the entity (property name = column name)
 CREATE TABLE [dbo].[Customers] (
     [InternalID] int IDENTITY(1,1) NOT NULL,
     [ParentInternalID] int NULL,
@@ -2318,7 +2318,7 @@ CREATE TABLE [dbo].[Customers] (
 );
 
 -- Orders
--- order (473 OrderEntity); no OrderMaps class exists yet: table and column names follow the entity (property name = column name); "Orders" because ORDER is a reserved word and the DAL does not bracket names
+-- order (OrderEntity); no OrderMaps class exists yet: table and column names follow the entity (property name = column name); "Orders" because ORDER is a reserved word and the DAL does not bracket names
 CREATE TABLE [dbo].[Orders] (
     [InternalID] int IDENTITY(1,1) NOT NULL,
     [CustomerInternalID] int NULL,
@@ -2351,13 +2351,13 @@ CREATE TABLE [dbo].[Orders] (
 -- Seed rows: what starting the program needs
 -- ====================================================================================================
 
--- System 1. 145 am_CheckSystemSecurity fetches it by FWSYNO (SystemMMaps).
+-- System 1. AB_SecurityInitializationComponentForSQL.am_CheckSystemSecurity fetches it by FWSYNO (SystemMMaps).
 SET IDENTITY_INSERT [dbo].[FWSY] ON;
 INSERT INTO [dbo].[FWSY] ([FWSYNO], [FWSYNM], [FWSYDS], [FWSYENUI], [FWSYENWN], [FWSYENW3], [FWSYFLTR], [FWSYPOSN], [FWSYACFL])
 VALUES (1, N'ACCELERATOR', N'Accelerator', N'Y', N'Y', N'Y', N'Y', N'Y', N'A');
 SET IDENTITY_INSERT [dbo].[FWSY] OFF;
 
--- The eight STARTUP init settings of system 1 (145 am_GetInitSettingsForSystem reads exactly 8; FWINUS is part
+-- The eight STARTUP init settings of system 1 (am_GetInitSettingsForSystem reads exactly 8; FWINUS is part
 -- of the key, so they are seeded with a blank user rather than left to am_CreateNewInitRecords, which sets no user).
 -- FWINLCDT/FWINLCTM are the yyyymmdd / hhmmss numbers that _CreateDateFromIntTimeAndDate turns into time stamps.
 INSERT INTO [dbo].[FWIN] ([FWINSYNO], [FWINUS], [FWINTYPE], [FWINNM], [FWINSQNO], [FWINDS], [FWINSYDP], [FWINUSDP], [FWINACFL], [FWINLCDT], [FWINLCTM])
@@ -2381,7 +2381,7 @@ INSERT INTO [dbo].[FWAW] ([FWAWAPNO]) VALUES (1);
 INSERT INTO [dbo].[FWSA] ([FWSASYNO], [FWSAAPNO], [FWSASQNO], [FWSAENUI], [FWSAENWN], [FWSAENW3], [FWSADPSQ], [FWSAACFL])
 VALUES (1, 1, 1, N'Y', N'Y', N'Y', 1, N'A');
 
--- Module 1: Jobs (WPF.Jobs / NORSAVAN.JobsViewModel). 019 ModuleMDALForSQL reads modules through SystemAppModMaps,
+-- Module 1: Jobs (WPF.Jobs / NORSAVAN.JobsViewModel). ModuleMDALForSQL reads modules through SystemAppModMaps,
 -- which inner-joins FWSM to FWMD, FWAP, FWSY, FWMW, FWAS (tag UI, type MODULE), FWME and FWCX: one row in each.
 SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
@@ -2410,10 +2410,11 @@ VALUES (N'JobsDropDown', N'', 1, N'Jobs', N'Jobs', 1, 1, 1, 1, N'A'),
 
 -- The other module screen assemblies the solution builds, reachable from the navigator of system 1, grouped into
 -- applications by the part of the framework or sample they belong to. Module numbers are those of AB_FrameworkModules
--- (346; SharedEnums.Modules of 239 agrees); the few modules it does not number get 2-6. Each module has the rows
--- SystemAppModMaps inner-joins (FWMD, FWMW, FWAS, FWME, FWCX, FWSM); FWME names the explorer bar and content window
--- classes of its WPF assembly (AB_SystemPropertyMethods.am_GetNonCrypticComponentName prefixes "WPF." where the name
--- lacks it), or where the assembly has none the framework's plain AB_ExplorerBarBase / AB_ContentWindowBase, which
+-- (OBMERA.Core.NORSAVAN.Base; SharedEnums.Modules of NORSAVAN.AcceleratorShared agrees); the few modules it does not
+-- number get 2-6. Each module has the rows SystemAppModMaps inner-joins (FWMD, FWMW, FWAS, FWME, FWCX, FWSM); FWME
+-- names the explorer bar and content window classes of its WPF assembly
+-- (AB_SystemPropertyMethods.am_GetNonCrypticComponentName prefixes "WPF." where the name lacks it), or where the
+-- assembly has none the framework's plain AB_ExplorerBarBase / AB_ContentWindowBase, which
 -- AB_ModuleExplorerBase.am_CreateChildren takes by name. Jobs' job monitors (Monitors) join application 1.
 SET IDENTITY_INSERT [dbo].[FWAP] ON;
 INSERT INTO [dbo].[FWAP] ([FWAPNO], [FWAPNM], [FWAPDS], [FWAPENUI], [FWAPENWN], [FWAPENW3], [FWAPACFL])
@@ -2896,9 +2897,9 @@ VALUES (N'MODULE', N'SYSTEM', 90000336, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL'
        (N'MODULE', N'SYSTEM', 90000355, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 90000355, 2, 1, N'A', N'Y'),
        (N'MODULE', N'SYSTEM', 90000356, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 90000356, 2, 1, N'A', N'Y');
 
--- System 2, the messages program's (408 WPF.AcceleratorMessages, SystemNumber 2): application 6 with the MSG_Message
--- module, which 408's inbox command opens. System 3, the job monitor's (399 WPF.JobMonitor, SystemNumber 3):
--- application 1 with Jobs and Monitors. Each has the eight STARTUP settings of system 1.
+-- System 2, the messages program's (WPF.AcceleratorMessages, SystemNumber 2): application 6 with the MSG_Message
+-- module, which WPF.AcceleratorMessages' inbox command opens. System 3, the job monitor's (WPF.JobMonitor,
+-- SystemNumber 3): application 1 with Jobs and Monitors. Each has the eight STARTUP settings of system 1.
 SET IDENTITY_INSERT [dbo].[FWSY] ON;
 INSERT INTO [dbo].[FWSY] ([FWSYNO], [FWSYNM], [FWSYDS], [FWSYENUI], [FWSYENWN], [FWSYENW3], [FWSYFLTR], [FWSYPOSN], [FWSYACFL])
 VALUES (2, N'MESSAGES', N'Accelerator messages', N'Y', N'Y', N'Y', N'Y', N'Y', N'A'),
@@ -2930,10 +2931,11 @@ INSERT INTO [dbo].[FWSM] ([FWSMSYNO], [FWSMAPNO], [FWSMMDNO], [FWSMSQNO], [FWSME
 VALUES (2, 6, 90000368, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A'),
        (3, 1, 1, 1, N'Y', N'Y', N'Y', N'Y', 1, N'A'), (3, 1, 90000336, 2, N'Y', N'Y', N'Y', N'Y', 2, N'A');
 
--- Command bars. 145 _SelectModuleCommandBarsForAllLocations reads the bars assigned (FWBR, for WPF) to the system,
+-- Command bars. _SelectModuleCommandBarsForAllLocations reads the bars assigned (FWBR, for WPF) to the system,
 -- application and module, their elements (FWBE) and commands (FWCM). Bar 1 holds the record commands the explorer
 -- content handles, bar 2 the detail's, bar 3 the job commands JobsVM enables, bars 4 and 5 the messages commands
--- (408's inbox and new message, 412's reply). FWBE0SLT/1SLT/MSLT, FWBENEW/OPEN/DISP: E enabled, D disabled.
+-- (WPF.AcceleratorMessages' inbox and new message, WPF.MSG_Message's reply). FWBE0SLT/1SLT/MSLT,
+-- FWBENEW/OPEN/DISP: E enabled, D disabled.
 INSERT INTO [dbo].[FWCM] ([FWCMID], [FWCMNM], [FWCMDS], [FWCMACFL])
 VALUES (N'NEW', N'New', N'New record', N'A'), (N'OPEN', N'Open', N'Open record', N'A'), (N'COPY', N'Copy', N'Copy record', N'A'),
        (N'DELETE', N'Delete', N'Delete record', N'A'), (N'REFRESH', N'Refresh', N'Refresh', N'A'),
@@ -2974,7 +2976,7 @@ INSERT INTO [dbo].[FWBR] ([FWBRTYPE], [FWBRTPEX], [FWBRRFNO], [FWBRBCNO], [FWBRS
 VALUES (N'MODULE', N'SYSTEM', 1, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 1, 2, 1, N'A', N'Y'), (N'MODULE', N'SYSTEM', 1, 3, 2, N'A', N'Y'),
        (N'SYSTEM', N'SYSTEM', 2, 4, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 90000368, 5, 2, N'A', N'Y');
 
--- User ADMIN, password "admin". 145 _AcceleratorAuthentication: with UserGuid and HashType set, FWUSPSE must equal
+-- User ADMIN, password "admin". _AcceleratorAuthentication: with UserGuid and HashType set, FWUSPSE must equal
 -- AB_PasswordSecurity.am_HashPassword(UserGuid, password, "A1") = Base64(HMACSHA512(key: UserGuid.ToByteArray(),
 -- data: UTF-16LE password)). The user is found by FWUSUSC (upper-case user ID) with FWUSACFL = 'A' and FWUSDLFL = 'A'.
 SET IDENTITY_INSERT [dbo].[FWUS] ON;
@@ -2984,16 +2986,17 @@ VALUES (1, N'ADMIN', N'ADMIN', N'Administrator', N'A', N'System', N'Administrato
         'A4D0C0DE-0000-4000-8000-000000000001', N'A1');
 SET IDENTITY_INSERT [dbo].[FWUS] OFF;
 
--- Group 90000000 is the administrators group (145 am_SelectFrameworkAuthorizationData: all access); ADMIN is in it.
+-- Group 90000000 is the administrators group (am_SelectFrameworkAuthorizationData: all access); ADMIN is in it.
 INSERT INTO [dbo].[FWUG] ([FWUGID], [FWUGNM], [FWUGDS], [FWUGACFL], [FWUGDLFL]) VALUES (90000000, N'ADMINISTRATORS', N'Administrators', N'A', N'A');
 
 INSERT INTO [dbo].[FWGU] ([FWGUUGID], [FWGUUSID]) VALUES (90000000, 1);
 
 -- Self-registered web users (web/Site Web.config Registration.UserGroupID). Their passwords have no HashType, so
--- 224 AB_PasswordSecurity.am_EncryptNewPassword hashes them with the HashAlgorithm type named by environment setting "Password Hash".
+-- AB_PasswordSecurity.am_EncryptNewPassword hashes them with the HashAlgorithm type named by environment setting "Password Hash".
 INSERT INTO [dbo].[FWUG] ([FWUGID], [FWUGNM], [FWUGDS], [FWUGACFL], [FWUGTYPE], [FWUGDLFL]) VALUES (90000001, N'REGISTERED', N'Registered web users', N'A', N'SYSTEM', N'A');
 
--- 145 _CheckSystemSecurity: the group may log on to system 1 (level 2 = SecurityAccessLevelEnum.System).
+-- AB_SecurityInitializationComponentForSQL._CheckSystemSecurity: the group may log on to system 1
+-- (level 2 = SecurityAccessLevelEnum.System).
 INSERT INTO [dbo].[FWFA] ([FWFAID], [FWFAUGID], [FWFALV], [FWFAPID], [FWFAOBTY], [FWFAFWKY], [FWFAINEX], [FWFADLFL]) VALUES (1, 90000001, 2, 0, N'System', N'1', N'Include', N'A');
 
 INSERT INTO [dbo].[FWEN] ([FWENNAME], [FWENVL]) VALUES (N'Password Hash', N'System.Security.Cryptography.SHA512Managed');
@@ -3002,7 +3005,8 @@ INSERT INTO [dbo].[FWEN] ([FWENNAME], [FWENVL]) VALUES (N'Password Hash', N'Syst
 INSERT INTO [dbo].[FWJC] ([MonitorName], [MasterMonitorName], [Status], [MaximumJobs], [JobPollingInterval], [ConfigurationPollingInterval], [HeartbeatInterval])
 VALUES (N'LOCAL', N'LOCAL', N'Stopped', 1, 60, 300, 60);
 
--- The Jobs module's default view and its columns. 145 am_SelectModuleExplorerViews reads the views of the module's
+-- The Jobs module's default view and its columns.
+-- AB_SecurityInitializationComponentForSQL.am_SelectModuleExplorerViews reads the views of the module's
 -- explorer bar component (FWMEBCM JobsExpBarSearch) from FWRW, inner-joined to FWMX (type VIEW) and FWVW; a view with
 -- no reference extension and FWRWDFVW 'Y' is the default. am_SelectViewColumns reads its shared columns (blank user)
 -- from FWSV; FWSVFDNM names the entity property, FWSVVBLE is TRUE/FALSE.
@@ -3019,9 +3023,11 @@ VALUES (N'JOBS', N'Name', N'', 1, N'TRUE', N'A'),
        (N'JOBS', N'Status', N'', 3, N'TRUE', N'A'),
        (N'JOBS', N'MonitorName', N'', 4, N'TRUE', N'A');
 
--- MVC example site: the version row 206 AB_FrameworkHelper.am_FetchAcceleratorVersions reads (145 am_FetchAcceleratorVersion,
--- FWLC: database and data version, as the assemblies' file version 1.0.0.0), and the workflows 059 am_AddToWorkQueue finds by the
--- Namespace of each [WF_WorkflowInstance] (285 registration, password and ID recovery; 267 website errors).
+-- MVC example site: the version row OBMERA.Core.MVC.Base's AB_FrameworkHelper.am_FetchAcceleratorVersions reads
+-- (AB_FrameworkDataDALForSQL.am_FetchAcceleratorVersion, FWLC: database and data version, as the assemblies' file
+-- version 1.0.0.0), and the workflows am_AddToWorkQueue finds by the Namespace of each [WF_WorkflowInstance]
+-- (OBMERA.Core.MVC.AccountRegistration: registration, password and ID recovery; OBMERA.WF.MVC.ClientIntegration:
+-- website errors).
 INSERT INTO [dbo].[FWLC] ([FWLCVRMJ], [FWLCVRMN], [FWLCVRRV], [FWLCVRBD], [FWLCDTMJ], [FWLCDTMN], [FWLCDTRV], [FWLCDTBD]) VALUES (1, 0, 0, 0, 1, 0, 0, 0);
 
 INSERT INTO [dbo].[WF_Workflow] ([WorkflowId], [WorkflowArea], [Workflow], [Description], [DefaultPriority], [DefaultStatus], [Namespace], [IsDeleted])
@@ -3031,7 +3037,7 @@ VALUES ('3A0C1F10-0001-4000-8000-000000000030', N'Website', N'Registration', N'S
        ('3A0C1F10-0004-4000-8000-000000000030', N'Website', N'Website Error', N'An error of the website', 2, N'Open', N'WebSiteError', N'N');
 
 -- Module 30: a static web page (explorer component AB_StaticWebContent, its FWWC content named by the WebContentID of the
--- FWCX extension), which 206's AB_StaticWebContentController and AB_StaticWebContentModel show. Web only: not enabled for
+-- FWCX extension), which AB_StaticWebContentController and AB_StaticWebContentModel show. Web only: not enabled for
 -- Windows (FWSMENWN 'N'), so the desktop navigator (AB_Navigator) leaves it out; the site lists it by FWSMENW3.
 SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
@@ -3071,7 +3077,7 @@ INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle],
 VALUES ('3A0C1F10-0031-4000-8000-000000000031', 1, N'Y', N'Contact Us', N'Write to us', N'<p>Write to us with the form below.</p>');
 
 -- Module 40: the employment opportunities page (JA's web side), a static web page as module 30 is, whose namespace
--- names 206's EmploymentOpportunitiesController: am_RenderModuleAction sends it there, and its Index lists the job posts
+-- names EmploymentOpportunitiesController: am_RenderModuleAction sends it there, and its Index lists the job posts
 -- (each linked to /EmploymentOpportunities/Job/<post>). Web only, in application 7 (Job Applications).
 SET IDENTITY_INSERT [dbo].[FWMD] ON;
 INSERT INTO [dbo].[FWMD] ([FWMDNO], [FWMDNM], [FWMDDS], [FWMDENUI], [FWMDENWN], [FWMDENW3], [FWMDSHNV], [FWMDENQY], [FWMDACFL])
@@ -3090,9 +3096,10 @@ VALUES (N'MODULE', N'SYSTEM', 40, 1, 1, N'A', N'Y'), (N'MODULE', N'DETAIL', 40, 
 INSERT INTO [dbo].[FWWC] ([WebContentID], [Version], [IsPublished], [PageTitle], [MetaDescription], [HTMLBodyContent])
 VALUES ('3A0C1F10-0040-4000-8000-000000000040', 1, N'Y', N'Employment Opportunities', N'Our job openings', N'<p>Our open positions.</p>');
 
--- The default views of the listing (90000362) and attachment (90000316) browses, shown by 206's AB_ListingController and
--- AttachmentController, and a row of each. The listing module's explorer is AB_EVENTSEXPLORER (its FWME row above): 206's
--- am_RenderModuleAction sends such a module (namespace Listing, no ListingController) to AB_Listing, and Main/Index renders _ListingDisplay.
+-- The default views of the listing (90000362) and attachment (90000316) browses, shown by AB_ListingController and
+-- AttachmentController, and a row of each. The listing module's explorer is AB_EVENTSEXPLORER (its FWME row above):
+-- OBMERA.Core.MVC.Base's am_RenderModuleAction sends such a module (namespace Listing, no ListingController) to
+-- AB_Listing, and Main/Index renders _ListingDisplay.
 INSERT INTO [dbo].[FWVW] ([FWVWNM], [FWVWDS], [FWVWIVFL], [FWVWISFL], [FWVWICFL], [FWVWACFL])
 VALUES (N'LISTINGS', N'All listings', N'N', N'N', N'N', N'A'), (N'ATTACHMENTS', N'All attachments', N'N', N'N', N'N', N'A');
 INSERT INTO [dbo].[FWMX] ([FWMXRFTY], [FWMXRFKS]) VALUES (N'VIEW', N'LISTINGS'), (N'VIEW', N'ATTACHMENTS');
