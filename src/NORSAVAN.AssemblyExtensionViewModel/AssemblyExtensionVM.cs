@@ -6,7 +6,7 @@ using NORSAVAN.AssemblyExtensionBusinessProcess;
 
 namespace NORSAVAN.AssemblyExtensionViewModel
 {
-	// The view model that the AssemblyExtension screens (010) create as AssemblyExtensionVM;
+	// The view model that the AssemblyExtension screens (WPF.AssemblyExtension) create as AssemblyExtensionVM;
 	// laid out as the other module view models.
 	public class AssemblyExtensionVM : AB_ViewModel<AB_AssemblyExtensionEntity>
 	{

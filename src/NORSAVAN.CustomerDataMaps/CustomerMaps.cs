@@ -4,7 +4,7 @@ using NORSAVAN.CustomerDataEntity;
 
 namespace NORSAVAN.CustomerDataMaps
 {
-    // CustomerDALForSQL (469) names NORSAVAN.CustomerDataMaps.CustomerMaps.
+    // CustomerDALForSQL names NORSAVAN.CustomerDataMaps.CustomerMaps.
     // Table Customers; each column is named as its CustomerEntity property (database/Accelerator.sql).
     public class CustomerMaps : AB_DataMaps
     {

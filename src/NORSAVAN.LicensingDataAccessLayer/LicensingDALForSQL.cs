@@ -1,5 +1,5 @@
 // The SQL Server DAL of the licence record (table FWLC). No file of the project held it; the import/export
-// utility (183, AB_DataHandler) creates it, points it at a connection and selects/updates the FWLC row through it.
+// utility (AB_DataHandler of OBMERA.ImportExportUtility.BP) creates it, points it at a connection and selects/updates the FWLC row through it.
 // Written in the layout of the other framework DALs (HotListDALForSQL).
 namespace NORSAVAN.LicensingDataAccessLayer
 {

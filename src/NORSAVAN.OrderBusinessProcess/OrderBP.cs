@@ -6,7 +6,7 @@ using System.ServiceModel.Activation;
 
 namespace NORSAVAN.OrderBusinessProcess
 {
-    // CustomerBP (468) loads a customer's orders through NORSAVAN.OrderBusinessProcess.OrderBP:
+    // CustomerBP loads a customer's orders through NORSAVAN.OrderBusinessProcess.OrderBP:
     // it is the business process of OrderEntity over OrderDALForSQL, as CustomerBP is of CustomerEntity.
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public class OrderBP : AB_FrameworkBusinessObjectProcessBase<OrderEntity>

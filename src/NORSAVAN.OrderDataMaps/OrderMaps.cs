@@ -4,7 +4,7 @@ using NORSAVAN.OrderDataEntity;
 
 namespace NORSAVAN.OrderDataMaps
 {
-    // OrderDALForSQL (472) names NORSAVAN.OrderDataMaps.OrderMaps.
+    // OrderDALForSQL names NORSAVAN.OrderDataMaps.OrderMaps.
     // Table Orders; each column is named as its OrderEntity property (database/Accelerator.sql).
     public class OrderMaps : AB_DataMaps
     {

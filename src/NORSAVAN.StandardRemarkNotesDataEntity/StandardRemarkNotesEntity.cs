@@ -1,6 +1,6 @@
-// StandardRemarkNotesEntity is named by StandardRemarkNotesMaps (027/275), its DAL (439),
-// BP (448), view model (057) and StandardRemarkDALForSQL (398). Its properties are the
-// ones the FWSN maps bind (the same shape as RemarkNotesEntity over FWRN, 295).
+// StandardRemarkNotesEntity is named by StandardRemarkNotesMaps, its DAL,
+// BP, view model and StandardRemarkDALForSQL. Its properties are the
+// ones the FWSN maps bind (the same shape as RemarkNotesEntity over FWRN).
 using System;
 using System.Text;
 using System.Runtime.Serialization;

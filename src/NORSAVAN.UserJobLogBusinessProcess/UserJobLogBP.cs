@@ -1,6 +1,6 @@
-// UserJobLogBP is named by UserJobLogViewModel (018, 442: ap_DirectBPType, "UserJobLogBP.svc").
+// UserJobLogBP is named by UserJobLogViewModel (both copies: ap_DirectBPType, "UserJobLogBP.svc").
 // It is the standard business process of the module, the same as its siblings (e.g. PropCodeTableBP):
-// the in-process DAL is UserJobLogDALForSQL (115), the WCF one UserJobLogDAL.svc, chosen by key A4DNDAL.
+// the in-process DAL is UserJobLogDALForSQL, the WCF one UserJobLogDAL.svc, chosen by key A4DNDAL.
 using System.ServiceModel.Activation;
 
 using OBMERA.Core.NORSAVAN.Base;

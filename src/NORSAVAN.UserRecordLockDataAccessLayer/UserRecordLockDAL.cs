@@ -2,7 +2,7 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Base; // was OBMERA.Core.NORSAVAN.DALBaseForDALTAVO, declared nowhere: AB_BusinessObjectDALBaseForDALTAVO stands in OBMERA.Core.NORSAVAN.Base (257)
+using OBMERA.Core.NORSAVAN.Base; // was OBMERA.Core.NORSAVAN.DALBaseForDALTAVO, declared nowhere: AB_BusinessObjectDALBaseForDALTAVO stands in OBMERA.Core.NORSAVAN.Base (in the OBMERA.Core.NORSAVAN.DALBaseForDALTAVO project)
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 

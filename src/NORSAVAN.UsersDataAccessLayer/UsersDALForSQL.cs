@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using OBMERA.Core.NORSAVAN.DataController;
 using OBMERA.Core.NORSAVAN.Base;
-using OBMERA.Core.NORSAVAN.Base; // was OBMERA.Core.NORSAVAN.DALBaseForDALTAVO, declared nowhere: AB_BusinessObjectDALBaseForDALTAVO stands in OBMERA.Core.NORSAVAN.Base (257)
+using OBMERA.Core.NORSAVAN.Base; // was OBMERA.Core.NORSAVAN.DALBaseForDALTAVO, declared nowhere: AB_BusinessObjectDALBaseForDALTAVO stands in OBMERA.Core.NORSAVAN.Base (in the OBMERA.Core.NORSAVAN.DALBaseForDALTAVO project)
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using NORSAVAN.PasswordSecurity;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;

@@ -7,7 +7,7 @@ using OBMERA.CF.NORSAVAN.CF_CustomFieldsBusinessProcess;
 namespace OBMERA.CF.NORSAVAN.CF_CustomFieldsViewModel
 {
 	// The view model of custom field definitions that the CF_CustomFields screens and the
-	// CustomFieldSearchControl (184) create; laid out as its sibling CF_CustomFieldValuesVM (222).
+	// CustomFieldSearchControl create; laid out as its sibling CF_CustomFieldValuesVM.
 	public class CF_CustomFieldsVM : AB_ViewModel<CF_CustomFieldsEntity>
 	{
 		private void RG_SetParentProperties()

@@ -1,5 +1,5 @@
-// JA_ApplicantEducationVM: the view model of JA_ApplicantEducation, used by the JA_ApplicantEducation screens (085) and their XAML but in no file of the repo;
-// written after its siblings (JA_JobCategoryVM, 284): in-process JA_ApplicantEducationBP, or the WCF client JA_ApplicantEducationBPServiceContractClient.
+// JA_ApplicantEducationVM: the view model of JA_ApplicantEducation, used by the JA_ApplicantEducation screens (OBMERA.JA.WPF.JA_ApplicantEducation) and their XAML but in no file of the repo;
+// written after its siblings (JA_JobCategoryVM): in-process JA_ApplicantEducationBP, or the WCF client JA_ApplicantEducationBPServiceContractClient.
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.JA.NORSAVAN.JA_ApplicantEducationDataEntity;

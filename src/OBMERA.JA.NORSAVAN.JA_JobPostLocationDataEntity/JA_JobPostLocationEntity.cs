@@ -1,6 +1,6 @@
-// JA_JobPostLocationEntity: the job post location record (table JA_JobPostLocation). Not in the repo, though its maps
-// (245/284), DAL (418), BP (154), view model and screens use it; written after JA_JobCategoryEntity (309), with the
-// columns of JA_JobPostLocationMaps and the Location/LocationAddress lengths of JA_JobPostEntity (197).
+// JA_JobPostLocationEntity: the job post location record (table JA_JobPostLocation). Not in the repo, though its maps,
+// DAL, BP, view model and screens use it; written after JA_JobCategoryEntity, with the
+// columns of JA_JobPostLocationMaps and the Location/LocationAddress lengths of JA_JobPostEntity.
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;

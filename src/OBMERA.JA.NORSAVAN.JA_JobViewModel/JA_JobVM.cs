@@ -1,5 +1,5 @@
-// JA_JobVM: the view model of JA_Job, used by the JA_Job screens (036) and their XAML but in no file of the repo;
-// written after its siblings (JA_JobCategoryVM, 284): in-process JA_JobBP, or the WCF client JA_JobBPServiceContractClient.
+// JA_JobVM: the view model of JA_Job, used by the JA_Job screens (OBMERA.JA.WPF.JA_Job) and their XAML but in no file of the repo;
+// written after its siblings (JA_JobCategoryVM): in-process JA_JobBP, or the WCF client JA_JobBPServiceContractClient.
 using OBMERA.Core.NORSAVAN.Base;
 using OBMERA.Core.NORSAVAN.ViewModel;
 using OBMERA.JA.NORSAVAN.JA_JobDataEntity;

@@ -9,8 +9,8 @@ using OBMERA.WF.NORSAVAN.WF_WorkflowDataEntity;
 
 namespace OBMERA.WF.NORSAVAN.WF_WorkflowViewModel
 {
-    // The view model of workflow definitions that the WF_Workflow screens (328) create as a
-    // resource and WF_IWorkflowInstanceDataExtensions (059) selects through; laid out as its sibling WF_WorkflowInstanceVM.
+    // The view model of workflow definitions that the WF_Workflow screens (OBMERA.WF.WPF.WF_Workflow) create as a
+    // resource and WF_IWorkflowInstanceDataExtensions selects through; laid out as its sibling WF_WorkflowInstanceVM.
     public class WF_WorkflowVM : OBMERA.Core.NORSAVAN.ViewModel.AB_ViewModel<WF_WorkflowEntity>
     {
         #region Custom methods

@@ -80,7 +80,7 @@ namespace WPF.StandardRemark
         /// </summary> 
         protected virtual void am_OnInitialized()
         {
-            // AB_DropDownBase (054) has no am_OnInitialized hook to call
+            // AB_DropDownBase has no am_OnInitialized hook to call
         }
 
         /// <summary> 
@@ -91,7 +91,7 @@ namespace WPF.StandardRemark
         /// </summary> 
         protected virtual void am_OnDataLoaded()
         {
-            // AB_DropDownBase (054) has no am_OnDataLoaded hook to call
+            // AB_DropDownBase has no am_OnDataLoaded hook to call
         }
 
         /// <summary> 

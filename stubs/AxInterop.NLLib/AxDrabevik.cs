@@ -1,7 +1,7 @@
 // Stand-in for AxNLLib.AxDrabevik (the ActiveX host of the Drabevik 5250 terminal emulator, a Windows COM control that
 // is not installed here): a plain WinForms control. It keeps the values set through SetValue and the settings, answers
 // GetValue from them (an empty string for a value never set, as the control does for an unknown item). With no host
-// session behind it nothing fires the terminal events; 091's AxDrabevikEventMulticaster raises them through RaiseOn...
+// session behind it nothing fires the terminal events; AxDrabevikEventMulticaster (src/AxNLLib) raises them through RaiseOn...
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -295,7 +295,7 @@ namespace SqlServerStandIn
         }
 
         // ---------- SQL Server's catalogue, answered from SQLite's (sqlite_master, pragma table_info) ----------
-        // What a schema reader (144 AB_MSSQLSchemaReader) asks: INFORMATION_SCHEMA.TABLES, COLUMNS, TABLE_CONSTRAINTS and
+        // What a schema reader (AB_MSSQLSchemaReader) asks: INFORMATION_SCHEMA.TABLES, COLUMNS, TABLE_CONSTRAINTS and
         // KEY_COLUMN_USAGE (primary keys only), the sys views of foreign keys below, COLUMNPROPERTY(OBJECT_ID(...), column, property) and fn_listextendedproperty
         // (SQLite keeps no extended properties: no rows). Every table is in schema dbo; the declared types are SQL Server's.
         private const string UserTables = "FROM sqlite_master m WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!'";
@@ -313,7 +313,7 @@ namespace SqlServerStandIn
                                    "'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.pk AS ORDINAL_POSITION " +
                                    UserTables.Replace("FROM sqlite_master m", "FROM sqlite_master m JOIN pragma_table_info(m.name) p") + " AND p.pk > 0)",
         };
-        // sys.tables, columns, foreign_keys, foreign_key_columns, indexes and index_columns (what 144's relationship query joins),
+        // sys.tables, columns, foreign_keys, foreign_key_columns, indexes and index_columns (what AB_MSSQLSchemaReader's relationship query joins),
         // from pragma table_info, foreign_key_list, index_list and index_info; an object's id is its row id in sqlite_master.
         private const string ForeignKeys = "FROM sqlite_master m JOIN pragma_foreign_key_list(m.name) f JOIN sqlite_master r ON r.type = 'table' AND r.name = f.\"table\" COLLATE NOCASE " +
                                            "WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!'";

@@ -21,7 +21,7 @@ namespace CodeFactory.Tests
 {
     /// <summary>From a SQL Server schema (the stand-in) to the NORSAVAN code of a module: the schema reader BP gives the
     /// wizard's columns, views and relationships, the XML helper writes the export, the generation controller generates.
-    /// The wizard's own builder (053 AB_GenerationWizardShared) derives from a WPF class and does not load under Mono:
+    /// The wizard's own builder (AB_GenerationWizardShared) derives from a WPF class and does not load under Mono:
     /// its steps (am_AddModule, SetViewColumnDefaults, am_GenerateRelationship) are followed here with their own values.</summary>
     public class SchemaToCodeTests
     {

@@ -83,7 +83,7 @@ namespace Framework.Tests
             Assert.False(answered.ap_IsRecoverable);
         }
 
-        // A site opens a job log entry at each log-on, as 338 AB_ValidatedUser does, with its process id as job number:
+        // A site opens a job log entry at each log-on, as AB_ValidatedUser does, with its process id as job number:
         // two log-ons of one user in the same second each get theirs (of three in a row, two fall in one second).
         [Fact]
         public void Two_log_ons_of_one_user_in_one_second_each_open_a_job_log_entry()
@@ -110,7 +110,7 @@ namespace Framework.Tests
             Assert.Equal("Jobs", module.ModuleName);
         }
 
-        // The desktop client's start (266 WPF.Accelerator, system 1 of its App.config) as Logon and AB_Browser call the
+        // The desktop client's start (WPF.Accelerator, system 1 of its App.config) as Logon and AB_Browser call the
         // framework view model: log-on, the navigator, each module's screens in the dlls beside the exe and its command
         // bars, then the history, hot list and favorites panes.
         [Fact]

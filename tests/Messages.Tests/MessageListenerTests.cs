@@ -92,7 +92,7 @@ namespace Messages.Tests
             return user;
         }
 
-        /// <summary>Sends a message through the view model as 412's detail does (recipients by user name).</summary>
+        /// <summary>Sends a message through the view model as WPF.MSG_Message's detail does (recipients by user name).</summary>
         private MSG_MessageEntity _Send(string from, MSG_MessageEntity message)
         {
             AB_InsertReturnArgs inserted = new MSG_MessageVM().am_Insert(new AB_InsertInputArgs<MSG_MessageEntity>(message, from));
@@ -107,7 +107,7 @@ namespace Messages.Tests
             return _Send(from, message);
         }
 
-        /// <summary>The user's inbox as 412's list selects it: view MESSAGEINBOX_ALL, category INBOX.</summary>
+        /// <summary>The user's inbox as WPF.MSG_Message's list selects it: view MESSAGEINBOX_ALL, category INBOX.</summary>
         private List<MSG_MessageEntity> _Inbox(string user)
         {
             var args = new AB_SelectInputArgs<MSG_MessageEntity>("MESSAGEINBOX_ALL", AB_SearchMethods.InitialSearch, new MSG_MessageEntity(), null, 100) { ap_Category = "INBOX", ap_UserID = user };
@@ -133,7 +133,7 @@ namespace Messages.Tests
             string to = _NewUser("RE");
             MSG_MessageEntity message = _Send("ADMIN", to, "question");
 
-            // 412's MESSAGE_REPLY: the reply built from the received message by the replying user, then saved
+            // WPF.MSG_Message's MESSAGE_REPLY: the reply built from the received message by the replying user, then saved
             MSG_MessageEntity received = Assert.Single(_Inbox(to));
             _Send(to, received.CreateReplyMessage(to));
 

@@ -243,7 +243,7 @@ namespace Web.Tests
             }
         }
 
-        // A listing module's record through Main's Detail (206 Main/Index renders AB_Listing's Detail with keyStack), by the card's compact key.
+        // A listing module's record through Main's Detail (OBMERA.Core.MVC.Base's Main/Index renders AB_Listing's Detail with keyStack), by the card's compact key.
         [Fact]
         public void Main_Detail_shows_a_listing_record_of_ones_own()
         {
@@ -282,7 +282,7 @@ namespace Web.Tests
             }
         }
 
-        // Main's Delete shows the record with its Delete form (206 _EntityBoilerplate's Delete style), and the form deletes it.
+        // Main's Delete shows the record with its Delete form (_EntityBoilerplate's Delete style), and the form deletes it.
         [Fact]
         public void Main_Delete_shows_a_Jobs_record_with_its_Delete_form_that_deletes_it()
         {

@@ -216,7 +216,7 @@ namespace Web.Tests
             }
         }
 
-        // The login controller (206 AB_LoginController, the site's LoginController): its logon form logs ADMIN on.
+        // The login controller (AB_LoginController, the site's LoginController): its logon form logs ADMIN on.
         [Fact]
         public void The_login_controller_shows_the_logon_form_and_logs_ADMIN_on()
         {
@@ -243,7 +243,7 @@ namespace Web.Tests
             }
         }
 
-        // The home controller is a login controller (206 AB_HomeController): its Login shows the logon form.
+        // The home controller is a login controller (AB_HomeController): its Login shows the logon form.
         [Fact]
         public void The_home_controllers_Login_shows_the_logon_form()
         {
@@ -274,7 +274,7 @@ namespace Web.Tests
                 "Applicant.IsAuthorizedToWorkInUS", "true", "Applicant.HasCDLLicense", "false", "Applicant.IsCurrentlyEmployed", "false", "Applicant.IsCurrentlyLayedOff", "false" }.Concat(more).ToArray());
         }
 
-        // Employment opportunities (206 EmploymentOpportunitiesController, module 40): a job post of one's own is listed and
+        // Employment opportunities (EmploymentOpportunitiesController, module 40): a job post of one's own is listed and
         // shown; an applicant made with ApplicantForm applies through JobApplication; CompletedJobApplication prints the application.
         [Fact]
         public void A_job_post_is_shown_an_applicant_applies_and_the_application_is_printed()

@@ -1,5 +1,5 @@
 // Client contract of ViewColumnsBP.svc, shaped as its sibling
-// ViewReferences copy (410), with the entity AB_ViewColumnEntity; ViewColumnsBPServiceContractClient implements it.
+// in NORSAVAN.ViewReferencesViewModel, with the entity AB_ViewColumnEntity; ViewColumnsBPServiceContractClient implements it.
 namespace NORSAVAN.ViewColumnsViewModel.ServiceProxy {
     #pragma warning disable 1591
 

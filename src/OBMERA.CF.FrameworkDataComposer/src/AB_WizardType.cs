@@ -28,7 +28,9 @@ namespace OBMERA.CF.FrameworkDataComposer
         /// </summary>
         [EnumMember()]
         Scope,
-        // The members below are the ones the wizards (012, 015, 017, 053, 194) and the XML helper (444) use.
+        // The members below are the ones the wizards (OBMERA.CF.SystemWizard, OBMERA.CF.SystemWizardParts,
+        // OBMERA.CF.ApplicationWizardParts, OBMERA.CF.WizardShared, OBMERA.CF.ModuleWizard) and the XML helper
+        // (OBMERA.CF.Generator.XmlMetaDataHelper) use.
         [EnumMember()]
         All,
         [EnumMember()]
@@ -59,7 +61,7 @@ namespace OBMERA.CF.FrameworkDataComposer
         NewXML,
         [EnumMember()]
         ModifyExistingXmlWithNewApplication,
-        // The module wizard (194) is the Module build; the summary part names the report build Reports.
+        // The module wizard (OBMERA.CF.ModuleWizard) is the Module build; the summary part names the report build Reports.
         ModuleWizard = Module,
         Reports = Report
     }

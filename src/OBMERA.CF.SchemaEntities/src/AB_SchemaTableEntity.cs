@@ -12,7 +12,7 @@ namespace OBMERA.CF.SchemaEntities
         View,
         TemporaryTable,
 
-        // the catalogue type codes the readers map: A, L, Q, P, T, V (456 IBM i names, 294 z/OS names)
+        // the catalogue type codes the readers map: A, L, Q, P, T, V (IBM i names of OBMERA.CF.SchemaReader, z/OS names of OBMERA.CF.SchemaReaderForzOSDB2)
         LogicalView = Logical,
         Queue = QueryTable,
         TABLE = Alias,

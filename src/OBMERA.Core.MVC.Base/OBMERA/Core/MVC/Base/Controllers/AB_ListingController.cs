@@ -18,7 +18,7 @@ namespace OBMERA.Core.MVC.Base.Controllers
             ap_ExternalDetailType = "WPF.Listing.ListingDetail, WPF.Listing";
         }
 
-        // 206's Main/Index renders a listing module's record (a style that is not a listing) by its Detail, with the record's key as keyStack;
+        // Main/Index renders a listing module's record (a style that is not a listing) by its Detail, with the record's key as keyStack;
         // Main's Create and Edit (the parent's ViewBag.Style) get the Create and Edit forms, the other styles the Detail view.
         [HttpGet]
         public virtual ActionResult Detail(string modulenum, string keyStack)
