@@ -400,8 +400,8 @@ namespace NORSAVAN.ListingDataEntity
                 // Lower-cases Title with the current culture, turns each whitespace character into
                 // one dash, and then turns each of < > * % & : \ / into an underscore. For
                 // example, "Art & Wine: 2/3" becomes "art-_-wine_-2_3", and two spaces in a row
-                // give two dashes. A null Title throws here, because ToLower is called on it.
-                return Regex.Replace(Regex.Replace(Title.ToLower(), @"\s", "-"), @"[<>*%&:\\/]", "_");                
+                // give two dashes. A null Title, as on a new record, gives an empty key.
+                return Regex.Replace(Regex.Replace((Title ?? "").ToLower(), @"\s", "-"), @"[<>*%&:\\/]", "_");                
             }
         }
 

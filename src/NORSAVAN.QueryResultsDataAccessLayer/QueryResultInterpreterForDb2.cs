@@ -32,7 +32,7 @@ namespace NORSAVAN.QueryResultsDataAccessLayer
                     
                     AB_QueryResultsEntity Entity = new AB_QueryResultsEntity();
                     // Tell the entity what type of DAL created it. The DAL will use this information when saving the record.
-                    Entity.ap_DalTypeThatCreatedThisEntity = AB_DalType.Mssql;
+                    Entity.ap_DalTypeThatCreatedThisEntity = AB_DalType.DB2;
                     Entity.ResultEntities = new Dictionary<int, AB_BusinessObjectEntityBase>();
 
                     foreach (var fieldMap in fieldMaps)

@@ -373,6 +373,12 @@ namespace OBMERA.Core.MVC.AccountRegistration
                 return acctError ?? Resources.DescriptionResource.AccountLookupFailed;
             }
 
+            // The current password must be the user's before the recovery question and answer change
+            AB_ValidateUserReturnArgs l_Validation = OBMERA.Core.MVC.Shared.AB_FrameworkHelper.ap_FrameworkHelper.ap_ViewModel.am_ValidateUserAndGetSysEntity(
+                                   new AB_ValidateUserInputArgs(AB_DataPropertyController.ap_SystemNumber, l_UserEntity.UserID, CurrentPassword) { ap_ClientType = "WEB" });
+            if (l_Validation == null || l_Validation.ap_ReturnCode != AB_ReturnCodes.Success.ToString())
+                return Resources.DescriptionResource.IncorrectUsernameOrPassword;
+
             /// --- wrap up the update
             l_UserEntity.am_AcceptChanges();
             l_UserEntity.UserSecurityQuestion = SecurityQuestion;

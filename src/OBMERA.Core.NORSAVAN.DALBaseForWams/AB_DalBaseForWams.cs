@@ -733,8 +733,10 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForWams
                     pi.SetValue(userState.ap_InputArgs, userState.ap_UserState, null); // set the original
             }
 
-            if (Collections != null)
+            if (Collections != null && Collections.ContainsKey(ap_MainListName))
                 ReturnArgs.ap_RecordSet = Collections[ap_MainListName].ap_Entities as ObservableCollection<T>;
+            else
+                ReturnArgs.ap_RecordSet = new ObservableCollection<T>();
             am_SetCommonReturnArgsProperties(ReturnArgs);
 
             if (IsAsync && ae_SelectAsyncCompleted != null)

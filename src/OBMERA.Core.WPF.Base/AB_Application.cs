@@ -1010,7 +1010,7 @@ namespace OBMERA.Core.WPF.Base {
         }
 
         public static void am_Restart() {
-            System.Diagnostics.Process.Start(AB_Application.ResourceAssembly.Location, string.Format("/user {0} /pw {1}", AB_DataPropertyController.ap_Username, AB_DataPropertyController.ap_PassWord));
+            System.Diagnostics.Process.Start(AB_Application.ResourceAssembly.Location, string.Format("/user {0}", AB_DataPropertyController.ap_Username));
             AB_Application.am_ShutDown();
         }
         #endregion

@@ -69,9 +69,8 @@ namespace OBMERA.Core.WPF.Controls
         if (this.state == "MEDIUM")
         {
           // Every button is made small, then the first two items are set back to the large style,
-          // so the group shows two large buttons followed by small ones. The two casts after the
-          // loop are not inside a try, so they need at least two items that are both
-          // AB_ImageButton.
+          // so the group shows two large buttons followed by small ones. The two lines after the
+          // loop need at least two items; an item that is not an AB_ImageButton keeps its style.
           foreach (object u in this.Items)
           {
             try
@@ -81,15 +80,15 @@ namespace OBMERA.Core.WPF.Controls
             catch
             { }
           }
-          ((AB_ImageButton)this.Items[0]).SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
-          ((AB_ImageButton)this.Items[1]).SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
+          (this.Items[0] as AB_ImageButton)?.SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
+          (this.Items[1] as AB_ImageButton)?.SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
           this.Style = (Style)this.FindResource("RibbonGroupStyleMedium");
           return;
         }
 
         if (this.state == "SMALL")
         {
-          // Here an item that is not an image button is not skipped: the catch sets it to a fixed
+          // Here a control that is not an image button is not skipped: the catch sets it to a fixed
           // height of 18. The first two items again get the large style.
           foreach (object w in this.Items)
           {
@@ -99,11 +98,11 @@ namespace OBMERA.Core.WPF.Controls
             }
             catch
             {
-              ((Control)w).Height = 18;
+              if (w is Control control) control.Height = 18;
             }
           }
-          ((AB_ImageButton)this.Items[0]).SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
-          ((AB_ImageButton)this.Items[1]).SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
+          (this.Items[0] as AB_ImageButton)?.SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
+          (this.Items[1] as AB_ImageButton)?.SetResourceReference(AB_ImageButton.StyleProperty, "ImageButtonStyle");
           // SMALL reuses the medium group style; it differs from MEDIUM only in the button styles.
           this.Style = (Style)this.FindResource("RibbonGroupStyleMedium");
           return;

@@ -137,7 +137,7 @@ namespace OBMERA.Core.WPF.Controls {
                 // dependency property is set through SetValue or a binding.
                 if (this.ap_SwapItems) 
 
-                    this.Content = this.ap_SelectedItem.Header; 
+                    this.Content = this.ap_SelectedItem?.Header; 
 
             } 
 
@@ -328,8 +328,9 @@ namespace OBMERA.Core.WPF.Controls {
 
 
                 // Example: removing one item at index 0 with selection 3 gives 2. Removing the
-                // selected item itself leaves the index unchanged.
-                if (e.OldStartingIndex > -1 && e.OldStartingIndex < this.ap_SelectedIndex) { 
+                // selected item itself leaves the index unchanged, unless it was the last item:
+                // then the new last item is selected (none once the list is empty).
+                if (e.OldStartingIndex > -1 && (e.OldStartingIndex < this.ap_SelectedIndex || this.ap_SelectedIndex >= this._buttonMenuItemsSource.Count)) { 
 
                     this.ap_SelectedIndex -= e.OldItems.Count; 
 

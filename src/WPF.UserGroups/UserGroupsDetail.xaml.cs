@@ -181,7 +181,10 @@ namespace WPF.UserGroups
                     }
                 );
 
-                this.ap_ViewModel.am_ProcessRequestAsync(copyFwauthInputArgs);
+                // The copy is done before the tree below reloads the new group's permissions.
+                var copyFwauthReturnArgs = this.ap_ViewModel.am_ProcessRequest(copyFwauthInputArgs);
+                if (copyFwauthReturnArgs.ap_ReturnCode != "OK")
+                    this.ap_MessageConsole.am_AddMessages(copyFwauthReturnArgs.ap_Messages, true);
 
                 this._IsCopyDetailer = false;
 

@@ -209,6 +209,30 @@ namespace DataAccess.Tests
             Assert.Null(((AB_FetchReturnArgs<JobsEntity>)new JobsDALForSQL().am_Fetch(new AB_FetchInputArgs<JobsEntity>(new JobsEntity { JobID = job.JobID }))).ap_FetchedEntity);
         }
 
+        // A DAL that reads through its query handler, as SystemAppModDALForSQL does
+        private class JobsDALWithQueryHandler : JobsDALForSQL
+        {
+            public AB_QueryReturnArgs am_Run(AB_Query query)
+            {
+                am_TranslateQueryPropertiesToDbValues(query);
+                return am_GetQueryHandler().am_ExecuteQuery(query, ap_DataMaps, typeof(JobsEntity));
+            }
+        }
+
+        [Fact]
+        public void Query_handler_selects_by_a_number_and_a_date()
+        {
+            JobsEntity job = _Insert("query-me", "Waiting");
+
+            var query = new AB_Query("FWJM", SqlOpperation.Select)
+                .am_AddWhereClause(JobsEntity.JobIDProperty.ap_PropertyName, "=", job.JobID)
+                .am_AddWhereClause(JobsEntity.CreateDateProperty.ap_PropertyName, ">", DateTime.Today.AddDays(-1));
+            AB_QueryReturnArgs result = new JobsDALWithQueryHandler().am_Run(query);
+
+            Assert.True(result.ap_ReturnStatus, result.ap_Messages?.FirstOrDefault()?.Text);
+            Assert.Equal("query-me", Assert.Single(result.ap_ResultSet.Cast<JobsEntity>()).Name);
+        }
+
         [Fact]
         public void Connection_parms_are_made_from_the_settings_keys()
         {

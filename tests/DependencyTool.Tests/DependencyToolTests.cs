@@ -48,11 +48,13 @@ namespace DependencyTool.Tests
         }
 
         [Fact]
-        public void Reports_a_circular_reference()
+        public void Reports_a_circular_reference_and_leaves_out_a_project_without_a_default_configuration()
         {
-            var output = Run("Circular"); // Dependent references Left without being in the cycle
+            var output = Run("Circular"); // Dependent references Left without being in the cycle; Loose names no default configuration
 
-            Assert.Contains("2 circular references found", File.ReadAllText(Path.Combine(output, "Circular_WARNINGS.txt")));
+            var warnings = File.ReadAllText(Path.Combine(output, "Circular_WARNINGS.txt"));
+            Assert.Contains("2 circular references found", warnings);
+            Assert.Contains("Assembly Name Circular.Loose found in 0 solutions with Guid 66666666-6666-6666-6666-666666666666 was removed from build layer", warnings);
             Assert.True(File.Exists(Path.Combine(output, "Circular_CircularReferenceGraph.txt")));
             Assert.False(File.Exists(Path.Combine(output, "Circular_msbuild.bat")));
         }

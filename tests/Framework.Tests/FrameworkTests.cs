@@ -153,6 +153,10 @@ namespace Framework.Tests
                 Assert.True(bars.ap_RecordSet.Any(o => o.CommandBarElements.Any(e => e.Command.CommandID == "NEW")), module.ModuleName);
                 Assert.Contains(bars.ap_RecordSet, o => o.CommandBarLocation == "DETAIL" && o.CommandBarElements.Any(e => e.Command.CommandID == "SAVE"));
             }
+            // a sub-browser's command bar, shown in the location combo and written back, keeps its location
+            var subModuleBar = new AB_CommandBarEntity { ReferenceTypeExtension = "SUB-MODULE" };
+            subModuleBar.ComboReferenceTypeExtension = subModuleBar.ComboReferenceTypeExtension;
+            Assert.Equal("SUB-MODULE", subModuleBar.ReferenceTypeExtension);
 
             // each screen's InitializeComponent loads its BAML by "/Assembly;component/page.xaml" (a ldstr, token 0x70......):
             // Application.LoadComponent takes it from the screen's own assembly, beside the exe

@@ -65,6 +65,7 @@ namespace Services.Tests
                 Assert.StartsWith(url + "dav/", done.ap_LocationURL);
                 Assert.Equal("attachment body", new WebClient().DownloadString(done.ap_LocationURL));
                 Assert.Contains(files.Keys, k => k.EndsWith("/.linkSourceURL"));
+                Assert.True(new OBMERA.Core.NORSAVAN.WebDAVClient.AB_WebDAVClient(url, null, null).am_DoesFolderExist("dav"));
             }
             finally
             {

@@ -91,6 +91,21 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void A_general_form_mails_the_requestor_the_site_address_of_the_settings()
+        {
+            using (HttpClient client = _site.CreateClient())
+            {
+                client.PostAsync("Home/Index", _Form("UserName", "ADMIN", "Password", "admin")).Result.Dispose();
+                client.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
+                client.PostAsync("AB_GeneralForm/Form", _Form("FormName", "contact-info", "Fields", "FullName,*Email", "DisplayTemplate", "ContactInfo",
+                    "ConfirmationModuleNumber", "30", "RequestorMandrillTemplate", "contact-thanks")).Result.Dispose();
+                client.PostAsync("AB_GeneralForm/Submit", _Form("FullName", "Rhea Lind", "Email", "rhea@example.com")).Result.Dispose();
+            }
+            // AB_EmailNotifications.SiteHost of Web.config, not the host and port that the request was sent to
+            Assert.Contains("home_url: http://127.0.0.1:8091/", _site.WaitForMail("template: contact-thanks"));
+        }
+
+        [Fact]
         public void Registration_mails_the_code_and_the_new_user_logs_on()
         {
             using (HttpClient client = _site.CreateClient())

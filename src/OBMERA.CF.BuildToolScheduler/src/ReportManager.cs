@@ -13,7 +13,7 @@ namespace OBMERA.CF.BuildToolScheduler
             {
                 Port = Properties.Settings.Default.SmtpPort,
                 EnableSsl = Properties.Settings.Default.SmtpEnableSsl,
-                Credentials = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD")
+                Credentials = new NetworkCredential(Properties.Settings.Default.SmtpUserName, Properties.Settings.Default.SmtpPassword)
             };
             var mm = new MailMessage("builds@sender.example", "reports@recipient.example");
 

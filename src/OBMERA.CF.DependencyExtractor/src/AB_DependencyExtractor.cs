@@ -111,7 +111,7 @@ namespace OBMERA.CF.DependencyExtractor
                         ap_BuildLayers[remainingProject] = currentLayer;
                     }
 
-                    return;
+                    break;
                 }
 
                 currProjCount = remainingProjects.Count();

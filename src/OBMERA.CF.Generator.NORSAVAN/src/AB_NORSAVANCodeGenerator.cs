@@ -808,8 +808,8 @@ namespace OBMERA.CF.Generator.NORSAVAN
         #region merge resouce files
         public static void am_AddLanguageResourceToResx(string fieldName, string fieldValue, XElement root)
         {
-            fieldName = fieldName.ToUpper();
             fieldName = am_CheckForBadName(fieldName);
+            fieldName = fieldName.ToUpper();
 
             bool alreadyExists = false;
             if (root

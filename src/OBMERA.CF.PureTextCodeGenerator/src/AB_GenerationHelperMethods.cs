@@ -55,8 +55,8 @@ namespace OBMERA.CF.PureTextCodeGenerator
         /// <param name="root"></param>
         private static void _addLanguageResourceToResx(string fieldName, string fieldValue, XElement root)
         {
-            fieldName = fieldName.ToUpper();
             fieldName = _checkForBadName(fieldName);
+            fieldName = fieldName.ToUpper();
 
             var filteredElements = from data in root.Descendants("data")
                                    from curAttribute in data.Attributes()

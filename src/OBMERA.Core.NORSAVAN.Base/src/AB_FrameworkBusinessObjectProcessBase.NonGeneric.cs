@@ -934,7 +934,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         #endregion
 
         #region Batch Update Async
-        public void am_BatchUpdateAsync(AB_UpdateInputArgs InputArgs)
+        public void am_BatchUpdateAsync(AB_BatchUpdateInputArgs InputArgs)
         {
             var worker = new System.ComponentModel.BackgroundWorker();
 

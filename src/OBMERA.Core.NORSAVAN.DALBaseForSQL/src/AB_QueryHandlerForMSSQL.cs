@@ -22,6 +22,9 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
 
         public Dictionary<string, AB_DataSourcePropertyReference> ap_DataMaps { get; set; }
 
+        // The values of the where clauses that are not strings, as the parameters @p0, @p1... of the command
+        private readonly List<object> _WhereValues = new List<object>();
+
         #endregion
 
         public AB_QueryHandlerForMSSQL()
@@ -60,6 +63,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         private string _BuildDeleteString(AB_Query Query)
         {//MSSQL&DB2
             var DeleteString = "";
+            _WhereValues.Clear();
 
             #region Delete String
             DeleteString = "DELETE FROM " + Query.ap_BaseTable + " ";
@@ -92,6 +96,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
 
                 _iConnection.Open();
                 dc = new SqlCommand(DeleteString, _iConnection);
+                for (int i = 0; i < _WhereValues.Count; i++) dc.Parameters.AddWithValue("@p" + i, _WhereValues[i]);
                 dr = dc.ExecuteReader();
             }
             catch (Exception ex)
@@ -147,6 +152,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 if (_iConnection.State != ConnectionState.Open)
                     _iConnection.Open();
                 dc = new SqlCommand(SelectString, _iConnection);
+                for (int i = 0; i < _WhereValues.Count; i++) dc.Parameters.AddWithValue("@p" + i, _WhereValues[i]);
                 dr = dc.ExecuteReader();
             }
             catch (Exception ex)
@@ -178,6 +184,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         private string _BuildSelectString(AB_Query Query)
         {//MSSQL
             var selectString = "";
+            _WhereValues.Clear();
 
             #region Select Distinct Formatting
             selectString = "SELECT ";
@@ -308,7 +315,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     }
                     else
                     {
-                        whereString += _wc.ap_Field + " " + _wc.ap_Operator + " " + _wc.ap_Value;
+                        whereString += _wc.ap_Field + " " + _wc.ap_Operator + " @p" + _WhereValues.Count;
+                        _WhereValues.Add(_wc.ap_Value ?? DBNull.Value);
                     }
                 }
 

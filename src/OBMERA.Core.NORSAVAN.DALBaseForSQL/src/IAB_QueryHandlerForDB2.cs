@@ -33,6 +33,9 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
 
         public Dictionary<string, AB_DataSourcePropertyReference> ap_DataMaps { get; set; }
 
+        // The values of the where clauses that are not strings, as the parameters @p0, @p1... of the command
+        private readonly List<object> _WhereValues = new List<object>();
+
         #endregion
 
         public AB_QueryHandlerForDB2()
@@ -90,6 +93,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 if (_iConnection.State != ConnectionState.Open)
                     _iConnection.Open();
                 dc = new iDB2Command(SelectString, _iConnection);
+                for (int i = 0; i < _WhereValues.Count; i++) dc.Parameters.AddWithValue("@p" + i, _WhereValues[i]);
                 dr = dc.ExecuteReader();
             }
             catch (Exception ex)
@@ -125,6 +129,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         private string _BuildSelectString(AB_Query Query)
         {
             var selectString = "";
+            _WhereValues.Clear();
 
             #region Select Distinct Formatting
             selectString = "SELECT ";
@@ -245,7 +250,8 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     }
                     else
                     {
-                        whereString += _wc.ap_Field + " " + _wc.ap_Operator + " " + _wc.ap_Value;
+                        whereString += _wc.ap_Field + " " + _wc.ap_Operator + " @p" + _WhereValues.Count;
+                        _WhereValues.Add(_wc.ap_Value ?? DBNull.Value);
                     }
                 }
 
@@ -450,6 +456,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                 if (_iConnection.State != ConnectionState.Open)
                     _iConnection.Open();
                 dc = new iDB2Command(DeleteString, _iConnection);
+                for (int i = 0; i < _WhereValues.Count; i++) dc.Parameters.AddWithValue("@p" + i, _WhereValues[i]);
                 dr = dc.ExecuteReader();
             }
             catch (Exception ex)
@@ -482,6 +489,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
         {
             //MSSQL&DB2
             var DeleteString = "";
+            _WhereValues.Clear();
 
 
             #region Delete String

@@ -714,7 +714,7 @@ namespace OBMERA.Core.NORSAVAN.FrameworkEntity
                     case "SUB-BROWSER":
                         return "Sub-Browser";
                     case "SUB-MODULE":
-                        return "Module";
+                        return "Sub-Module";
                     case "DETAIL":
                         return "Detail";
                     default:

@@ -1186,7 +1186,7 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
         {
             this.am_SignalBatchUpdateCompleted(e.Result as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
         }
-        public void am_BatchUpdateAsync(AB_UpdateInputArgs InputArgs)
+        public void am_BatchUpdateAsync(AB_BatchUpdateInputArgs InputArgs)
         {
             BackgroundWorker Bw = new BackgroundWorker();
             Bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_BatchUpdateAsyncBackgroundWorker_RunWorkerCompleted);

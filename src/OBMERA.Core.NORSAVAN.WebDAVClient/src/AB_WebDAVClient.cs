@@ -91,6 +91,8 @@ namespace OBMERA.Core.NORSAVAN.WebDAVClient
                     {
                         case HttpStatusCode.NotFound:
                             return false;
+                        case (HttpStatusCode)207: // Multi-Status: the folder's properties
+                            return true;
                         default:
                             return null;
                     }

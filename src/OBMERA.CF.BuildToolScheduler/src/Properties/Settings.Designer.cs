@@ -72,5 +72,29 @@ namespace OBMERA.CF.BuildToolScheduler.Properties {
                 this["SmtpEnableSsl"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("SMTP_USERNAME")]
+        public string SmtpUserName {
+            get {
+                return ((string)(this["SmtpUserName"]));
+            }
+            set {
+                this["SmtpUserName"] = value;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("SMTP_PASSWORD")]
+        public string SmtpPassword {
+            get {
+                return ((string)(this["SmtpPassword"]));
+            }
+            set {
+                this["SmtpPassword"] = value;
+            }
+        }
     }
 }

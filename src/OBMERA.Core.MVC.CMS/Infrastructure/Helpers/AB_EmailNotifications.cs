@@ -19,7 +19,7 @@ namespace OBMERA.Core.MVC.CMS.Infrastructure.Helpers
 			get
 			{
 				var request = HttpContext.Current.Request;
-				return string.Format("{0}://{1}", request.IsSecureConnection ? "https" : "http", request.Headers["Host"]);
+				return string.Format("{0}://{1}", request.IsSecureConnection ? "https" : "http", System.Configuration.ConfigurationManager.AppSettings["AB_EmailNotifications.SiteHost"]);
 			}
 		}
 

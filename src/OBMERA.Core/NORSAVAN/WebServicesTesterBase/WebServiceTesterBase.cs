@@ -20,7 +20,7 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
         /// <summary>
         /// Static, so it is shared by all testers. Their threads append to the one Results list.
         /// </summary>
-        private static object LockObj = new object();
+        internal static object LockObj = new object();
         public int MaxCount {get; set;}
         private Type _ServiceProxyType;
         private AB_BusinessObjectEntityBase _SelectionEntity;

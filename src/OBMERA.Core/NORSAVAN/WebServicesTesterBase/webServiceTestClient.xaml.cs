@@ -4,7 +4,7 @@
  * threads, either on the selected tester or on testers picked at random, and stamps them with the
  * current round number. When the length timer fires, _LengthOfTest_Elapsed stops both timers and
  * moves itself onto the UI thread. There it waits for the last round's threads, works out the
- * count and average time, and binds Results to the grid. A length of zero or less runs a single
+ * count and average time, and binds a copy of Results to the grid. A length of zero or less runs a single
  * round and finishes at once.
  */
 using System;
@@ -385,7 +385,8 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
                 
             
                 // Only the last round's threads are joined. Threads from earlier rounds are no
-                // longer in the list.
+                // longer in the list and may still add results, so the analysis reads a copy
+                // taken under the lock that they add under.
                 foreach (Thread t in _CurrentThreads)
                     if (t.IsAlive == true && t.Name == "RequestThread")
                         t.Join();
@@ -393,9 +394,12 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
 
                 TextBlock_TestInProgress.Text = "Analyzing...";
 
-                int NumRequests = Results.Count;
+                List<ResultInfo> finishedResults;
+                lock (AB_WebServiceTesterBase.LockObj)
+                    finishedResults = new List<ResultInfo>(Results);
+                int NumRequests = finishedResults.Count;
                 double SumTime = 0;
-                foreach (ResultInfo r in Results)
+                foreach (ResultInfo r in finishedResults)
                 {
                     SumTime += r.TimeElapsed;
                 }
@@ -410,7 +414,7 @@ namespace OBMERA.Core.NORSAVAN.WebServicesTesterBase
 
                _LoadingAnimation.Stop();
 
-               ListView_Resutls.ItemsSource = Results;
+               ListView_Resutls.ItemsSource = finishedResults;
                TextBlock_TestInProgress.Visibility = Visibility.Collapsed;
                // Puts back the text that SetStatusLabel saved, so the next test shows "Test In
                // Progress..." again.
