@@ -92,14 +92,10 @@ namespace NORSAVAN.OrderDataEntity
 
             CustomerInternalIDProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<int?>("CustomerInternalID", IBMBootstrapDemoShared.Properties.DescriptionResource.CUSTOMERINTERNALID, null);
 
-            // DateTime.Now is read once, when the static constructor runs, so every record gets
-            // the date the type was first touched in this process, not the moment the record is
-            // created. A long-running process will keep offering the same day after midnight.
+            // The instance constructor sets this default, and the time's below, anew to the moment
+            // each record is created.
             OrderDateProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<DateTime?>("OrderDate", IBMBootstrapDemoShared.Properties.DescriptionResource.ORDERDATE, DateTime.Now);
 
-            // This is a second, separate DateTime.Now read, also captured once for the whole type.
-            // Because the date and the time come from two calls, a type first used exactly at
-            // midnight can pair one day's date with the next day's time.
             OrderTimeProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<TimeSpan?>("OrderTime", IBMBootstrapDemoShared.Properties.DescriptionResource.ORDERTIME, DateTime.Now.TimeOfDay);
 
             PurchaseOrderNumberIDProperty = AB_BusinessObjectEntityBase.am_CreatePropertyMetaData<String>("PurchaseOrderNumberID", IBMBootstrapDemoShared.Properties.DescriptionResource.PURCHASEORDERNUMBERID, null);
@@ -154,6 +150,16 @@ namespace NORSAVAN.OrderDataEntity
             // entity and one shared. Labels on the properties below come only from the shared
             // description resource.
             AB_BusinessObjectEntityBase.am_GetPropertyInfo(typeof(OrderEntity), typeof(NORSAVAN.OrderDataEntity.Properties.MessageResource), typeof(IBMBootstrapDemoShared.Properties.MessageResource), typeof(NORSAVAN.OrderDataEntity.Properties.DescriptionResource), typeof(IBMBootstrapDemoShared.Properties.DescriptionResource), out _EntityInfo);
+        }
+
+        /// <summary>
+        /// A new order defaults to the date and time it is created at, both from one reading of the clock.
+        /// </summary>
+        public OrderEntity()
+        {
+            DateTime now = DateTime.Now;
+            OrderDateProperty.ap_DefaultValue = now;
+            OrderTimeProperty.ap_DefaultValue = now.TimeOfDay;
         }
 
         #region Supported Properties

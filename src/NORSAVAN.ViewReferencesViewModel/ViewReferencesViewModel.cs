@@ -88,7 +88,7 @@ namespace NORSAVAN.ViewReferencesViewModel
                 case AB_RecordMode.Unset:
                     break;
                 case AB_RecordMode.Add:
-                    IsEnabled = false;
+                    IsEnabled = true;
                     break;
                 case AB_RecordMode.Edit:
                     //Flag whether the view is being used and keep the field enabled
@@ -129,7 +129,7 @@ namespace NORSAVAN.ViewReferencesViewModel
                         InputArgs.ap_PropertyModelDictionary["AutoLoadFlag"].ap_IsEnabled = CurrentDataContext.DefaultViewFlag.Value;
                     }
                     IsModuleLocationEnabled = false;
-                    IsEnabled = true;
+                    IsEnabled = false;
                     break;
                 case AB_RecordMode.Delete:
                     IsEnabled = false;

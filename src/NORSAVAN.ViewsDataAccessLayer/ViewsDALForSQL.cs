@@ -95,9 +95,9 @@ namespace NORSAVAN.ViewsDataAccessLayer
                 // Copy the view columns of a view to the specified new view name
                 case "CopyViewColumns":
                 {
-                    _CopyViewColumns(InputArgs.ap_InputEntity as AB_ModuleExplorerViewEntity, InputArgs.ap_MiscellaneousInput);
-                    return new AB_ProcessRequestReturnArgs<AB_ModuleExplorerViewEntity>("OK",
-                                                                                         (List<AB_Message>)null,
+                    List<AB_Message> messages = _CopyViewColumns(InputArgs.ap_InputEntity as AB_ModuleExplorerViewEntity, InputArgs.ap_MiscellaneousInput);
+                    return new AB_ProcessRequestReturnArgs<AB_ModuleExplorerViewEntity>(messages.Count == 0 ? "OK" : "ER",
+                                                                                         messages,
                                                                                          new Dictionary<string, AB_ProcessRequestReturnArg>(),
                                                                                          new ObservableCollection<AB_ModuleExplorerViewEntity>());
                 }
@@ -114,7 +114,8 @@ namespace NORSAVAN.ViewsDataAccessLayer
         /// </summary>
         /// <param name="_view">The new view thats being created.</param>
         /// <param name="oldViewname">The old view name that is being copied from.</param>
-        private void _CopyViewColumns(AB_ModuleExplorerViewEntity _view, string oldViewname)
+        /// <returns>The messages of the columns that could not be written.</returns>
+        private List<AB_Message> _CopyViewColumns(AB_ModuleExplorerViewEntity _view, string oldViewname)
         {
             // Create a list of the View Columns from an existing view
             ViewColumnsDALForSQL vcol = new ViewColumnsDALForSQL();
@@ -137,11 +138,15 @@ namespace NORSAVAN.ViewsDataAccessLayer
             }
 
             // Write the new view columns
+            List<AB_Message> messages = new List<AB_Message>();
             foreach (AB_ViewColumnEntity _col in vcolList)
             {
                 AB_InsertInputArgs<AB_ViewColumnEntity> insertArgs = new AB_InsertInputArgs<AB_ViewColumnEntity>(_col, "", "", "");
                 AB_InsertReturnArgs<AB_ViewColumnEntity> merged = vcol.am_Insert(insertArgs) as AB_InsertReturnArgs<AB_ViewColumnEntity>;
+                if (merged.ap_ReturnCode != "OK")
+                    messages.AddRange(merged.ap_Messages);
             }
+            return messages;
         }
         #region SETUP METHODS TO LOAD SELF AND PARENT FIELD AND DATAMAPS
 

@@ -25,7 +25,7 @@ namespace OBMERA.Core.WPF.Base
 
 		private void _TextBox_TextChanged(object sender, TextChangedEventArgs e)
 		{
-			if (Text == "-" && ap_MinValue < 0)
+			if (Text == "" || Text == "-" && ap_MinValue < 0)
 				return;
 			if (!int.TryParse(Text, out var intValue))
 			{

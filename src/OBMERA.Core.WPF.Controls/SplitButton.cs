@@ -292,11 +292,11 @@ namespace OBMERA.Core.WPF.Controls {
 
 
                 // Keeps the selection on the same item. Example: with selection 2, inserting one
-                // item at index 0 gives 3, while inserting at index 2 or later leaves it at 2. The
+                // item at index 0 or 2 gives 3, while inserting later leaves it at 2. The
                 // first item added when nothing is selected becomes selection 0.
                 if (this.ap_SelectedIndex > -1) { 
 
-                    if (e.NewStartingIndex > -1 && e.NewStartingIndex < this.ap_SelectedIndex) 
+                    if (e.NewStartingIndex > -1 && e.NewStartingIndex <= this.ap_SelectedIndex) 
 
                         this.ap_SelectedIndex += e.NewItems.Count; 
 
@@ -335,6 +335,11 @@ namespace OBMERA.Core.WPF.Controls {
                     this.ap_SelectedIndex -= e.OldItems.Count; 
 
                 } 
+
+            } else if (e.Action == NotifyCollectionChangedAction.Reset) { 
+
+                // A cleared collection leaves nothing selected.
+                this.ap_SelectedIndex = -1; 
 
             } 
 

@@ -47,11 +47,13 @@ namespace OBMERA.ImportExportUtility.BP
             AB_InsertReturnArgs systemInsertReturnArgs = _importDals.SystemMDalForSql.am_Insert(systemInsertArgs);
             messages.AddRange(systemInsertReturnArgs.ap_Messages);
 
-            if (systemInsertReturnArgs.ap_ReturnCode != "OK" && Debugger.IsAttached)
+            if (systemInsertReturnArgs.ap_ReturnCode != "OK")
             {
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                    Debugger.Break();
 
                 AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, systemInsertReturnArgs.ap_Messages.First().Text);
+                throw new Exception(systemInsertReturnArgs.ap_Messages.First().Text);
             }
 
 

@@ -334,6 +334,12 @@ namespace OBMERA.ImportExportUtility.BP
                     _importDals.PropCodeTableDalForSql.am_BatchPermDeleteEntity(
                         propCodeTableEntityBatchPermDeleteInputArgs);
             retMsgs.AddRange(propCodeTableEntityBatchPermDeleteOutputArgs.ap_Messages);
+
+            if (retMsgs.Count > 0)
+            {
+                AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, MethodBase.GetCurrentMethod().Name, retMsgs.First().Text);
+                throw new Exception(retMsgs.First().Text);
+            }
         }
 
     }

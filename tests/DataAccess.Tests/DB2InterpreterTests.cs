@@ -9,6 +9,7 @@ using Xunit;
 
 namespace DataAccess.Tests
 {
+    [Collection(nameof(SqlServerFixture))] // its JobsDALForSQL reads the connection parms once for all the tests
     public class DB2InterpreterTests
     {
         private class DB2Interpreter : AB_InterpreterForDB2

@@ -56,7 +56,13 @@ namespace DataAccess.Tests
         }
     }
 
-    public class JobsDataAccessTests : IClassFixture<SqlServerFixture>
+    [CollectionDefinition(nameof(SqlServerFixture))]
+    public class SqlServerCollection : ICollectionFixture<SqlServerFixture>
+    {
+    }
+
+    [Collection(nameof(SqlServerFixture))] // the stand-in and its ConnectionParms.config are ready before any DAL of these tests reads them
+    public class JobsDataAccessTests
     {
         private readonly SqlServerFixture _Fixture;
         private readonly string _Group = "T" + Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
@@ -215,7 +221,10 @@ namespace DataAccess.Tests
             public AB_QueryReturnArgs am_Run(AB_Query query)
             {
                 am_TranslateQueryPropertiesToDbValues(query);
-                return am_GetQueryHandler().am_ExecuteQuery(query, ap_DataMaps, typeof(JobsEntity));
+                IAB_QueryHandler handler = am_GetQueryHandler();
+                // the handler of a DAL of the same entity on another database, as the import/export utility holds one for each side
+                new AB_QueryHandlerForMSSQL<JobsEntity>("Data Source=127.0.0.1,1;Initial Catalog=Other;User ID=sa;Password=x;Connect Timeout=1");
+                return handler.am_ExecuteQuery(query, ap_DataMaps, typeof(JobsEntity));
             }
         }
 

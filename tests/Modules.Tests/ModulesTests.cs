@@ -300,6 +300,31 @@ namespace Modules.Tests
         }
 
         [Fact]
+        public void View_reference_detail_opened_to_add_a_record_is_enabled()
+        {
+            var viewModel = new NORSAVAN.ViewReferencesViewModel.ViewReferencesViewModel();
+            viewModel.am_SetUpVisualModelForDetail(new AB_VisualModelInitArgs(AB_ComponentRole.Container, AB_ComponentLocation.Detail, AB_RecordMode.Add, null), new AB_ViewReferenceEntity());
+            Assert.True(viewModel.IsEnabled);
+        }
+
+        [Fact]
+        public void Copying_the_columns_of_a_view_reports_a_column_the_new_view_has_already()
+        {
+            _Execute("INSERT INTO FWVW (FWVWNM) VALUES (@p0)", "G5OLD");
+            _Execute("INSERT INTO FWVW (FWVWNM) VALUES (@p0)", "G5NEW");
+            _Execute("INSERT INTO FWSV (FWSVVWNM, FWSVFDNM, FWSVUS) VALUES (@p0, 'CUSTNO', '')", "G5OLD");
+            _Execute("INSERT INTO FWSV (FWSVVWNM, FWSVFDNM, FWSVUS) VALUES (@p0, 'CUSTNM', '')", "G5OLD");
+            _Execute("INSERT INTO FWSV (FWSVVWNM, FWSVFDNM, FWSVUS) VALUES (@p0, 'CUSTNM', '')", "G5NEW");
+
+            // as the views detail does after saving a copy of view G5OLD as G5NEW
+            AB_ProcessRequestReturnArgs copied = new NORSAVAN.ViewsViewModel.ViewsViewModel().am_ProcessRequest(new AB_ProcessRequestInputArgs<AB_ModuleExplorerViewEntity>(
+                "CopyViewColumns", new AB_ModuleExplorerViewEntity { ViewName = "G5NEW" }, false, false) { ap_MiscellaneousInput = "G5OLD" });
+
+            Assert.Equal("ER", copied.ap_ReturnCode);
+            Assert.Equal(2, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWSV WHERE FWSVVWNM = @p0", "G5NEW"))); // CUSTNO is copied all the same
+        }
+
+        [Fact]
         public void Last_login_of_a_user_is_the_latest_log_on_also_when_one_that_day_was_before_ten()
         {
             // two log-ons of ADMIN on one day: 09:59:59 (five-digit time) and 10:10:10

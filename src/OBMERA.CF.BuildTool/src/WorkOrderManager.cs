@@ -108,8 +108,9 @@ namespace OBMERA.CF.BuildTool {
             // don't; if both or neither contain it, the next keyword decides, and string order
             // breaks the final tie. For example, "..\NORSAVAN\A.csproj" against
             // "..\ViewModel\B.csproj": neither contains "Shared", so that gives 0; only the first
-            // contains "NORSAVAN", so it gives -1 and A comes first.
-            allFilestoBeProcecssed.Sort(delegate (string x, string y) {
+            // contains "NORSAVAN", so it gives -1 and A comes first. Only the files ahead of the
+            // system level ones are sorted, so these stay last.
+            allFilestoBeProcecssed.Sort(0, allFilestoBeProcecssed.Count - systemLevelFiles.Count, Comparer<string>.Create(delegate (string x, string y) {
 
                 int result = compareByType(x, y, "Shared");
                 if (result != 0) { return result; }
@@ -129,7 +130,7 @@ namespace OBMERA.CF.BuildTool {
                 if (result != 0) { return result; }
 
                 return x.CompareTo(y);
-            });
+            }));
         }
 
         /// <summary>

@@ -67,6 +67,8 @@ namespace OBMERA.CF.Generator.NORSAVAN
             foreach (var curSolName in solutionsToProcess)
             {
                 am_ProcessSolution(curSolName);
+                if (_backgroundWorker.CancellationPending)
+                    return;
             }
 
             // Build the service host project(s) so the generated SVC files will be compile validated
@@ -319,6 +321,7 @@ namespace OBMERA.CF.Generator.NORSAVAN
             var isVirtual = false;
             foreach (var curElement in generationDataEntity.XMLElement.Descendants("Field"))
             {
+                descriptionValue = string.Empty;
                 foreach (var curAttribute in curElement.Attributes())
                 {
                     if (curAttribute.Name == "FieldElementName")

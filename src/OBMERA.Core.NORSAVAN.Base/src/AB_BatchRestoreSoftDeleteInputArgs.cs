@@ -110,9 +110,9 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// </summary>
         /// <param name="InputArgs"></param>
         /// <returns></returns>
-        public new AB_BatchSoftDeleteInputArgs<T> am_InitializeWith(AB_InputArgsBase InputArgs)
+        public new AB_BatchRestoreSoftDeleteInputArgs<T> am_InitializeWith(AB_InputArgsBase InputArgs)
         {
-            return am_InitializeWith<AB_BatchSoftDeleteInputArgs<T>>(InputArgs);
+            return am_InitializeWith<AB_BatchRestoreSoftDeleteInputArgs<T>>(InputArgs);
         }
     }
 }

@@ -900,7 +900,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         #endregion
 
         #region Update Async
-        public void am_UpdateAsync(AB_BatchUpdateInputArgs InputArgs)
+        public void am_UpdateAsync(AB_UpdateInputArgs InputArgs)
         {
             var worker = new System.ComponentModel.BackgroundWorker();
 
@@ -913,20 +913,20 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _UpdateAsyncBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            e.Result = am_Update(e.Argument as AB_BatchUpdateInputArgs);
+            e.Result = am_Update(e.Argument as AB_UpdateInputArgs);
         }
 
         private void _UpdateAsyncBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            am_SignalUpdateCompleted(_GetResultObject(e) as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
+            am_SignalUpdateCompleted(_GetResultObject(e) as AB_UpdateReturnArgs, e.Error, e.Cancelled);
         }
 
-        protected void am_SignalUpdateCompleted(AB_BatchUpdateReturnArgs result, Exception Error, bool Cancelled)
+        protected void am_SignalUpdateCompleted(AB_UpdateReturnArgs result, Exception Error, bool Cancelled)
         {
             if (Error == null && !Cancelled)
             {
-                if (ae_BatchUpdateAsyncCompleted != null)
-                    ae_BatchUpdateAsyncCompleted(this, new AB_BatchUpdateCompletedEventArgs(result));
+                if (ae_UpdateAsyncCompleted != null)
+                    ae_UpdateAsyncCompleted(this, new AB_UpdateCompletedEventArgs(result));
             }
         }
 
@@ -952,7 +952,7 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _BatchUpdateAsyncBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            am_SignalUpdateCompleted(_GetResultObject(e) as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
+            am_SignalBatchUpdateCompleted(_GetResultObject(e) as AB_BatchUpdateReturnArgs, e.Error, e.Cancelled);
         }
 
         protected void am_SignalBatchUpdateCompleted(AB_BatchUpdateReturnArgs result, Exception Error, bool Cancelled)

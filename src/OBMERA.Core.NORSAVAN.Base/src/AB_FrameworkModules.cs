@@ -28,7 +28,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         /// <summary>
         /// Module
         /// </summary>
-        [AB_FrameworkModuleInfo("Module", "FWME")]
+        [AB_FrameworkModuleInfo("Module", "FWMD")]
         public readonly static int Module = 90000002;
 
         /// <summary>

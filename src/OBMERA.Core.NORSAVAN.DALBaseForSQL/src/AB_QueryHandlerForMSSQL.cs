@@ -17,7 +17,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
     {
 
 
-        public static SqlConnection _iConnection;
+        public SqlConnection _iConnection;
         #region Public Properties
 
         public Dictionary<string, AB_DataSourcePropertyReference> ap_DataMaps { get; set; }

@@ -28,7 +28,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
     [Obsolete]
     public class AB_QueryHandlerForDB2<AB_BusinessObjectEntityBase> : IAB_QueryHandler
     {
-        public static iDB2Connection _iConnection;
+        public iDB2Connection _iConnection;
         #region Public Properties
 
         public Dictionary<string, AB_DataSourcePropertyReference> ap_DataMaps { get; set; }

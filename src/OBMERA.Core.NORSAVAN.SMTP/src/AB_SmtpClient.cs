@@ -73,8 +73,8 @@ namespace OBMERA.Core.NORSAVAN.SMTP
 
             if (_useDefaultCredentials)
             {
-                _client.UseDefaultCredentials = true;
                 _client.Credentials = null;
+                _client.UseDefaultCredentials = true;
             }
             else if (_credentials != null)
             {

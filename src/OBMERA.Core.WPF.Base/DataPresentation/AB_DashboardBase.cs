@@ -178,7 +178,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 			{
 				DashboardPart.BlockOtherEventSignals = true;
 				ap_CurrentView = AB_DashboardViews.Default;
-                _StoryboardMinimize.Begin();
+                _StoryboardZoomOut.Begin();
 				ap_ViewboxMaximized.Child = null;
 				_AddDashboardPartBacktoItsHostPanel(_RemovedDashboardPartIndex, DashboardPart);
 				DashboardPart.ap_CurrentZoomState = AB_DashboardViews.Default;
@@ -221,7 +221,7 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 			{
 				DashboardPart.BlockOtherEventSignals = true;
 				ap_CurrentView = AB_DashboardViews.Default;
-                _StoryboardZoomOut.Begin();
+                _StoryboardMinimize.Begin();
 				ap_GridMaximized.Children.Remove(DashboardPart);
 				DashboardPart.Height = _DashboardPartOriginalHeight;
 				DashboardPart.Width = _DashboardPartOriginalWidth;
