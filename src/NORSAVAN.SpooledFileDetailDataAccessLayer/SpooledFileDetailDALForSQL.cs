@@ -288,12 +288,9 @@ namespace NORSAVAN.SpooledFileDetailDataAccessLayer
                     cacheLocation = @"C:\temp\SpooledFiles\";
                 }
             }
-            else
+            if (!cacheLocation.EndsWith(@"\"))
             {
-                if (!cacheLocation.EndsWith(@"\"))
-                {
-                    cacheLocation += @"\";
-                }
+                cacheLocation += @"\";
             }
 
             return cacheLocation + _StripInvalidChars(guid) + ".datacache";

@@ -88,6 +88,7 @@ namespace NORSAVAN.ViewReferencesViewModel
                 case AB_RecordMode.Unset:
                     break;
                 case AB_RecordMode.Add:
+                    CurrentDataContext.SequenceNumber = GetNextDisplaySequence(CurrentDataContext);
                     IsEnabled = true;
                     break;
                 case AB_RecordMode.Edit:
@@ -106,7 +107,6 @@ namespace NORSAVAN.ViewReferencesViewModel
                     //Enable module location annoucnce if module can be used
                     IsModuleLocationEnabled = true;
 
-                    CurrentDataContext.SequenceNumber = GetNextDisplaySequence(CurrentDataContext);
                     IsEnabled = true;
                     break;
                 case AB_RecordMode.Copy:

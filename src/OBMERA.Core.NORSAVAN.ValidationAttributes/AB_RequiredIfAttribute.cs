@@ -5,6 +5,7 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
+    using System.Linq;
     using System.Web.Mvc;
 
     #endregion
@@ -46,6 +47,12 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
         /// The optional value of the property under test for conditional activation of the RequiredIf validation condition
         /// </summary>
         public object OtherPropertyValue { get; set; }
+
+        /// <summary>
+        /// Each instance is its own TypeId, so that where attributes are collected by TypeId (as MVC's metadata does)
+        /// every AB_RequiredIf of a property is kept, not only the last one
+        /// </summary>
+        public override object TypeId { get { return this; } }
 
         /// <summary>
         /// Constructor for the RequiredIf Validation attribute to be bound to a property
@@ -94,11 +101,21 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
             var rule = new ModelClientValidationRule
             {
                 ErrorMessage = FormatErrorMessage(metadata.GetDisplayName()),
-                ValidationType = "requiredif"
+                ValidationType = am_ValidationType(metadata, "requiredif")
             };
             rule.ValidationParameters["otherpropertyname"] = OtherPropertyName;
             rule.ValidationParameters["otherpropertyvalue"] = OtherPropertyValue;
             yield return rule;
+        }
+
+        /// <summary>
+        /// The validation type of this attribute's client rule: each further attribute of its type on the property
+        /// gets its own (requiredifa, requiredifb, ...), as the validation types of a property's rules must differ
+        /// </summary>
+        protected string am_ValidationType(ModelMetadata metadata, string validationType)
+        {
+            int index = metadata.ContainerType.GetProperty(metadata.PropertyName).GetCustomAttributes(GetType(), true).Where(attribute => attribute.GetType() == GetType()).ToList().IndexOf(this);
+            return index > 0 ? validationType + (char)('a' + index - 1) : validationType;
         }
     }
 }

@@ -105,7 +105,7 @@ namespace OBMERA.Core.NORSAVAN.ValidationAttributes
             var rule = new ModelClientValidationRule
             {
                 ErrorMessage = FormatErrorMessage(metadata.GetDisplayName()),
-                ValidationType = "requiredifboth"
+                ValidationType = am_ValidationType(metadata, "requiredifboth")
             };
             rule.ValidationParameters["otherpropertyname"] = OtherPropertyName;
             rule.ValidationParameters["otherpropertyvalue"] = OtherPropertyValue;

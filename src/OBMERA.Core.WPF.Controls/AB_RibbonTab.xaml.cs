@@ -85,7 +85,7 @@ namespace OBMERA.Core.WPF.Controls
                 MessageBox.Show("asdf");
         }
 
-        public void am_AddGroup(ToolBar rg)
+        public void am_AddGroup(AB_RibbonGroup rg)
         {
             Sp.Children.Add(rg);
         }

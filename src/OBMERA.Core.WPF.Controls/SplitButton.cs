@@ -184,7 +184,15 @@ namespace OBMERA.Core.WPF.Controls {
 
             get { return this._buttonMenuItemsSource; } 
 
-            set { this._buttonMenuItemsSource = value; } 
+            set { 
+
+                this._buttonMenuItemsSource.CollectionChanged -= _buttonMenuItemsSource_CollectionChanged; 
+
+                this._buttonMenuItemsSource = value; 
+
+                this._buttonMenuItemsSource.CollectionChanged += _buttonMenuItemsSource_CollectionChanged; 
+
+            } 
 
         } 
 
@@ -236,7 +244,7 @@ namespace OBMERA.Core.WPF.Controls {
 
 
 
-            // Only the collection instance created with the field is hooked here.
+            // The collection created with the field is hooked here; one assigned later is hooked by its setter.
             _buttonMenuItemsSource.CollectionChanged += _buttonMenuItemsSource_CollectionChanged; 
 
 

@@ -66,6 +66,11 @@ namespace OBMERA.ImportExportUtility.BP
         foreach (PropTypeEntity propTypeEntity in (Collection<PropTypeEntity>) abSelectReturnArgs4.ap_RecordSet)
           propCodeTableEntity.PropTypeEntities.Add(propTypeEntity);
       }
+      if (source.Count > 0)
+      {
+        AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, System.Reflection.MethodBase.GetCurrentMethod().Name, source.First<AB_Message>().Text);
+        throw new Exception(source.First<AB_Message>().Text);
+      }
       return apRecordSet;
     }
 
@@ -134,6 +139,14 @@ namespace OBMERA.ImportExportUtility.BP
       AB_BatchInsertInputArgs<PropCodeTableEntity> di4 = new AB_BatchInsertInputArgs<PropCodeTableEntity>(propCodeTableEntities);
       AB_BatchInsertReturnArgs abBatchInsertReturnArgs4 = this._importDals.PropCodeTableDalForSql.am_BatchInsert(di4);
       abMessageList.AddRange((IEnumerable<AB_Message>) abBatchInsertReturnArgs4.ap_Messages);
+      // The table and its values are not at the target (the transfer deletes them first), so a message for them is a failure;
+      // a property type or an object can belong to another table there already.
+      List<AB_Message> tableMessages = abBatchInsertReturnArgs1.ap_Messages.Concat<AB_Message>((IEnumerable<AB_Message>) abBatchInsertReturnArgs4.ap_Messages).ToList<AB_Message>();
+      if (tableMessages.Count > 0)
+      {
+        AB_LoggerFactory.am_GetLogger().am_WriteLog(this.GetType().Name, AB_LogLevel.Error, System.Reflection.MethodBase.GetCurrentMethod().Name, tableMessages.First<AB_Message>().Text);
+        throw new Exception(tableMessages.First<AB_Message>().Text);
+      }
     }
   }
 }

@@ -186,7 +186,7 @@ namespace WPF.Query
                 SubModules = new System.Collections.ObjectModel.ObservableCollection<TreeViewModule>()
             };
             treeRootModule.ModuleChain.Add((int)ModuleId);
-            treeRootModule.SubModules = GetSubModules(treeRootModule, ShowFields);
+            treeRootModule.SubModules = GetSubModules(treeRootModule, ShowFields, QueryID);
             if (ShowFields)
             {
                 treeRootModule.Fields = viewModel.GetModuleFields(treeRootModule.ModuleNumber, QueryID, treeRootModule.ModuleChain);
@@ -196,7 +196,7 @@ namespace WPF.Query
             e.Result = treeRootModule;
         }
 
-        public ObservableCollection<TreeViewModule> GetSubModules(TreeViewModule parent, bool showFields)
+        public ObservableCollection<TreeViewModule> GetSubModules(TreeViewModule parent, bool showFields, int? queryID)
         {      
             ObservableCollection<TreeViewModule> subModules = new ObservableCollection<TreeViewModule>();
 
@@ -259,10 +259,10 @@ namespace WPF.Query
                                     }
                                     newModule.ModuleChain.Add((int)newModule.ModuleNumber);
                                     subModules.Add(newModule);
-                                    newModule.SubModules = GetSubModules(newModule, showFields);
+                                    newModule.SubModules = GetSubModules(newModule, showFields, queryID);
                                     if (showFields)
                                     {
-                                        newModule.Fields = ViewModel.GetModuleFields(newModule.ModuleNumber, 0, newModule.ModuleChain);
+                                        newModule.Fields = ViewModel.GetModuleFields(newModule.ModuleNumber, queryID, newModule.ModuleChain);
                                     }
                                 }
                             }

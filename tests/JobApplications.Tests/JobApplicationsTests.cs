@@ -205,4 +205,34 @@ namespace JobApplications.Tests
             _Delete<JA_JobCategoryEntity, JA_JobCategoryVM>(category);
         }
     }
+
+    public class RequiredIfTests
+    {
+        private class Package
+        {
+            public int? DeclaredValueIndicator { get; set; }
+            public string DeclaredValueMomentaryIndicator { get; set; }
+
+            [OBMERA.Core.NORSAVAN.ValidationAttributes.AB_RequiredIf(nameof(DeclaredValueIndicator), OtherPropertyValue = 100)]
+            [OBMERA.Core.NORSAVAN.ValidationAttributes.AB_RequiredIf(nameof(DeclaredValueMomentaryIndicator), OtherPropertyValue = "Y")]
+            [OBMERA.Core.NORSAVAN.ValidationAttributes.AB_RequiredIfBoth(nameof(DeclaredValueIndicator), nameof(DeclaredValueMomentaryIndicator), OtherPropertyValue = 300, ThirdPropertyValue = "NATDOR")]
+            [OBMERA.Core.NORSAVAN.ValidationAttributes.AB_RequiredIfBoth(nameof(DeclaredValueIndicator), nameof(DeclaredValueMomentaryIndicator), OtherPropertyValue = 300, ThirdPropertyValue = "CUSTDL")]
+            public decimal? DeclaredValue { get; set; }
+        }
+
+        [Fact]
+        public void Two_required_if_conditions_on_one_property_render_as_client_rules()
+        {
+            // as a form's editor for the property asks for its unobtrusive validation attributes
+            System.Web.Mvc.ModelMetadata metadata = System.Web.Mvc.ModelMetadataProviders.Current.GetMetadataForProperty(null, typeof(Package), nameof(Package.DeclaredValue));
+            var rules = System.Web.Mvc.ModelValidatorProviders.Providers.GetValidators(metadata, new System.Web.Mvc.ControllerContext()).SelectMany(validator => validator.GetClientValidationRules()).ToList();
+            var attributes = new System.Collections.Generic.Dictionary<string, object>();
+            System.Web.Mvc.UnobtrusiveValidationAttributesGenerator.GetValidationAttributes(rules, attributes);
+
+            Assert.Equal("DeclaredValueIndicator", attributes["data-val-requiredif-otherpropertyname"]);
+            Assert.Equal("DeclaredValueMomentaryIndicator", attributes["data-val-requiredifa-otherpropertyname"]);
+            Assert.Equal("NATDOR", attributes["data-val-requiredifboth-thirdpropertyvalue"]);
+            Assert.Equal("CUSTDL", attributes["data-val-requiredifbotha-thirdpropertyvalue"]);
+        }
+    }
 }

@@ -300,11 +300,16 @@ namespace Modules.Tests
         }
 
         [Fact]
-        public void View_reference_detail_opened_to_add_a_record_is_enabled()
+        public void View_reference_detail_opened_to_add_a_record_is_enabled_with_the_next_sequence()
         {
+            _Execute("INSERT INTO FWVW (FWVWNM) VALUES (@p0)", "G5V1");
+            _Execute("INSERT INTO FWMX (FWMXRFTY, FWMXRFKS) VALUES ('VIEW', @p0)", "G5V1");
+            _Execute("INSERT INTO FWRW (FWRWRFID, FWRWRFEX, FWRWVWNM, FWRWSQNO) VALUES (@p0, 'X', 'G5V1', 10)", "G5REF");
             var viewModel = new NORSAVAN.ViewReferencesViewModel.ViewReferencesViewModel();
-            viewModel.am_SetUpVisualModelForDetail(new AB_VisualModelInitArgs(AB_ComponentRole.Container, AB_ComponentLocation.Detail, AB_RecordMode.Add, null), new AB_ViewReferenceEntity());
+            var added = new AB_ViewReferenceEntity { ReferenceID = "G5REF", ReferenceExtension = "X" };
+            viewModel.am_SetUpVisualModelForDetail(new AB_VisualModelInitArgs(AB_ComponentRole.Container, AB_ComponentLocation.Detail, AB_RecordMode.Add, null), added);
             Assert.True(viewModel.IsEnabled);
+            Assert.Equal(15, added.SequenceNumber);
         }
 
         [Fact]

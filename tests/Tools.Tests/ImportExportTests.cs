@@ -6,6 +6,7 @@ using System.Linq;
 using OBMERA.Core.NORSAVAN.DALBaseForSQL;
 using OBMERA.Core.NORSAVAN.FrameworkEntity;
 using OBMERA.ImportExportUtility.BP;
+using NORSAVAN.PropCodeTableDataEntity;
 using SqlServerStandIn;
 using Xunit;
 
@@ -62,6 +63,32 @@ namespace Tools.Tests
                 Assert.Equal("Copied by import/export", _scalar(target, "SELECT FWSYDS FROM FWSY WHERE FWSYNO = @no"));
                 Assert.NotEqual(DBNull.Value, _scalar(target, "SELECT FWSYCRDT FROM FWSY WHERE FWSYNO = @no"));
                 Assert.Equal(7, Convert.ToInt32(_scalar(target, "SELECT FWSMDPSQ FROM FWSM WHERE FWSMSYNO = @no"))); // the system's module link came too
+            }
+        }
+
+        [Fact]
+        public void TransferPropCode_CopiesTheTableWithItsValuesAndReportsAValueThatIsNotWritten()
+        {
+            using (TdsServer source = _database("export"))
+            using (TdsServer target = _database("import"))
+            {
+                _scalar(source, "INSERT INTO FWOJ (FWOJID) VALUES (@no)");
+                _scalar(source, "INSERT INTO FWPT (FWPTID, FWPTNM) VALUES (@no, 'Text')");
+                _scalar(source, "INSERT INTO FWPB (FWPBID, FWPBNM, FWPBOJID, FWPBPTID) VALUES (@no, 'Colours', @no, @no)");
+                _scalar(source, "INSERT INTO FWPV (FWPVID, FWPVPBID, FWPVNM) VALUES (1, @no, 'Red')");
+                _scalar(source, "INSERT INTO FWPV (FWPVID, FWPVPBID, FWPVNM) VALUES (2, @no, @ds)");
+                _scalar(target, "INSERT INTO FWPT (FWPTID, FWPTNM) VALUES (@no, 'Text')"); // the type of another table there
+                AB_DataController.ap_ExportConnectionParms = _parms(source);
+                AB_DataController.ap_ImportConnectionParms = _parms(target);
+
+                var handler = new AB_DataHandler();
+                var tables = new ObservableCollection<PropCodeTableEntity>(handler.am_SelectPropertyCodes(true).Where(table => table.PropertyCodeTableID == 1));
+                handler.am_TransferPropCodeCollection(tables);
+                Assert.Equal(2, Convert.ToInt32(_scalar(target, "SELECT COUNT(*) FROM FWPV WHERE FWPVPBID = @no")));
+
+                // a value of the same number under another table at the target: the copy fails and says so
+                _scalar(target, "UPDATE FWPV SET FWPVPBID = 9 WHERE FWPVID = 2");
+                Assert.Throws<Exception>(() => handler.am_TransferPropCodeCollection(tables));
             }
         }
     }

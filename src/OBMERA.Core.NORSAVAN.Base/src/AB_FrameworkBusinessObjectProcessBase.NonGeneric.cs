@@ -1198,7 +1198,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         #endregion
 
         #region Batch Insert Async
-        public void am_BatchInsertAsync(AB_InsertInputArgs InputArgs)
+        public void am_BatchInsertAsync(AB_BatchInsertInputArgs InputArgs)
         {
             var worker = new System.ComponentModel.BackgroundWorker();
 
@@ -1211,27 +1211,27 @@ namespace OBMERA.Core.NORSAVAN.Base
 
         private void _BatchInsertBackgroundWorkder_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            e.Result = new object[] { am_CallMethod("am_BatchInsert", new List<object> { e.Argument }, true) as AB_InsertReturnArgs, (e.Argument as AB_InsertInputArgs).ap_InputCollection };
+            e.Result = new object[] { am_CallMethod("am_BatchInsert", new List<object> { e.Argument }, true) as AB_BatchInsertReturnArgs, (e.Argument as AB_BatchInsertInputArgs).ap_InputCollection };
         }
 
         private void _BatchInsertBackgroundWorkder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             object[] results = _GetResultObject(e) as object[] ?? new object[2];
-            _BatchInsertAsyncCompleted(results[0] as AB_InsertReturnArgs, e.Error, e.Cancelled, results[1] as IList);
+            _BatchInsertAsyncCompleted(results[0] as AB_BatchInsertReturnArgs, e.Error, e.Cancelled, results[1] as IList);
         }
 
         protected void am_BatchInsertServiceAsyncCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            _BatchInsertAsyncCompleted(_GetResultObject(e) as AB_InsertReturnArgs, e.Error, e.Cancelled, e.UserState as IList);
+            _BatchInsertAsyncCompleted(_GetResultObject(e) as AB_BatchInsertReturnArgs, e.Error, e.Cancelled, e.UserState as IList);
         }
 
-        protected void _BatchInsertAsyncCompleted(AB_InsertReturnArgs result, Exception Error, bool Cancelled, IList InputCollection)
+        protected void _BatchInsertAsyncCompleted(AB_BatchInsertReturnArgs result, Exception Error, bool Cancelled, IList InputCollection)
         {
             if (!Cancelled && Error == null)
             {
                 if (ae_BatchInsertAsyncCompleted != null)
                 {
-                    AB_InsertCompletedEventArgs args = new AB_InsertCompletedEventArgs(result);
+                    AB_BatchInsertCompletedEventArgs args = new AB_BatchInsertCompletedEventArgs(result);
                     args.ap_InputCollection = InputCollection;
 
                     ae_BatchInsertAsyncCompleted(this, args);
@@ -1239,7 +1239,7 @@ namespace OBMERA.Core.NORSAVAN.Base
             }
         }
 
-        public event EventHandler<AB_InsertCompletedEventArgs> ae_BatchInsertAsyncCompleted;
+        public event EventHandler<AB_BatchInsertCompletedEventArgs> ae_BatchInsertAsyncCompleted;
         #endregion
 
         #region Delete Async
@@ -1284,7 +1284,7 @@ namespace OBMERA.Core.NORSAVAN.Base
         #endregion
 
         #region Batch Delete Async
-        public void am_BatchDeleteAsync(AB_PermDeleteInputArgs InputArgs)
+        public void am_BatchDeleteAsync(AB_BatchPermDeleteInputArgs InputArgs)
         {
             var worker = new System.ComponentModel.BackgroundWorker();
 

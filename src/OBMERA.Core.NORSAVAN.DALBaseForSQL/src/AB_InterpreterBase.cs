@@ -252,7 +252,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                                 {
                                     qualifiedEntity = qualifierToEntity[entityQualifier];
                                 }
-                                else
+                                else if (childRelationshipDictionary.ContainsKey(entityQualifier))
                                 {
                                     AB_SqlChildRelationshipInfo childInfo = childRelationshipDictionary[entityQualifier];
                                     qualifiedEntity =
@@ -843,7 +843,7 @@ namespace OBMERA.Core.NORSAVAN.DALBaseForSQL
                     }
                     else
                     {
-                        selectString += ", ROW_NUMBER() OVER () AS ROWNUM";
+                        selectString += ap_Dialect == ServerType.MSSQL ? ", ROW_NUMBER() OVER (ORDER BY (SELECT NULL)) AS ROWNUM" : ", ROW_NUMBER() OVER () AS ROWNUM";
                     }
                 }
 

@@ -1412,7 +1412,7 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
         /// </summary>
         /// <param name="InputArgs"></param>
         /// <returns></returns>
-        public virtual void am_BatchDeleteAsync(AB_PermDeleteInputArgs InputArgs)
+        public virtual void am_BatchDeleteAsync(AB_BatchPermDeleteInputArgs InputArgs)
         {
             BackgroundWorker Bw = new BackgroundWorker();
             Bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_BatchDeleteAsyncBackgroundWorker_RunWorkerCompleted);

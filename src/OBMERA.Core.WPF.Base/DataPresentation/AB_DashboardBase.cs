@@ -160,9 +160,9 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 
 		void _ZoomIn(AB_DashboardPartBase DashboardPart)
 		{
-			DashboardPart.BlockOtherEventSignals = true;
 			if (ap_CurrentView == AB_DashboardViews.Default)
 			{
+				DashboardPart.BlockOtherEventSignals = true;
 				ap_CurrentView = AB_DashboardViews.Zoomed;
                 _RemoveDashboardPartFromHostChildPanel(DashboardPart);
 				ap_ViewboxMaximized.Child = DashboardPart;
@@ -199,9 +199,9 @@ namespace OBMERA.Core.WPF.Base.DataPresentation
 
 		void _Maximize(AB_DashboardPartBase DashboardPart)
 		{
-			DashboardPart.BlockOtherEventSignals = true;
 			if (ap_CurrentView == AB_DashboardViews.Default)
 			{
+				DashboardPart.BlockOtherEventSignals = true;
 				ap_CurrentView = AB_DashboardViews.Maximized;
 				_RemoveDashboardPartFromHostChildPanel(DashboardPart);
 				_DashboardPartOriginalHeight = DashboardPart.Height;

@@ -288,7 +288,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
                 model.ap_ReturnCode,
                 model.ap_MessageString,
                 output: new {
-                    historyDate = (model.ap_HistoryRecords[0].LastVisitedDate ?? DateTime.Now).ToShortDateString()
+                    historyDate = (model.ap_HistoryRecords[0]?.LastVisitedDate ?? DateTime.Now).ToShortDateString()
                 },
                 markup: html);
         }
@@ -438,7 +438,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             //Render FavoriteFolders View As HTML
             string html = this.am_RenderView<AB_FoldersModel>("_OBMERA_FoldersListItems", model);
 
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, output: new { folderID = model.ap_FoldersRecords[0].FolderID }, markup: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, output: new { folderID = model.ap_FoldersRecords[0]?.FolderID }, markup: html);
         }
 
         [HttpPost()]
@@ -468,7 +468,7 @@ namespace OBMERA.Core.MVC.LOB.Controllers
             }
 
             //Return Success Message Here!
-            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, output: new {parentFolderID = model.ap_FoldersRecords[0].ParentFolderID }, markup: html);
+            return this.AB_JsonResult(model.ap_ReturnCode, model.ap_MessageString, output: new {parentFolderID = model.ap_FoldersRecords[0]?.ParentFolderID }, markup: html);
         }
 
         [HttpPost()]
