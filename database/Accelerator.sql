@@ -2995,9 +2995,13 @@ INSERT INTO [dbo].[FWGU] ([FWGUUGID], [FWGUUSID]) VALUES (90000000, 1);
 -- AB_PasswordSecurity.am_EncryptNewPassword hashes them with the HashAlgorithm type named by environment setting "Password Hash".
 INSERT INTO [dbo].[FWUG] ([FWUGID], [FWUGNM], [FWUGDS], [FWUGACFL], [FWUGTYPE], [FWUGDLFL]) VALUES (90000001, N'REGISTERED', N'Registered web users', N'A', N'SYSTEM', N'A');
 
+-- Each group has the root (level 1, *ALL systems) that UserGroupsDALForSQL.am_Insert writes for a new group;
+-- the group's security tree (WPF.UserGroups SecurityTreeListView) hangs each system under it.
+INSERT INTO [dbo].[FWFA] ([FWFAID], [FWFAUGID], [FWFALV], [FWFAPID], [FWFAOBTY], [FWFAFWKY], [FWFAINEX], [FWFADLFL]) VALUES (2, 90000000, 1, 0, N'System', N'*ALL', N'Exclude', N'A');
+INSERT INTO [dbo].[FWFA] ([FWFAID], [FWFAUGID], [FWFALV], [FWFAPID], [FWFAOBTY], [FWFAFWKY], [FWFAINEX], [FWFADLFL]) VALUES (3, 90000001, 1, 0, N'System', N'*ALL', N'Exclude', N'A');
 -- AB_SecurityInitializationComponentForSQL._CheckSystemSecurity: the group may log on to system 1
 -- (level 2 = SecurityAccessLevelEnum.System).
-INSERT INTO [dbo].[FWFA] ([FWFAID], [FWFAUGID], [FWFALV], [FWFAPID], [FWFAOBTY], [FWFAFWKY], [FWFAINEX], [FWFADLFL]) VALUES (1, 90000001, 2, 0, N'System', N'1', N'Include', N'A');
+INSERT INTO [dbo].[FWFA] ([FWFAID], [FWFAUGID], [FWFALV], [FWFAPID], [FWFAOBTY], [FWFAFWKY], [FWFAINEX], [FWFADLFL]) VALUES (1, 90000001, 2, 3, N'System', N'1', N'Include', N'A');
 
 INSERT INTO [dbo].[FWEN] ([FWENNAME], [FWENVL]) VALUES (N'Password Hash', N'System.Security.Cryptography.SHA512Managed');
 

@@ -862,7 +862,10 @@ namespace OBMERA.Core.WPF.Base
 
         public static System.Windows.Forms.Screen am_GetCurrentScreen(Window window)
         {
-            return am_GetCurrentScreen(window.Left, window.Top, window.Width, window.Height);
+            //the window's position is in device-independent units, the screens' bounds in pixels
+            PresentationSource source = PresentationSource.FromVisual(window);
+            System.Windows.Media.Matrix toDevice = source == null ? System.Windows.Media.Matrix.Identity : source.CompositionTarget.TransformToDevice;
+            return am_GetCurrentScreen(window.Left * toDevice.M11, window.Top * toDevice.M22, window.Width * toDevice.M11, window.Height * toDevice.M22);
         }
 
         public static System.Windows.Forms.Screen am_GetCurrentScreen(double left, double top, double width, double height)

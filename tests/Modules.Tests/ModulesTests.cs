@@ -279,7 +279,7 @@ namespace Modules.Tests
             _AssertOK(new NORSAVAN.FrameworkAuthViewModel.FrameworkAuthViewModel().am_ProcessRequest(AB_ProcessRequestInputArgs.am_CreateGenericProcessInputRequestArgs(
                 "CLEAR_ORPHANS", null, false, false, 0, 0, typeof(NORSAVAN.FrameworkAuthDataEntity.FrameworkAuthEntity))));
             Assert.Equal(0, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWFA WHERE FWFAID IN (@p0, 990002)", 990001)));
-            Assert.Equal(1, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWFA WHERE FWFAID = @p0", 1))); // the seeded root stays
+            Assert.Equal(1, Convert.ToInt32(_Execute("SELECT COUNT(*) FROM FWFA WHERE FWFAID = @p0", 1))); // the seeded system record, under its root, stays
         }
 
         [Fact]

@@ -1537,7 +1537,7 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
         /// <param name="InputArgs"></param>
         /// <returns></returns>
         /// 
-        public virtual void am_BatchSoftDeleteAsync(AB_SoftDeleteInputArgs InputArgs)
+        public virtual void am_BatchSoftDeleteAsync(AB_BatchSoftDeleteInputArgs InputArgs)
         {
             BackgroundWorker Bw = new BackgroundWorker();
             Bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_BatchSoftDeleteAsyncBackgroundWorker_RunWorkerCompleted);
@@ -1668,7 +1668,7 @@ namespace OBMERA.Core.NORSAVAN.ViewModel
         /// <param name="InputArgs"></param>
         /// <returns></returns>
         /// 
-        public virtual void am_BatchRestoreSoftDeleteAsync(AB_RestoreSoftDeleteInputArgs InputArgs)
+        public virtual void am_BatchRestoreSoftDeleteAsync(AB_BatchRestoreSoftDeleteInputArgs InputArgs)
         {
             BackgroundWorker Bw = new BackgroundWorker();
             Bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_BatchRestoreSoftDeleteAsyncBackgroundWorker_RunWorkerCompleted);
